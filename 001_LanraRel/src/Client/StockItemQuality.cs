@@ -1,0 +1,17 @@
+namespace Client
+{
+	/// <summary>
+	/// Ranks run from White at 1 to Red at 6, and Count is 7.
+	/// </summary>
+	public enum StockItemQuality
+	{
+		None,
+		White,
+		Green,
+		Blue,
+		Golden,
+		Orange,
+		Red,
+		Count
+	}
+}

@@ -1,0 +1,143 @@
+using System;
+using LanraRel.Bean;
+
+namespace LanraRel.Bean
+{
+	/// <summary>
+	/// Cumulative-count award request, identified by cfgId only.
+	/// </summary>
+	public class FestivalCountsGetAward : LanraRel.Bean.IBean
+	{
+		public const int BEAN_TYPE = 121621;
+		public int pIndex;
+		public int cfgId;
+
+		public FestivalCountsGetAward(int cfgId)
+		{
+			this.cfgId = cfgId;
+		}
+
+		public FestivalCountsGetAward()
+		{
+		}
+
+		/// <summary>
+		/// 重置对象，使之恢复到初始状态，方便再次利用
+		/// </summary>
+		public void reset()
+		{
+			cfgId = 0;
+		}
+
+		/// <summary>
+		/// 复制赋值函数
+		/// </summary>
+		/// <param name="b">被复制对象</param>
+		public void assign(ref FestivalCountsGetAward b)
+		{
+			cfgId = b.cfgId;
+		}
+
+		/// <summary>
+		/// 类型函数，返回对象对应协议的类型
+		/// </summary>
+		public int Type()
+		{
+			return 121621;
+		}
+
+		public int reType()
+		{
+			// 是否有匹配的返回协议
+			return 0;
+		}
+
+		public int initSize()
+		{
+			return 64;
+		}
+
+		public int getPIndex()
+		{
+			return pIndex;
+		}
+
+		public void setPIndex(int pIndex)
+		{
+			this.pIndex = pIndex;
+		}
+
+		// 序列化后的字节总数最大值
+		// 未声明或声明为0的表示不限制
+		public int maxSize()
+		{
+			return 256;
+		}
+
+		/// <summary>
+		/// 创建函数
+		/// </summary>
+		public void init()
+		{
+		}
+
+		public static FestivalCountsGetAward create()
+		{
+			FestivalCountsGetAward o = new FestivalCountsGetAward();
+			return o;
+		}
+
+		/// <summary>
+		/// 序列化函数，将对象序列化入OctetsStream
+		/// </summary>
+		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		{
+			if (cfgId != 0)
+			{
+				s.marshal1(4);
+				s.marshal(cfgId);
+			}
+			if ((pIndex != 0))
+			{
+				s.marshal1(248);
+				s.marshal(pIndex);
+			}
+			return s.marshal1(0);
+		}
+
+		/// <summary>
+		/// 反序列化函数，从OctetsStream将对象反序列化出来
+		/// </summary>
+		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		{
+			init();
+			while (true)
+			{
+				int branch = s.unmarshalUInt1();
+				int tag = branch & 3;
+				switch (branch >> 2)
+				{
+				case (0):
+				{
+					return s;
+				}
+				case (1):
+				{
+					cfgId = s.unmarshalInt(tag);
+					break;
+				}
+				case (62):
+				{
+					pIndex = s.unmarshalInt(tag);
+					break;
+				}
+				default:
+				{
+					s.unmarshalSkipVar(tag);
+					break;
+				}
+				}
+			}
+		}
+	}
+}

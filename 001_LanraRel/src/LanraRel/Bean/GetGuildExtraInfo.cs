@@ -1,0 +1,95 @@
+using System;
+namespace LanraRel.Bean
+{
+	public class GetGuildExtraInfo : IBean
+	{
+		public const int BEAN_TYPE = 301;
+		public int pIndex;
+		public long guildId;
+		/// <summary>
+		/// Asks for a guild's extra info by guildId; 0 is left off the wire.
+		/// </summary>
+		public GetGuildExtraInfo(long guildId)
+		{
+			this.guildId = guildId;
+		}
+		public GetGuildExtraInfo()
+		{
+		}
+		public void reset()
+		{
+			this.guildId = 0L;
+		}
+		public void assign(ref GetGuildExtraInfo b)
+		{
+			this.guildId = b.guildId;
+		}
+		public int Type()
+		{
+			return 301;
+		}
+		public int reType()
+		{
+			return 0;
+		}
+		public int initSize()
+		{
+			return 64;
+		}
+		public int getPIndex()
+		{
+			return this.pIndex;
+		}
+		public void setPIndex(int pIndex)
+		{
+			this.pIndex = pIndex;
+		}
+		public int maxSize()
+		{
+			return 1024;
+		}
+		public void init()
+		{
+		}
+		public static GetGuildExtraInfo create()
+		{
+			return new GetGuildExtraInfo();
+		}
+		public OctetsStream marshal(OctetsStream s)
+		{
+			if (this.guildId != 0L)
+			{
+				s.marshal1(4).marshal(this.guildId);
+			}
+			if (this.pIndex != 0)
+			{
+				s.marshal1(248).marshal(this.pIndex);
+			}
+			return s.marshal1(0);
+		}
+		public OctetsStream unmarshal(OctetsStream s)
+		{
+			// init is empty, so fields absent from the stream keep their prior values.
+			this.init();
+			while (true)
+			{
+				int num = s.unmarshalUInt1();
+				int num2 = num & 3;
+				switch (num >> 2)
+				{
+				case 0:
+					return s;
+				case 1:
+					this.guildId = s.unmarshalLong(num2);
+					break;
+				case 62:
+					this.pIndex = s.unmarshalInt(num2);
+					break;
+				default:
+					s.unmarshalSkipVar(num2);
+					break;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,115 @@
+using System;
+using Unique;
+
+namespace LanraRel.Bean
+{
+    /// <summary>
+    /// Request for guilds that sent the caller an invite; only the protocol index travels with it.
+    /// </summary>
+    public class GetInviteGuilds : IBean
+    {
+        // bean type
+        public const int BEAN_TYPE = 299;
+
+        // protocol index
+        public int pIndex = 0;
+        
+        /// <summary>
+        /// No fields to set, so construction, reset and assign have nothing to do.
+        /// </summary>
+        public GetInviteGuilds()
+        {
+            // nothing
+        }
+
+        // 重置对象，使新建等价于重用
+        public void reset()
+        {
+        }
+
+        // 作用等价于先 reset 然后 unmarshal，性能忽略不计
+        public void assign(ref GetInviteGuilds b)
+        {
+        }
+        
+        public int Type()
+        {
+            return BEAN_TYPE;
+        }
+
+        public int reType()
+        {
+            return 0;
+        }
+
+        // 供框架缓冲池使用
+        public int initSize()
+        {
+            return 64;
+        }
+
+        public int getPIndex()
+        {
+            return pIndex;
+        }
+
+        public void setPIndex(int pIndex)
+        {
+            this.pIndex = pIndex;
+        }
+
+
+        // 解码后不超过此数组长度，实际大小和对方传值有关
+        public int maxSize()
+        {
+            return 1024;
+        }
+
+        public void init()
+        {
+            // nothing
+        }
+
+        public static GetInviteGuilds create()
+        {
+            var bean = new GetInviteGuilds();
+            return bean;
+        }
+
+        // 将数据编码到八元组流
+        public OctetsStream marshal(OctetsStream s)
+        {
+            // With pIndex zero the whole message is the single end byte.
+            if (pIndex != 0)
+                s.marshal1(0*4+0+62*4).marshal(pIndex);
+
+            return s.marshal1(0*4+0); // end mark
+        }
+
+        // 从八元组流解码数据
+        // 若解码出异常，返回时流的位置保证不变，对象部分赋值
+        public OctetsStream unmarshal(OctetsStream s)
+        {
+            init();
+
+            for (;;)
+            {
+                var tag = s.unmarshalUInt1();
+                var type = tag & 3;
+
+                switch (tag >> 2)
+                {
+                    // Reading stops at the zero end byte; anything other than field 62 is skipped
+                    // by its wire type.
+                    case 0: return s;
+                    case 62: // pIndex
+                        pIndex = s.unmarshalInt(type);
+                        break;
+                    default:
+                        s.unmarshalSkipVar(type);
+                        break;
+                }
+            }
+        }
+    }
+}

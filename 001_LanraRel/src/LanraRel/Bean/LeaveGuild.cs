@@ -1,0 +1,81 @@
+namespace LanraRel.Bean
+{
+using System;
+
+/// <summary>
+/// Request to leave the guild; it has no payload fields, so only pIndex and the end tag are
+/// written.
+/// </summary>
+public class LeaveGuild : IBean
+{
+	public const int BEAN_TYPE = 267;
+	public int pIndex = 0;
+	public LeaveGuild()
+	{
+	}
+	public void reset()
+	{
+	}
+	public void assign(ref LeaveGuild b)
+	{
+	}
+	public int Type()
+	{
+		return BEAN_TYPE;
+	}
+	public int reType()
+	{
+		return 0;
+	}
+	public int initSize()
+	{
+		return 64;
+	}
+	public int getPIndex()
+	{
+		return pIndex;
+	}
+	public void setPIndex(int pIndex)
+	{
+		this.pIndex = pIndex;
+	}
+	public int maxSize()
+	{
+		return 1024;
+	}
+	public void init()
+	{
+	}
+	public static LeaveGuild create()
+	{
+		LeaveGuild b = new LeaveGuild();
+		return b;
+	}
+	public OctetsStream marshal(OctetsStream s)
+	{
+		if (pIndex != 0) {
+			s.marshal1(248).marshal(pIndex);
+		}
+		// With pIndex 0 the whole body is the single end byte 0.
+		return s.marshal1(0);
+	}
+	public OctetsStream unmarshal(OctetsStream s)
+	{
+		init();
+		while (true) {
+			int tag = s.unmarshalUInt1();
+			int wt = tag&3;
+			switch (tag>>2) {
+				case 0:
+					return s;
+				case 62: 	// pIndex
+					pIndex = (int)s.unmarshalInt(wt);
+					break;
+				default:
+					s.unmarshalSkipVar(wt);
+					break;
+			}
+		}
+	}
+}
+}

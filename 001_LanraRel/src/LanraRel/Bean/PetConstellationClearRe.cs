@@ -1,0 +1,138 @@
+using System;
+
+using Common.Data;
+
+namespace LanraRel.Bean
+{
+	/// <summary>
+	/// Reply to a constellation clear. It carries only a result code.
+	/// </summary>
+	public class PetConstellationClearRe : IBean
+	{
+		public const int BEAN_TYPE = 121813;
+
+		public int pIndex; // RPC flow index
+
+		public int ret;
+
+		/// <summary>
+		/// A result code of 0 is not sent, so on the wire a 0 result looks the same as no result.
+		/// </summary>
+		public PetConstellationClearRe(int ret)
+		{
+			this.ret = ret;
+		}
+
+		// For unmarshal
+		public PetConstellationClearRe()
+		{
+		}
+
+		/// <summary>
+		/// Clears the result only. The request index is kept.
+		/// </summary>
+		public void reset()
+		{
+			this.ret = 0;
+		}
+
+		public void assign(ref PetConstellationClearRe b)
+		{
+			this.ret = b.ret;
+		}
+
+		public int Type()
+		{
+			return 121813;
+		}
+
+		// Dynamical creator
+		public int reType()
+		{
+			return 0;
+		}
+
+		// Advised maximum bytes to be put in Octets, refer to OctetsStream class.
+		public int initSize()
+		{
+			return 64;
+		}
+
+		// RPC flow index getter and setter
+		public int getPIndex()
+		{
+			return this.pIndex;
+		}
+
+		public void setPIndex(int pIndex)
+		{
+			this.pIndex = pIndex;
+		}
+
+		public int maxSize()
+		{
+			return 256;
+		}
+
+		// Initiate all the member variables
+		public void init()
+		{
+		}
+
+		// Function to create instance
+		public static PetConstellationClearRe create()
+		{
+			PetConstellationClearRe b = new PetConstellationClearRe();
+			return b;
+		}
+
+		// Marshal to put the class out of OctetsStream
+		public OctetsStream marshal(OctetsStream s)
+		{
+			// 0x04 is field 1 with kind 0 (int).
+			if (this.ret != 0)
+			{
+				s.marshal1(0x04).marshal(this.ret);
+			}
+			if (this.pIndex != 0)
+			{
+				s.marshal1(0xf8).marshal(this.pIndex);
+			}
+
+			return s.marshal1(0);
+		}
+
+		// Unmarshal to retrieve member variables from OctetsStream
+		public OctetsStream unmarshal(OctetsStream s)
+		{
+			// init() does nothing, so a reused instance keeps its old ret when the stream has no
+			// field 1.
+			init();
+
+			for (;;)
+			{
+				int _t_ = s.unmarshalUInt1();
+				int _t_v = _t_ & 0x03;
+
+				switch (_t_ >> 2)
+				{
+				case 0:
+					return s;
+
+				case 1:
+					this.ret = s.unmarshalInt(_t_v);
+					break;
+				case 62:
+					this.pIndex = s.unmarshalInt(_t_v);
+					break;
+				// Unknown fields are skipped, so a newer sender can add fields without breaking
+				// this reader.
+				default:
+					s.unmarshalSkipVar(_t_v);
+					break;
+				}
+			}
+		}
+	}
+
+}

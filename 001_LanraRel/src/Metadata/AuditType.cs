@@ -1,0 +1,13 @@
+namespace Metadata
+{
+	/// <summary>
+	/// Max is 3, one past the last real value.
+	/// </summary>
+	public enum AuditType
+	{
+		NoAudit,
+		IOSAudit,
+		ChinaAudit,
+		Max
+	}
+}

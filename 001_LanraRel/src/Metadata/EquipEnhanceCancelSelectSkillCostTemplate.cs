@@ -1,0 +1,25 @@
+using Unique;
+using Unique.Network;
+using Unique.IO;
+
+namespace Metadata {
+    [ExportAttribute(ExportFlags.ABRASAX_META)]
+    public sealed class EquipEnhanceCancelSelectSkillCostTemplate : Template, ILoadable {
+        public int cost_type;
+
+        public int cost_value;
+
+        public EquipEnhanceCancelSelectSkillCostTemplate() {
+        }
+
+        public override void Load(IOctetsReader reader) {
+            this.cost_type = reader.ReadInt32();
+            this.cost_value = reader.ReadInt32();
+            this.id = reader.ReadInt32();
+        }
+
+        public override ushort GetMetadataType() {
+            return 10206;
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using Unique.IO;
+
+namespace Metadata
+{
+    /// <summary>
+    /// Returning-player activity row, laid out the same as OperationActivityTemplate but with its
+    /// own type id.
+    /// </summary>
+    public sealed class OldUserReturnTemplate : Template, ILoadable
+    {
+        public int activityId;
+        public int timeId;
+        public int pageType;    //活动类型 1：数据 2：图片 3：图文
+        public string activityName;
+        public string atlasPath;
+        public string imagePath;
+
+        public override void Load(Unique.IO.IOctetsReader reader)
+        {
+            activityId = reader.ReadInt32();
+            timeId = reader.ReadInt32();
+            pageType = reader.ReadInt32();
+            activityName = reader.ReadString();
+            atlasPath = reader.ReadString();
+            imagePath = reader.ReadString();
+            // id is the final Int32 of each row.
+            id = reader.ReadInt32();
+        }
+
+        public override ushort GetMetadataType()
+        {
+            return 10439;
+        }
+    }
+}

@@ -1,0 +1,45 @@
+namespace Metadata
+{
+    using System.IO;
+    using Unique.IO;
+    
+    /// <summary>
+    /// NPC事件
+    /// </summary>
+    public sealed partial class TimelineNPCEventMetadata:TimelineCharacterEventMetadata, global::Metadata.ILoadable
+    {
+        public TimelineNPCEventMetadata()
+        {
+        }
+
+        /// <summary>
+        /// Creates an NPC event; the copy uses the shared character event helper.
+        /// </summary>
+        public override Anim.TimelineEventMetadata ConvertToAnimData()
+        {
+            var animData = new Anim.TimelineNPCEvent();
+            CopyValueToAnimData(animData);
+            return animData;
+        }
+
+        /// <summary>
+        /// Same layout as every other event: evt, time, then an optional param.
+        /// </summary>
+        public override void Load(IOctetsReader reader)
+        {
+            evt = reader.ReadInt32();
+            time = reader.ReadSingle();
+            if (reader.ReadBoolean())
+            {
+                param = MetaFactory.Create(reader.ReadUInt16()) as TimelineEventParamMetadata;
+                param.Load(reader);
+            }
+        }
+
+        public override ushort GetMetadataType()
+        {
+            // Type id of this class in the factory.
+            return 10722;
+        }
+    }
+}

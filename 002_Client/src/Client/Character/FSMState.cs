@@ -1,0 +1,21 @@
+namespace Client.Character
+{
+    /// <summary>
+    /// Base state that carries its type, so the cache can match states by type.
+    /// </summary>
+    public abstract class FSMState : Unique.FSM.FiniteStateMachine<Character>.State
+    {
+        private FSMStateType _stateType;
+
+        protected FSMState(Character content, FSMStateType type)
+            : base(content)
+        {
+            _stateType = type;
+        }
+
+        public FSMStateType StateType
+        {
+            get { return _stateType; }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using LuaInterface;
+using Lua;
+using Metadata;
+
+namespace Client
+{
+    [Wrappable]
+    public class EventMS
+    {
+        public static readonly EventMS Instance = new EventMS();
+       
+        /// <summary>
+        /// Returns the millisecond value as a string, so Lua receives it without numeric precision
+        /// loss. Throws if no role is selected.
+        /// </summary>
+        public string GetCreateRoleMS()
+        {
+            var ms = Client.Account.AccountManager.Instance.CurrentRole.SelectedRoleShowInfo.createMS.ToString();
+            return ms;
+        }
+
+        public string GetServerOpenMS()
+        {
+            var ms = GameSyncTimeManager.Instance.GetServerStartMS().ToString();
+            return ms;
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using LanraRel.Bean;
+namespace Client
+{
+    /// <summary>
+    /// Wraps the spirit upgrade reply. It carries the PetUpBlessRe enum value, so Lua cannot tell
+    /// it apart from a bless upgrade by BeanEnum alone.
+    /// </summary>
+    [Lua.Wrappable]
+    public class PetLuaBean_PetUpSpiritRe : PetLuaBeanBase
+    {
+        public int ret;
+        public string errorMsg;
+        public bool crit;
+        public int spiritLevel;
+        public int spiritType;
+        public int petCareer;
+        public int oldSpiritLevel;
+        public PetLuaBean_PetUpSpiritRe(PetUpSpiritRe bean)
+        {
+            BeanEnum = PetLuaBeanEnum.PetUpBlessRe;
+            ret = bean.ret;
+            errorMsg = bean.errorMsg;
+            crit = bean.crit;
+            spiritLevel = bean.spiritLevel;
+            spiritType = bean.spiritType;
+            petCareer = bean.petCareer;
+            oldSpiritLevel = bean.oldSpiritLevel;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Client.StageUnits
+{
+    public interface IInteractive
+    {
+        /// <summary>
+        /// Called with the interacting party.
+        /// </summary>
+        void OnInteract(Interacter interacter_);
+    }
+}

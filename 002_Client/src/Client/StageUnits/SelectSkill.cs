@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using Unique;
+using Unique.Debug;
+
+namespace Client.StageUnits
+{
+	/// <summary>
+	/// Chooses either the first configured normal attack section or a random castable skill, writes
+	/// it to the context, and completes at once.
+	/// </summary>
+	public class SelectSkill : ActionBase<Metadata.SelectSkillDescriptor>
+	{
+		protected override void _OnStart()
+		{
+			int num = 0;
+			if (_descriptor.normalAttack != 0)
+			{
+				int[] attackSections = (_owner as BattleStageUnit).ClientCharacter.GetCharacterData().AttackSections;
+				int num2 = -1;
+				// Finds the first positive section id; if it is not at index 0, the first section
+				// is unset and a warning is logged.
+				if (!attackSections.IsNullOrEmptyEx() && (num2 = ArrayEx.Find(attackSections, (int id) => id > 0)) >= 0)
+				{
+					if (num2 != 0)
+					{
+						Console.Warning.WriteLine("第1段的技能没配");
+					}
+					num = attackSections[num2];
+					// The descriptor value is reused as the section count for the attack.
+					_context.sectionCount = _descriptor.normalAttack;
+				}
+				else
+				{
+					string arg = string.Empty;
+					if (_owner is PlayerUnit)
+					{
+						arg = (_owner as PlayerUnit).player.Name;
+					}
+					// With no valid attack the skill id stays 0, yet the action still completes.
+					Console.Error.WriteLine("找不到有效的普通攻击，当前角色:" + arg);
+				}
+			}
+			else
+			{
+				if (_descriptor.skillIDs.Length <= 0)
+				{
+					Console.Error.WriteLine("SelectSkill：skillID表为空");
+					_Interrupt();
+					return;
+				}
+				Metadata.SelectSkillDescriptor.SkillData[] skillIDContainer = _descriptor.skillIDs;
+				System.Collections.Generic.List<Metadata.SelectSkillDescriptor.SkillData> list = _RemoveInvalidSkill(skillIDContainer);
+				int num3 = -1;
+				if (list.Count > 0)
+				{
+					// The random index refers to the filtered list, not to the descriptor array.
+					num3 = RandomUtility.Random(list, this);
+				}
+				if (num3 < 0)
+				{
+					_Interrupt();
+					return;
+				}
+				// The index comes from the filtered list but is used on the full array, so the two
+				// only agree while no skill was filtered out.
+				num = _descriptor.skillIDs[num3].skillID;
+			}
+			_context.selectedSkillID = num;
+			base._OnStart();
+			_Complete();
+		}
+
+		/// <summary>
+		/// Returns only the skills the owner can cast now; an owner without a battle unit or
+		/// character gives an empty list.
+		/// </summary>
+		private System.Collections.Generic.List<Metadata.SelectSkillDescriptor.SkillData> _RemoveInvalidSkill(Metadata.SelectSkillDescriptor.SkillData[] skillIDContainer)
+		{
+			System.Collections.Generic.List<Metadata.SelectSkillDescriptor.SkillData> list = new System.Collections.Generic.List<Metadata.SelectSkillDescriptor.SkillData>();
+			BattleStageUnit battleStageUnit = _owner as BattleStageUnit;
+			if (battleStageUnit == null)
+			{
+				return list;
+			}
+			Client.Character.Character clientCharacter = battleStageUnit.ClientCharacter;
+			if (clientCharacter == null)
+			{
+				return list;
+			}
+			foreach (Metadata.SelectSkillDescriptor.SkillData skillData in skillIDContainer)
+			{
+				if (AIHelper.CheckSkillCanCast(clientCharacter, skillData.skillID))
+				{
+					list.Add(skillData);
+				}
+			}
+			return list;
+		}
+
+		protected override void _PrepareRecycle()
+		{
+		}
+	}
+}

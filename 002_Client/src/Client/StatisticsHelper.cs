@@ -1,0 +1,186 @@
+namespace Client
+{
+    using Lua;
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Lua-facing queries that roll pet damage into the owning root caster and return sorted rows.
+    /// </summary>
+    [Lua.Wrappable]
+    public static class StatisticsHelper
+    {
+        /// <summary>
+        /// Returns one row per root caster for a PvE battle. Records whose root cannot be found are
+        /// skipped.
+        /// </summary>
+        public static LuaStatisticsData[] GetPVEDamageRecord()
+        {
+            Dictionary<int, LuaStatisticsData> dictionary = new Dictionary<int, LuaStatisticsData>();
+            foreach (CasterDamageRecord record in GameBattleStatistics.CasterDamageRecordDict.Values)
+            {
+                // A negative key means no root was found, so that record's damage is dropped.
+                int key = _GetPlayerAndPetRootID(record, record.CasterID);
+                if (key >= 0)
+                {
+                    if (dictionary.ContainsKey(key))
+                    {
+                        LuaStatisticsData data = dictionary[key];
+                        data.CastDamage += record.CastDamage;
+                        dictionary[key] = data;
+                    }
+                    else
+                    {
+                        // The first record reaching a root seeds the row from the root's own
+                        // record, not from the record in hand.
+                        LuaStatisticsData item = _CreatLuaStatisticData(GameBattleStatistics.CasterDamageRecordDict[key]);
+                        dictionary.Add(key, item);
+                    }
+                }
+            }
+            List<LuaStatisticsData> list = new List<LuaStatisticsData>();
+            foreach (LuaStatisticsData data3 in dictionary.Values)
+            {
+                list.Add(data3);
+            }
+            list.Sort(new Comparison<LuaStatisticsData>(_BattleRecordComparison));
+            return list.ToArray();
+        }
+
+        /// <summary>
+        /// Same rollup as PvE, but split into blue and red lists by each record's own camp. Records
+        /// of any other camp are ignored.
+        /// </summary>
+        public static LuaPVPStatisticsData GetPVPDamageRecord()
+        {
+            Dictionary<int, LuaStatisticsData> dictionary = new Dictionary<int, LuaStatisticsData>();
+            Dictionary<int, LuaStatisticsData> dictionary2 = new Dictionary<int, LuaStatisticsData>();
+            foreach (CasterDamageRecord record in GameBattleStatistics.CasterDamageRecordDict.Values)
+            {
+                int key = _GetPlayerAndPetRootID(record, record.CasterID);
+                if (key >= 0)
+                {
+                    LuaStatisticsData data;
+                    if (record.Camp == Unique.Skill.EffectCampType.Blue)
+                    {
+                        if (dictionary.ContainsKey(key))
+                        {
+                            data = dictionary[key];
+                            data.CastDamage += record.CastDamage;
+                            dictionary[key] = data;
+                        }
+                        else
+                        {
+                            data = _CreatLuaStatisticData(GameBattleStatistics.CasterDamageRecordDict[key]);
+                            dictionary.Add(key, data);
+                        }
+                    }
+                    else if (record.Camp == Unique.Skill.EffectCampType.Red)
+                    {
+                        if (dictionary2.ContainsKey(key))
+                        {
+                            data = dictionary2[key];
+                            data.CastDamage += record.CastDamage;
+                            dictionary2[key] = data;
+                        }
+                        else
+                        {
+                            data = _CreatLuaStatisticData(GameBattleStatistics.CasterDamageRecordDict[key]);
+                            dictionary2.Add(key, data);
+                        }
+                    }
+                }
+            }
+            List<LuaStatisticsData> list = new List<LuaStatisticsData>();
+            foreach (LuaStatisticsData data2 in dictionary.Values)
+            {
+                list.Add(data2);
+            }
+            list.Sort(new Comparison<LuaStatisticsData>(_BattleRecordComparison));
+            List<LuaStatisticsData> list2 = new List<LuaStatisticsData>();
+            foreach (LuaStatisticsData data3 in dictionary2.Values)
+            {
+                list2.Add(data3);
+            }
+            list2.Sort(new Comparison<LuaStatisticsData>(_BattleRecordComparison));
+            return new LuaPVPStatisticsData { buleData = list.ToArray(), redData = list2.ToArray() };
+        }
+
+        /// <summary>
+        /// Looks up both rows' records by CasterID, so each row's caster must still be in the
+        /// shared dictionary while sorting.
+        /// </summary>
+        private static int _BattleRecordComparison(LuaStatisticsData left, LuaStatisticsData right)
+        {
+            CasterDamageRecord record = GameBattleStatistics.CasterDamageRecordDict[left.CasterID];
+            CasterDamageRecord record2 = GameBattleStatistics.CasterDamageRecordDict[right.CasterID];
+            // Type 70 rows are grouped by their MasterID. Within one master the higher damage
+            // comes first, and such a row follows the caster whose ID equals its master.
+            if (record.UnitType == 70)
+            {
+                if (record2.UnitType == 70)
+                {
+                    if (record.MasterID == record2.MasterID)
+                    {
+                        return ((record.CastDamage > record2.CastDamage) ? -1 : 1);
+                    }
+                    return (record.MasterID - record2.MasterID);
+                }
+                if (record.MasterID == record2.CasterID)
+                {
+                    return 1;
+                }
+                return (record.MasterID - record2.CasterID);
+            }
+            if (record2.UnitType == 70)
+            {
+                if (record.CasterID == record2.MasterID)
+                {
+                    return -1;
+                }
+                return (record.CasterID - record2.MasterID);
+            }
+            return (record.CasterID - record2.CasterID);
+        }
+
+        /// <summary>
+        /// Copies the record's fields into a new Lua row. IntParams is the same array reference,
+        /// not a copy.
+        /// </summary>
+        private static LuaStatisticsData _CreatLuaStatisticData(CasterDamageRecord record)
+        {
+            return new LuaStatisticsData
+            {
+                CasterID = record.CasterID,
+                UnitType = record.UnitType,
+                CastDamage = record.CastDamage,
+                IntParams = record.IntParams,
+                StrParam = record.StrParam
+            };
+        }
+
+        /// <summary>
+        /// Walks MasterID links up to the first record whose type is 0x41, 0x10, 0x45 or 70, and
+        /// returns that record's caster ID. It returns -1 if a link is missing.
+        /// </summary>
+        private static int _GetPlayerAndPetRootID(CasterDamageRecord oriRecord, int oriID)
+        {
+            if ((oriRecord.UnitType != 0x41) && ((oriRecord.UnitType != 0x10) && ((oriRecord.UnitType != 0x45) && (oriRecord.UnitType != 70))))
+            {
+                // A record whose master is the starting ID points back to where the walk began, so
+                // the walk stops to avoid endless recursion.
+                if (oriRecord.MasterID == oriID)
+                {
+                    global::Console.Error.WriteLine("宠物错误，末字段有嵌套表示：{0}", oriRecord.ToString());
+                    return -1;
+                }
+                if (GameBattleStatistics.CasterDamageRecordDict.ContainsKey(oriRecord.MasterID))
+                {
+                    return _GetPlayerAndPetRootID(GameBattleStatistics.CasterDamageRecordDict[oriRecord.MasterID], oriID);
+                }
+                return -1;
+            }
+            return oriRecord.CasterID;
+        }
+    }
+}

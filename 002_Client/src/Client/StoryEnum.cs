@@ -1,0 +1,37 @@
+namespace Client
+{
+    /// <summary>
+    /// Character is 0 and so is the default.
+    /// </summary>
+    public enum SkillParticipantType
+    {
+        Character,
+        HostPlayer,
+        Player,
+        NPC,
+        SkillSubCaster,
+        Pet,
+        PlayerMirror,
+        PetMirror,
+    }
+    /// <summary>
+    /// Count is 13, the number of events, so it can size a per-event table.
+    /// </summary>
+    public enum SkillEventType
+    {
+        OnSkillCast,
+        DoCastSkillEffecting,
+        DoHitSkillEffecting,
+        OnSkillFinished,
+        OnPassiveSkillStarted,
+        DoPassiveSkillEffecting,
+        DoCastPassiveSkillEffecting,
+        OnPassiveSkillFinished,
+        DoReceiveSkillEffecting,
+        DoReceivePassiveSkillEffecting,
+        OnStatusStarted,
+        DoStatusEffecting,
+        OnStatusFinished,
+        Count
+    }
+}

@@ -1,0 +1,79 @@
+using UnityEngine;
+
+using Client.UI.Window;
+
+using Client.Character;
+
+using Unique;
+using Unique.Skill;
+
+
+namespace Client.UI.Controller
+{
+	public class UIEnergy_KitsuneController : Unique.UIEngine.UIController<UIEnergy_KitsuneWindow, UIEnergy_KitsuneController>, IUIEnergyController
+	{
+		public UIEnergy_KitsuneController ()
+		{
+		}
+
+		protected override string _WindowResource
+		{
+			get { return "Fulldocks_Boss_07, Fulldocks_Boss_08, Fulldocks_Boss_09, Fulldocks_Boss_10, Fulldocks_Boss_11, Fulldocks_Boss_12, Fulldocks_Boss_13, Fulldocks_Boss_14, Fulldocks_Boss_15, Fulldocks_Boss_16, Fulldocks_Boss_17, Fulldocks_Boss_18"; }
+		}
+
+		protected override void _OnDisposeImpl ()
+		{
+			_player = null;
+		}
+
+		public override void Tick (float deltaTime)
+		{
+			if (_window != null && _player != null) {
+				// mp
+				var mp = _player.GetCharacterData().MagicPoint;
+				_window.SetMpProgress (mp.Value / mp.Max);
+				
+				_window.Tick (deltaTime);
+				
+				// transformation time
+				var transSkillID = _player.GetTransSkillID ();
+				// Same rule as the Doll controller: a changed ID that passes the check is
+				// forwarded, and anything else becomes -1, so the icon is left unchanged.
+				if (transSkillID != _transSkillID && _IsKitsuneTransSkill (transSkillID)) {
+					_transSkillID = transSkillID;
+				} else {
+					transSkillID = -1;
+				}
+				_window.UpdateTransformation (transSkillID, _player.CurrentTransTime(), _player.CurrentTransTotalTime());
+			}
+		}
+		
+		public void SetPlayer(Player player)
+		{
+			_player = player;
+		}
+
+		/// <summary>
+		/// ID 0 returns true, so the end of a transformation hides the icon. Otherwise a
+		/// self-transformation effect lasting more than 0 and less than 300 seconds is required.
+		/// </summary>
+		private bool _IsKitsuneTransSkill (int skillID)
+		{
+			if (skillID == 0)
+				return true;
+			var s = _player.GetSkill (skillID, true);
+			if (s == null)
+				return false;
+			foreach (var ed in s.Data.EffectData) {
+				if (ed.EffectType == EffectType.SelfTransformation
+				    && ed.EffectiveTime > 0f && ed.EffectiveTime < 300f) {
+					return true;
+				}
+			}
+			return false;
+		}
+		
+		private int _transSkillID;
+		private Player _player;
+	}
+}

@@ -1,0 +1,22 @@
+namespace LanraRel.Handler
+{
+	using global::System;
+	using global::System.Collections;
+	using global::System.Collections.Generic;
+	using global::LanraRel;
+	using global::LanraRel.Bean;
+
+	/// <summary>
+	/// 通知客户端公会战结束
+	/// </summary>
+	public class NotifyGuildWarEndHandler 
+	{
+		public NotifyGuildWarEndHandler()
+		{
+		}
+		
+		public static void onProcess(NetManager manager, IBean _arg_)
+		{
+		}
+	}
+}

@@ -1,0 +1,22 @@
+namespace LanraRel.Handler
+{
+	using global::System;
+	using global::System.Collections;
+	using global::System.Collections.Generic;
+	using global::LanraRel;
+	using global::LanraRel.Bean;
+
+	/// <summary>
+	/// 请求成就类型奖励
+	/// </summary>
+	public class RequestAchievementTypeRewardReHandler 
+	{
+		public RequestAchievementTypeRewardReHandler()
+		{
+		}
+		
+		public static void onProcess(NetManager manager, IBean _arg_)
+		{
+		}
+	}
+}

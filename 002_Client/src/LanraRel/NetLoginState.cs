@@ -1,0 +1,12 @@
+namespace LanraRel
+{
+    public enum NetLoginState
+    {
+        /// <summary>
+        /// OffLine is the default.
+        /// </summary>
+        OffLine,
+        UserLogin,
+        RoleLogin,
+    }
+}

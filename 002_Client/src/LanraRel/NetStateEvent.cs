@@ -1,0 +1,10 @@
+namespace LanraRel
+{
+    public enum NetStateEvent
+    {
+        /// <summary>
+        /// The only event defined.
+        /// </summary>
+        StopReconnect,
+    }
+}

@@ -1,0 +1,28 @@
+using LuaInterface;
+using System;
+using Lua;
+
+namespace Lua.AutoWrap
+{
+	public class StageResultTypeWrap
+	{
+		public StageResultTypeWrap()
+		{
+			
+		}
+
+		public static void Register(IntPtr L)
+		{
+			// Scripts see these three names as values of Client.StageResultType; each name must
+			// match its enum member.
+			LuaEnum[] array = new LuaEnum[]
+			{
+				new LuaEnum("TimeOut", Client.StageResultType.TimeOut),
+				new LuaEnum("Success", Client.StageResultType.Success),
+				new LuaEnum("Fail", Client.StageResultType.Fail),
+			};
+
+			LuaManager.RegisterLib(L, "Client.StageResultType", array);
+		}
+	}
+}

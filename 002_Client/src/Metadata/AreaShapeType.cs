@@ -1,0 +1,16 @@
+namespace Metadata
+{
+    public enum AreaShapeType
+    {
+        /// <summary>
+        /// Implicit values from zero.
+        /// </summary>
+        Rectangle,
+
+        Circle,
+
+        Polygen,
+
+        Sector,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Metadata
+{
+    public enum Area_In_Or_Out
+    {
+        /// <summary>
+        /// In is zero.
+        /// </summary>
+        In,
+
+        Out,
+    }
+}

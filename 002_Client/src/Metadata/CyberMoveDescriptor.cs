@@ -1,0 +1,29 @@
+namespace Metadata
+{
+    /// <summary>
+    /// Movement action with no settings of its own beyond layer.
+    /// </summary>
+    public sealed class CyberMoveDescriptor : ActionDescriptor, ILoadable
+    {
+        public CyberMoveDescriptor()
+        {
+        }
+
+        public override int descType { get { return 104; } }
+
+        public override bool HasRef(ObjectMeta meta, StageTemplate stageTemplate)
+        {
+            return false;
+        }
+
+        public override void Load(Unique.IO.IOctetsReader reader)
+        {
+            // The only stored field is layer.
+            this.layer = reader.ReadInt32();
+        }
+
+        public override System.UInt16 GetMetadataType() { return 10167; }
+
+    }
+
+}

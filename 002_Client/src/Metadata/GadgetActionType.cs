@@ -1,0 +1,16 @@
+namespace Metadata
+{
+    /// <summary>
+    /// GadgetDatabase type
+    /// </summary>
+    public enum GadgetActionType
+    {
+        None,
+
+        Linear,
+
+        Graph,
+
+        Circle,
+    }
+}

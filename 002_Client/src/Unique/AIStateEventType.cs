@@ -1,0 +1,10 @@
+namespace Unique
+{
+    public enum AIStateEventType
+    {
+        /// <summary>
+        /// The only event type.
+        /// </summary>
+        Change,
+    }
+}

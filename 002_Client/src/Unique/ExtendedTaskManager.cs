@@ -1,0 +1,21 @@
+using Unique;
+
+namespace Unique
+{
+	public static class ExtendedTaskManager
+	{
+		/// <summary>
+		/// Returns false when the manager is null instead of throwing, so callers may pass a
+		/// missing manager.
+		/// </summary>
+		public static bool SendMessageEx(this TaskManager manager, Client.TaskType taskType, Client.MessageType messageType, object state = null)
+		{
+			if (manager != null)
+			{
+				bool flag = manager.SendMessage((int)taskType, (int)messageType, state);
+				return flag;
+			}
+			return false;
+		}
+	}
+}

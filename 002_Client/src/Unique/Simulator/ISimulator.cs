@@ -1,0 +1,35 @@
+using UnityEngine;
+using Lua;
+using Unique.Actors;
+using Unique.Media;
+using Unique.Metadata;
+using Unique.Finder;
+using Unique.Loader;
+using Unique.Projectiles;
+using Unique.StageUnits;
+using Unique.Stages;
+using Unique.Attribute;
+using TTSDK;
+using Unique.Skill;
+using Unique.Web;
+using Unique.Performance;
+
+namespace Unique.Simulator
+{
+    /// <summary>
+    /// Each SpawnAll method takes the stage to spawn from, while its Destroy counterpart takes no
+    /// stage and clears every unit of that kind.
+    /// </summary>
+    public interface ISimulator
+    {
+        StageUnit SpawnStageUnit(StageUnitMetadata sut);
+        void SpawnAllNormalMonster(Stage stage);
+        void DestroyAllNormalMonster();
+        void SpawnAllPalletUnit(Stage stage);
+        void DestroyAllPalletUnit();
+        void SpawnAllMonsterBirthPoint(Stage stage);
+        void DestroyAllMonsterBirthPoint();
+        void SpawnAllGadget(Stage stage);
+        void DestroyAllGadget();
+    }
+}

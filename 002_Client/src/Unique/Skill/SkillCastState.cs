@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+using Unique.Actors;
+using Unique.Expression;
+using Unique.Metadata;
+using Lua;
+using Random = UnityEngine.Random;
+using Unique.Loader;
+using Unique.AI;
+using Unique.StageUnits;
+using Unique.Web;
+
+namespace Unique.Skill
+{
+    /// <summary>
+    /// None is 0, so a default-initialized field reads as None.
+    /// </summary>
+    public enum SkillCastState
+    {
+        None,
+        Casting,
+        Backswing,
+        Finished,
+    }
+}
