@@ -2,7 +2,6 @@ using System;
 using Lua;
 using LuaInterface;
 using Unique.Web;
-using Unique.Extensions;
 using Unique.UIEngine;
 using Client;
 using Client.UI.Controller;

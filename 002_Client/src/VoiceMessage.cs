@@ -4,9 +4,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Diagnostics;
-using UIEngine;
 using UnityEngine;
-using Nav;
 using Lua;
 
 

@@ -4,7 +4,6 @@ using UnityEngine;
 
 using Unique;
 using Unique.IO;
-using Unique.Network;
 
 using Vec3 = UnityEngine.Vector3;
 

@@ -1,7 +1,6 @@
 using System;
 using LanraRel;
 using Unique;
-using Unique.Resource;
 using Unique.Web;
 using Unique.GFX;
 using Lua;

@@ -5,9 +5,6 @@ using Client.Loot;
 using Client.StageUnits;
 using Client.Character;
 using Metadata;
-using Client.Session;
-using Protocol;
-using Protocol.Client;
 
 namespace Client
 {

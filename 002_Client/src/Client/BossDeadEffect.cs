@@ -1,6 +1,5 @@
 namespace Client
 {
-    using Unique.Animation;
     using UnityEngine;
     using Unique;
     using Lua;

@@ -3,7 +3,6 @@ using System.Linq;
 using Unique;
 using Client.StageUnits;
 using Unique.IO;
-using Unique.XPath;
 using Metadata;
 using Unique.UIEngine;
 using Client.UI.Controller;

@@ -2,7 +2,6 @@ using System.Linq;
 using Unique;
 using Client.StageUnits;
 using Unique.IO;
-using Unique.XPath;
 using Metadata;
 using Unique.UIEngine;
 using Client.UI.Controller;
@@ -10,7 +9,6 @@ using Client.Stages;
 using Client.Character;
 using Unique.Skill;
 using Unique.StageUnits;
-using Client.Skill;
 
 namespace Client
 {

@@ -2,14 +2,12 @@ using System;
 using Unique;
 using Client.StageUnits;
 using Unique.IO;
-using Unique.XPath;
 using Metadata;
 using Unique.UIEngine;
 using Client.UI.Controller;
 using Client.Stages;
 using Client.Character;
 using Unique.Skill;
-using Client.Skill;
 using Unique.StageUnits;
 
 namespace Client

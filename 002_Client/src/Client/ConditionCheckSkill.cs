@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Unique;
 using Client.StageUnits;
 using Unique.IO;
-using Unique.XPath;
 using Metadata;
 using Unique.UIEngine;
 using Client.UI.Controller;
@@ -12,7 +11,6 @@ using Client.Character;
 using Unique.Skill;
 using UnityEngine;
 using Client.BattleSync;
-using Client.Skill;
 
 namespace Client
 {

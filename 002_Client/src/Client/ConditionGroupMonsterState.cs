@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Unique;
 using Client.StageUnits;
 using Unique.IO;
-using Unique.XPath;
 using Metadata;
 using Unique.UIEngine;
 using Client.UI.Controller;

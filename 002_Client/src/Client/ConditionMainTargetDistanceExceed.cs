@@ -1,16 +1,13 @@
 using Unique;
 using Client.StageUnits;
 using Unique.IO;
-using Unique.XPath;
 using Metadata;
 using Unique.UIEngine;
 using Client.UI.Controller;
 using Client.Stages;
 using Client.Character;
 using Unique.Skill;
-using Client.Skill;
 using Unique.StageUnits;
-using Unique.Maths;
 
 namespace Client
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LogSystem;
 using UnityEngine;
 using LanraRel;
 using LanraRel.Bean;

@@ -1,4 +1,3 @@
-using Core;
 using Client.Stages;
 using Client.GameFSM;
 using UnityEngine;

@@ -5,18 +5,14 @@ using System.Text;
 using UnityEngine;
 
 using Client.Character;
-using Client.Extensions;
 using Client.GameEvent;
 using Client.Loot;
-using Client.Managers;
 using Client.Simulator;
 using Client.Stages;
 using Client.StageUnits;
 using Client.UI.Controller;
-using Client.UI.Fragment;
 using Metadata;
 using Unique;
-using Unique.Extensions;
 using Unique.Loot;
 using Unique.UIEngine;
 

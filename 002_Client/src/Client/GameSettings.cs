@@ -4,8 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using Unique;
-using ScreenEffect;
-using Unique.Json;
 using Client.Character;
 using Client.GameEvent;
 using Client.UserConfig;

@@ -1,8 +1,4 @@
-using NORRIRA;
 using Unique;
-using Unique.Animator;
-using Unique.Data;
-using Unique.Item;
 using Unique.Skill;
 using Lua;
 

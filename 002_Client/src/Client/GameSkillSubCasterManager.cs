@@ -1,9 +1,6 @@
 using UnityEngine;
 using Unique;
-using Unique.Math;
-using NORRIRA;
 using Lua;
-using Asset;
 
 namespace Client
 {

@@ -1,6 +1,5 @@
 using System;
 using Lua;
-using NORRIRA;
 using UnityEngine;
 using Unique;
 using Unique.Achievement;

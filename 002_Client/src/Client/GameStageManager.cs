@@ -5,12 +5,8 @@ using UnityEngine;
 using LuaInterface;
 
 using Lua;
-using NORRIRA;
 using Unique;
-using Unique.Data;
-using Unique.Animator;
 using Unique.UIEngine;
-using Unique.SceneEngine;
 using Unique.Stages;
 using Unique.Skill;
 using Unique.Loot;
@@ -18,16 +14,9 @@ using Unique.Loot;
 using Client.UI;
 using Client.UI.Controller;
 using Client.Loot;
-using Client.Pet;
-using Client.Player;
-using Client.Log;
-using Client.Recorder;
 using Client.Stages;
 using UnityEngine.SceneManagement;
-using Client.Scene;
 using Metadata;
-using Asset;
-using Client.Platform;
 
 namespace Client
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using Client.Character;
-using Client.Skills;
 using Client.Stages;
 using Client.StageUnits;
 using Metadata;

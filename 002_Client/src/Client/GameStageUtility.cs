@@ -1,13 +1,10 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using UI;
 using Client.Stages;
 using Client.StageUnits;
 using Client.UI.Controller;
-using Unique.Cameras.CinemaCameras;
 using UnityEngine.EventSystems;
-using UIEngine;
 using Lua;
 using Unique;
 
@@ -15,10 +12,6 @@ using Metadata;
 using Unique.StageUnits;
 using Unique.Skill;
 using Unique.Scene;
-using LANRAREL;
-using Eternity.FlatBuffer;
-using Client.StageUnits.StageUnitComponents.StageTags.Action;
-using Client.StageUnits.StageUnitComponents.StageTags.Trigger;
 
 namespace Client {
 	/// <summary>

@@ -9,7 +9,6 @@ using Client.UI;
 using Client.Stock;
 using Client.StageUnits;
 using Client.Character;
-using LanraRel.Utils;
 
 namespace Client
 {

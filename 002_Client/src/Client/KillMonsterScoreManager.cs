@@ -5,7 +5,6 @@ using EventSystem = Unique.EventSystem;
 using UnityEngine;
 using Unique.Collections;
 using Client.LuaDelegate;
-using Client.LuaProxy;
 using Lua;
 using LuaInterface;
 using Client.GameEvent;

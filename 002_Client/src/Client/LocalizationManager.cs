@@ -4,7 +4,6 @@ using EventSystem = Unique.EventSystem;
 
 using Metadata;
 using Lua;
-using Client.GameEvent.GameData;
 using Client.Account;
 using Client.GameEvent;
 using LuaInterface;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Obscured;
 using UnityEngine;
 
 namespace Client

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GCSharp;
 using LanraRel;
 using LanraRel.Bean;
 using Client;

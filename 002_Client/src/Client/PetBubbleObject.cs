@@ -1,9 +1,7 @@
 using Client;
 using UnityEngine;
-using GameMatrix;
 using Client.UserConfig;
 using Metadata;
-using Utility;
 
 namespace Client
 {

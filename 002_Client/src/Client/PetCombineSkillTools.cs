@@ -2,8 +2,6 @@ using System;
 using Client;
 using UnityEngine;
 using Client.GameEvent;
-using Client.GameEvent.GameEventArg;
-using GameEvent;
 using Client.StageUnits;
 using Client.Character;
 

@@ -1,8 +1,6 @@
 using Client;
 using UnityEngine;
 using Client.GameEvent;
-using Client.GameEvent.GameEventArg;
-using GameEvent;
 using Client.StageUnits;
 using Client.Character;
 

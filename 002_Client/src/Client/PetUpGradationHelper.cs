@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using LanraRel.Bean;
-using LanraRel.Network;
 using Metadata;
 using Client.Stock;
 

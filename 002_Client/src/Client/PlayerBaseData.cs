@@ -3,7 +3,6 @@ namespace Client
     using System.Collections.Generic;
     using Lua;
     using Metadata;
-    using Shared;
     using Stock;
 
     /// <summary>

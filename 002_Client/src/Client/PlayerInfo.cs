@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using Metadata;
 
 using Client.StageUnits;
-using Client.Stage;
 using Client.Stock;
 using Client.GameFSM;
 
-using NGUI.Meta;
 
 // 属性是Generictemplate模板类型属性
 using StringAttribute = Unique.AttributeValueString;
@@ -19,13 +17,8 @@ using FloatAttribute = Unique.AttributeValueSingle;
 using BoolAttribute = Unique.AttributeValueBoolean;
 using Client.Character;
 using LuaInterface;
-using Client.Util;
-using PlayerFramework;
 using LanraRel.Bean;
 using Client.Account;
-using NewBattle;
-using Client.ResourceManager;
-using Geometry;
 using System.Linq.Expressions;
 
 namespace Client

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Unique;
 using Unique.Collections;
-using Client.Pet;
 
 namespace Client
 {

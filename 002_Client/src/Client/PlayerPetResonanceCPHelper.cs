@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Table;
 
-using Instance.MetaData;
-using Instance.MetaData.Object;
 using Metadata;
 
 namespace Client

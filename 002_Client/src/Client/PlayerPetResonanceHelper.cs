@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UIWidgets;
-using LuaFramework;
-using AdvancedInspector;
 using Metadata;
 
 namespace Client {

@@ -6,9 +6,7 @@ using Client.UI.Controller;
 using LanraRel.Bean;
 using Unique.UIEngine;
 using Client.Stock;
-using Common;
 using System.Linq;
-using Client.Common;
 
 namespace Client 
 {

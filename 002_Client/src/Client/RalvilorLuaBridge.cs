@@ -4,7 +4,6 @@ using System;
 using UnityEngine;
 using Metadata;
 using Client;
-using Utils;
 using Client.Account;
 using Lua;
 using Client.Character;

@@ -3,8 +3,6 @@ using System;
 using Metadata;
 using LanraRel.Bean;
 using Client.Stock;
-using Client.Let5V5RaidBattle;
-using Client.PVP;
 using Lua;
 
 namespace Client

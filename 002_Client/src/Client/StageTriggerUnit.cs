@@ -7,20 +7,13 @@ using Metadata;
 
 using Unique;
 
-using Unique.Html5;
 using Unique.Cameras;
-using Unique.Cameras.CinemaCameras;
 using Unique.Skill;
 using Unique.Scene;
 using Client.UI.Controller;
 
 using Unique.StageUnits;
-using Unique.Dialogue;
-using Eternity.FlatBuffer;
 using Client.StageUnits;
-using Client.StageUnits.StageUnitComponents.StageTags.Action;
-using Client.StageUnits.StageUnitComponents.StageTags.Trigger;
-using Client.StageUnits.StageUnitComponents;
 
 namespace Client {
     /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using JetBrains.Annotations;
 using Unique;
 using Unique.StageUnits;
 using Client.StageUnits;

@@ -1,7 +1,5 @@
 using System.Collections;
 using Unique;
-using UIEngine;
-using Nav;
 using Lua;
 using UnityEngine;
 

@@ -1,9 +1,7 @@
 using Unique;
 using Client;
 using Client.Character;
-using GameMain.GlobalManager;
 using Metadata;
-using Security.MessagePacket;
 
 namespace Client
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Client;
 using Client.StageUnits;
 using Client.Stages;
-using Restriction.Internal.Client;
 using Unique;
 using Unique.StageUnits;
 using UnityEngine;

@@ -2,7 +2,6 @@ using UnityEngine;
 using Client;
 using Client.Character;
 using Client.Resource;
-using Client.Lua;
 namespace Client
 {
     namespace UI

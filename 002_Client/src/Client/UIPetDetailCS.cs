@@ -1,7 +1,6 @@
 using Client;
 using Client.UI.Controller;
 using Client.UI.Window;
-using Client.Utility;
 using LanraRel;
 using Lua;
 using System.Linq.Expressions;

@@ -1,6 +1,5 @@
 using Client;
 using Client.Character;
-using Client.Lua;
 using Client.Stock;
 using LuaInterface;
 using UnityEngine;

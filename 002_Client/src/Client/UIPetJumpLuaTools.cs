@@ -1,4 +1,3 @@
-using Client.Interface.Lua;
 using Client.LuaDelegate;
 using Client.Stock;
 using Client.UI;

@@ -4,10 +4,8 @@ using System.Collections;
 using System.Collections.Generic;
 using LanraRel;
 using Unique;
-using UIEngine;
 using LanraRel.Bean;
 using UnityEngine;
-using IdeaSdk;
 
 namespace LanraRel
 {

@@ -8,7 +8,6 @@ using Unique;
 using LanraRel;
 using LanraRel.Bean;
 using UnityEngine;
-using IdeaSdk;
 
 namespace LanraRel
 {

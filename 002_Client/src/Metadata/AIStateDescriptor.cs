@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Unique.Combat;
 using Unique.IO;
 
 namespace Metadata

@@ -5,7 +5,6 @@ using Client.StageUnits;
 using Client.Stages;
 using Metadata;
 using Unique;
-using Unique.AI.Condition;
 using Unique.StageUnits;
 using Unique.Stages;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Unique.Stages;
 using Unique.StageUnits;
-using Unique.Metadata;
 
 namespace Unique
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Unique.Stages;
 using Unique.StageUnits;
-using Unique.Metadata;
 
 namespace Unique
 {

@@ -1,6 +1,5 @@
 using System;
 using Client.StageUnits;
-using Unique.Metadata;
 using Unique.Stages;
 using Unique.StageUnits;
 

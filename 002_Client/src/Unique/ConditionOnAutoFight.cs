@@ -1,7 +1,6 @@
 using UnityEngine;
 using Client.UI.Controller;
 using Unique;
-using Unique.Metadata;
 using Unique.Stages;
 using Unique.StageUnits;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Unique.Metadata;
 using Unique.Stages;
 using Client.StageUnits;
 using Unique.StageUnits;

@@ -1,5 +1,4 @@
 using System;
-using Unique.Metadata;
 using Unique.Stages;
 using Unique.StageUnits;
 

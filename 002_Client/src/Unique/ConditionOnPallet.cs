@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Unique.Metadata;
 using Unique.Stages;
 using Unique.StageUnits;
 

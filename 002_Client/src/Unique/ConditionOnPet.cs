@@ -1,5 +1,4 @@
 using Client.StageUnits;
-using Unique.Metadata;
 using Unique.Stages;
 using Unique.StageUnits;
 using Unique;

@@ -1,6 +1,5 @@
 using System;
 using Client;
-using Unique.Metadata;
 using Unique.Stages;
 using Unique.StageUnits;
 

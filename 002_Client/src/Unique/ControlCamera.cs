@@ -1,7 +1,6 @@
 using System;
 using Client.Character;
 using Metadata;
-using JalreTra;
 using Unique.Cameras;
 using UnityEngine;
 

@@ -3,7 +3,6 @@ using UnityEngine;
 
 using System.Collections.Generic;
 
-using ResourceManagement.ResourceLoader;
 
 using Unique.Web;
 

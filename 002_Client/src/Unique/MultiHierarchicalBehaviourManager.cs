@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Unique.Stages;
 using Unique.StageUnits;
-using Unique.Metadata;
 
 namespace Unique
 {

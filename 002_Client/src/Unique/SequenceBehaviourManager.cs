@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Unique;
-using Unique.Metadata;
 using Unique.StageUnits;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using LanraRel.Bean;
 using System;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {

@@ -2,7 +2,6 @@ using LanraRel.Bean;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {

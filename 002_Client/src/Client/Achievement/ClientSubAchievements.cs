@@ -1,11 +1,7 @@
 using System.Collections.Generic;
-using GameClient;
-using ClientService;
 using Client.Achievement;
 using Client.Stages;
-using Client.News;
 using Client.Character;
-using Client.Monsters;
 using Unique.Stages;
 using Metadata;
 using Client.GameEvent;

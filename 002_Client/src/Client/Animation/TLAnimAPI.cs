@@ -10,7 +10,6 @@ using Client.UI.Controller;
 using Client.UI.Window;
 using Client.UserConfig;
 using UnityEngine;
-using Client.TouchSenses;
 using Client.StageUnits;
 using System.IO;
 

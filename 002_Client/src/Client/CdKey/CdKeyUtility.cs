@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using Client.AccountSystem;
 using Client.UI;
 using Client.UI.Controller;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using mx;
 using Unique;
 using Unique.FSM;
 using Unique.Skill;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Unique;
 using UnityEngine;
-using mx;
 using Lua;
 
 namespace Client.Character

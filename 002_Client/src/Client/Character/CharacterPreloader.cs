@@ -2,7 +2,6 @@ using Unique;
 using Unique.Skill;
 using Unique.Web;
 using UnityEngine;
-using mx;
 using Client.Stages;
 
 namespace Client.Character

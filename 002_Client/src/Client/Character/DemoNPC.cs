@@ -2,10 +2,8 @@ using Unique;
 
 using UnityEngine;
 
-using Client.Skill;
 using Metadata;
 using Lua;
-using Unique.Network;
 
 
 namespace Client.Character

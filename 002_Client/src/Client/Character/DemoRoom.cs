@@ -1,7 +1,6 @@
 using UnityEngine;
 using Unique;
 using Unique.GFX;
-using Client.Audio;
 using Metadata;
 using Lua;
 

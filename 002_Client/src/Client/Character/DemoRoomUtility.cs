@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using Unique;
 using Unique.GFX;
-using Client.Audio;
 using Metadata;
 using Lua;
 

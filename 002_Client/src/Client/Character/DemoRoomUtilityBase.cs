@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Unique;
 using Unique.GFX;
-using Client.Audio;
 using Metadata;
 using Lua;
 

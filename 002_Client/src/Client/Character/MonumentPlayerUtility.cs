@@ -1,5 +1,4 @@
 using Client.BattleFSM;
-using Client.Common;
 using Client.InGameFSM;
 using Lua;
 

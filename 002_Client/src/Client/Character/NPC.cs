@@ -2,11 +2,9 @@ using UnityEngine;
 
 using Unique;
 using Unique.Scene;
-using Unique.Network;
 
 using Lua;
 
-using Client.Skill;
 
 using Metadata;
 

@@ -1,30 +1,12 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Channel;
-using Channel.RPC;
-using Protocol;
-using Protocol.Types;
-using Database;
-using Stock;
-using Loader;
-using Macros;
-using Unique.Relation;
 using Unique.Skill;
 using Unique;
 using Unique.Collections;
 using Client.StageUnits;
-using MetaData2;
-using MetaData.ItemTools;
-using RoleResonanceController.Controller;
 using Metadata;
-using Channel.RPC.GameServer;
-using TMSDK.Payment;
-using Payment;
 using Client.Network;
-using Unique.Network;
-using GDClientData;
-using Tooltip;
 
 namespace Client.Character
 {

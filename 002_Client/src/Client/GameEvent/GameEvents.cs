@@ -8,7 +8,6 @@ using UnityEngine.EventSystems;
 using Metadata;
 using Unique.Loot;
 using Unique.Skill;
-using Client.GUI;
 using Lua;
 using System;
 

@@ -1,6 +1,5 @@
 using Unique;
 using Unique.FSM;
-using Unique.Network;
 using Unique.UIEngine;
 using UnityEngine;
 using Client.UI.Controller;

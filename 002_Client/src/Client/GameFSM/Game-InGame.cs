@@ -1,16 +1,9 @@
-using Galvanex;
 using Unique.FSM;
-using Unique.Combat.WorldEvent;
-using Unique.Res;
 using Unique.UIEngine;
 using Unique.StageUnits;
 using Unique.Web;
-using Unique.Utils;
-using Unique.Service;
-using Unique.CombatLegend;
 using Lua;
 
-using Game.Data;
 
 namespace Client.GameFSM
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Unique.VirtualInput;
 using Unique.UIEngine;
 using Unique.StageUnits;
 

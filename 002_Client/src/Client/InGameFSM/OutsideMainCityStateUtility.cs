@@ -2,7 +2,6 @@ using Unique.UIEngine;
 using Unique.StageUnits;
 using Client.StageUnits;
 using Client.BattleFSM;
-using Client.Transform.Calculation;
 using Client.Character;
 using Client.GameEvent;
 using Client.Animation;

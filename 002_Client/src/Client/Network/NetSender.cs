@@ -6,7 +6,6 @@ using Client.Stages;
 using Client.Character;
 using Unique;
 using LuaInterface;
-using Client.Lua;
 using System.Diagnostics;
 using Client.Stock;
 using Client.InGameFSM;
@@ -20,8 +19,6 @@ using Client.UI.Controller;
 using Metadata;
 using Client.LuaDelegate;
 using Unique.UIEngine;
-using Vec3 = MathLib.Vector3;
-using Client.HUD;
 using Client.BattleFSM;
 
 namespace Client.Network

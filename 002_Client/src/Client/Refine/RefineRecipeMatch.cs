@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Client.Stock;
 using Metadata;
-using MetaData;
 
 namespace Client.Refine
 {

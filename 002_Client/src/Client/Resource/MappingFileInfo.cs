@@ -1,6 +1,5 @@
 using System;
 using Unique;
-using Unique.Resource;
 using Unique.Web;
 
 namespace Client.Resource

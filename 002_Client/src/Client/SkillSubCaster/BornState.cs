@@ -1,7 +1,6 @@
 using Unique;
 using Unique.FSM;
 using Unique.Skill;
-using Client.SkillSubCaster.Logic;
 
 namespace Client.SkillSubCaster
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Client.Character;
-using ProtoTable;
 using Unique;
 using Unique.FSM;
 using Unique.Skill;

@@ -1,10 +1,8 @@
 using System;
 using UnityEngine;
-using Client.Skill;
 using Client.Character;
 using Unique;
 using Unique.Skill;
-using Unique.Battle;
 using Unique.StageUnits;
 
 #pragma warning disable 612

@@ -6,10 +6,8 @@ using Unique.StageUnits;
 using Unique.Stages;
 using Unique.Skill;
 using Unique.Physics;
-using Unique.PathFind;
 using Metadata;
 using Client.Stages;
-using Unique.Effect;
 using Stage = Unique.Stages.Stage;
 
 namespace Client.StageUnits

@@ -1,5 +1,4 @@
 using Client.Character;
-using Client.Effects;
 using Metadata;
 using Unique.Stages;
 using UnityEngine;

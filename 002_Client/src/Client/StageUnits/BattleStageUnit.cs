@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Unique.Web.Html;
 using Metadata;
 using Client.Character;
 using Unique;

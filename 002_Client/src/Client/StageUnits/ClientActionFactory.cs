@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Unique;
 using Metadata;
-using Protocol;
-using Util.System;
 using FactoryMethodDelegate = Unique.FactoryBase<Unique.ActionBase, Metadata.ActionDescriptor>.FactoryMethodDelegate;
 
 namespace Client.StageUnits

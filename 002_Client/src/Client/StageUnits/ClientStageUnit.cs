@@ -2,7 +2,6 @@ using UnityEngine;
 
 using Unique;
 using Unique.StageUnits;
-using Unique.Resource;
 using Unique.Skill;
 
 namespace Client.StageUnits {

@@ -1,6 +1,5 @@
 using System;
 using Client.Character;
-using CSCommon.EventSourceSystem;
 using Metadata;
 using UnityEngine;
 using Unique;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Metadata;
 using UnityEngine;
 using Client;
-using Client.Skill;
 using Unique.Skill;
 using Unique.StageUnits;
 

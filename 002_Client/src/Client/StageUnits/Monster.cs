@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 
-using Client.AI;
 using Client.AIEngine;
-using Client.Battle;
 using Client.Character;
-using Client.Effect;
 using Client.GameEvent;
 using Client.Stages;
 using UnityEngine;

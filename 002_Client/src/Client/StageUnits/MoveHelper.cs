@@ -5,7 +5,6 @@ using UnityEngine;
 using Client.Character;
 using Unique;
 using Unique.Skill;
-using Unique.Battle;
 using Unique.Navigation;
 using Unique.StageUnits;
 

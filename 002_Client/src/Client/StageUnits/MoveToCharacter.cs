@@ -5,7 +5,6 @@ using UnityEngine;
 using Client.Character;
 using Client.Stages;
 using Metadata;
-using Client.HUD;
 
 namespace Client.StageUnits
 {

@@ -4,7 +4,6 @@ using Metadata;
 using UnityEngine;
 using Client.Character;
 using Client.Stages;
-using Client.HUD;
 
 namespace Client.StageUnits
 {

@@ -3,7 +3,6 @@ using Unique;
 using Metadata;
 using Client.Character;
 using Client.Stages;
-using Client.Skills;
 using Client.BattleSync;
 using Unique.StageUnits;
 using Unique.ECS;

@@ -1,7 +1,6 @@
 using Client.Character;
 using JLSGUbWRWlHBPFk832;
 using Metadata;
-using GameLogic;
 using UnityEngine;
 using MDO = Metadata.ObjectData;
 

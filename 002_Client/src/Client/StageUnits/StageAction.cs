@@ -2,7 +2,6 @@ using UnityEngine;
 using Unique;
 using Client.Character;
 using Client.Stages;
-using Unique.AI;
 using Metadata;
 
 namespace Client.StageUnits

@@ -3,16 +3,10 @@ using System.Collections.Generic;
 using UnityEngine;
 using Unique;
 using Unique.Collections;
-using Unique.Network;
 using Unique.Stages;
-using Unique.Scenes;
 using Unique.Navigation;
-using Unique.Navigation.Detour;
-using Unique.SaveLoad;
 using Metadata;
 using Client.UI;
-using Client.UI.IEffects;
-using Client.UI.OSA;
 using Client.Stages;
 using LuaInterface;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Unique;
-using NavEngine;
 using Unique.AIEngine.Planners;
 using Unique.Achievement;
 using Unique.Audio;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Unique;
-using Unique.HypnoEvent;
 using Unique.Skill;
 using Unique.Web;
 using UnityEngine;

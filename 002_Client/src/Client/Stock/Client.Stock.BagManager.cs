@@ -2,7 +2,6 @@ namespace Client.Stock
 {
     #region Glossary
 
-    using Core;
 
     #endregion
 

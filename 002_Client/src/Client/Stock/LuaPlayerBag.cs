@@ -1,16 +1,8 @@
 using System.Collections.Generic;
 using LuaInterface;
 using UnityEngine;
-using Common;
-using Common.Utils;
-using Common.Events;
-using Common.ServerConfig;
 using Metadata;
 
-using DigitReward = Core.DigitReward;
-using Utils = Common.Utils;
-using EntityType = Common.ServerConfig.EntityTypes;
-using ServerText = Common.ServerConfig.TextTypes;
 
 
 namespace Client.Stock

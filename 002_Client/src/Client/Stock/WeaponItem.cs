@@ -2,7 +2,6 @@ using System;
 using Metadata;
 using Client;
 
-using GMDP;
 using LanraRel.Bean;
 using Lua;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Lua;
-using Unique.Extensions;
 using Unique.Web;
 using Unique.UIEngine;
 

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using Client.UI.Controller;
-using Client.UI.Window.STW;
 using Metadata;
 using Unique;
 using Unique.UIEngine;

@@ -1,6 +1,4 @@
 using Client.Character;
-using Client.Lua;
-using Client.Window;
 
 namespace Client.UI
 {

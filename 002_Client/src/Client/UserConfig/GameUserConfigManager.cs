@@ -8,11 +8,7 @@ using Client.LuaDelegate;
 using Client.StageUnits;
 using Client.Stages;
 using Metadata;
-using Extend;
-using Unique.HookSystem;
 using Unique.StageUnits;
-using Ninject.Infrastructure.Language;
-using Client.LuaProxy;
 using LuaInterface;
 using Unique;
 

@@ -1,11 +1,9 @@
 using System;
 using UnityEngine;
-using Client.UI.Message;
 using Client.UI.Controller;
 using Client.UI.Window;
 using Client;
 using Unique.UIEngine;
-using Unique.Common;
 
 namespace Client.VirtualJoystickController {
     [Serializable]

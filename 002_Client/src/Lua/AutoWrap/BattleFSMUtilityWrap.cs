@@ -7,27 +7,9 @@ using LuaInterface;
 using Lua;
 using UnityEngine;
 using Unique;
-using UIEngine;
-using NavEngine;
 using Unique.Web;
-using UI.Combat.ActivityArena;
-using Unique.Quest;
 using Client.Animation;
-using Client.Effect;
-using Client.Text;
-using Lucky3DL;
-using Spine;
-using UI.GameExtra;
-using UI.GameState;
-using UI.UISystem;
-using UI.GameExtra.CounterDamage;
-using UI.Panel;
 using Action = System.Action;
-using UI.Combat.ActivityGuildWar;
-using UI.Combat.PVE;
-using UI.FieldBattle;
-using UI.Pet;
-using InAppPurchase;
 
 public class BattleFSMUtilityWrap
 {

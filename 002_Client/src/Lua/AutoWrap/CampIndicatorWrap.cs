@@ -1,7 +1,7 @@
 namespace Lua.AutoWrap
 {
 	using System;
-	using Lua.LuaInterface;
+	using LuaInterface;
 	using Lua;
 
 	public class CampIndicatorWrap

@@ -4,7 +4,6 @@ using System;
 using LuaInterface;
 using Lua;
 using UnityEngine;
-using UIEngine;
 
 namespace Lua.AutoWrap {
     /// <summary>

@@ -4,7 +4,6 @@ using Client;
 using Lua;
 using LuaInterface;
 using UnityEngine;
-using UI;
 
 namespace Lua.AutoWrap
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using Lua;
 
-using Code.BattleState;
 using Client;
 using Client.Animation;
 using Client.Chat;
@@ -13,10 +12,6 @@ using LanraRel.Bean;
 using Client.InGameFSM;
 using Client.BattleFSM;
 using Client.Character;
-using Common;
-using Common.Dialog;
-using Piece.Device;
-using Protocols;
 using System.Collections.Generic;
 #endregion
 

@@ -4,12 +4,7 @@ using Lua;
 
 using LanraRel.Bean;
 using Client.Chat;
-using Client.Battle;
 using Client.Character;
-using Client.Net;
-using Piece.Battle;
-using Hud.UI;
-using Common.Dialog;
 #endregion
 
 namespace Lua.AutoWrap

@@ -1,5 +1,4 @@
 using System;
-using BestHTTP;
 using LanraRel.Bean;
 using LuaInterface;
 using Lua;

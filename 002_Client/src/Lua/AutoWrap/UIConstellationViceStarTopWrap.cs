@@ -4,9 +4,7 @@ using LuaInterface;
 using Client;
 using Client.UI;
 using Client.UI.Window;
-using Unique.UIEngine.UIManifest;
 using Unique;
-using Unique.Initialize;
 using UnityEngine;
 
 namespace Lua.AutoWrap {

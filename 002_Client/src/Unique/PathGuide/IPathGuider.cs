@@ -1,7 +1,6 @@
 using UnityEngine;
 using Unique;
 using Unique.Web;
-using LUI;
 using Unique.PathGuide.FSM;
 
 namespace Unique.PathGuide

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Lua;
 using Unique;
-using Unique.Loader;
 using Unique.Simulator;
 using Unique.Web;
 

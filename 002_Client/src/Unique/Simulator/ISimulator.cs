@@ -1,18 +1,9 @@
 using UnityEngine;
 using Lua;
-using Unique.Actors;
-using Unique.Media;
-using Unique.Metadata;
-using Unique.Finder;
-using Unique.Loader;
-using Unique.Projectiles;
 using Unique.StageUnits;
 using Unique.Stages;
-using Unique.Attribute;
-using TTSDK;
 using Unique.Skill;
 using Unique.Web;
-using Unique.Performance;
 
 namespace Unique.Simulator
 {

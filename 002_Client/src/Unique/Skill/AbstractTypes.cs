@@ -3,8 +3,6 @@ using UnityEngine;
 using Lua;
 using Unique.AIEngine;
 using Unique.Expression;
-using Unique.Metadata;
-using TTSDK;
 
 namespace Unique.Skill
 {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using Lua;
 using Unique.Expression;
-using Unique.Metadata;
-using TTSDK;
 
 namespace Unique.Skill
 {

@@ -1,12 +1,8 @@
 using System;
 using UnityEngine;
-using Unique.Actors;
 using Unique.Expression;
-using Unique.Metadata;
 using Lua;
 using Random = UnityEngine.Random;
-using Unique.Loader;
-using Unique.AI;
 using Unique.StageUnits;
 using Unique.Web;
 

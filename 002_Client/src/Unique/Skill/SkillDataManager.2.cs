@@ -1,7 +1,6 @@
 using LuaInterface;
 using System;
 using System.Collections.Generic;
-using UniqueSerializer;
 
 namespace Unique.Skill {
   /// <summary>

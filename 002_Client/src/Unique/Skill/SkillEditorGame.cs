@@ -5,14 +5,9 @@ using Unique.Collections;
 using System.IO;
 using Client.Character;
 using Unique.Web;
-using UniqueSerializer;
-using Unique.ResourceLoader;
 using Unique.Cameras;
 using Client.SkillSubCaster;
-using NavigationEngine;
-using Unique.WindowManager;
 using Client.Simulator;
-using Unique.Texture;
 
 namespace Unique.Skill {
   /// <summary>

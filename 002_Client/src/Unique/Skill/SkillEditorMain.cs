@@ -3,9 +3,6 @@ using System.Collections;
 using Client.Character;
 using Unique.Web;
 using Unique.Cameras;
-using Unique.SimpleFSM;
-using Unique.NavAgent;
-using Unique.Battle;
 using Client.Simulator;
 
 namespace Unique.Skill {

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Client.Character;
-using Unique.Math.Geometry;
 
 namespace Unique.Skill {
   /// <summary>

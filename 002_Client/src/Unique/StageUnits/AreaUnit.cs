@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using Lua;
-using MathUtility;
 using UnityEngine;
 
 namespace Unique.StageUnits

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using MathUtility;
 
 namespace Unique.StageUnits
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Unique;
-using Unique.Metadata;
 using Unique.Navigation;
 using UnityEngine;
 using Client.StageUnits;

@@ -1,10 +1,7 @@
 using UnityEngine;
 using Unique.StageUnits;
-using Unique.Actors;
 using Lua;
-using Unique.Metadata;
 using Unique.Expression;
-using Unique.Media;
 using Unique.AIEngine;
 
 namespace Unique.Stages

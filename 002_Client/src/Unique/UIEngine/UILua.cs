@@ -1,5 +1,4 @@
 using UnityEngine;
-using LUI;
 using System;
 using Lua;
 using Unique.Web;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using JetBrains.Annotations;
 using Unique.Web;
 using Lua;
 

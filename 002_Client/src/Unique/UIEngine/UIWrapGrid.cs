@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Unique;
-using Unique.Solution;
 using Lua;
 
 namespace Unique.UIEngine

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Unique;
-using Unique.Solution;
 using Lua;
 
 namespace Unique.UIEngine

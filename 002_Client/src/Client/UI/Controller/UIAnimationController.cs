@@ -1,4 +1,3 @@
-using GameMain;
 using Unique.UIEngine;
 using Client.UI.Window;
 using Client.UI.Controller;

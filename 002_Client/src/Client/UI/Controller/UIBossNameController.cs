@@ -2,7 +2,6 @@ using UnityEngine;
 using Client;
 using Client.UI;
 using Client.Character;
-using GameMain;
 using Metadata;
 using Unique.UIEngine;
 using Client.UI.Window;

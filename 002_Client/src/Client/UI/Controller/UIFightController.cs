@@ -13,7 +13,6 @@ using Client.GameFSM;
 using Client.Stages;
 using Client.Character;
 using Client.GameEvent;
-using Client.Metadata;
 using Client.UI.Window;
 using Client.StageUnits;
 using Metadata;

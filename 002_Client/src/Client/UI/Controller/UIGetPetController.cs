@@ -2,11 +2,6 @@ using UnityEngine;
 
 using Unique;
 using Unique.UIEngine;
-using Instance.StageUnits;
-using Instance.StageUnits.Shared;
-using CSCommon.LuaDesign;
-using Parameter = Table.ClientParameter;
-using LC.Npc;
 using Client.UI.Window;
 
 namespace Client.UI.Controller

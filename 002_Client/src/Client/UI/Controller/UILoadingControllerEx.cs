@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Unique;
 using UnityEngine;
 using Unique.UIEngine;
-using Unique.UIEngine.Event;
 using Unique.Web;
 using LuaInterface;
 using Lua;

@@ -1,19 +1,12 @@
 using System;
  using System.Collections.Generic;
 using UnityEngine;
-using Instance.StageUnits;
-using Instance.StageUnits.Shared;
 using Unique;
 using Unique.UIEngine;
-using LC.Npc;
 using LuaInterface;
 using callback = System.Action<string, Client.UI.Window.UINpcHeadboard>;
-using Instance.Character;
 using Client.UI.Window;
-using SubStateMachine;
 using Client.StageUnits;
-using Instance;
-using Client.Item;
 using Client.InGameFSM;
 
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Client.UI.Layout;
 using Client.UI.Window;
 using Unique.UIEngine;
 

@@ -3,9 +3,7 @@ using System;
 using UnityEngine;
 using Unique;
 using Unique.UIEngine;
-using Unique.Illusion;
 using Client.UI.Window;
-using Client.Platform;
 using Metadata;
 
 namespace Client.UI.Controller

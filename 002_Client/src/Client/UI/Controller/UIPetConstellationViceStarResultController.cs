@@ -1,5 +1,4 @@
 using UnityEngine;
-using Unique.Data;
 using Unique;
 using Unique.UIEngine;
 using Unique.Web;

@@ -1,14 +1,11 @@
 namespace Client.UI.Controller
 {
     using Client.Stock;
-    using Client.UI.Dlg;
-    using Client.UI.Task;
     using LanraRel.Bean;
     using Metadata;
     using Unique;
     using Unique.UIEngine;
     using UnityEngine;
-    using UnityEngineEx;
     using Client.UI.Window;
 
     public partial class UIPetInfoUpGradeOneKeyController : UIController<UIPetInfoUpGradeOneKeyWindow, UIPetInfoUpGradeOneKeyController>

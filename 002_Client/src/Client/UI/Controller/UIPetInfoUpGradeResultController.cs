@@ -2,7 +2,6 @@ using UnityEngine;
 using Client.UI.Window;
 using Client.UI;
 using LanraRel.Bean;
-using Unique.Properties;
 using Unique.UIEngine;
 
 namespace Client.UI.Controller

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Client.UI.Window;
 using Client.UI;
-using Unique.Properties;
 using Unique.UIEngine;
 
 namespace Client.UI.Controller

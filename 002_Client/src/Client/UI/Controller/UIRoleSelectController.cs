@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Client.GameEntry;
 using Client.StageUnits;
 using Client.UI.Window;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Unique.UIEngine;
-using Client.Sound;
 using LanraRel.Bean;
 using Lua;
 using LanraRel;

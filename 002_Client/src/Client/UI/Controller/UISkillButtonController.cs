@@ -21,7 +21,6 @@ namespace Client.UI.Controller
     using UnityEngine.UI;
     using LuaInterface;
     using Client.Stock;
-    using Unique.Render;
 
     public class UISkillButtonController : UIController<Window.UISkillButtonWindow, UISkillButtonController>
     {

@@ -1,6 +1,5 @@
 using System;
 using Client.UI.Window;
-using Parallel.BridgeCSharp;
 using UnityEngine;
 
 namespace Client.UI.Controller

@@ -1,5 +1,4 @@
 using Client.UI.Window;
-using Parallel.BridgeCSharp;
 using UnityEngine;
 using Unique.UIEngine;
 

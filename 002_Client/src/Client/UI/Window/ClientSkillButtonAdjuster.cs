@@ -1,6 +1,5 @@
 using UnityEngine;
 using Unique;
-using Unique.Common;
 using Unique.UIEngine;
 using Unique.VirtualJoystick;
 using Client.VirtualJoystickController;

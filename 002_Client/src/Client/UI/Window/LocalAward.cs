@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Unique;
 using Client.UI.Controller;
-using Table;
 
 using UnityEngine;
 

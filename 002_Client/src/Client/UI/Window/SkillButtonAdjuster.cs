@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Unique.UIEngine;
-using Client.UI.Message;
 
 namespace Client.UI.Window {
     /// <summary>

@@ -1,7 +1,6 @@
 using Unique;
 using Unique.UIEngine;
 using UnityEngine;
-using Client.Command;
 using Client;
 
 namespace Client.UI.Window

@@ -1,4 +1,3 @@
-using GameMain;
 using System.Collections.Generic;
 using Unique.UIEngine;
 using Client.UI.Window;

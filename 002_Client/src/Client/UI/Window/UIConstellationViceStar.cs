@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Client.UI.Layout;
 using Client.Stock;
 using Unique;
 using Unique.UIEngine;

@@ -1,12 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Client.System;
-using Client.Duplicate;
-using Client.UI.Layout;
 using Client.Stock;
 using Unique;
 using Unique.UIEngine;
-using UGUIExtension;
 
 using UGUI = UnityEngine.UI; 
 using Metadata;

@@ -1,11 +1,7 @@
 using UnityEngine;
-using Client.System;
-using Client.Duplicate;
-using Client.UI.Layout;
 using Client.Stock;
 using Unique;
 using Unique.UIEngine;
-using UGUIExtension;
 
 using UGUI = UnityEngine.UI;
 using Metadata;

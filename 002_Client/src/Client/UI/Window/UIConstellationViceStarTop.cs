@@ -1,9 +1,7 @@
 using UnityEngine;
 using LuaInterface;
-using Client.UI.Layout;
 using Client.Stock;
 using Unique.UIEngine;
-using UGUIExtension;
 
 using UGUI = UnityEngine.UI;
 using Client.UI.Window;

@@ -4,7 +4,6 @@ using Client.BattleFSM;
 using Client.Character;
 using Client.GameEvent;
 using Client.GameFSM;
-using Client.Lua;
 using Client.Stages;
 using Client.StageUnits;
 using Metadata;

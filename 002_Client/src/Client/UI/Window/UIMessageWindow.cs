@@ -1,9 +1,6 @@
-using Log;
 using System;
 using UnityEngine;
-using Client.Engine;
 using Client.UI.Controller;
-using Parallel.BridgeCSharp;
 using Unique;
 using Unique.UIEngine;
 

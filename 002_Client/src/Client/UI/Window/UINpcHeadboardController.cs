@@ -1,9 +1,6 @@
 using UnityEngine;
-using LC.Npc;
-using CSCommon.LuaDesign;
 using Unique;
 using Unique.UIEngine;
-using Parameter = Table.ClientParameter;
 using Client.UI.Controller;
 using Client.UI.Window;
 using Client.InGameFSM;

@@ -4,7 +4,6 @@ namespace Client.UI.Window
     using Unique;
     using Unique.UIEngine;
     using UnityEngine;
-    using UnityEngineEx;
 
     public partial class UIOneKeyFishDisplay : ITransformOwner<UIOneKeyFishDisplay>
     {

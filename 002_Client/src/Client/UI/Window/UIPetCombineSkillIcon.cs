@@ -1,21 +1,8 @@
 using UnityEngine;
-using Engine;
-using MobaMessage;
-using Mono.Xml;
 using Unique;
-using Engine.Event;
 using Client;
-using Unique.AI;
-using Unique.DesignIdea;
-using Unique.Network;
-using Unique.NavWayfinding;
 using Unique.UIEngine;
-using Unique.SkillEditor;
 using LuaInterface;
-using Unique.Lua;
-using Unique.SysModule;
-using Unique.UI;
-using ReportBomb;
 
 namespace Client.UI.Window
 {

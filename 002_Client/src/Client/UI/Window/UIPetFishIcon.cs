@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Unique.UIEngine;
-using Client.Data;
 using Client.Stock;
 using Metadata;
 using ExtendedBehaviour = Unique.ExtendedBehaviour;

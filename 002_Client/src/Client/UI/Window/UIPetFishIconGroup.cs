@@ -1,6 +1,5 @@
 using UnityEngine;
 using Unique.UIEngine;
-using Client.Data;
 using ExtendedTransform = Unique.UIEngine.ExtendedTransform;
 using StringBuilder = System.Text.StringBuilder;
 using TextLocalization = Unique.TextLocalization;

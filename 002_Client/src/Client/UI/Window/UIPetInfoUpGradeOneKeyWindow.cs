@@ -7,7 +7,6 @@ using LanraRel;
 using LanraRel.Bean;
 using Unique;
 using Unique.UIEngine;
-using Unique.XSystem.ClassPool;
 
 namespace Client.UI.Window
 {

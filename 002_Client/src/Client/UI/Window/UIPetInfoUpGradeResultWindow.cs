@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using LanraRel.Bean;
 using Client.Stock;
 using Client.UI.Controller;
-using Client.Utility;
 using Unique;
 using Unique.UIEngine;
 

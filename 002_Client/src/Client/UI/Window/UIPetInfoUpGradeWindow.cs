@@ -4,14 +4,12 @@ namespace Client.UI.Window
     using Client.LuaDelegate;
     using Client.Stock;
     using Client.UI.Controller;
-    using Client.UI.Task;
     using LanraRel;
     using LanraRel.Bean;
     using Metadata;
     using Unique;
     using Unique.UIEngine;
     using UnityEngine;
-    using UnityEngineEx;
 
     public partial class UIPetInfoUpGradeWindow : UIWindow<UIPetInfoUpGradeWindow, UIPetInfoUpGradeController>
     {

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Client.Stock;
 using Client.UI.Controller;
-using Client.Utility;
 using LanraRel;
 using LanraRel.Bean;
 using Metadata;

@@ -1,11 +1,8 @@
 using UnityEngine;
 using Unique;
 using Unique.UIEngine;
-using Unique.XSystem.ClassPool;
-using Client.Utility;
 using Client.Stock;
 using Metadata;
-using Unique.XSystem.Formular;
 
 
 namespace Client.UI.Window

@@ -2,7 +2,6 @@ using UnityEngine;
 using Metadata;
 using System.Collections.Generic;
 using System.Linq;
-using Utility;
 
 namespace Client.UI.Window
 {

@@ -1,6 +1,5 @@
 using System;
 using LanraRel;
-using KKSG;
 using Metadata;
 using Unique;
 using Unique.UIEngine;

@@ -1,20 +1,12 @@
 using System;
-using UniMMO;
 using UnityEngine;
 using Unique;
 using Unique.UIEngine;
 using Client.Stock;
 using LanraRel;
-using Unique.UIEngine.Action;
-using Unique.UIEngine.Tween;
-using SciFramework;
-using GServer;
 using Client;
-using CCSpecialEffect;
-using TalvoTra.Unity.TutorialGuide;
 using Metadata;
 using Table = Metadata;
-using TalvoTra.Task;
 
 namespace Client.UI.Window
 {

@@ -1,4 +1,3 @@
-using Protocol;
 using Metadata;
 using Client.UI.Controller;
 

@@ -9,7 +9,6 @@ using Client.GameEvent;
 using Client.Character;
 using Client.BattleSync;
 using Client.InGameFSM;
-using Client.AutoWork;
 using Unique.UIEngine;
 
 namespace Client.UI.Window

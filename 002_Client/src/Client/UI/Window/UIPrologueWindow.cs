@@ -2,11 +2,9 @@ using Client.UI.Controller;
 using UnityEngine;
 using Unique;
 using Unique.UIEngine;
-using Unique.Layout;
 
 namespace Client.UI.Window
 {
-    using Constant.Layout;
 
     /// <summary>
     /// Prologue screen that fades a full mask sprite by tweening its alpha.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Client.UI.Controller;
 using Unique.UIEngine;
-using Client.Utility;
 
 namespace Client.UI.Window
 {

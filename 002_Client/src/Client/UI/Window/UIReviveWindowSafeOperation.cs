@@ -1,5 +1,4 @@
 using Client.UI.Controller;
-using UI2DEngine;
 using UnityEngine;
 using Unique.UIEngine;
 

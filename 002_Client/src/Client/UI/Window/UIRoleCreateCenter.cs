@@ -9,7 +9,6 @@ namespace Client.UI.Window
     using Unique.Scene;
     using Unique.UIEngine;
     using UnityEngine;
-    using EquipLocation = LanraRel.Bean.EquipLocation;
 
     /// <summary>
     /// Centre panel: hosts the 3D preview, forwards clicks and drags on the indicator to it, and

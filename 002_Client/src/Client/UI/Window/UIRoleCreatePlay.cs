@@ -1,7 +1,6 @@
 namespace Client.UI.Window
 {
     using Client.Character;
-    using Client.Config;
 
     using LanraRel.Bean;
 

@@ -5,7 +5,6 @@ using Client;
 using LanraRel.Bean;
 using Metadata;
 
-using Client.GameEntry;
 using Unique.UIEngine;
 using Client.UI.Controller;
 

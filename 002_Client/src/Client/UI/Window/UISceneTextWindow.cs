@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
-using uLink;
 using Unique.UIEngine;
-using Unique.UnityAssetManager;
 using Client.Character;
 using Client.UI.Controller;
 

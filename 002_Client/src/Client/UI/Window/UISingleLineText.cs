@@ -2,7 +2,6 @@ using System;
 using Unique.UIEngine;
 using UnityEngine;
 using Unique;
-using Unique.UnityResources;
 
 namespace Client.UI.Window
 {

@@ -1,9 +1,6 @@
 using System;
 using UnityEngine;
-using Client.Engine;
 using Client.UI.Controller;
-using Client.Update;
-using Parallel.BridgeCSharp;
 using Unique;
 using Unique.UIEngine;
 

@@ -1,8 +1,5 @@
 using UnityEngine;
-using Client.Engine;
 using Client.UI.Controller;
-using Client.Update;
-using Parallel.BridgeCSharp;
 using Unique;
 using Unique.UIEngine;
 
