@@ -2,7 +2,6 @@ using System;
 using LanraRel;
 using Unique;
 using Unique.Web;
-using Unique.GFX;
 using Lua;
 using Metadata;
 

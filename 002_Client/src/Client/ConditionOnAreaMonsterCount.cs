@@ -3,7 +3,7 @@ using Metadata;
 using Unique;
 using Unique.Stages;
 using Unique.StageUnits;
-using Unique.MathUtility;
+using static Unique.MathUtility;
 
 namespace Client
 {

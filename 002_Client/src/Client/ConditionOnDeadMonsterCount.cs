@@ -2,7 +2,7 @@ using Client.StageUnits;
 using Unique;
 using Unique.Stages;
 using Unique.StageUnits;
-using Unique.MathUtility;
+using static Unique.MathUtility;
 using Metadata;
 
 namespace Client

@@ -35,7 +35,7 @@ using Client.Simulator;
 using Client.UI.Controller;
 using Client.UserConfig;
 using Unique.IO;
-using Client.UI.Controller.LoadPurpose;
+using static Client.UI.Controller.LoadPurpose;
 using Unique.UIEngine;
 using Unique.Cameras;
 using Unique.Scene;

@@ -7,7 +7,6 @@ using Client;
 using Client.Character;
 using Client.UserConfig;
 using Metadata;
-using Unique.GFX;
 using Unique.Navigation;
 
 namespace Client

@@ -1,6 +1,6 @@
 using Unique;
 using Unique.IO;
-using Unique.RandomUtility;
+using static Unique.RandomUtility;
 
 namespace Metadata
 {

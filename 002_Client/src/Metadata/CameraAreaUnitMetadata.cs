@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Unique.IO;
-using Unique.MathUtility;
+using static Unique.MathUtility;
 using Unique.Cameras;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,5 @@
 using Unique.IO;
-using Unique.MathUtility;
+using static Unique.MathUtility;
 using UnityEngine;
 
 namespace Metadata

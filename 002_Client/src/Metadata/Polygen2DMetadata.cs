@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Unique;
-using Unique.MathUtility;
+using static Unique.MathUtility;
 namespace Metadata
 {
     public sealed class Polygen2DMetadata : Shape2DMetadata, ILoadable

@@ -1,6 +1,6 @@
 using UnityEngine;
 using Unique;
-using Unique.MathUtility;
+using static Unique.MathUtility;
 namespace Metadata
 {
     public sealed class Rectangle2DMetadata : Shape2DMetadata, ILoadable

@@ -1,4 +1,4 @@
-using Unique.RandomUtility;
+using static Unique.RandomUtility;
 
 namespace Metadata
 {

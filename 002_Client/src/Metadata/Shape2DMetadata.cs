@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using Unique;
-using Unique.MathUtility;
+using static Unique.MathUtility;
 namespace Metadata
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Unique;
-using Unique.GFX;
 using Metadata;
 using Lua;
 

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Unique;
-using Unique.GFX;
 using Metadata;
 using Lua;
 

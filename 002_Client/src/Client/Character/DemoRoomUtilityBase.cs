@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Unique;
-using Unique.GFX;
 using Metadata;
 using Lua;
 

@@ -3,7 +3,7 @@ namespace LanraRel.Bean
 	using System.Collections;
 	using System.Collections.Generic;
 	using LanraRel;
-	using LanraRel.NetManager;
+	using static LanraRel.NetManager;
 	
 	/**
 	 * 所有的协议bean及对应的序列号

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using Unique;
 using Unique.UIEngine;
-using Unique.VirtualJoystick;
+using static Unique.VirtualJoystick;
 using UnityEngine;
 
 namespace Client.UI.Window

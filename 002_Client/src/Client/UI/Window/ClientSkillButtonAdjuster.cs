@@ -1,7 +1,7 @@
 using UnityEngine;
 using Unique;
 using Unique.UIEngine;
-using Unique.VirtualJoystick;
+using static Unique.VirtualJoystick;
 using Client.VirtualJoystickController;
 
 namespace Client.UI.Window

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Unique.VirtualJoystick;
+using static Unique.VirtualJoystick;
 
 namespace Client.UI.Window
 {
