@@ -13,6 +13,8 @@ using Unique;
 using Unique.Skill;
 using Unique.UIEngine;
 using UnityEngine;
+using FSM = Client.GameFSM.FSM;
+using FSMStateType = Client.GameFSM.FSMStateType;
 
 namespace Client
 {

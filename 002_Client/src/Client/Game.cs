@@ -39,6 +39,9 @@ using static Client.UI.Controller.LoadPurpose;
 using Unique.UIEngine;
 using Unique.Cameras;
 using Unique.Scene;
+using FSM = Client.GameFSM.FSM;
+using FSMEvent = Client.GameFSM.FSMEvent;
+using FSMStateType = Client.GameFSM.FSMStateType;
 
 namespace Client
 {

@@ -26,14 +26,14 @@ namespace Client
         /// </summary>
         private float _tempAlpha;
 
-        private Animation _animationExpand;
+        private UnityEngine.Animation _animationExpand;
         /// <summary>
         /// Starts as true, so the first SetPetExpand(false) plays the collapse.
         /// </summary>
         private bool _tempExpand;
 
         // 飘转
-        private Animation _animationTwist;
+        private UnityEngine.Animation _animationTwist;
         private bool _tempTwist;
         /// <summary>
         /// True while the swap animation plays; _TickTwist polls it to snap back when the animation
@@ -82,8 +82,8 @@ namespace Client
 
             // The expand Animation sits on the team root itself, so it is found by the root's own
             // name.
-            this._animationExpand = UITools.InitWidget<Animation>(transform.name, transform, true);
-            this._animationTwist = UITools.InitWidget<Animation>("Twist", transform, true);
+            this._animationExpand = UITools.InitWidget<UnityEngine.Animation>(transform.name, transform, true);
+            this._animationTwist = UITools.InitWidget<UnityEngine.Animation>("Twist", transform, true);
 
             // Without a "Twist" child, main and vice stay null and later refresh and dispose calls
             // throw.
@@ -394,7 +394,7 @@ namespace Client
             {
                 speed = 1;
             }
-            this._animationExpand.GetComponent<Animation>()["Fight_Pet_Expand"].speed = speed;
+            this._animationExpand.GetComponent<UnityEngine.Animation>()["Fight_Pet_Expand"].speed = speed;
             this._animationExpand.Play();
         }
 

@@ -20,6 +20,7 @@ using LuaInterface;
 using LanraRel.Bean;
 using Client.Account;
 using System.Linq.Expressions;
+using EquipItem = Client.Stock.EquipItem;
 
 namespace Client
 {

@@ -69,7 +69,7 @@ namespace Client.Character
                 Console.Error.WriteLine("loginplayer's ResourceObject is null");
                 return;
             }
-            Animation animation = go.GetComponent(typeof(Animation)) as Animation;
+            UnityEngine.Animation animation = go.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation;
             if(animation == null)
             {
                 Console.Error.WriteLine("get animation is null");

@@ -77,7 +77,7 @@ namespace Client.Character
                 if(model == null) continue;
                 GameObject go = model.ResourceObject;
                 if(go == null) continue;
-                Animation animation = go.GetComponent(typeof(Animation)) as Animation;
+                UnityEngine.Animation animation = go.GetComponent(typeof(UnityEngine.Animation)) as UnityEngine.Animation;
                 if(animation == null) continue;
                 if(animation.cullingType != AnimationCullingType.AlwaysAnimate)
                 {

@@ -1278,7 +1278,7 @@ namespace Client.Network
             {
                 // Codes 4 and 5 return the game to account login, but only when it is not already
                 // in that state, so the switch is not repeated.
-                if (Game.Instance.GameFsm.CurrentStateType != FSMStateType.AccountLogin)
+                if (Game.Instance.GameFsm.CurrentStateType != Client.GameFSM.FSMStateType.AccountLogin)
                 {
                     Game.Instance.SwitchToAccountLogin();
                 }

@@ -7,6 +7,8 @@ using LuaInterface;
 using Object = UnityEngine.Object;
 using System.Collections.Generic;
 using LanraRel.Bean;
+using EquipItem = Client.Stock.EquipItem;
+using Spell = Client.Spell;
 
 namespace Lua.AutoWrap
 {

@@ -10,7 +10,7 @@ namespace Client.UI.Controller
 	/// <summary>
 	/// Loads the pet upgrade window prefab and forwards frame ticks to it.
 	/// </summary>
-	public class UIPetInfoUpGradeController : UIController<Window, UIPetInfoUpGradeController>
+	public class UIPetInfoUpGradeController : UIController<Window.UIPetInfoUpGradeWindow, UIPetInfoUpGradeController>
 	{
 
 		protected override string _WindowResource { get { return "Prefabs/UI/Pet/PetInfo_gradeUp"; } }

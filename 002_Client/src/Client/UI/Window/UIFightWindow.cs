@@ -15,6 +15,7 @@ using Unique.Web;
 using UnityEngine;
 using Client.UI.Controller;
 using LuaInterface;
+using FSMStateType = Client.Character.FSMStateType;
 
 namespace Client.UI.Window
 {
