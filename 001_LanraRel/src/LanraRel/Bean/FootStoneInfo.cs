@@ -9,7 +9,7 @@ namespace LanraRel.Bean
 	/// Status of a territory stone: owner guild, remaining HP percent, seize cooldown and the roles
 	/// shown on it.
 	/// </summary>
-	public class FootStoneInfo : LanraRel.Bean.IBean
+	public class FootStoneInfo : IBean
 	{
 		public const int BEAN_TYPE = 122007; // 0x1DC97
 

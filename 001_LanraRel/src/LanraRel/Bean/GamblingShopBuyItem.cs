@@ -6,7 +6,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Request to buy the gambling-shop slot given by blankId.
 	/// </summary>
-	public class GamblingShopBuyItem : LanraRel.Bean.IBean
+	public class GamblingShopBuyItem : IBean
 	{
 		public const int BEAN_TYPE = 199; // 0xC7
 

@@ -8,7 +8,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Message carrying a list of string arguments.
 	/// </summary>
-	public class GameTest : LanraRel.Bean.IBean
+	public class GameTest : IBean
 	{
 		public const int BEAN_TYPE = 29; // 0x1D
 

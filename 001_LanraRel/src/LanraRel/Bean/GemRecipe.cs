@@ -8,7 +8,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Gem crafting request: the gem ids to combine and how many times to craft.
 	/// </summary>
-	public class GemRecipe : LanraRel.Bean.IBean
+	public class GemRecipe : IBean
 	{
 		public const int BEAN_TYPE = 121202; // 0x1D972
 

@@ -8,7 +8,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Gem crafting result: a result code and the items produced.
 	/// </summary>
-	public class GemRecipeRe : LanraRel.Bean.IBean
+	public class GemRecipeRe : IBean
 	{
 		public const int BEAN_TYPE = 121203; // 0x1D973
 
