@@ -8,7 +8,7 @@ namespace Metadata
     /// factory for an empty instance of that type. Stored data can then name its type, and the
     /// loader gets a new blank object to fill.
     /// </summary>
-    internal class OuterMetadataFactory
+    internal partial class OuterMetadataFactory
     {
         // type (namespace + name)
         private static Dictionary<string, MetaCreator> _GetLookupTableByName()

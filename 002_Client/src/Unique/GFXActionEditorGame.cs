@@ -23,7 +23,6 @@ namespace Unique
 		
 		private class Creator
 		{
-			[HeapDump(HeapDumpFlags.Data)]
 			public readonly static GFXActionEditorGame _instance = new GFXActionEditorGame();
 		}
 		

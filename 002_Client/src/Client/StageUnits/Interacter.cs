@@ -7,14 +7,6 @@ using UnityEngine;
 namespace Client.StageUnits
 {
     /// <summary>
-    /// Implemented by stage objects that react when the host player interacts with them in range.
-    /// </summary>
-    public interface IInteractive
-    {
-        void OnInteract(Interacter interacter_);
-    }
-
-    /// <summary>
     /// A point with a range that registers itself with InteracterManager on construction; Dispose
     /// must be called to unregister it.
     /// </summary>

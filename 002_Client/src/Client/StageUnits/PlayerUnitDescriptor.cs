@@ -3,6 +3,7 @@ using Metadata;
 using UnityEngine;
 using Unique;
 using Unique.AIEngine.Planners;
+using Unique.StageUnits;
 using System.Runtime.CompilerServices;
 
 namespace Client.StageUnits

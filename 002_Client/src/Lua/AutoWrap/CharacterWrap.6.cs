@@ -850,5 +850,31 @@ namespace Lua.AutoWrap
 			}
 			return result;
 		}
+
+		/// <summary>
+		/// Adapts a LuaFunction to the Action&lt;Character&gt; OnSubscribeRebuildCharacterData expects.
+		/// </summary>
+		private sealed class SubscribeRebuildCharacterDataClosure
+		{
+			internal LuaFunction luaFunction;
+
+			internal void Invoke(Client.Character.Character p0)
+			{
+				this.luaFunction.CallAction(p0);
+			}
+		}
+
+		/// <summary>
+		/// Adapts a LuaFunction to the Action&lt;Character&gt; OnUnsubscribeRebuildCharacterData expects.
+		/// </summary>
+		private sealed class UnsubscribeRebuildCharacterDataClosure
+		{
+			internal LuaFunction luaFunction;
+
+			internal void Invoke(Client.Character.Character p0)
+			{
+				this.luaFunction.CallAction(p0);
+			}
+		}
 	}
 }

@@ -11,7 +11,7 @@ namespace Lua.AutoWrap
     /// arguments from the Lua stack, calls the matching character member, and returns how many
     /// values it pushed back for Lua.
     /// </summary>
-    public class CharacterWrap
+    public partial class CharacterWrap
     {
         [MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
         static int SetSkillAIActor(IntPtr L)
