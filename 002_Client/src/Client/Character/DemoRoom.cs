@@ -1,7 +1,5 @@
 using UnityEngine;
 using Unique;
-using Unique.GFX;
-using Client.Audio;
 using Metadata;
 using Lua;
 
