@@ -9,7 +9,7 @@ namespace Unique
 	{
 		public void Dispose()
 		{
-			if( _isDisposed )
+			if( _isDisposed || !_isManualDisposable )
 			{
 				return;
 			}
@@ -23,8 +23,17 @@ namespace Unique
 			return _isDisposed;
 		}
 
+		/// <summary>
+		/// Makes Dispose a no-op, for objects kept in a cache.
+		/// </summary>
+		public void DisableManualDisposable()
+		{
+			_isManualDisposable = false;
+		}
+
 		protected abstract void _DoDispose(bool isManualDisposing);
 
 		private bool _isDisposed;
+		private bool _isManualDisposable = true;
 	}
 }

@@ -4,15 +4,15 @@ using System.Collections.Generic;
 namespace Unique
 {
 	/// <summary>
-	/// 对象池：Spawn取出缓存或新建，Recycle放回。不可扩展时最多缓存capacity个，多余的丢弃。
+	/// 对象池：Spawn取出缓存或新建，Recycle放回。autoIncrease为false时最多缓存initSize个，多余的丢弃。
 	/// </summary>
 	public class Pool<T> : IPool where T : class
 	{
-		public Pool(Func<T> creator, int capacity, bool expandable = false)
+		public Pool(Func<T> creator, int initSize, bool autoIncrease = true)
 		{
 			_creator = creator;
-			_capacity = Math.Max(0, capacity);
-			_expandable = expandable;
+			_capacity = Math.Max(0, initSize);
+			_autoIncrease = autoIncrease;
 			_items = new Stack<T>(_capacity);
 		}
 
@@ -72,7 +72,7 @@ namespace Unique
 				--_spawnCount;
 			}
 
-			if (_expandable || _items.Count < _capacity)
+			if (_autoIncrease || _items.Count < _capacity)
 			{
 				_items.Push(item);
 			}
@@ -111,7 +111,7 @@ namespace Unique
 
 		private readonly Func<T> _creator;
 		private readonly int _capacity;
-		private readonly bool _expandable;
+		private readonly bool _autoIncrease;
 		private readonly Stack<T> _items;
 		private int _spawnCount;
 	}

@@ -15,7 +15,7 @@ namespace Unique.Collections
 
 		public SortedTable(IComparer<TKey> comparer) : this( 0, comparer ) { }
 
-		private SortedTable(int capacity, IComparer<TKey> comparer)
+		public SortedTable(int capacity, IComparer<TKey> comparer)
 		{
 			if( capacity < 0 )
 			{
@@ -229,8 +229,17 @@ namespace Unique.Collections
 				get { return new KeyValuePair<TKey, TValue>( _table._keys[_index], _table._values[_index] ); }
 			}
 
+			/// <summary>
+			/// Starts again before the first entry.
+			/// </summary>
+			public void Reset()
+			{
+				_version = _table._version;
+				_index = -1;
+			}
+
 			private readonly SortedTable<TKey, TValue> _table;
-			private readonly int _version;
+			private int _version;
 			private int _index;
 		}
 
@@ -298,6 +307,18 @@ namespace Unique.Collections
 			public ValueEnumerator GetEnumerator()
 			{
 				return new ValueEnumerator( _table );
+			}
+
+			/// <summary>
+			/// Calls action on each value in key order.
+			/// </summary>
+			public void ForEach(Action<TValue> action)
+			{
+				var e = GetEnumerator();
+				while( e.MoveNext() )
+				{
+					action( e.Current );
+				}
 			}
 
 			private readonly SortedTable<TKey, TValue> _table;

@@ -18,6 +18,9 @@ namespace Unique.Web
 
 		/// <summary>Bytes loaded so far.</summary>
 		int size { get; }
+
+		/// <summary>Stops it; no handler will be called.</summary>
+		void Kill();
 	}
 
 	/// <summary>
@@ -42,5 +45,6 @@ namespace Unique.Web
 		public bool isUseless { get { return true; } }
 		public float progress { get { return 1f; } }
 		public int size { get { return 0; } }
+		public void Kill() { }
 	}
 }

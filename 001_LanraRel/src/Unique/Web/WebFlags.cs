@@ -29,6 +29,7 @@ namespace Unique.Web
 		EXPIRE_ERROR = 1 << 20,
 		SERVER_ERROR = 1 << 21,
 		ACTIVE = 1 << 22,
+		CACHE_ENABLED = 1 << 28,
 		AUTO_RECONNECT = 1 << 23,
 		FOCUSED = 1 << 24,
 		RELEASE = 1 << 25,

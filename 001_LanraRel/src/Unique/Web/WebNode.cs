@@ -6,7 +6,7 @@ namespace Unique.Web
 	/// A file being loaded by WebManager: the bytes arrive off the main thread, the node is
 	/// finished and its handler called once on the main thread, unless it was killed or disposed.
 	/// </summary>
-	public abstract class WebNode : IWebNode, ILocalPath, IDisposable
+	public abstract class WebNode : Disposable, IWebNode, ILocalPath
 	{
 		internal WebNode(WebArgument argument)
 		{
@@ -26,7 +26,7 @@ namespace Unique.Web
 
 		public bool isUseless
 		{
-			get { return isDone || isKilled || _isDisposed; }
+			get { return isDone || isKilled || IsDisposed(); }
 		}
 
 		/// <summary>
@@ -52,32 +52,10 @@ namespace Unique.Web
 			}
 		}
 
-		public bool IsDisposed()
+		protected override void _DoDispose(bool isManualDisposing)
 		{
-			return _isDisposed;
-		}
-
-		/// <summary>
-		/// Releases what was loaded; ignored after DisableManualDisposable.
-		/// </summary>
-		public void Dispose()
-		{
-			if( _isDisposed || !_isManualDisposable )
-			{
-				return;
-			}
-
-			_isDisposed = true;
 			isKilled = !isDone;
 			_OnDispose();
-		}
-
-		/// <summary>
-		/// Makes Dispose a no-op, for nodes kept in a cache.
-		/// </summary>
-		public void DisableManualDisposable()
-		{
-			_isManualDisposable = false;
 		}
 
 		public override string ToString()
@@ -95,7 +73,7 @@ namespace Unique.Web
 		/// </summary>
 		internal void _Finish(WebFetchResult result)
 		{
-			if( isDone || isKilled || _isDisposed )
+			if( isDone || isKilled || IsDisposed() )
 			{
 				return;
 			}
@@ -115,8 +93,6 @@ namespace Unique.Web
 
 		protected abstract void _OnDispose();
 
-		private bool _isDisposed;
-		private bool _isManualDisposable = true;
 		private float _progress;
 	}
 

@@ -10,7 +10,6 @@ using Unique;
 using Unique.Skill;
 using Unique.UIEngine;
 using Unique.Web;
-using Console = global::Console;
 
 using Client.GameFSM;
 using UnityEngine;

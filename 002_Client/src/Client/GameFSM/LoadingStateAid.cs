@@ -8,7 +8,6 @@ using Lua;
 using Unique;
 using Unique.UIEngine;
 using Unique.Web;
-using Console = global::Console;
 
 using Client.GameFSM;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Console = global::Console;
 namespace Unique.UIEngine
 {
     using NGUICameraManagerAdapter = global::NGUICameraManagerAdapter;

@@ -1,5 +1,4 @@
 using System;
-using Console = global::Console;
 
 namespace Unique.UIEngine
 {
