@@ -69,7 +69,7 @@ namespace Unique
 			{
                 int numBytes = _ReadInt32( memoryStream );
                 var result = new byte[ numBytes ];
-                cryptoStream.Read( result, 0, numBytes );
+                cryptoStream.ReadExactly( result, 0, numBytes );
             	
             	return result;
             }
