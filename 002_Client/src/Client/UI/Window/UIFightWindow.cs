@@ -4,7 +4,6 @@ using Client.BattleFSM;
 using Client.Character;
 using Client.GameEvent;
 using Client.GameFSM;
-using Client.Lua;
 using Client.Stages;
 using Client.StageUnits;
 using Metadata;
@@ -16,6 +15,7 @@ using Unique.Web;
 using UnityEngine;
 using Client.UI.Controller;
 using LuaInterface;
+using FSMStateType = Client.Character.FSMStateType;
 
 namespace Client.UI.Window
 {
