@@ -12,6 +12,11 @@ namespace UnityEngine
 		public float orthographicSize { get; set; } = 5f;
 		public float depth { get; set; }
 		public int cullingMask { get; set; } = -1;
+		public bool hdr { get; set; }
+		public bool useOcclusionCulling { get; set; } = true;
+		public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
+		/// <summary>Where the camera would draw; null is the screen.</summary>
+		public RenderTexture targetTexture { get; set; }
 		public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
 		public Color backgroundColor { get; set; } = new Color(0.192156866f, 0.3019608f, 0.4745098f, 0f);
 		/// <summary>The viewport part of the screen, 0..1.</summary>
@@ -90,6 +95,15 @@ namespace UnityEngine
 			Vector3 far = ViewportToWorldPoint(new Vector3(position.x, position.y, 1f));
 			return new Ray(transform.position, far - transform.position);
 		}
+	}
+
+	public enum RenderingPath
+	{
+		UsePlayerSettings = -1,
+		VertexLit = 0,
+		Forward = 1,
+		DeferredLighting = 2,
+		DeferredShading = 3
 	}
 
 	public enum CameraClearFlags

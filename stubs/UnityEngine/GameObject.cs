@@ -35,6 +35,8 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public int layer { get; set; }
 		public string tag { get { return _tag; } set { _tag = value ?? "Untagged"; } }
+		/// <summary>The Animation component, or null (Unity's old shortcut).</summary>
+		public Animation animation { get { return GetComponent<Animation>(); } }
 		public bool activeSelf { get { return _activeSelf; } }
 		public bool activeInHierarchy
 		{

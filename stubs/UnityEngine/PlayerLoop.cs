@@ -98,6 +98,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour mb in w.Behaviours.ToArray())
 				if (mb._awoken && mb.gameObject.activeInHierarchy) Invoke(mb, "OnApplicationQuit", null);
 			foreach (GameObject root in w.Roots.ToArray()) DestroyNow(root);
+			PlayerPrefs.SaveOnQuit();
 		}
 
 		static void Each(SceneWorld w, string message)
