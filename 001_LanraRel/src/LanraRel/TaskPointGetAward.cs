@@ -1,6 +1,5 @@
 using System;
 using Unique;
-using Unique.Bean;
 
 namespace LanraRel
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Unique;
-using Unique.Bean;
 
 namespace LanraRel
 {

@@ -4,7 +4,7 @@ namespace LanraRel.Bean
 	/// Tagged message. Each field tag byte is (field number &lt;&lt; 2) | wire type, only
 	/// non-default fields are written, and a 0 byte ends the message.
 	/// </summary>
-	public class AchievementCount : LanraRel.Bean.IBean
+	public class AchievementCount : IBean
 	{
 		public const int BEAN_TYPE = 327;
 		

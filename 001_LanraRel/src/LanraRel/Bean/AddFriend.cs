@@ -4,7 +4,7 @@ namespace LanraRel.Bean
 	/// Friend request. The name is always non-null, so marshal can read Length without a null
 	/// check.
 	/// </summary>
-	public class AddFriend : LanraRel.Bean.IBean
+	public class AddFriend : IBean
 	{
 		public const int BEAN_TYPE = 234;
 		

@@ -3,7 +3,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Reply to a friend request. Field numbers are 1, 2, 3, 5 and 6; field 4 is not used.
 	/// </summary>
-	public class AddFriendRe : LanraRel.Bean.IBean
+	public class AddFriendRe : IBean
 	{
 		public const int BEAN_TYPE = 235;
 		

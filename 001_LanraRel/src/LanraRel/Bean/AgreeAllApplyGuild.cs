@@ -3,7 +3,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Request with no payload. Only pIndex and the end byte are ever written.
 	/// </summary>
-	public class AgreeAllApplyGuild : LanraRel.Bean.IBean
+	public class AgreeAllApplyGuild : IBean
 	{
 		public const int BEAN_TYPE = 2009;
 		

@@ -3,7 +3,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Reply carrying a result code and a list of ids.
 	/// </summary>
-	public class AgreeAllApplyGuildRe : LanraRel.Bean.IBean
+	public class AgreeAllApplyGuildRe : IBean
 	{
 		public const int BEAN_TYPE = 2010;
 		

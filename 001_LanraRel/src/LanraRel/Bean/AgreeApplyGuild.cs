@@ -4,7 +4,7 @@ namespace LanraRel.Bean
 	/// Answer to a guild application. A bool is sent only when it is true, as a tag followed by a 1
 	/// byte.
 	/// </summary>
-	public class AgreeApplyGuild : LanraRel.Bean.IBean
+	public class AgreeApplyGuild : IBean
 	{
 		public const int BEAN_TYPE = 265;
 		

@@ -3,7 +3,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Reply echoing the application answer. Field numbers run 1–4 (tags 4, 8, 12, 16).
 	/// </summary>
-	public class AgreeApplyGuildRe : LanraRel.Bean.IBean
+	public class AgreeApplyGuildRe : IBean
 	{
 		public const int BEAN_TYPE = 266;
 		

@@ -3,7 +3,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Accepts a guild invitation by guild id. An id of 0 is not written and decodes as 0.
 	/// </summary>
-	public class AgreeInviteGuild : LanraRel.Bean.IBean
+	public class AgreeInviteGuild : IBean
 	{
 		public const int BEAN_TYPE = 279;
 		

@@ -4,7 +4,7 @@ namespace LanraRel.Bean
 	/// Reply to accepting an invitation. It holds the result code (field 1) and the guild id (field
 	/// 2).
 	/// </summary>
-	public class AgreeInviteGuildRe : LanraRel.Bean.IBean
+	public class AgreeInviteGuildRe : IBean
 	{
 		public const int BEAN_TYPE = 280;
 		

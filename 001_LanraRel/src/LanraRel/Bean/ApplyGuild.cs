@@ -3,7 +3,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Guild application by id. Tag 4 is field 1 with wire type 0.
 	/// </summary>
-	public class ApplyGuild : LanraRel.Bean.IBean
+	public class ApplyGuild : IBean
 	{
 		public const int BEAN_TYPE = 261;
 		

@@ -3,7 +3,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Application reply. guildName is kept non-null by every constructor, reset, assign and init.
 	/// </summary>
-	public class ApplyGuildRe : LanraRel.Bean.IBean
+	public class ApplyGuildRe : IBean
 	{
 		public const int BEAN_TYPE = 262;
 		

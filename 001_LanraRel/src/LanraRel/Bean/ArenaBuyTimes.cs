@@ -4,7 +4,7 @@ namespace LanraRel.Bean
 	/// Request with no payload. Its maxSize of 256 is smaller than the 1024 used by the other
 	/// messages.
 	/// </summary>
-	public class ArenaBuyTimes : LanraRel.Bean.IBean
+	public class ArenaBuyTimes : IBean
 	{
 		public const int BEAN_TYPE = 406;
 		

@@ -3,7 +3,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Purchase reply. It carries only the result code, and 0 is left off the wire.
 	/// </summary>
-	public class ArenaBuyTimesRe : LanraRel.Bean.IBean
+	public class ArenaBuyTimesRe : IBean
 	{
 		public const int BEAN_TYPE = 407;
 		

@@ -1,6 +1,4 @@
 using System;
-using Helper;
-using Helper.Bean;
 
 namespace LanraRel.Bean
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Helper;
-using Helper.Bean;
 
 namespace LanraRel.Bean
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LanraRel.Main;
 
 namespace LanraRel.Bean
 {

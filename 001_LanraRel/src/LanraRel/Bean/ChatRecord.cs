@@ -1,5 +1,4 @@
 using System;
-using LanraRel.Main;
 
 namespace LanraRel.Bean
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LanraRel.Core;
 using LanraRel.Bean;
 
 namespace LanraRel.Bean

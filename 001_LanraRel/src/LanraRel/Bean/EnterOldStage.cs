@@ -1,5 +1,4 @@
 using System;
-using LanraRel.Unique;
 namespace LanraRel.Bean
 {
 /// <summary>

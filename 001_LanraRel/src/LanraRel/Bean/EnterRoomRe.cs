@@ -1,5 +1,4 @@
 using System;
-using LanraRel.Unique;
 using System.Collections.Generic;
 namespace LanraRel.Bean
 {

@@ -6,7 +6,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 关卡信息返回
 	/// </summary>
-	public class FamGetStageInfoRe : LanraRel.Bean.IBean
+	public class FamGetStageInfoRe : IBean
 	{
 		/// <summary>
 		/// Wire type id returned by Type(). Keep the two in step.
@@ -123,7 +123,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 序列化函数，将对象序列化入OctetsStream
 		/// </summary>
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if ((CurStage != 0))
 			{
@@ -180,7 +180,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 反序列化函数，从OctetsStream将对象反序列化出来
 		/// </summary>
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			// init clears nothing here, so any field not present in the stream keeps its current
 			// value. Unmarshal into a fresh or reset object.

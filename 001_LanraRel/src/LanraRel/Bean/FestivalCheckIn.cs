@@ -6,7 +6,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Check-in request. isReCheckIn marks a make-up check-in.
 	/// </summary>
-	public class FestivalCheckIn : LanraRel.Bean.IBean
+	public class FestivalCheckIn : IBean
 	{
 		public const int BEAN_TYPE = 121607;
 		public int pIndex;
@@ -94,7 +94,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 序列化函数，将对象序列化入OctetsStream
 		/// </summary>
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if (cfgId != 0)
 			{
@@ -117,7 +117,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 反序列化函数，从OctetsStream将对象反序列化出来
 		/// </summary>
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while (true)

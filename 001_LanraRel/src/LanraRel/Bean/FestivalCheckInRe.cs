@@ -8,7 +8,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Check-in reply. It echoes cfgId and isReCheckIn, and carries ret and the granted awards.
 	/// </summary>
-	public class FestivalCheckInRe : LanraRel.Bean.IBean
+	public class FestivalCheckInRe : IBean
 	{
 		public const int BEAN_TYPE = 121608;
 
@@ -116,7 +116,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 序列化函数，将对象序列化入OctetsStream
 		/// </summary>
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if (ret != 0)
 			{
@@ -156,7 +156,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 反序列化函数，从OctetsStream将对象反序列化出来
 		/// </summary>
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while (true)

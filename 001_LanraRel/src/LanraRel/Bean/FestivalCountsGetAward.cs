@@ -6,7 +6,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Cumulative-count award request, identified by cfgId only.
 	/// </summary>
-	public class FestivalCountsGetAward : LanraRel.Bean.IBean
+	public class FestivalCountsGetAward : IBean
 	{
 		public const int BEAN_TYPE = 121621;
 		public int pIndex;
@@ -90,7 +90,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 序列化函数，将对象序列化入OctetsStream
 		/// </summary>
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if (cfgId != 0)
 			{
@@ -108,7 +108,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 反序列化函数，从OctetsStream将对象反序列化出来
 		/// </summary>
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while (true)

@@ -9,7 +9,7 @@ namespace LanraRel.Bean
 	/// Reply to FestivalCountsGetAward. Awards are read and written the same way as in
 	/// FestivalCheckInRe, but under field id 3.
 	/// </summary>
-	public class FestivalCountsGetAwardRe : LanraRel.Bean.IBean
+	public class FestivalCountsGetAwardRe : IBean
 	{
 		public const int BEAN_TYPE = 121622;
 
@@ -111,7 +111,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 序列化函数，将对象序列化入OctetsStream
 		/// </summary>
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if (ret != 0)
 			{
@@ -145,7 +145,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 反序列化函数，从OctetsStream将对象反序列化出来
 		/// </summary>
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while (true)

@@ -7,7 +7,7 @@ namespace LanraRel.Bean
 	/// Festival award request, with the same wire layout as FestivalCountsGetAward but a different
 	/// type id.
 	/// </summary>
-	public class FestivalGetAward : LanraRel.Bean.IBean
+	public class FestivalGetAward : IBean
 	{
 		public const int BEAN_TYPE = 121603;
 		public int pIndex;
@@ -91,7 +91,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 序列化函数，将对象序列化入OctetsStream
 		/// </summary>
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if (cfgId != 0)
 			{
@@ -109,7 +109,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 反序列化函数，从OctetsStream将对象反序列化出来
 		/// </summary>
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while (true)

@@ -6,7 +6,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Festival award reply. It carries ret, an optional errorCode string, and cfgId.
 	/// </summary>
-	public class FestivalGetAwardRe : LanraRel.Bean.IBean
+	public class FestivalGetAwardRe : IBean
 	{
 		public const int BEAN_TYPE = 121604;
 		public int pIndex;
@@ -102,7 +102,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 序列化函数，将对象序列化入OctetsStream
 		/// </summary>
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if (ret != 0)
 			{
@@ -133,7 +133,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 反序列化函数，从OctetsStream将对象反序列化出来
 		/// </summary>
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			// init resets errorCode to empty, but ret and cfgId keep their old values if they are
 			// absent from the stream.

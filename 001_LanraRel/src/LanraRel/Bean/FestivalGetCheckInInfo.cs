@@ -8,7 +8,7 @@ namespace LanraRel.Bean
     /// <summary>
     /// 核心节日签到-请求签到状态
     /// </summary>
-    public class FestivalGetCheckInInfo : LanraRel.Bean.IBean
+    public class FestivalGetCheckInInfo : IBean
     {
         public const int BEAN_TYPE = 121605;
 
@@ -109,7 +109,7 @@ namespace LanraRel.Bean
         /// <summary>
         /// 序列化函数，将对象序列化入OctetsStream
         /// </summary>
-        public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+        public OctetsStream marshal(OctetsStream s)
         {
             if (cfgIds != null && cfgIds.Count > 0)
             {
@@ -135,7 +135,7 @@ namespace LanraRel.Bean
         /// <summary>
         /// 反序列化函数，从OctetsStream将对象反序列化出来
         /// </summary>
-        public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+        public OctetsStream unmarshal(OctetsStream s)
         {
             init();
             while (true)

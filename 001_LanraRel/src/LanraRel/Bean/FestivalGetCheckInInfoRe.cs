@@ -8,7 +8,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 核心节日签到-签到信息返回
 	/// </summary>
-	public class FestivalGetCheckInInfoRe : LanraRel.Bean.IBean
+	public class FestivalGetCheckInInfoRe : IBean
 	{
 		public const int BEAN_TYPE = 121606;
 
@@ -120,7 +120,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 序列化函数，将对象序列化入OctetsStream
 		/// </summary>
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if (cfgIds != null && cfgIds.Count > 0)
 			{
@@ -153,7 +153,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 反序列化函数，从OctetsStream将对象反序列化出来
 		/// </summary>
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			// Both lists are recreated, so a field missing from the stream reads as an empty list.
 			init();

@@ -8,7 +8,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 兑换剩余次数
 	/// </summary>
-	public class FestivalGetExchangeNum : LanraRel.Bean.IBean
+	public class FestivalGetExchangeNum : IBean
 	{
 		public const int BEAN_TYPE = 121701;
 
@@ -104,7 +104,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 序列化函数，将对象序列化入OctetsStream
 		/// </summary>
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if (cfgIds != null && cfgIds.Count > 0)
 			{
@@ -127,7 +127,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// 反序列化函数，从OctetsStream将对象反序列化出来
 		/// </summary>
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while (true)

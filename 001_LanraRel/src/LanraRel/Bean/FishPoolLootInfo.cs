@@ -2,7 +2,6 @@ using LanraRel.Bean;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {
@@ -10,7 +9,7 @@ namespace LanraRel.Bean
 	/// Tagged message holding the results of one fishing-pool loot roll; zero-valued fields and
 	/// empty lists are left off the wire.
 	/// </summary>
-	public class FishPoolLootInfo : LanraRel.Bean.IBean
+	public class FishPoolLootInfo : IBean
 	{
 		public const int BEAN_TYPE = 2147287077; // 0x7FFD0025
 

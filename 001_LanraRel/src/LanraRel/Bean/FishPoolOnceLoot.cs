@@ -2,14 +2,13 @@ using LanraRel.Bean;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {
 	/// <summary>
 	/// One draw's dropped items. reset and assign leave pIndex untouched.
 	/// </summary>
-	public class FishPoolOnceLoot : LanraRel.Bean.IBean
+	public class FishPoolOnceLoot : IBean
 	{
 		public const int BEAN_TYPE = 2147287079; // 0x7FFD0027
 

@@ -2,7 +2,6 @@ using LanraRel.Bean;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {
@@ -10,7 +9,7 @@ namespace LanraRel.Bean
 	/// Status of a territory stone: owner guild, remaining HP percent, seize cooldown and the roles
 	/// shown on it.
 	/// </summary>
-	public class FootStoneInfo : LanraRel.Bean.IBean
+	public class FootStoneInfo : IBean
 	{
 		public const int BEAN_TYPE = 122007; // 0x1DC97
 

@@ -1,13 +1,12 @@
 using LanraRel.Bean;
 using System;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {
 	/// <summary>
 	/// Free purchase count for a shop type, plus the remaining cooldown in milliseconds.
 	/// </summary>
-	public class FreeCountInfo : LanraRel.Bean.IBean
+	public class FreeCountInfo : IBean
 	{
 		public const int BEAN_TYPE = 22229; // 0x56D5
 

@@ -1,6 +1,5 @@
 using LanraRel.Bean;
 using System;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {
@@ -8,7 +7,7 @@ namespace LanraRel.Bean
 	/// Notice that another player added this role as a friend, carrying the friend's info and a
 	/// version number.
 	/// </summary>
-	public class FriendOtherAddFriendRe : LanraRel.Bean.IBean
+	public class FriendOtherAddFriendRe : IBean
 	{
 		public const int BEAN_TYPE = 247; // 0xF7
 

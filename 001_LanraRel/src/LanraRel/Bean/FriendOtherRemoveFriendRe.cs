@@ -1,6 +1,5 @@
 using LanraRel.Bean;
 using System;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {
@@ -8,7 +7,7 @@ namespace LanraRel.Bean
 	/// Notice that another player removed this role from their friends. It has the same layout as
 	/// the add notice.
 	/// </summary>
-	public class FriendOtherRemoveFriendRe : LanraRel.Bean.IBean
+	public class FriendOtherRemoveFriendRe : IBean
 	{
 		public const int BEAN_TYPE = 248; // 0xF8
 

@@ -1,13 +1,12 @@
 using LanraRel.Bean;
 using System;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {
 	/// <summary>
 	/// Request to buy the gambling-shop slot given by blankId.
 	/// </summary>
-	public class GamblingShopBuyItem : LanraRel.Bean.IBean
+	public class GamblingShopBuyItem : IBean
 	{
 		public const int BEAN_TYPE = 199; // 0xC7
 

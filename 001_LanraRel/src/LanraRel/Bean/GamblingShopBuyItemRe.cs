@@ -1,6 +1,5 @@
 using LanraRel.Bean;
 using System;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {
@@ -8,7 +7,7 @@ namespace LanraRel.Bean
 	/// Reply to a gambling-shop purchase: the result code, the item received, the group that
 	/// refills the slot and the slot id.
 	/// </summary>
-	public class GamblingShopBuyItemRe : LanraRel.Bean.IBean
+	public class GamblingShopBuyItemRe : IBean
 	{
 		public const int BEAN_TYPE = 200; // 0xC8
 

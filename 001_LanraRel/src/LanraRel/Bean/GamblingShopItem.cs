@@ -1,13 +1,12 @@
 using LanraRel.Bean;
 using System;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {
 	/// <summary>
 	/// One gambling-shop slot, with a group id and a sold-out flag stored as an int.
 	/// </summary>
-	public class GamblingShopItem : LanraRel.Bean.IBean
+	public class GamblingShopItem : IBean
 	{
 		public const int BEAN_TYPE = 2147287108; // 0x7FFD0044
 

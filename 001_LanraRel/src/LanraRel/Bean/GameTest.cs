@@ -2,14 +2,13 @@ using LanraRel.Bean;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {
 	/// <summary>
 	/// Message carrying a list of string arguments.
 	/// </summary>
-	public class GameTest : LanraRel.Bean.IBean
+	public class GameTest : IBean
 	{
 		public const int BEAN_TYPE = 29; // 0x1D
 

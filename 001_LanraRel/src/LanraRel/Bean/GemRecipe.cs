@@ -2,14 +2,13 @@ using LanraRel.Bean;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {
 	/// <summary>
 	/// Gem crafting request: the gem ids to combine and how many times to craft.
 	/// </summary>
-	public class GemRecipe : LanraRel.Bean.IBean
+	public class GemRecipe : IBean
 	{
 		public const int BEAN_TYPE = 121202; // 0x1D972
 

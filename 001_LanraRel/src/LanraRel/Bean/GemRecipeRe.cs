@@ -2,14 +2,13 @@ using LanraRel.Bean;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Common.GInterface;
 
 namespace LanraRel.Bean
 {
 	/// <summary>
 	/// Gem crafting result: a result code and the items produced.
 	/// </summary>
-	public class GemRecipeRe : LanraRel.Bean.IBean
+	public class GemRecipeRe : IBean
 	{
 		public const int BEAN_TYPE = 121203; // 0x1D973
 

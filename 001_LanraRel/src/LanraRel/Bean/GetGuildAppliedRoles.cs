@@ -1,5 +1,4 @@
 using System;
-using Unique.Pump;
 
 namespace LanraRel.Bean
 {

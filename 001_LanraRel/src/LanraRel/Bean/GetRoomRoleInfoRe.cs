@@ -1,4 +1,3 @@
-using bean;
 using System;
 using System.Collections.Generic;
 namespace LanraRel.Bean

@@ -1,4 +1,3 @@
-using bean;
 using System;
 namespace LanraRel.Bean
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LanraRel.Core;
-using LanraRel.Stream;
 namespace LanraRel.Bean
 {
 	/// <summary>

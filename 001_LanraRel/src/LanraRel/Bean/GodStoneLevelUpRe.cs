@@ -1,6 +1,4 @@
 using System;
-using LanraRel.Core;
-using LanraRel.Stream;
 namespace LanraRel.Bean
 {
 	/// <summary>

@@ -1,7 +1,7 @@
 namespace LanraRel.Bean
 {
 	//服务器关闭通知
-	public class NotifyCSEnd : Procedure.IBean
+	public class NotifyCSEnd : IBean
 	{
 		/// <summary>
 		/// Wire type id that selects this bean; it must match the other side of the connection.
@@ -74,7 +74,7 @@ namespace LanraRel.Bean
 		/// Fields equal to zero are not written. The reader leaves them at their defaults, so zero
 		/// and absent mean the same thing.
 		/// </summary>
-		public Serialize.OctetsStream marshal(Serialize.OctetsStream os)
+		public OctetsStream marshal(OctetsStream os)
 		{
 			if (endType != 0)
 			{
@@ -92,7 +92,7 @@ namespace LanraRel.Bean
 			return os.marshal1(0);
 		}
 	
-		public Serialize.OctetsStream unmarshal(Serialize.OctetsStream os)
+		public OctetsStream unmarshal(OctetsStream os)
 		{
 			init();
 			for (;;)

@@ -1,7 +1,7 @@
 namespace LanraRel.Bean
 {
 	//通知收到新的战斗通知
-	public class NotifyCSNewFight : Procedure.IBean
+	public class NotifyCSNewFight : IBean
 	{
 		/// <summary>
 		/// Wire type id of this bean. Apart from pIndex it carries no payload; the message itself
@@ -67,7 +67,7 @@ namespace LanraRel.Bean
 		/// Only pIndex is written, and only when nonzero. A default instance encodes as the single
 		/// end byte.
 		/// </summary>
-		public Serialize.OctetsStream marshal(Serialize.OctetsStream os)
+		public OctetsStream marshal(OctetsStream os)
 		{
 			if (pIndex != 0)
 			{
@@ -76,7 +76,7 @@ namespace LanraRel.Bean
 			return os.marshal1(0);
 		}
 	
-		public Serialize.OctetsStream unmarshal(Serialize.OctetsStream os)
+		public OctetsStream unmarshal(OctetsStream os)
 		{
 			init();
 			for (;;)

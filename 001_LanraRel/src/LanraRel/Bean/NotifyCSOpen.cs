@@ -1,7 +1,7 @@
 namespace LanraRel.Bean
 {
 	//服务器开启通知
-	public class NotifyCSOpen : Procedure.IBean
+	public class NotifyCSOpen : IBean
 	{
 		/// <summary>
 		/// Wire type id that selects this bean; it must match the other side of the connection.
@@ -74,7 +74,7 @@ namespace LanraRel.Bean
 		/// Fields equal to zero are not written. An openType of 0 is therefore sent as absent and
 		/// read back as 0.
 		/// </summary>
-		public Serialize.OctetsStream marshal(Serialize.OctetsStream os)
+		public OctetsStream marshal(OctetsStream os)
 		{
 			if (openType != 0)
 			{
@@ -89,7 +89,7 @@ namespace LanraRel.Bean
 			return os.marshal1(0);
 		}
 	
-		public Serialize.OctetsStream unmarshal(Serialize.OctetsStream os)
+		public OctetsStream unmarshal(OctetsStream os)
 		{
 			init();
 			for (;;)

@@ -3,7 +3,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Guild war open notice; it carries no fields beyond pIndex.
 	/// </summary>
-	public class NotifyGuildWarOpen : Procedure.IBean
+	public class NotifyGuildWarOpen : IBean
 	{
 		/// <summary>
 		/// Wire type id; it is paired with the end notice's 122026.
@@ -67,7 +67,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// A default instance encodes as just the end byte 0.
 		/// </summary>
-		public Serialize.OctetsStream marshal(Serialize.OctetsStream os)
+		public OctetsStream marshal(OctetsStream os)
 		{
 			if (pIndex != 0)
 			{
@@ -76,7 +76,7 @@ namespace LanraRel.Bean
 			return os.marshal1(0);
 		}
 	
-		public Serialize.OctetsStream unmarshal(Serialize.OctetsStream os)
+		public OctetsStream unmarshal(OctetsStream os)
 		{
 			init();
 			for (;;)

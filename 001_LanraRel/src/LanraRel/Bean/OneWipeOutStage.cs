@@ -5,7 +5,7 @@ namespace LanraRel.Bean
 {
 	//> 扫荡掉落奖励
 	//<一次扫荡获得的物品与掉落
-	public class OneWipeOutStage : Procedure.IBean
+	public class OneWipeOutStage : IBean
 	{
 		public const int BEAN_TYPE = 104;
 	
@@ -134,7 +134,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// Empty lists and zero values are not written at all.
 		/// </summary>
-		public Serialize.OctetsStream marshal(Serialize.OctetsStream os)
+		public OctetsStream marshal(OctetsStream os)
 		{
 			if (null != dropItems && dropItems.Count > 0)
 			{
@@ -181,7 +181,7 @@ namespace LanraRel.Bean
 			return os.marshal1(0);
 		}
 	
-		public Serialize.OctetsStream unmarshal(Serialize.OctetsStream os)
+		public OctetsStream unmarshal(OctetsStream os)
 		{
 			init();
 			for (;;)

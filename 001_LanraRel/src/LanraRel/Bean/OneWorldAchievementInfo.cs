@@ -5,7 +5,7 @@ namespace LanraRel.Bean
 {
 	
 	//一个成就的单条记录
-	public class OneWorldAchievementInfo : Procedure.IBean
+	public class OneWorldAchievementInfo : IBean
 	{
 		/// <summary>
 		/// Wire type id of one world achievement record.
@@ -101,7 +101,7 @@ namespace LanraRel.Bean
 			return m;
 		}
 	
-		public Serialize.OctetsStream marshal(Serialize.OctetsStream os)
+		public OctetsStream marshal(OctetsStream os)
 		{
 			if (null != roleInfos && roleInfos.Count > 0)
 			{
@@ -130,7 +130,7 @@ namespace LanraRel.Bean
 			return os.marshal1(0);
 		}
 	
-		public Serialize.OctetsStream unmarshal(Serialize.OctetsStream os)
+		public OctetsStream unmarshal(OctetsStream os)
 		{
 			init();
 			for (;;)

@@ -1,7 +1,7 @@
 namespace LanraRel.Bean
 {
 	//上榜角色信息
-	public class OneWorldAchievementOneRoleInfo : Procedure.IBean
+	public class OneWorldAchievementOneRoleInfo : IBean
 	{
 		/// <summary>
 		/// Wire type id of one ranked role's entry.
@@ -86,7 +86,7 @@ namespace LanraRel.Bean
 			return m;
 		}
 	
-		public Serialize.OctetsStream marshal(Serialize.OctetsStream os)
+		public OctetsStream marshal(OctetsStream os)
 		{
 			// Remember the current size so the nested bean can be rolled back.
 			int n = os.size();
@@ -113,7 +113,7 @@ namespace LanraRel.Bean
 			return os.marshal1(0);
 		}
 	
-		public Serialize.OctetsStream unmarshal(Serialize.OctetsStream os)
+		public OctetsStream unmarshal(OctetsStream os)
 		{
 			init();
 			for (;;)

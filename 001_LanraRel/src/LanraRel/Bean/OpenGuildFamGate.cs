@@ -1,7 +1,7 @@
 namespace LanraRel.Bean
 {
 	//开启军团自动讨伐关卡
-	public class OpenGuildFamGate : Procedure.IBean
+	public class OpenGuildFamGate : IBean
 	{
 		/// <summary>
 		/// Wire type id of the request to open a gate.
@@ -70,7 +70,7 @@ namespace LanraRel.Bean
 			return m;
 		}
 	
-		public Serialize.OctetsStream marshal(Serialize.OctetsStream os)
+		public OctetsStream marshal(OctetsStream os)
 		{
 			if (gateId != 0)
 			{
@@ -84,7 +84,7 @@ namespace LanraRel.Bean
 			return os.marshal1(0);
 		}
 	
-		public Serialize.OctetsStream unmarshal(Serialize.OctetsStream os)
+		public OctetsStream unmarshal(OctetsStream os)
 		{
 			init();
 			for (;;)

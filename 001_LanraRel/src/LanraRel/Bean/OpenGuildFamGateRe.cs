@@ -1,7 +1,7 @@
 namespace LanraRel.Bean
 {
 	//开启军团自动讨伐关卡返回
-	public class OpenGuildFamGateRe : Procedure.IBean
+	public class OpenGuildFamGateRe : IBean
 	{
 		/// <summary>
 		/// Wire type id of the reply to the gate open request.
@@ -81,7 +81,7 @@ namespace LanraRel.Bean
 		/// <summary>
 		/// Zero fields are omitted, so a ret of 0 is sent as no field at all.
 		/// </summary>
-		public Serialize.OctetsStream marshal(Serialize.OctetsStream os)
+		public OctetsStream marshal(OctetsStream os)
 		{
 			if (ret != 0)
 			{
@@ -104,7 +104,7 @@ namespace LanraRel.Bean
 			return os.marshal1(0);
 		}
 	
-		public Serialize.OctetsStream unmarshal(Serialize.OctetsStream os)
+		public OctetsStream unmarshal(OctetsStream os)
 		{
 			init();
 			for (;;)

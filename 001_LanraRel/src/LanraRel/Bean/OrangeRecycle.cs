@@ -3,7 +3,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// Recycle request for one equipment bag slot.
 	/// </summary>
-	public class OrangeRecycle : Procedure.IBean
+	public class OrangeRecycle : IBean
 	{
 		/// <summary>
 		/// Wire type id; replies use 152.
@@ -72,7 +72,7 @@ namespace LanraRel.Bean
 			return m;
 		}
 	
-		public Serialize.OctetsStream marshal(Serialize.OctetsStream os)
+		public OctetsStream marshal(OctetsStream os)
 		{
 			// A pos of 0 is not written and reads back as 0, so slot 0 and a missing slot look the
 			// same.
@@ -87,7 +87,7 @@ namespace LanraRel.Bean
 			return os.marshal1(0);
 		}
 	
-		public Serialize.OctetsStream unmarshal(Serialize.OctetsStream os)
+		public OctetsStream unmarshal(OctetsStream os)
 		{
 			init();
 			for (;;)

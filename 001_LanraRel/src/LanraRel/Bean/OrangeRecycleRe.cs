@@ -1,7 +1,7 @@
 namespace LanraRel.Bean
 {
 	//橙装回收返回
-	public class OrangeRecycleRe : Procedure.IBean
+	public class OrangeRecycleRe : IBean
 	{
 		/// <summary>
 		/// Wire type id of the recycle reply, paired with request 151.
@@ -73,7 +73,7 @@ namespace LanraRel.Bean
 			return m;
 		}
 	
-		public Serialize.OctetsStream marshal(Serialize.OctetsStream os)
+		public OctetsStream marshal(OctetsStream os)
 		{
 			// Only the negative failure codes reach the wire.
 			if (ret != 0)
@@ -87,7 +87,7 @@ namespace LanraRel.Bean
 			return os.marshal1(0);
 		}
 	
-		public Serialize.OctetsStream unmarshal(Serialize.OctetsStream os)
+		public OctetsStream unmarshal(OctetsStream os)
 		{
 			init();
 			for (;;)

@@ -5,7 +5,7 @@ namespace LanraRel.Bean
 {
 	
 	//其他玩家的军械信息
-	public class OtherRoleArsenalInfo : Procedure.IBean
+	public class OtherRoleArsenalInfo : IBean
 	{
 		/// <summary>
 		/// Wire type id of another player's armory data.
@@ -104,7 +104,7 @@ namespace LanraRel.Bean
 			return m;
 		}
 	
-		public Serialize.OctetsStream marshal(Serialize.OctetsStream os)
+		public OctetsStream marshal(OctetsStream os)
 		{
 			if (null != armoriesId && armoriesId.Count > 0)
 			{
@@ -132,7 +132,7 @@ namespace LanraRel.Bean
 			return os.marshal1(0);
 		}
 	
-		public Serialize.OctetsStream unmarshal(Serialize.OctetsStream os)
+		public OctetsStream unmarshal(OctetsStream os)
 		{
 			init();
 			for (;;)

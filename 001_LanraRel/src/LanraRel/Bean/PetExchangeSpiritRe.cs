@@ -1,6 +1,5 @@
 using System;
 
-using Common.Data;
 
 namespace LanraRel.Bean
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using LanraRel;
 using LanraRel.Bean;
-using LanraRel.Octets;
 
 namespace LanraRel.Bean
 {

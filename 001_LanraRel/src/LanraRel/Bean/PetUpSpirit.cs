@@ -1,7 +1,6 @@
 using System;
 using LanraRel;
 using LanraRel.Bean;
-using LanraRel.Octets;
 
 namespace LanraRel.Bean
 {

@@ -1,5 +1,4 @@
 using System;
-using LanraRel.Message;
 using LanraRel.Bean;
 
 namespace LanraRel.Bean

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using LanraRel;
-using LanraRel.Rpc;
 using LanraRel.Bean;
 
 namespace LanraRel.Bean

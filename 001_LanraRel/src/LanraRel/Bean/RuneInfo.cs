@@ -1,7 +1,6 @@
 using System;
 
 using LanraRel;
-using LanraRel.Rpc;
 using LanraRel.Bean;
 
 namespace LanraRel.Bean

@@ -7,7 +7,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 关卡通关进度信息
 	/// </summary>
-	public class StageCompleteInfo : Bean.IBean
+	public class StageCompleteInfo : IBean
 	{
 		/// <summary>
 		/// Type id that identifies this message. It must match the peer's id for the same message,
@@ -233,7 +233,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 关卡互斥信息
 	/// </summary>
-	public class StageMutexInfo : Bean.IBean
+	public class StageMutexInfo : IBean
 	{
 		public const int BEAN_TYPE = 2147287070;
 		
@@ -389,7 +389,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 每日额外奖励
 	/// </summary>
-	public class StageStarAward : Bean.IBean
+	public class StageStarAward : IBean
 	{
 		public const int BEAN_TYPE = 97;
 		
@@ -498,7 +498,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 领取每日额外奖励
 	/// </summary>
-	public class StageStarAwardRe : Bean.IBean
+	public class StageStarAwardRe : IBean
 	{
 		public const int BEAN_TYPE = 98;
 		

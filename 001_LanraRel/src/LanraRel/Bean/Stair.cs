@@ -5,7 +5,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 天梯购买挑战次数
 	/// </summary>
-	public class StairBuyTimes : Bean.IBean
+	public class StairBuyTimes : IBean
 	{
 		public const int BEAN_TYPE = 957;
 		
@@ -99,7 +99,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 服回购买挑战次数结果
 	/// </summary>
-	public class StairBuyTimesRe : Bean.IBean
+	public class StairBuyTimesRe : IBean
 	{
 		public const int BEAN_TYPE = 958;
 		
@@ -206,7 +206,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 天梯挑战者信息
 	/// </summary>
-	public class StairChallengerInfo : Bean.IBean
+	public class StairChallengerInfo : IBean
 	{
 		public const int BEAN_TYPE = 948;
 		
@@ -442,7 +442,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 完成天梯挑战
 	/// </summary>
-	public class StairCompleteFight : Bean.IBean
+	public class StairCompleteFight : IBean
 	{
 		public const int BEAN_TYPE = 951;
 		
@@ -583,7 +583,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 服回挑战结果
 	/// </summary>
-	public class StairCompleteFightRe : Bean.IBean
+	public class StairCompleteFightRe : IBean
 	{
 		public const int BEAN_TYPE = 952;
 		
@@ -793,7 +793,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 天梯挑战记录
 	/// </summary>
-	public class StairFightHistory : Bean.IBean
+	public class StairFightHistory : IBean
 	{
 		public const int BEAN_TYPE = 945;
 		
@@ -1022,7 +1022,7 @@ namespace LanraRel.Bean
 	/// <summary>
 	/// 请求挑战记录
 	/// </summary>
-	public class StairGetHistory : Bean.IBean
+	public class StairGetHistory : IBean
 	{
 		public const int BEAN_TYPE = 943;
 		

@@ -1,6 +1,6 @@
 namespace LanraRel.Bean
 {
-    public partial class SyncRoomInfo : LanraRel.Bean.IBean
+    public partial class SyncRoomInfo : IBean
     {
         public const int BEAN_TYPE = 120074 ;
         public int pIndex;
@@ -109,7 +109,7 @@ namespace LanraRel.Bean
         /// lists are not written at all, and the decoder must treat a missing field as zero or
         /// empty. A single 0 byte ends the bean.
         /// </summary>
-        public Unique.OctetsStream marshal(Unique.OctetsStream s)
+        public OctetsStream marshal(OctetsStream s)
         {
             // Tag 4 = field 1 << 2, which is case 1 in unmarshal.
             if (this.roomType !=  0)
@@ -164,7 +164,7 @@ namespace LanraRel.Bean
             return s.marshal1((int)0);
         }
 
-        public Unique.OctetsStream unmarshal(Unique.OctetsStream s)
+        public OctetsStream unmarshal(OctetsStream s)
         {
             this.init();
 

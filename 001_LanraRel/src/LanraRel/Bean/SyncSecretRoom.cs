@@ -1,6 +1,6 @@
 namespace LanraRel.Bean
 {
-    public partial class SyncSecretRoom : LanraRel.Bean.IBean
+    public partial class SyncSecretRoom : IBean
     {
         /// <summary>
         /// Carries only the shared pIndex field.
@@ -38,7 +38,7 @@ namespace LanraRel.Bean
         /// Writes nothing but tag 248 and pIndex when pIndex is non-zero, then the 0 terminator. A
         /// zero pIndex encodes as a single byte.
         /// </summary>
-        public Unique.OctetsStream marshal(Unique.OctetsStream s)
+        public OctetsStream marshal(OctetsStream s)
         {
             if (this.pIndex !=  0)
             {
@@ -48,7 +48,7 @@ namespace LanraRel.Bean
             return s.marshal1((int)0);
         }
 
-        public Unique.OctetsStream unmarshal(Unique.OctetsStream s)
+        public OctetsStream unmarshal(OctetsStream s)
         {
             this.init();
 

@@ -1,6 +1,6 @@
 namespace LanraRel.Bean
 {
-    public partial class SyncSecretRoomRe : LanraRel.Bean.IBean
+    public partial class SyncSecretRoomRe : IBean
     {
         /// <summary>
         /// stageId and difficulty are fields 1 and 2, with wire tags 4 and 8.
@@ -61,7 +61,7 @@ namespace LanraRel.Bean
         /// Zero values are left out, so a zero stageId or difficulty reads back as whatever the
         /// target already held.
         /// </summary>
-        public Unique.OctetsStream marshal(Unique.OctetsStream s)
+        public OctetsStream marshal(OctetsStream s)
         {
             if (this.stageId !=  0)
             {
@@ -79,7 +79,7 @@ namespace LanraRel.Bean
             return s.marshal1((int)0);
         }
 
-        public Unique.OctetsStream unmarshal(Unique.OctetsStream s)
+        public OctetsStream unmarshal(OctetsStream s)
         {
             this.init();
 

@@ -1,6 +1,6 @@
 namespace LanraRel.Bean
 {
-    public partial class SyncSelfRoleShowInfo : LanraRel.Bean.IBean
+    public partial class SyncSelfRoleShowInfo : IBean
     {
         public const int BEAN_TYPE = 63 ;
         public int pIndex;
@@ -59,7 +59,7 @@ namespace LanraRel.Bean
         /// <summary>
         /// An empty list writes nothing, so empty and missing look the same on the wire.
         /// </summary>
-        public Unique.OctetsStream marshal(Unique.OctetsStream s)
+        public OctetsStream marshal(OctetsStream s)
         {
             if (this.roleShowInfos != null && this.roleShowInfos.Count>0)
             {
@@ -77,7 +77,7 @@ namespace LanraRel.Bean
             return s.marshal1((int)0);
         }
 
-        public Unique.OctetsStream unmarshal(Unique.OctetsStream s)
+        public OctetsStream unmarshal(OctetsStream s)
         {
             this.init();
 

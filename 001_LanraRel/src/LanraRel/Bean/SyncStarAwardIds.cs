@@ -1,6 +1,6 @@
 namespace LanraRel.Bean
 {
-    public partial class SyncStarAwardIds : LanraRel.Bean.IBean
+    public partial class SyncStarAwardIds : IBean
     {
         public const int BEAN_TYPE = 99 ;
         public int pIndex;
@@ -55,7 +55,7 @@ namespace LanraRel.Bean
             return tmp_instance;
         }
 
-        public Unique.OctetsStream marshal(Unique.OctetsStream s)
+        public OctetsStream marshal(OctetsStream s)
         {
             if (this.starAwardIds != null && this.starAwardIds.Count>0)
             {
@@ -73,7 +73,7 @@ namespace LanraRel.Bean
             return s.marshal1((int)0);
         }
 
-        public Unique.OctetsStream unmarshal(Unique.OctetsStream s)
+        public OctetsStream unmarshal(OctetsStream s)
         {
             this.init();
 

@@ -1,6 +1,6 @@
 namespace LanraRel.Bean
 {
-    public partial class SyncSteles : LanraRel.Bean.IBean
+    public partial class SyncSteles : IBean
     {
         public const int BEAN_TYPE = 120077 ;
         public int pIndex;
@@ -56,7 +56,7 @@ namespace LanraRel.Bean
             return tmp_instance;
         }
 
-        public Unique.OctetsStream marshal(Unique.OctetsStream s)
+        public OctetsStream marshal(OctetsStream s)
         {
             if (this.roleShowInfos != null && this.roleShowInfos.Count>0)
             {
@@ -73,7 +73,7 @@ namespace LanraRel.Bean
             return s.marshal1((int)0);
         }
 
-        public Unique.OctetsStream unmarshal(Unique.OctetsStream s)
+        public OctetsStream unmarshal(OctetsStream s)
         {
             this.init();
 

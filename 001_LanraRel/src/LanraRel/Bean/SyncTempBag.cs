@@ -1,6 +1,6 @@
 namespace LanraRel.Bean
 {
-    public partial class SyncTempBag : LanraRel.Bean.IBean
+    public partial class SyncTempBag : IBean
     {
         /// <summary>
         /// tempBagSize is field 1 (tag 4) and items is field 2, a list of BagItem.
@@ -68,7 +68,7 @@ namespace LanraRel.Bean
             return tmp_instance;
         }
 
-        public Unique.OctetsStream marshal(Unique.OctetsStream s)
+        public OctetsStream marshal(OctetsStream s)
         {
             // A zero size is not written, so the reader cannot tell it apart from a missing field.
             if (this.tempBagSize !=  0)
@@ -91,7 +91,7 @@ namespace LanraRel.Bean
             return s.marshal1((int)0);
         }
 
-        public Unique.OctetsStream unmarshal(Unique.OctetsStream s)
+        public OctetsStream unmarshal(OctetsStream s)
         {
             this.init();
 

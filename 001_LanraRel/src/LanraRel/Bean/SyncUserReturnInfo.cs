@@ -1,6 +1,6 @@
 namespace LanraRel.Bean
 {
-    public partial class SyncUserReturnInfo : LanraRel.Bean.IBean
+    public partial class SyncUserReturnInfo : IBean
     {
         /// <summary>
         /// ret and binded are fields 1 and 2, written as ints under tags 4 and 8.
@@ -62,7 +62,7 @@ namespace LanraRel.Bean
         /// <summary>
         /// Zero fields are omitted, so a default instance encodes as the single 0 terminator byte.
         /// </summary>
-        public Unique.OctetsStream marshal(Unique.OctetsStream s)
+        public OctetsStream marshal(OctetsStream s)
         {
             if (this.ret !=  0)
             {
@@ -80,7 +80,7 @@ namespace LanraRel.Bean
             return s.marshal1((int)0);
         }
 
-        public Unique.OctetsStream unmarshal(Unique.OctetsStream s)
+        public OctetsStream unmarshal(OctetsStream s)
         {
             this.init();
 

@@ -1,6 +1,6 @@
 namespace LanraRel.Bean
 {
-    public partial class SyncVagrantShop : LanraRel.Bean.IBean
+    public partial class SyncVagrantShop : IBean
     {
         public const int BEAN_TYPE = 206 ;
         public int pIndex;
@@ -60,7 +60,7 @@ namespace LanraRel.Bean
             return tmp_instance;
         }
 
-        public Unique.OctetsStream marshal(Unique.OctetsStream s)
+        public OctetsStream marshal(OctetsStream s)
         {
             if (this.isExist !=  0)
             {
@@ -80,7 +80,7 @@ namespace LanraRel.Bean
             return s.marshal1((int)0);
         }
 
-        public Unique.OctetsStream unmarshal(Unique.OctetsStream s)
+        public OctetsStream unmarshal(OctetsStream s)
         {
             this.init();
 

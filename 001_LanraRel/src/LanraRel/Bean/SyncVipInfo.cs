@@ -1,6 +1,6 @@
 namespace LanraRel.Bean
 {
-    public partial class SyncVipInfo : LanraRel.Bean.IBean
+    public partial class SyncVipInfo : IBean
     {
         public const int BEAN_TYPE = 555 ;
         public int pIndex;
@@ -63,7 +63,7 @@ namespace LanraRel.Bean
         /// Zero values are not written. A zero level or progress relies on the reader defaulting to
         /// zero.
         /// </summary>
-        public Unique.OctetsStream marshal(Unique.OctetsStream s)
+        public OctetsStream marshal(OctetsStream s)
         {
             if (this.vipLevel !=  0)
             {
@@ -81,7 +81,7 @@ namespace LanraRel.Bean
             return s.marshal1((int)0);
         }
 
-        public Unique.OctetsStream unmarshal(Unique.OctetsStream s)
+        public OctetsStream unmarshal(OctetsStream s)
         {
             this.init();
 

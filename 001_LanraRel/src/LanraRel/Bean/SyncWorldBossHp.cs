@@ -1,6 +1,6 @@
 namespace LanraRel.Bean
 {
-    public partial class SyncWorldBossHp : LanraRel.Bean.IBean
+    public partial class SyncWorldBossHp : IBean
     {
         public const int BEAN_TYPE = 1256 ;
         public int pIndex;
@@ -55,7 +55,7 @@ namespace LanraRel.Bean
             return tmp_instance;
         }
 
-        public Unique.OctetsStream marshal(Unique.OctetsStream s)
+        public OctetsStream marshal(OctetsStream s)
         {
             // A zero bossHp is not sent, so "zero" and "not sent" decode the same on a fresh
             // instance.
@@ -71,7 +71,7 @@ namespace LanraRel.Bean
             return s.marshal1((int)0);
         }
 
-        public Unique.OctetsStream unmarshal(Unique.OctetsStream s)
+        public OctetsStream unmarshal(OctetsStream s)
         {
             this.init();
 

@@ -1,5 +1,3 @@
-using Net.Bean;
-using Net.Data;
 using System.Collections.Generic;
 namespace LanraRel.Bean
 {

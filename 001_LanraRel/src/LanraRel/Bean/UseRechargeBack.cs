@@ -1,5 +1,3 @@
-using Net.Bean;
-using Net.Data;
 namespace LanraRel.Bean
 {
 	/// <summary>

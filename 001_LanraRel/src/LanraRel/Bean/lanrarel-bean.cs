@@ -188,7 +188,7 @@ namespace LanraRel.Bean
 		/// type 0, 8 is field 2 with type 0, 14 is field 3 with type 2 (nested bean), 81 is field
 		/// 20 with type 1 (string), and 248 is field 62 with type 0.
 		/// </summary>
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if(retcode != 0)
 			{
@@ -217,7 +217,7 @@ namespace LanraRel.Bean
 				s.marshal2(4866).marshalUInt(getItems.Count);
 				for(int i9 = 0; i9 < getItems.Count; ++i9)
 				{
-					s.marshal((LanraRel.Bean.IBean)getItems[i9]);
+					s.marshal((IBean)getItems[i9]);
 				}
 			}
 			if(null != chamberAward && chamberAward.Count > 0)
@@ -226,7 +226,7 @@ namespace LanraRel.Bean
 				s.marshal2(5890).marshalUInt(chamberAward.Count);
 				for(int i7 = 0; i7 < chamberAward.Count; ++i7)
 				{
-					s.marshal((LanraRel.Bean.IBean)chamberAward[i7]);
+					s.marshal((IBean)chamberAward[i7]);
 				}
 			}
 			if(null != firstAward && firstAward.Count > 0)
@@ -235,7 +235,7 @@ namespace LanraRel.Bean
 				s.marshal2(6914).marshalUInt(firstAward.Count);
 				for(int i9 = 0; i9 < firstAward.Count; ++i9)
 				{
-					s.marshal((LanraRel.Bean.IBean)firstAward[i9]);
+					s.marshal((IBean)firstAward[i9]);
 				}
 			}
 			if(null != clockAward && clockAward.Count > 0)
@@ -244,7 +244,7 @@ namespace LanraRel.Bean
 				s.marshal2(7938).marshalUInt(clockAward.Count);
 				for(int i9 = 0; i9 < clockAward.Count; ++i9)
 				{
-					s.marshal((LanraRel.Bean.IBean)clockAward[i9]);
+					s.marshal((IBean)clockAward[i9]);
 				}
 			}
 			if(null != leaderAward && leaderAward.Count > 0)
@@ -253,7 +253,7 @@ namespace LanraRel.Bean
 				s.marshal2(8962).marshalUInt(leaderAward.Count);
 				for(int i9 = 0; i9 < leaderAward.Count; ++i9)
 				{
-					s.marshal((LanraRel.Bean.IBean)leaderAward[i9]);
+					s.marshal((IBean)leaderAward[i9]);
 				}
 			}
 			if(null != mapWorkLeaderAward && mapWorkLeaderAward.Count > 0)
@@ -262,7 +262,7 @@ namespace LanraRel.Bean
 				s.marshal2(9986).marshalUInt(mapWorkLeaderAward.Count);
 				for(int i9 = 0; i9 < mapWorkLeaderAward.Count; ++i9)
 				{
-					s.marshal((LanraRel.Bean.IBean)mapWorkLeaderAward[i9]);
+					s.marshal((IBean)mapWorkLeaderAward[i9]);
 				}
 			}
 			if(null != roompetAward && roompetAward.Count > 0)
@@ -271,7 +271,7 @@ namespace LanraRel.Bean
 				s.marshal2(11010).marshalUInt(roompetAward.Count);
 				for(int i9 = 0; i9 < roompetAward.Count; ++i9)
 				{
-					s.marshal((LanraRel.Bean.IBean)roompetAward[i9]);
+					s.marshal((IBean)roompetAward[i9]);
 				}
 			}
 			if(null != teamFamAward && teamFamAward.Count > 0)
@@ -280,7 +280,7 @@ namespace LanraRel.Bean
 				s.marshal2(12034).marshalUInt(teamFamAward.Count);
 				for(int i9 = 0; i9 < teamFamAward.Count; ++i9)
 				{
-					s.marshal((LanraRel.Bean.IBean)teamFamAward[i9]);
+					s.marshal((IBean)teamFamAward[i9]);
 				}
 			}
 			if(errorCode.Length > 0)
@@ -300,7 +300,7 @@ namespace LanraRel.Bean
 		/// Reads tags until the zero control tag. A field that is absent keeps whatever value it
 		/// had before, and init() only replaces the nested beans, lists and strings.
 		/// </summary>
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while(true)
@@ -568,7 +568,7 @@ namespace LanraRel.Bean
 			LanraRel.Bean.ConfirmPIndex v = new LanraRel.Bean.ConfirmPIndex();
 			return v;
 		}
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if(confirmPIndex != 0)
 			{
@@ -580,7 +580,7 @@ namespace LanraRel.Bean
 			}
 			return s.marshal1(0);
 		}
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while(true)
@@ -664,7 +664,7 @@ namespace LanraRel.Bean
 			LanraRel.Bean.ConfirmUseGift v = new LanraRel.Bean.ConfirmUseGift();
 			return v;
 		}
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if(giftCode.Length > 0)
 			{
@@ -676,7 +676,7 @@ namespace LanraRel.Bean
 			}
 			return s.marshal1(0);
 		}
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while(true)
@@ -769,7 +769,7 @@ namespace LanraRel.Bean
 			LanraRel.Bean.ConfirmUseGiftRe v = new LanraRel.Bean.ConfirmUseGiftRe();
 			return v;
 		}
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if(ret != 0)
 			{
@@ -795,7 +795,7 @@ namespace LanraRel.Bean
 			}
 			return s.marshal1(0);
 		}
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while(true)
@@ -875,7 +875,7 @@ namespace LanraRel.Bean
 			LanraRel.Bean.ContLoginGetAward v = new LanraRel.Bean.ContLoginGetAward();
 			return v;
 		}
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if(pIndex != 0)
 			{
@@ -883,7 +883,7 @@ namespace LanraRel.Bean
 			}
 			return s.marshal1(0);
 		}
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while(true)
@@ -974,7 +974,7 @@ namespace LanraRel.Bean
 			LanraRel.Bean.ContLoginGetAwardRe v = new LanraRel.Bean.ContLoginGetAwardRe();
 			return v;
 		}
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if(ret != 0)
 			{
@@ -986,7 +986,7 @@ namespace LanraRel.Bean
 				s.marshal2(2818).marshalUInt(award.Count);
 				for(int i3 = 0; i3 < award.Count; ++i3)
 				{
-					s.marshal((LanraRel.Bean.IBean)award[i3]);
+					s.marshal((IBean)award[i3]);
 				}
 			}
 			if(pIndex != 0)
@@ -995,7 +995,7 @@ namespace LanraRel.Bean
 			}
 			return s.marshal1(0);
 		}
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while(true)
@@ -1102,7 +1102,7 @@ namespace LanraRel.Bean
 			LanraRel.Bean.Costume v = new LanraRel.Bean.Costume();
 			return v;
 		}
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if(endTime != 0)
 			{
@@ -1120,7 +1120,7 @@ namespace LanraRel.Bean
 			}
 			return s.marshal1(0);
 		}
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while(true)
@@ -1209,7 +1209,7 @@ namespace LanraRel.Bean
 			LanraRel.Bean.CostumeEquip v = new LanraRel.Bean.CostumeEquip();
 			return v;
 		}
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if(gridId != 0)
 			{
@@ -1225,7 +1225,7 @@ namespace LanraRel.Bean
 			}
 			return s.marshal1(0);
 		}
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while(true)
@@ -1308,7 +1308,7 @@ namespace LanraRel.Bean
 			LanraRel.Bean.CostumeEquipRe v = new LanraRel.Bean.CostumeEquipRe();
 			return v;
 		}
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if(ret != 0)
 			{
@@ -1320,7 +1320,7 @@ namespace LanraRel.Bean
 			}
 			return s.marshal1(0);
 		}
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while(true)
@@ -1400,7 +1400,7 @@ namespace LanraRel.Bean
 			LanraRel.Bean.CostumeGrid v = new LanraRel.Bean.CostumeGrid();
 			return v;
 		}
-		public LanraRel.Bean.OctetsStream marshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream marshal(OctetsStream s)
 		{
 			if(level != 0)
 			{
@@ -1412,7 +1412,7 @@ namespace LanraRel.Bean
 			}
 			return s.marshal1(0);
 		}
-		public LanraRel.Bean.OctetsStream unmarshal(LanraRel.Bean.OctetsStream s)
+		public OctetsStream unmarshal(OctetsStream s)
 		{
 			init();
 			while(true)
