@@ -89,7 +89,7 @@ namespace LanraRel.Bean
 			if (id != 0)
 				s.marshal1((0 << 2) | 4).marshal(id);
 			if (shopType != 0)
-				s.marshal1((1 << 2) | 4).marshal(shopType);
+				s.marshal1((2 << 2) | 0).marshal(shopType);
 			if (count != 0)
 				s.marshal1((2 << 2) | 4).marshal(count);
 			// Field 62 carries pIndex. Its tag byte is 62 << 2 = 248.

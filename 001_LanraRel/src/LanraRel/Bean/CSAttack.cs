@@ -140,7 +140,7 @@ namespace LanraRel.Bean
 			if (result != 0)
 				s.marshal1((2 << 2) | 4).marshal(result);
 			if (mustFail == true)
-				s.marshal1((3 << 2) | 4).marshal1(1);
+				s.marshal1((4 << 2) | 0).marshal1(1);
 			if (isEnd == true)
 				s.marshal1((4 << 2) | 4).marshal1(1);
 			
@@ -153,7 +153,7 @@ namespace LanraRel.Bean
 			if (aDeltaScore != 0)
 				s.marshal1((6 << 2) | 4).marshal(aDeltaScore);
 			if (rDeltaScore != 0)
-				s.marshal1((7 << 2) | 4).marshal(rDeltaScore);
+				s.marshal1((8 << 2) | 0).marshal(rDeltaScore);
 			// endTimeMS is a long, and it is left out when it is 0.
 			if (endTimeMS != 0)
 				s.marshal1((8 << 2) | 4).marshal(endTimeMS);
