@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
-using Client.GameClient;
 using Client.GameEvent;
 using Client.GameFSM;
 using Client.Network;
@@ -26,8 +25,6 @@ using Client.Animation;
 using Unique.Audio;
 using Client.Character;
 using Unique.FSM;
-using Client.Battle;
-using Client.SideFunction;
 using Client.UI;
 using Client.UI.Window;
 using Client.Chat;
@@ -38,10 +35,13 @@ using Client.Simulator;
 using Client.UI.Controller;
 using Client.UserConfig;
 using Unique.IO;
-using Client.UI.Controller.LoadPurpose;
+using static Client.UI.Controller.LoadPurpose;
 using Unique.UIEngine;
 using Unique.Cameras;
 using Unique.Scene;
+using FSM = Client.GameFSM.FSM;
+using FSMEvent = Client.GameFSM.FSMEvent;
+using FSMStateType = Client.GameFSM.FSMStateType;
 
 namespace Client
 {

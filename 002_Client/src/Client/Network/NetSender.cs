@@ -6,7 +6,6 @@ using Client.Stages;
 using Client.Character;
 using Unique;
 using LuaInterface;
-using Client.Lua;
 using System.Diagnostics;
 using Client.Stock;
 using Client.InGameFSM;
@@ -20,8 +19,6 @@ using Client.UI.Controller;
 using Metadata;
 using Client.LuaDelegate;
 using Unique.UIEngine;
-using Vec3 = MathLib.Vector3;
-using Client.HUD;
 using Client.BattleFSM;
 
 namespace Client.Network
@@ -1281,7 +1278,7 @@ namespace Client.Network
             {
                 // Codes 4 and 5 return the game to account login, but only when it is not already
                 // in that state, so the switch is not repeated.
-                if (Game.Instance.GameFsm.CurrentStateType != FSMStateType.AccountLogin)
+                if (Game.Instance.GameFsm.CurrentStateType != Client.GameFSM.FSMStateType.AccountLogin)
                 {
                     Game.Instance.SwitchToAccountLogin();
                 }
