@@ -46,6 +46,31 @@ namespace Unique.Web
 			}
 		}
 
+		/// <summary>
+		/// The file as a texture named after it, sized from a PNG header (else 1x1, a blank
+		/// placeholder for art not in the build); null when the load failed.
+		/// </summary>
+		public Texture2D texture
+		{
+			get
+			{
+				if( null == _texture && null != _bytes )
+				{
+					var width = 1;
+					var height = 1;
+					if( _bytes.Length >= 24 && _bytes[0] == 0x89 && _bytes[1] == (byte)'P' && _bytes[2] == (byte)'N' && _bytes[3] == (byte)'G' )
+					{
+						width = (_bytes[16] << 24) | (_bytes[17] << 16) | (_bytes[18] << 8) | _bytes[19];
+						height = (_bytes[20] << 24) | (_bytes[21] << 16) | (_bytes[22] << 8) | _bytes[23];
+					}
+
+					_texture = new Texture2D( width, height ) { name = System.IO.Path.GetFileNameWithoutExtension( localPath ) };
+				}
+
+				return _texture;
+			}
+		}
+
 		internal override string _OnFetched(WebFetchResult result)
 		{
 			if( null != result.error )
@@ -67,10 +92,12 @@ namespace Unique.Web
 			_handler = null;
 			_bytes = null;
 			_mainAsset = null;
+			_texture = null;
 		}
 
 		private Action<WebItem> _handler;
 		private byte[] _bytes;
 		private UnityEngine.Object _mainAsset;
+		private Texture2D _texture;
 	}
 }

@@ -1,0 +1,312 @@
+using UnityEngine;
+
+namespace Unique
+{
+    /// <summary>
+    /// Something placed in the scene through a transform.
+    /// </summary>
+    public interface ITransformObject
+    {
+        Vector3 GetPosition();
+        void SetPosition(Vector3 position);
+        Quaternion GetRotation();
+        void SetRotation(Quaternion rotation);
+        void SetEulerAngles(Vector3 angles);
+        void SetScale(Vector3 scale);
+        void SetScale(Vector3 scale, Space relativeTo);
+    }
+
+    /// <summary>
+    /// 场景物体的基类：包装一个GameObject（不给则新建一个），提供位置、朝向、缩放、挂接，
+    /// 以及在若干秒内平移到目标点（每帧Tick推进）。
+    /// </summary>
+    public class TransformObject : ITransformObject
+    {
+        /// <summary>
+        /// Wraps a new game object named after the class.
+        /// </summary>
+        public TransformObject() : this(null)
+        {
+        }
+
+        public TransformObject(GameObject go)
+        {
+            _UnityGameObject = go ?? new GameObject(GetType().Name);
+        }
+
+        public Transform transform
+        {
+            get { return _UnityGameObject.transform; }
+        }
+
+        /// <summary>
+        /// True after Destroy, or once the game object is gone.
+        /// </summary>
+        public bool IsDestroyed
+        {
+            get { return _isDestroyed || _UnityGameObject == null; }
+        }
+
+        public int GetInstanceID()
+        {
+            return _UnityGameObject.GetInstanceID();
+        }
+
+        public virtual void Destroy()
+        {
+            if (_isDestroyed)
+            {
+                return;
+            }
+
+            _isDestroyed = true;
+            _isTranslating = false;
+            if (_UnityGameObject != null)
+            {
+                Object.Destroy(_UnityGameObject);
+            }
+        }
+
+        /// <summary>
+        /// Moves on a running TranslateTo.
+        /// </summary>
+        public virtual void Tick(float deltaTime)
+        {
+            if (!_isTranslating || IsDestroyed)
+            {
+                return;
+            }
+
+            _translateElapsed += deltaTime;
+            float t = _translateTime > 0f ? _translateElapsed / _translateTime : 1f;
+            if (t >= 1f)
+            {
+                _isTranslating = false;
+                t = 1f;
+            }
+
+            SetPosition(Vector3.Lerp(_translateFrom, _translateTo, t));
+        }
+
+        /// <summary>
+        /// Moves in a straight line from here to position over time seconds, driven by Tick.
+        /// </summary>
+        public virtual void TranslateTo(Vector3 position, float time)
+        {
+            _translateFrom = GetPosition();
+            _translateTo = position;
+            _translateTime = time;
+            _translateElapsed = 0f;
+            _isTranslating = true;
+            if (time <= 0f)
+            {
+                Tick(0f);
+            }
+        }
+
+        /// <summary>
+        /// Stops a running TranslateTo where it is.
+        /// </summary>
+        public void ResetTranslateTimer()
+        {
+            _isTranslating = false;
+            _translateElapsed = 0f;
+        }
+
+        public Vector3 GetPosition()
+        {
+            return GetPosition(Space.World);
+        }
+
+        public Vector3 GetPosition(Space relativeTo)
+        {
+            return relativeTo == Space.World ? transform.position : transform.localPosition;
+        }
+
+        public void SetPosition(Vector3 position)
+        {
+            SetPosition(position, Space.World);
+        }
+
+        public virtual void SetPosition(Vector3 position, Space relativeTo)
+        {
+            if (relativeTo == Space.World)
+            {
+                transform.position = position;
+            }
+            else
+            {
+                transform.localPosition = position;
+            }
+        }
+
+        public Quaternion GetRotation()
+        {
+            return GetRotation(Space.World);
+        }
+
+        public Quaternion GetRotation(Space relativeTo)
+        {
+            return relativeTo == Space.World ? transform.rotation : transform.localRotation;
+        }
+
+        public void SetRotation(Quaternion rotation)
+        {
+            SetRotation(rotation, Space.World);
+        }
+
+        public void SetRotation(Quaternion rotation, Space relativeTo)
+        {
+            if (relativeTo == Space.World)
+            {
+                transform.rotation = rotation;
+            }
+            else
+            {
+                transform.localRotation = rotation;
+            }
+        }
+
+        public Vector3 GetEulerAngles()
+        {
+            return GetEulerAngles(Space.World);
+        }
+
+        public Vector3 GetEulerAngles(Space relativeTo)
+        {
+            return relativeTo == Space.World ? transform.eulerAngles : transform.localEulerAngles;
+        }
+
+        public void SetEulerAngles(Vector3 angles)
+        {
+            SetEulerAngles(angles, Space.World);
+        }
+
+        public void SetEulerAngles(Vector3 angles, Space relativeTo)
+        {
+            SetRotation(Quaternion.Euler(angles), relativeTo);
+        }
+
+        /// <summary>
+        /// Turns to face direction on the horizontal plane; a vertical or zero direction is ignored.
+        /// </summary>
+        public void SetRotationH(Vector3 direction)
+        {
+            direction.y = 0f;
+            if (direction.sqrMagnitude > 1e-8f)
+            {
+                SetRotation(Quaternion.LookRotation(direction));
+            }
+        }
+
+        /// <summary>
+        /// Self is the local scale; World is the scale seen in the world (lossy).
+        /// </summary>
+        public Vector3 GetScale(Space relativeTo)
+        {
+            return relativeTo == Space.Self ? transform.localScale : transform.lossyScale;
+        }
+
+        /// <summary>
+        /// Self sets the local scale; World sets it so the world scale becomes scale.
+        /// </summary>
+        public void SetScale(Vector3 scale, Space relativeTo)
+        {
+            if (relativeTo == Space.Self || transform.parent == null)
+            {
+                transform.localScale = scale;
+                return;
+            }
+
+            Vector3 parentScale = transform.parent.lossyScale;
+            transform.localScale = new Vector3(
+                parentScale.x != 0f ? scale.x / parentScale.x : 0f,
+                parentScale.y != 0f ? scale.y / parentScale.y : 0f,
+                parentScale.z != 0f ? scale.z / parentScale.z : 0f);
+        }
+
+        public void SetScale(float scale, Space relativeTo)
+        {
+            SetScale(new Vector3(scale, scale, scale), relativeTo);
+        }
+
+        /// <summary>
+        /// Sets the local scale.
+        /// </summary>
+        public void SetScale(Vector3 scale)
+        {
+            SetScale(scale, Space.Self);
+        }
+
+        public void SetScale(float scale)
+        {
+            SetScale(scale, Space.Self);
+        }
+
+        public Vector3 GetUp()
+        {
+            return transform.up;
+        }
+
+        public Vector3 GetForward()
+        {
+            return transform.forward;
+        }
+
+        public Matrix4x4 GetLocalToWorldMatrix()
+        {
+            return transform.localToWorldMatrix;
+        }
+
+        public void SetParent(Transform parent)
+        {
+            transform.SetParent(parent, false);
+        }
+
+        /// <summary>
+        /// Puts child under this object, keeping its local placement.
+        /// </summary>
+        public void AttachChild(TransformObject child)
+        {
+            if (child != null)
+            {
+                AttachChild(child.transform);
+            }
+        }
+
+        public void AttachChild(Transform child)
+        {
+            if (child != null)
+            {
+                child.SetParent(transform, false);
+            }
+        }
+
+        /// <summary>
+        /// Takes child out to the scene root, if it is under this object.
+        /// </summary>
+        public void DetachChild(TransformObject child)
+        {
+            if (child != null && !child.IsDestroyed)
+            {
+                DetachChild(child.transform);
+            }
+        }
+
+        public void DetachChild(Transform child)
+        {
+            if (child != null && child.parent == transform)
+            {
+                child.SetParent(null, true);
+            }
+        }
+
+        protected internal readonly GameObject _UnityGameObject;
+        private bool _isDestroyed;
+        private bool _isTranslating;
+        private Vector3 _translateFrom;
+        private Vector3 _translateTo;
+        private float _translateTime;
+        private float _translateElapsed;
+    }
+}
