@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GCSharp;
 using LanraRel;
 using LanraRel.Bean;
 using Client;
 using Client.Character;
 using Client.UserConfig;
 using Metadata;
-using Unique.GFX;
 using Unique.Navigation;
 
 namespace Client
