@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Unique;
-using Unique.Shaders;
 using UnityEngine;
 using Anim;
 namespace Anim

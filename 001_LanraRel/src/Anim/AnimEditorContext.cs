@@ -151,7 +151,7 @@ namespace Anim
                             // listed in the context; event units are left out.
                             if(!AnimUtil.IsEventUnit(unit.type))
                             {
-                                res = new AnimInvalidResource( unit.id, unit.type == Metadata.AnimUnitType.AnimUnitExternalResource ? unit.path : "非法资源" );
+                                res = new AnimInvalidResource( unit.id, unit.type == AnimUnitType.AnimUnitExternalResource ? unit.path : "非法资源" );
                                 res.Unit = unit;
                                 AddResource( res );
                             }

@@ -367,7 +367,7 @@ namespace Anim
             }
         }
 
-        public Vector3 EvaluatePosition(Transform root, Metadata.AnimUnit unit, float time)
+        public Vector3 EvaluatePosition(Transform root, AnimUnit unit, float time)
         {
             Vector3 rootPosition = root.position;
             // Stages and gadgets ignore the root offset and use their position directly.
@@ -397,7 +397,7 @@ namespace Anim
             return unit.property.position + rootPosition;
         }
 
-        public virtual void ApplyCurve(Transform root, Metadata.AnimUnit unit, float time)
+        public virtual void ApplyCurve(Transform root, AnimUnit unit, float time)
         {
             if(unit == null || unit.curves == null || UnityGameObject == null)
             {

@@ -1,6 +1,5 @@
 using System;
 using Unique;
-using Unique.Data;
 using Unique.IO;
 using UnityEngine;
 using Metadata;

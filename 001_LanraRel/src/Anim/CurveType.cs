@@ -22,6 +22,8 @@ namespace Anim
 		CurveVignetting,
 		CurveInvertColor,
 		CurveRadialBlur,
-		Shake
+		Shake,
+		CurveCameraPostprocess,
+		CurveCamera
 	}
 }

@@ -26,9 +26,9 @@ namespace Anim
 		void LogError(string message, params object[] args);
 		void LogMessage(string message, params object[] args);
 		void Play2DSound(int id, string name);
-		void Stop2DSound(int id, string name);
+		void Stop2DSound(int id, string name = null);
 		void PlayBGM(int id, string name);
-		void StopBGM(int id, string name);
+		void StopBGM(int id, string name = null);
 		void PauseFight();
 		void ResumeFight();
 		void MuteGameAudio(bool mute);
@@ -67,7 +67,7 @@ namespace Anim
 		/// <summary>
 		/// initialOrder picks which ordering the index counts in, and LoadHeroAtIndex takes it too.
 		/// </summary>
-		AnimHero GetHeroAtIndex(int index, bool initialOrder);
+		AnimHero GetHeroAtIndex(int index, bool initialOrder = false);
 		AnimHero GetOnlyHeroWithTypeId(int presentId);
 		IEnumerable<KeyValuePair<int, string>> GetMonsterConfigs();
 		string GetMonsterName(int id);
@@ -98,7 +98,7 @@ namespace Anim
 		/// The fade reports its end through onFinish rather than by returning.
 		/// </summary>
 		void ScreenFadeOut(Color color, float duration, Action onFinish);
-		void ScreenFadeIn(float duration, Action onFinish);
+		void ScreenFadeIn(float duration, Action onFinish = null);
 		void ScreenEffectPushAll();
 		void ScreenEffectPopAll();
 		void SetScreenColor(bool enbale, Color color);
