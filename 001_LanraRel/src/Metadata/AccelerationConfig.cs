@@ -1,5 +1,4 @@
 using Unique.IO;
-using Unique.Network;
 
 namespace Metadata
 {

@@ -1,5 +1,4 @@
 using Unique;
-using Unique.Network;
 using Unique.IO;
 
 namespace Metadata {

@@ -6,9 +6,9 @@ namespace Metadata
 	/// Per-career skill button texts. The reason texts are indexed by an integer reason code, and
 	/// the two display durations are in the units the caller uses.
 	/// </summary>
-	public sealed class CareerSkillButtonLocaleConfig : global::IMetadata, global::ILoadable
+	public sealed class CareerSkillButtonLocaleConfig : global::Metadata.IMetadata, global::Metadata.ILoadable
 	{
-		public global::LocaleText[] CastSkillReason;
+		public global::Metadata.LocaleText[] CastSkillReason;
 
 		public float DisplayTime;
 
@@ -20,7 +20,7 @@ namespace Metadata
 		/// </summary>
 		public CareerSkillButtonLocaleConfig()
 		{
-			this.CastSkillReason = new global::LocaleText[0];
+			this.CastSkillReason = new global::Metadata.LocaleText[0];
 			this.DisplayTime = 0.5f;
 			this.DisplayCDTime = 0.25f;
 		}
@@ -55,7 +55,7 @@ namespace Metadata
 			// The table is replaced with a new one sized from the data. A count of zero gives an
 			// empty table, so every reason then falls back to the generated text. A negative count
 			// makes the array allocation throw.
-			this.CastSkillReason = new global::LocaleText[reader.ReadInt32()];
+			this.CastSkillReason = new global::Metadata.LocaleText[reader.ReadInt32()];
 			for (int i = 0; i < this.CastSkillReason.Length; i++)
 			{
 				this.CastSkillReason[i].text = reader.ReadString();

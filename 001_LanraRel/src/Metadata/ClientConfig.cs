@@ -1,6 +1,5 @@
 using System;
 using Unique.IO;
-using Unique.Data.Metadata;
 using UnityEngine;
 namespace Metadata
 {

@@ -1,6 +1,6 @@
 using Unique;
-using Unique.Network;
 using Unique.IO;
+using Lua;
 
 namespace Metadata {
     [ExportAttribute(ExportFlags.ABRASAX_META)]

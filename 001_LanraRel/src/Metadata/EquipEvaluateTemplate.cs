@@ -1,6 +1,5 @@
 using System;
 using Unique;
-using Unique.Network;
 using Unique.IO;
 
 namespace Metadata {

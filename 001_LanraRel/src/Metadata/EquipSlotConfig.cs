@@ -1,6 +1,5 @@
 using Unique.Collections;
 using Unique;
-using Unique.Network;
 using Unique.IO;
 
 namespace Metadata {

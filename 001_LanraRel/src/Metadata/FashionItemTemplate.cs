@@ -1,4 +1,5 @@
 using System.IO;
+using Lua;
 
 // This source file is automatically generated, please do not modify.
 namespace Metadata

@@ -1,5 +1,6 @@
 using Unique.IO;
 using Unique.Collections;
+using Lua;
 
 namespace Metadata
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Unique;
 using Unique.Collections;
+using Lua;
 
 // This source file is automatically generated, please do not modify.
 namespace Metadata

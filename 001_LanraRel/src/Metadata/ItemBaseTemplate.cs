@@ -2,8 +2,6 @@ using System;
 using Lua;
 
 using Unique;
-using Unique.Concurrent;
-using Unique.Network;
 using Unique.IO;
 using Unique.Collections;
 using Client;

@@ -3,7 +3,6 @@ using Lua;
 
 using Unique;
 using Unique.IO;
-using Unique.Network;
 
 namespace Metadata
 {

@@ -5,7 +5,6 @@ using Lua;
 
 using Unique;
 using Unique.IO;
-using Unique.Network;
 
 namespace Metadata
 {

@@ -1,6 +1,5 @@
 using Unique;
 using Unique.IO;
-using Unique.Resource;
 using Unique.Collections;
 using Metadata;
 namespace Metadata

@@ -1,7 +1,6 @@
 using System;
 using Unique;
 using Unique.IO;
-using Unique.Resource;
 using Unique.Collections;
 using Metadata;
 using System.Collections.Generic;

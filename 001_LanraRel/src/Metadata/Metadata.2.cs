@@ -6,12 +6,10 @@ using System.IO;
 using System.Runtime;
 
 
-using Unique.Memory;
 using Unique.IO;
 using Unique;
+using Lua;
 
-using ByteArray = Unique.IO.ByteArray;
-using NetHelper = Unique.Network.NetHelper;
 
 namespace Metadata
 {

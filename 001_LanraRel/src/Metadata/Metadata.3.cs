@@ -4,7 +4,7 @@ namespace Metadata
 	/// Activity banner template. Load reads fields in a fixed order that must match the binary
 	/// data, with id last.
 	/// </summary>
-	public sealed class UpActivityTemplate : Metadata.Template, Unique.ILoadable
+	public sealed class UpActivityTemplate : Metadata.Template, global::Metadata.ILoadable
 	{
 		public string name;
 		
@@ -45,7 +45,7 @@ namespace Metadata
 	/// <summary>
 	/// List of banned chat words, stored as a count followed by that many strings.
 	/// </summary>
-	public sealed class WordFilterConfig : Metadata.Config, Unique.ILoadable
+	public sealed class WordFilterConfig : Metadata.Config, global::Metadata.ILoadable
 	{
 		public string[] keyword;
 		
@@ -71,9 +71,9 @@ namespace Metadata
 	/// <summary>
 	/// Revive cost table. Each row covers an inclusive range of attempt counts.
 	/// </summary>
-	public sealed class WorldBossReviveDiamondConfig : Metadata.Config, Unique.ILoadable
+	public sealed class WorldBossReviveDiamondConfig : Metadata.Config, global::Metadata.ILoadable
 	{
-		public sealed class WorldBossReviveDiamondConfigItem : Metadata.IMetadata, Unique.ILoadable
+		public sealed class WorldBossReviveDiamondConfigItem : Metadata.IMetadata, global::Metadata.ILoadable
 		{
 			public int timesMin;
 			
@@ -149,7 +149,7 @@ namespace Metadata
 }
 namespace Metadata
 {
-	public sealed class WorldBossTemplate : Metadata.Template, Unique.ILoadable
+	public sealed class WorldBossTemplate : Metadata.Template, global::Metadata.ILoadable
 	{
 		public int stageID;
 		
@@ -180,7 +180,7 @@ namespace Metadata
 	/// <summary>
 	/// A float made of a base value plus a random spread.
 	/// </summary>
-	public sealed class RandomSingle : Metadata.IMetadata, Unique.ILoadable
+	public sealed class RandomSingle : Metadata.IMetadata, global::Metadata.ILoadable
 	{
 		public float value;
 		

@@ -6,7 +6,7 @@ namespace Metadata
 	/// Each value identifies one kind of table or record, so a number must stay fixed once data
 	/// refers to it. Renaming a member keeps its number, but renumbering one makes existing numbers
 	/// resolve to a different kind. The members fall into two separate blocks, 1 to 115 and 10000
-	/// to 10792, and no number appears twice. No member has the value 0, so default(MetadataType),
+	/// to 10792, and no number names two kinds (the last members only respell numbers above). No member has the value 0, so default(MetadataType),
 	/// or a zero read from data, names no member and has to be treated as unknown. The underlying
 	/// type is ushort, so every value must stay within 0 to 65535, and a number stored as two bytes
 	/// can be cast straight back to this type.
@@ -1299,5 +1299,55 @@ namespace Metadata
         /// 关卡重置服务
         /// </summary>
         VIPStageResetConfig_StageResetItem = 115,
+        /// <summary>
+        /// Other spellings the metadata classes use for the numbers above.
+        /// </summary>
+        ActionPointConfigDef = ActionPointConfig,
+        ActionPointConfigDef_buyActionPointConfig = ActionPointConfig_BuyActionPointConfig,
+        BingfuTemplateDef_statUp = StatUp,
+        CreateRoleConfigDef = CreateRoleConfig,
+        CreateRoleConfigDef_createActionConfig = CreateRoleConfig_CreateActionConfig,
+        CreateRoleConfigDef_createCareerConfig = CreateRoleConfig_CreateCareerConfig,
+        CreateRoleConfigDef_genderConfig = CreateRoleConfig_GenderConfig,
+        CreateRoleConfigDef_iConfig = CreateRoleConfig_IconConfig,
+        CreateRoleConfigDef_transformConfig = CreateRoleConfig_TransformConfig,
+        CreateRoleEquipConfigDef = CreateRoleEquipConfig,
+        CreateRoleEquipConfigDef_careerEquipConfig = CreateRoleEquipConfig_CareerEquipConfig,
+        CreateRoleEquipConfigDef_equipConfig = CreateRoleEquipConfig_EquipConfig,
+        ElementMaxLevelTemplateDef = ElementMaxLevelTemplate,
+        ElementRuneSkillTemplateDef = ElementRuneSkillTemplate,
+        ElementRuneTemplateDef = ElementRuneTemplate,
+        ElementRuneTemplateDef_runeDetail = ElementRuneTemplate_RuneDetail,
+        ElementStrengthenTemplateDef = ElementStrengthenTemplate,
+        ElementSymbolTemplateDef = ElementSymbolTemplate,
+        ElementTemplateDef = ElementTemplate,
+        ElementUnlockTemplateDef = ElementUnlockTemplate,
+        ElementUpgradeTemplateDef = ElementUpgradeTemplate,
+        LightRender = LightRenderMetadata,
+        LightResourcePath = LightResourcePathMetadata,
+        PetUpgradeGradationTemplateDef = PetUpgradeGradationTemplate,
+        PetUpgradeGradationTemplateDef_gradationUpFishGroup = PetUpgradeGradationTemplate_GradationUpFishGroup,
+        PetUpgradeLevelTemplateDef = PetUpgradeLevelTemplate,
+        PetUpgradeStarTemplateDef = PetUpgradeStarTemplate,
+        PetUpgradeStarTemplateDef_petUpgradeStar = PetUpgradeStarTemplate_PetUpgradeStar,
+        PhoneTypeConfigDef = PhoneTypeConfig,
+        PhoneTypeConfigDef_phoneDetail = PhoneTypeConfig_PhoneDetail,
+        PlatformNameConfigDef = PlatformNameConfig,
+        PlatformNameConfigDef_platformName = PlatformNameConfig_PlatformName,
+        PlayerPetResonanceConfigDef = PlayerPetResonanceConfig,
+        PlayerPetResonancePet = PlayerPetResonance,
+        PlayerPetResonanceStatTemplateDef = PlayerPetResonanceStatTemplate,
+        MetaType_CameraPose = CameraPose,
+        MetaType_GuidePath = GuidePathMetadata,
+        Section_HostPlayerInfo = HostPlayerInfoConfig,
+        Section_NormalMonsterMetadata = NormalMonsterMetadata,
+        Section_PalletUnitMetadata = PalletUnitMetadata,
+        Section_RareMonsterMetadata = RareMonsterMetadata,
+        Section_TestPet = TestPet,
+        Section_TestPetsTemplate = TestPetsTemplate,
+        Section_TestPlayer = TestPlayerTemplate,
+        Section_WaypointUnitMetadata = WaypointUnitMetadata,
+        Section_WormholeExit = WormholeExit,
+        Section_WormholeUnitMetadata = WormholeUnitMetadata,
 	}
 }

@@ -1,6 +1,5 @@
 using Unique;
 using Unique.IO;
-using Unique.Network;
 
 namespace Metadata
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Unique;
 using Unique.IO;
-using Unique.Network;
 
 namespace Metadata
 {

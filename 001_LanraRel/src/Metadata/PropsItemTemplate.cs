@@ -1,6 +1,6 @@
 using Unique;
 using Unique.IO;
-using Unique.Network;
+using Lua;
 
 namespace Metadata
 {

@@ -2,7 +2,6 @@ using System.IO;
 
 using Unique;
 using Unique.IO;
-using Unique.Network;
 
 namespace Metadata
 {

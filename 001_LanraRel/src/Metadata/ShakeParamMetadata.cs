@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using Unique;
 using Unique.IO;
-using Unique.Data;
 using Anim;
 
 namespace Metadata

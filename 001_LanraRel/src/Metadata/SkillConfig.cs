@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Unique;
 using Unique.IO;
-using Unique.Network;
 using Client;
 
 namespace Metadata

@@ -1,7 +1,7 @@
 namespace Metadata
 {
 	[global::Lua.Wrappable()]
-	public sealed class SkillDisplayTemplate : global::Metadata.Template, global::Unique.ILoadable
+	public sealed class SkillDisplayTemplate : global::Metadata.Template, global::Metadata.ILoadable
 	{
 		public global::Metadata.LocaleText name;
 		public global::Metadata.LocaleText description;

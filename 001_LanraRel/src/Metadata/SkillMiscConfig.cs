@@ -1,6 +1,6 @@
 namespace Metadata
 {
-	public sealed class SkillMiscConfig : global::Metadata.Config, global::Unique.ILoadable
+	public sealed class SkillMiscConfig : global::Metadata.Config, global::Metadata.ILoadable
 	{
 		public int skill_combine_count;
 		public int recommend_unlock_level;

@@ -1,7 +1,6 @@
 using System;
 using Unique;
 using Unique.IO;
-using Unique.Datastructure;
 using Unique.Collections;
 
 namespace Metadata

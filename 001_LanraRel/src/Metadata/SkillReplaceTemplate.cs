@@ -2,9 +2,9 @@ using System.Collections.Generic;
 
 namespace Metadata
 {
-	public sealed class SkillReplaceTemplate : global::Metadata.Template, global::Unique.ILoadable
+	public sealed class SkillReplaceTemplate : global::Metadata.Template, global::Metadata.ILoadable
 	{
-		public sealed class SkillReplaceInfo : global::Unique.IMetadata, global::Unique.ILoadable
+		public sealed class SkillReplaceInfo : global::Metadata.IMetadata, global::Metadata.ILoadable
 		{
 			public int condictionPassiveSkillID;
 			public int priority;
@@ -49,7 +49,7 @@ namespace Metadata
 				this._replaceInfoList.Add((global::Metadata.SkillReplaceTemplate.SkillReplaceInfo)null);
 				if (reader.ReadBoolean())
 				{
-					this._replaceInfoList[i] = (global::Metadata.SkillReplaceTemplate.SkillReplaceInfo)global::Unique.MetaFactory.Create(10649);
+					this._replaceInfoList[i] = (global::Metadata.SkillReplaceTemplate.SkillReplaceInfo)global::Metadata.MetaFactory.Create(10649);
 					this._replaceInfoList[i].Load(reader);
 				}
 			}

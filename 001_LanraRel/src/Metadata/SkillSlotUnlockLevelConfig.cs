@@ -1,8 +1,8 @@
 namespace Metadata
 {
-	public sealed class SkillSlotUnlockLevelConfig : global::Metadata.Config, global::Unique.ILoadable
+	public sealed class SkillSlotUnlockLevelConfig : global::Metadata.Config, global::Metadata.ILoadable
 	{
-		public sealed class SlotLevelConfig : global::Unique.IMetadata, global::Unique.ILoadable
+		public sealed class SlotLevelConfig : global::Metadata.IMetadata, global::Metadata.ILoadable
 		{
 			public int major_slot1_level;
 			public int rune_slot1_level;
@@ -24,7 +24,7 @@ namespace Metadata
 				return 10652;
 			}
 		}
-		public sealed class CareerSlotLevelConfig : global::Unique.IMetadata, global::Unique.ILoadable
+		public sealed class CareerSlotLevelConfig : global::Metadata.IMetadata, global::Metadata.ILoadable
 		{
 			public int career_id;
 			public global::Metadata.SkillSlotUnlockLevelConfig.SlotLevelConfig slot_unlocked_levels;
@@ -34,7 +34,7 @@ namespace Metadata
 				// slot_unlocked_levels stays null when the presence flag is false.
 				if (reader.ReadBoolean())
 				{
-					this.slot_unlocked_levels = (global::Metadata.SkillSlotUnlockLevelConfig.SlotLevelConfig)global::Unique.MetaFactory.Create(10652);
+					this.slot_unlocked_levels = (global::Metadata.SkillSlotUnlockLevelConfig.SlotLevelConfig)global::Metadata.MetaFactory.Create(10652);
 					this.slot_unlocked_levels.Load(reader);
 				}
 			}
@@ -73,7 +73,7 @@ namespace Metadata
 			{
 				if (reader.ReadBoolean())
 				{
-					this.slot_level_configs[i] = (global::Metadata.SkillSlotUnlockLevelConfig.CareerSlotLevelConfig)global::Unique.MetaFactory.Create(10651);
+					this.slot_level_configs[i] = (global::Metadata.SkillSlotUnlockLevelConfig.CareerSlotLevelConfig)global::Metadata.MetaFactory.Create(10651);
 					this.slot_level_configs[i].Load(reader);
 				}
 			}

@@ -2,9 +2,9 @@ using System.Collections.Generic;
 
 namespace Metadata
 {
-	public sealed class SkillSwitchTemplate : global::Metadata.Template, global::Unique.ILoadable
+	public sealed class SkillSwitchTemplate : global::Metadata.Template, global::Metadata.ILoadable
 	{
-		public abstract class SkillSwitchCondition : global::Unique.IMetadata, global::Unique.ILoadable
+		public abstract class SkillSwitchCondition : global::Metadata.IMetadata, global::Metadata.ILoadable
 		{
 			public bool except;
 			public abstract global::Metadata.SkillSwitchConditionType CondictionType
@@ -26,7 +26,7 @@ namespace Metadata
 				throw new System.NotImplementedException("This method should be override~");
 			}
 		}
-		public sealed class CharacterStateCondition : global::Metadata.SkillSwitchTemplate.SkillSwitchCondition, global::Unique.ILoadable
+		public sealed class CharacterStateCondition : global::Metadata.SkillSwitchTemplate.SkillSwitchCondition, global::Metadata.ILoadable
 		{
 			public int param;
 			public override global::Metadata.SkillSwitchConditionType CondictionType
@@ -50,7 +50,7 @@ namespace Metadata
 				return 10654;
 			}
 		}
-		public sealed class MarkCondition : global::Metadata.SkillSwitchTemplate.SkillSwitchCondition, global::Unique.ILoadable
+		public sealed class MarkCondition : global::Metadata.SkillSwitchTemplate.SkillSwitchCondition, global::Metadata.ILoadable
 		{
 			public string param;
 			public override global::Metadata.SkillSwitchConditionType CondictionType
@@ -70,7 +70,7 @@ namespace Metadata
 				return 10655;
 			}
 		}
-		public sealed class PoseCondition : global::Metadata.SkillSwitchTemplate.SkillSwitchCondition, global::Unique.ILoadable
+		public sealed class PoseCondition : global::Metadata.SkillSwitchTemplate.SkillSwitchCondition, global::Metadata.ILoadable
 		{
 			public int param;
 			public override global::Metadata.SkillSwitchConditionType CondictionType
@@ -90,7 +90,7 @@ namespace Metadata
 				return 10656;
 			}
 		}
-		public sealed class SkillSwitchInfo : global::Unique.IMetadata, global::Unique.ILoadable
+		public sealed class SkillSwitchInfo : global::Metadata.IMetadata, global::Metadata.ILoadable
 		{
 			public List<global::Metadata.SkillSwitchTemplate.SkillSwitchCondition> conditionList;
 			public int newSkillID;
@@ -115,7 +115,7 @@ namespace Metadata
 						// Each condition writes its own type tag, so the factory picks
 						// CharacterState, Mark or Pose per entry; the tag must be one of
 						// 10654-10656.
-						this.conditionList[i] = (global::Metadata.SkillSwitchTemplate.SkillSwitchCondition)global::Unique.MetaFactory.Create(reader.ReadUInt16());
+						this.conditionList[i] = (global::Metadata.SkillSwitchTemplate.SkillSwitchCondition)global::Metadata.MetaFactory.Create(reader.ReadUInt16());
 						this.conditionList[i].Load(reader);
 					}
 				}
@@ -145,7 +145,7 @@ namespace Metadata
 				this.switchInfoList.Add((global::Metadata.SkillSwitchTemplate.SkillSwitchInfo)null);
 				if (reader.ReadBoolean())
 				{
-					this.switchInfoList[i] = (global::Metadata.SkillSwitchTemplate.SkillSwitchInfo)global::Unique.MetaFactory.Create(10657);
+					this.switchInfoList[i] = (global::Metadata.SkillSwitchTemplate.SkillSwitchInfo)global::Metadata.MetaFactory.Create(10657);
 					this.switchInfoList[i].Load(reader);
 				}
 			}

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 
 namespace Metadata
 {
-	public sealed class SpellAdvancePropertyConfig : global::Metadata.Config, global::Unique.ILoadable
+	public sealed class SpellAdvancePropertyConfig : global::Metadata.Config, global::Metadata.ILoadable
 	{
-		public sealed class SpellAdvancePropertyKeyConfig : global::Unique.IMetadata, global::Unique.ILoadable
+		public sealed class SpellAdvancePropertyKeyConfig : global::Metadata.IMetadata, global::Metadata.ILoadable
 		{
 			public int id;
 			public int spell_id;
@@ -190,7 +190,7 @@ namespace Metadata
 			{
 				if (reader.ReadBoolean())
 				{
-					this.property_key_configs[i] = (global::Metadata.SpellAdvancePropertyConfig.SpellAdvancePropertyKeyConfig)global::Unique.MetaFactory.Create(10663);
+					this.property_key_configs[i] = (global::Metadata.SpellAdvancePropertyConfig.SpellAdvancePropertyKeyConfig)global::Metadata.MetaFactory.Create(10663);
 					this.property_key_configs[i].Load(reader);
 				}
 			}

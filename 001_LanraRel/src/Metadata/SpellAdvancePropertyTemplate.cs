@@ -1,8 +1,8 @@
 namespace Metadata
 {
-	public sealed class SpellAdvancePropertyTemplate : global::Metadata.Template, global::Unique.ILoadable
+	public sealed class SpellAdvancePropertyTemplate : global::Metadata.Template, global::Metadata.ILoadable
 	{
-		public sealed class PropertyStat : global::Unique.IMetadata, global::Unique.ILoadable
+		public sealed class PropertyStat : global::Metadata.IMetadata, global::Metadata.ILoadable
 		{
 			public int stat_type;
 			public float stat_value;
@@ -16,7 +16,7 @@ namespace Metadata
 				return 10665;
 			}
 		}
-		public sealed class Stats : global::Unique.IMetadata, global::Unique.ILoadable
+		public sealed class Stats : global::Metadata.IMetadata, global::Metadata.ILoadable
 		{
 			/// <summary>
 			/// The initial two-element array is replaced by the data-sized one in Load.
@@ -31,7 +31,7 @@ namespace Metadata
 				{
 					if (reader.ReadBoolean())
 					{
-						this.stats[i] = (global::Metadata.SpellAdvancePropertyTemplate.PropertyStat)global::Unique.MetaFactory.Create(10665);
+						this.stats[i] = (global::Metadata.SpellAdvancePropertyTemplate.PropertyStat)global::Metadata.MetaFactory.Create(10665);
 						this.stats[i].Load(reader);
 					}
 				}
@@ -147,12 +147,12 @@ namespace Metadata
 			// player_stats and pet_stats stay null when their presence flags are false.
 			if (reader.ReadBoolean())
 			{
-				this.player_stats = (global::Metadata.SpellAdvancePropertyTemplate.Stats)global::Unique.MetaFactory.Create(10666);
+				this.player_stats = (global::Metadata.SpellAdvancePropertyTemplate.Stats)global::Metadata.MetaFactory.Create(10666);
 				this.player_stats.Load(reader);
 			}
 			if (reader.ReadBoolean())
 			{
-				this.pet_stats = (global::Metadata.SpellAdvancePropertyTemplate.Stats)global::Unique.MetaFactory.Create(10666);
+				this.pet_stats = (global::Metadata.SpellAdvancePropertyTemplate.Stats)global::Metadata.MetaFactory.Create(10666);
 				this.pet_stats.Load(reader);
 			}
 			// The id is read last, as in the other templates.

@@ -3,7 +3,7 @@ using Unique.Collections;
 
 namespace Metadata
 {
-	public sealed class SpellBasicPropertyTemplate : global::Metadata.Template, global::Unique.ILoadable
+	public sealed class SpellBasicPropertyTemplate : global::Metadata.Template, global::Metadata.ILoadable
 	{
 		public int spell_type;
 		public global::Metadata.LocaleText name;

@@ -1,6 +1,5 @@
 using System.IO;
 using Unique.IO;
-using Unique.Network;
 
 namespace Metadata
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Unique;
 using Unique.IO;
-using Unique.Data;
 using Anim;
 
 namespace Metadata

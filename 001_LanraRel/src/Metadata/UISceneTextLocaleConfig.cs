@@ -5,9 +5,9 @@ namespace Metadata
 	/// <summary>
 	/// Holds a single scene text. The record is exactly one string.
 	/// </summary>
-	public sealed class UISceneTextLocaleConfig : global::Metadata.Config, global::ILoadable
+	public sealed class UISceneTextLocaleConfig : global::Metadata.Config, global::Metadata.ILoadable
 	{
-		public global::LocaleText pickTip;
+		public global::Metadata.LocaleText pickTip;
 
 		public UISceneTextLocaleConfig()
 		{

@@ -4,7 +4,7 @@ namespace Metadata
 	/// Settings-screen texts read from packed data; there is no count or length prefix, so the
 	/// record layout is fixed by this class alone.
 	/// </summary>
-	public sealed class UISettingsConfig : global::Metadata.Config, global::Unique.ILoadable
+	public sealed class UISettingsConfig : global::Metadata.Config, global::Metadata.ILoadable
 	{
 		public global::Metadata.LocaleText tab_basic_settings_button_text;
 		public global::Metadata.LocaleText tab_console_button_text;

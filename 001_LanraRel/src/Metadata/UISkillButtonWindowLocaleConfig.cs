@@ -5,15 +5,15 @@ namespace Metadata
 	/// <summary>
 	/// Skill button window texts, plus one career-specific sub-config for each of four careers.
 	/// </summary>
-	public sealed class UISkillButtonWindowLocaleConfig : global::Metadata.Config, global::ILoadable
+	public sealed class UISkillButtonWindowLocaleConfig : global::Metadata.Config, global::Metadata.ILoadable
 	{
-		public global::LocaleText labelBalanceCountdown;
+		public global::Metadata.LocaleText labelBalanceCountdown;
 
-		public global::LocaleText labelBalanceNow;
+		public global::Metadata.LocaleText labelBalanceNow;
 
-		public global::LocaleText hintNoCombineSkill;
+		public global::Metadata.LocaleText hintNoCombineSkill;
 
-		public global::LocaleText hintPetDead;
+		public global::Metadata.LocaleText hintPetDead;
 
 		public global::Metadata.CareerSkillButtonLocaleConfig emberblade;
 

@@ -5,9 +5,9 @@ namespace Metadata
 	/// <summary>
 	/// One network error entry, made of its localized description and its id.
 	/// </summary>
-	public sealed class UISocketErrorCodeTemplate : global::Metadata.Template, global::ILoadable
+	public sealed class UISocketErrorCodeTemplate : global::Metadata.Template, global::Metadata.ILoadable
 	{
-		public global::LocaleText description;
+		public global::Metadata.LocaleText description;
 
 		public UISocketErrorCodeTemplate()
 		{

@@ -5,7 +5,7 @@ namespace Metadata
 	/// <summary>
 	/// A resource path read as a single string. It converts implicitly to and from string.
 	/// </summary>
-	public sealed class URI : global::IMetadata, global::ILoadable
+	public sealed class URI : global::Metadata.IMetadata, global::Metadata.ILoadable
 	{
 		public string path;
 

@@ -1,6 +1,5 @@
 using Unique;
 using Unique.IO;
-using Unique.Network;
 using Unique.Collections;
 
 namespace Metadata

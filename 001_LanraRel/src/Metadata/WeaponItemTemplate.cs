@@ -4,7 +4,7 @@ using UnityEngine;
 
 using Unique;
 using Unique.IO;
-using Unique.Network;
+using Lua;
 
 using Vec3 = UnityEngine.Vector3;
 

@@ -2,7 +2,7 @@ using System.IO;
 
 using Unique;
 using Unique.IO;
-using Unique.Network;
+using Lua;
 
 namespace Metadata
 {
