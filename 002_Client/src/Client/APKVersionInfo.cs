@@ -1,9 +1,7 @@
 using System;
 using LanraRel;
 using Unique;
-using Unique.Resource;
 using Unique.Web;
-using Unique.GFX;
 using Lua;
 using Metadata;
 

@@ -3,22 +3,18 @@ using System.Collections.Generic;
 using Client;
 using Client.Character;
 using Client.GameFSM;
-using Client.Optimize;
 using Client.Stages;
 using Client.UI;
 using Client.UI.Controller;
 using LanraRel.Bean;
-using LanraRel.Client;
 using LuaInterface;
 using Lua;
-using Restriction;
-using Restriction.Internal;
 using Unique;
-using Unique.Data;
 using Unique.Skill;
-using Unique.SkillEffect;
 using Unique.UIEngine;
 using UnityEngine;
+using FSM = Client.GameFSM.FSM;
+using FSMStateType = Client.GameFSM.FSMStateType;
 
 namespace Client
 {

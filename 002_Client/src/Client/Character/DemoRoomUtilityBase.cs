@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Unique;
-using Unique.GFX;
-using Client.Audio;
 using Metadata;
 using Lua;
 
