@@ -15,5 +15,21 @@ namespace Metadata
 			: base(capacity)
 		{
 		}
+
+		/// <summary>
+		/// Adds every template of other; one with an id already present replaces it. A null
+		/// table adds nothing.
+		/// </summary>
+		public void AddRangeEx(TemplateTable other)
+		{
+			if (other == null)
+			{
+				return;
+			}
+			foreach (var pair in other)
+			{
+				this[pair.Key] = pair.Value;
+			}
+		}
 	}
 }
