@@ -16,6 +16,7 @@ namespace Metadata
 		{
 			AffixTemplate = 10019,
 			ApplicationConfig = 10045,
+			CharacterDataGain = 10094,
 			CheatToolBlacklistConfig = 10107,
 			DevelopmentConfig = 10179,
 			GfxSettingConfig = 10277,
