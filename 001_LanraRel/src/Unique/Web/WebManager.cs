@@ -193,7 +193,7 @@ namespace Unique.Web
 
 		private static IEnumerator _CoLoad(WebNode node)
 		{
-			while( _loadingCount >= _GetMaxLoadingCount() )
+			while( _CountFetching() >= _GetMaxLoadingCount() )
 			{
 				if( node.isUseless )
 				{
@@ -215,16 +215,24 @@ namespace Unique.Web
 			var baseUrl = _baseUrl;
 			var isHttp = _isHttp;
 
-			++_loadingCount;
 			node._SetProgress( 0.1f );
 			var task = Task.Run( () => _Fetch( localPath, storedName, useBasePath ? fullPath : null, baseUrl, isHttp ) );
+			_fetching.Add( task );
 			while( !task.IsCompleted )
 			{
 				yield return null;
 			}
 
-			--_loadingCount;
 			node._Finish( task.Result );
+		}
+
+		/// <summary>
+		/// Fetches still running; counted from the tasks, so a stopped coroutine frees its slot.
+		/// </summary>
+		private static int _CountFetching()
+		{
+			_fetching.RemoveAll( t => t.IsCompleted );
+			return _fetching.Count;
 		}
 
 		private static IEnumerator _CoWaitGroup(WebGroup group)
@@ -333,6 +341,6 @@ namespace Unique.Web
 		private static Func<string, bool> _extractedFileChecker;
 		private static LoadLevel _loadLevel = LoadLevel.Normal;
 		private static int _maxLoadingCount = 4;
-		private static int _loadingCount;
+		private static readonly List<Task<WebFetchResult>> _fetching = new List<Task<WebFetchResult>>();
 	}
 }
