@@ -1,5 +1,6 @@
 using Unique;
 using Unique.IO;
+using Lua;
 
 namespace Metadata {
     /// <summary>

@@ -8,6 +8,7 @@ using System.Runtime;
 
 using Unique.IO;
 using Unique;
+using Lua;
 
 
 namespace Metadata
