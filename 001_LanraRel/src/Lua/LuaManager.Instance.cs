@@ -67,6 +67,7 @@ namespace Lua
 
 		object _GetByName(string name)
 		{
+			_luaState.DrainUnrefs();
 			IntPtr L = _luaState.L;
 			int top = LuaDLL.lua_gettop(L);
 			_luaState.PushByName(L, name);
@@ -80,8 +81,12 @@ namespace Lua
 			return GetTraceBack(_luaState.L);
 		}
 
+		/// <summary>
+		/// A full Lua collection, after releasing the references of collected C# handles.
+		/// </summary>
 		public void CollectGarbage()
 		{
+			_luaState.DrainUnrefs();
 			LuaDLL.lua_gc(_luaState.L, LuaGCOptions.LUA_GCCOLLECT, 0);
 		}
 

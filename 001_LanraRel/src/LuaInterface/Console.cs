@@ -1,25 +1,23 @@
 namespace LuaInterface
 {
-	using System.IO;
-
 	/// <summary>
-	/// Output of the Lua runtime: lines to standard output, errors and warnings to standard error.
+	/// Output of the Lua runtime, written through the in-house console's channels.
 	/// </summary>
 	public static class Console
 	{
-		public static TextWriter Error
+		public static global::Console.Channel Error
 		{
-			get { return System.Console.Error; }
+			get { return global::Console.Error; }
 		}
 
-		public static TextWriter Warning
+		public static global::Console.Channel Warning
 		{
-			get { return System.Console.Error; }
+			get { return global::Console.Warning; }
 		}
 
 		public static void WriteLine(string text)
 		{
-			System.Console.WriteLine(text);
+			global::Console.WriteLine(text);
 		}
 	}
 }

@@ -15,6 +15,17 @@ namespace LuaInterface
 		int _callArgs;
 
 		/// <summary>
+		/// The reference is released on the main thread the next time the state drains its queue.
+		/// </summary>
+		~LuaBase()
+		{
+			if (_reference > 0 && _interpreter != null)
+			{
+				_interpreter.QueueUnref(_reference);
+			}
+		}
+
+		/// <summary>
 		/// Pushes the traceback handler and this value.
 		/// </summary>
 		public void BeginPCall()

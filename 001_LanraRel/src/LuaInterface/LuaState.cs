@@ -1,6 +1,7 @@
 namespace LuaInterface
 {
 	using System;
+	using System.Collections.Concurrent;
 	using System.Collections.Generic;
 	using System.Runtime.InteropServices;
 	using System.Text;
@@ -108,6 +109,7 @@ return wrap, get, set, find, ensure, library, callable
 
 		readonly Dictionary<LuaCSFunction, int> _functionRefs = new Dictionary<LuaCSFunction, int>();
 		readonly List<Delegate> _rooted = new List<Delegate>();
+		readonly ConcurrentQueue<int> _unrefs = new ConcurrentQueue<int>();
 		LuaCSFunction _panic;
 		internal int wrapRef, getRef, setRef, findRef, ensureRef, libraryRef, callableRef;
 
@@ -229,6 +231,7 @@ return wrap, get, set, find, ensure, library, callable
 		/// </summary>
 		internal object GetField(int reference, object key)
 		{
+			DrainUnrefs();
 			int top = LuaDLL.lua_gettop(L);
 			LuaDLL.lua_getref(L, reference);
 			translator.push(L, key);
@@ -249,11 +252,32 @@ return wrap, get, set, find, ensure, library, callable
 		}
 
 		/// <summary>
+		/// Called by finalizers of LuaBase values (any thread).
+		/// </summary>
+		internal void QueueUnref(int reference)
+		{
+			_unrefs.Enqueue(reference);
+		}
+
+		/// <summary>
+		/// Releases the references of collected LuaBase values.
+		/// </summary>
+		internal void DrainUnrefs()
+		{
+			int reference;
+			while (L != IntPtr.Zero && _unrefs.TryDequeue(out reference))
+			{
+				LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, reference);
+			}
+		}
+
+		/// <summary>
 		/// Compiles and runs the chunk; returns its results, or throws LuaScriptException with the
 		/// error and traceback.
 		/// </summary>
 		public object[] DoString(string chunk)
 		{
+			DrainUnrefs();
 			int oldTop = LuaDLL.lua_gettop(L);
 			byte[] bytes = Encoding.UTF8.GetBytes(chunk);
 			pushCSFunction(tracebackFunction);
@@ -284,6 +308,7 @@ return wrap, get, set, find, ensure, library, callable
 		/// </summary>
 		public LuaFunction GetFunction(string name)
 		{
+			DrainUnrefs();
 			int top = LuaDLL.lua_gettop(L);
 			PushByName(L, name);
 			object value = translator.getObject(L, -1);

@@ -59,6 +59,7 @@ namespace LuaInterface
 			}
 			LuaDLL.lua_settop(_thread, 0);
 			LuaDLL.luaL_unref(_interpreter.L, LuaIndexes.LUA_REGISTRYINDEX, _reference);
+			_reference = 0;
 		}
 
 		/// <summary>
