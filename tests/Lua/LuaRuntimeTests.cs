@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Lua;
 using LuaInterface;
 using UnityEngine;
@@ -58,6 +59,56 @@ namespace Tests.Lua
             // The state is left balanced and usable.
             Assert.Equal(0, LuaDLL.lua_gettop(state.L));
             Assert.Equal(7.0, state.DoString("return pll.Calc.Sum(3, 4)")[0]);
+        }
+
+        static int RequireLoader(IntPtr L)
+        {
+            LuaManager.Instance.PackageRequire(LuaDLL.lua_tostring(L, 1));
+            return 1;
+        }
+
+        static byte[] Bundle(params string[] nameAndSource)
+        {
+            MemoryStream stream = new MemoryStream();
+            using (BinaryWriter writer = new BinaryWriter(stream))
+            {
+                writer.Write("1234");
+                writer.Write("abcdef0123");
+                writer.Write(nameAndSource.Length / 2);
+                for (int i = 0; i < nameAndSource.Length; i += 2)
+                {
+                    writer.Write(nameAndSource[i]);
+                    writer.Write(System.Text.Encoding.UTF8.GetByteCount(nameAndSource[i + 1]));
+                }
+                for (int i = 1; i < nameAndSource.Length; i += 2)
+                {
+                    writer.Write(System.Text.Encoding.UTF8.GetBytes(nameAndSource[i]));
+                }
+            }
+            return stream.ToArray();
+        }
+
+        [Fact]
+        public void BundleModulesAreRequiredOnceThroughRequire()
+        {
+            LuaManager manager = LuaManager.Instance;
+            manager.Init();
+            LuaState state = manager.GetLuaState();
+            LuaDLL.lua_pushstdcallcfunction(state.L, new LuaCSFunction(RequireLoader), 0);
+            LuaDLL.lua_setfield(state.L, LuaIndexes.LUA_GLOBALSINDEX, "Require");
+            manager.LoadRawHeader(new MemoryStream(Bundle(
+                "luaResult", "Client = { MainCoroutine = Require('Client.MainCoroutine') }",
+                "Client.MainCoroutine", "loads = (loads or 0) + 1 return { Game_Tick = function(dt) last = dt end }")));
+
+            manager.OnBundleLoaded("luaResult");
+            ((LuaFunction)manager.GetLuaTable("Client.MainCoroutine")["Game_Tick"]).CallAction(0.5);
+            object[] r = state.DoString("local m = coroutine.wrap(function() return Require('Client.MainCoroutine') end)() return loads, last, m == Client.MainCoroutine");
+
+            Assert.True(manager.ChunksLoaded);
+            Assert.Equal("abcdef0123", manager.gitRevision);
+            Assert.Equal(new object[] { 1.0, 0.5, true }, r);
+            Assert.Throws<LuaScriptException>(() => state.DoString("Require('Missing')"));
+            manager.Dispose();
         }
 
         [Fact]

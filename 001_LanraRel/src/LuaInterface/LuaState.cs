@@ -111,6 +111,7 @@ return wrap, get, set, find, ensure, library, callable
 		readonly List<Delegate> _rooted = new List<Delegate>();
 		readonly ConcurrentQueue<int> _unrefs = new ConcurrentQueue<int>();
 		LuaCSFunction _panic;
+		IntPtr _currentThread;
 		internal int wrapRef, getRef, setRef, findRef, ensureRef, libraryRef, callableRef;
 
 		public LuaState()
@@ -156,6 +157,15 @@ return wrap, get, set, find, ensure, library, callable
 		}
 
 		/// <summary>
+		/// The thread (main or coroutine) whose call into C# is running; the main thread when
+		/// none is.
+		/// </summary>
+		internal IntPtr CurrentThread
+		{
+			get { return _currentThread != IntPtr.Zero ? _currentThread : L; }
+		}
+
+		/// <summary>
 		/// Pushes the C# function onto luaState (any thread of this state) as a Lua function that
 		/// calls it through the trampoline. n upvalues on the stack go to the C function.
 		/// </summary>
@@ -169,6 +179,8 @@ return wrap, get, set, find, ensure, library, callable
 			}
 			LuaCSFunction trampoline = delegate(IntPtr state)
 			{
+				IntPtr previous = _currentThread;
+				_currentThread = state;
 				try
 				{
 					return function(state);
@@ -180,6 +192,10 @@ return wrap, get, set, find, ensure, library, callable
 					LuaDLL.lua_pushlightuserdata(state, _errorMark);
 					LuaDLL.lua_pushstring(state, message);
 					return 2;
+				}
+				finally
+				{
+					_currentThread = previous;
 				}
 			};
 			_rooted.Add(function);
