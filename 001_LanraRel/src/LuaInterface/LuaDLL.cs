@@ -46,8 +46,6 @@ namespace LuaInterface
 		public static extern void lua_remove(IntPtr L, int index);
 		[DllImport(LUADLL)]
 		public static extern void lua_insert(IntPtr L, int index);
-		[DllImport(LUADLL)]
-		public static extern int lua_checkstack(IntPtr L, int extra);
 
 		public static void lua_pop(IntPtr L, int n)
 		{
@@ -184,12 +182,6 @@ namespace LuaInterface
 		public static void lua_newtable(IntPtr L)
 		{
 			lua_createtable(L, 0, 0);
-		}
-
-		public static void lua_rawglobal(IntPtr L, string name)
-		{
-			lua_pushstring(L, name);
-			lua_rawget(L, LuaIndexes.LUA_GLOBALSINDEX);
 		}
 
 		// References
