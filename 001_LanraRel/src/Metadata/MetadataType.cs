@@ -6,7 +6,7 @@ namespace Metadata
 	/// Each value identifies one kind of table or record, so a number must stay fixed once data
 	/// refers to it. Renaming a member keeps its number, but renumbering one makes existing numbers
 	/// resolve to a different kind. The members fall into two separate blocks, 1 to 115 and 10000
-	/// to 10792, and no number names two kinds (the last members only respell numbers above). No member has the value 0, so default(MetadataType),
+	/// to 10792; the last members only respell numbers. No member has the value 0, so default(MetadataType),
 	/// or a zero read from data, names no member and has to be treated as unknown. The underlying
 	/// type is ushort, so every value must stay within 0 to 65535, and a number stored as two bytes
 	/// can be cast straight back to this type.
