@@ -112,6 +112,28 @@ namespace Tests.Lua
         }
 
         [Fact]
+        public void GeneratedWrapperBuildsAndReadsObjectsFromLua()
+        {
+            LuaState state = new LuaState();
+            global::Lua.AutoWrap.DropItemDataWrap.Register(state.L);
+            global::Lua.AutoWrap.PetDutyEnumWrap.Register(state.L);
+
+            object[] r = state.DoString(@"
+                local DropItemData = Unique.Loot.DropItemData
+                local a, b = DropItemData(101, 3), DropItemData.New(102, 4)
+                local okSet, setError = pcall(function() a.ItemID = 7 end)
+                local okNew, newError = pcall(DropItemData, 1)
+                return a.ItemID, b.ItemCount, setError, newError, Client.PetDutyEnum.EnumFish, DropItemData.GetClassType()");
+
+            Assert.Equal(101.0, r[0]);
+            Assert.Equal(4.0, r[1]);
+            Assert.EndsWith("field or property ItemID is read-only", (string)r[2]);
+            Assert.Equal("invalid arguments to ctor method: Unique.Loot.DropItemData.New1", r[3]);
+            Assert.Equal(3.0, r[4]);
+            Assert.Equal(typeof(Unique.Loot.DropItemData), r[5]);
+        }
+
+        [Fact]
         public void TableReadsBackByLiteralKey()
         {
             LuaState state = new LuaState();
