@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Collections.Generic;
 using System.Text;
 using Unique;
 using Unique.Web;
@@ -75,6 +77,54 @@ namespace Tests.EngineCore
 			Assert.Equal(LoadType.Default, lua.loadType);
 			Assert.Equal(7, lua.totalSize);
 			Assert.Equal(2, db.GetAllMappingInfos().Count);
+		}
+
+		sealed class Gate : IIsYieldable
+		{
+			public bool open;
+			public bool isYieldable { get { return open; } }
+		}
+
+		static IEnumerator _Steps(List<string> log, Gate gate)
+		{
+			log.Add("start");
+			yield return gate;
+			log.Add("after gate");
+			yield return _Inner(log);
+			log.Add("end");
+		}
+
+		static IEnumerator _Inner(List<string> log)
+		{
+			yield return null;
+			log.Add("inner");
+		}
+
+		[Fact]
+		public void CoroutinesWaitForYieldablesAndCanBeKilled()
+		{
+			using (UnityEngine.PlayerLoop.Isolate())
+			{
+				UniqueMain.Instance.Init();
+				var log = new List<string>();
+				var gate = new Gate();
+				CoroutineManager.StartCoroutine(_Steps(log, gate));
+				var killedLog = new List<string>();
+				var killedGate = new Gate();
+				IEnumerator killed = _Steps(killedLog, killedGate);
+				CoroutineManager.StartCoroutine(killed);
+				CoroutineManager.KillCoroutine(ref killed);
+				Assert.Null(killed);
+
+				WebTests._RunFrames(() => false, 3);
+				Assert.Equal(new[] { "start" }, log);
+				gate.open = true;
+				killedGate.open = true;
+				WebTests._RunFrames(() => log.Count == 4);
+				Assert.Equal(new[] { "start", "after gate", "inner", "end" }, log);
+				Assert.Equal(new[] { "start" }, killedLog);
+				UniqueMain.Instance.Dispose();
+			}
 		}
 
 		[Fact]

@@ -1,10 +1,12 @@
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace Unique
 {
 	/// <summary>
 	/// 全局协程：挂在一个常驻的隐藏物体上运行，供非MonoBehaviour的代码使用。
+	/// 协程里yield一个IIsYieldable时，等到它的isYieldable为true再继续。
 	/// </summary>
 	public static class CoroutineManager
 	{
@@ -15,7 +17,9 @@ namespace Unique
 				return null;
 			}
 
-			return _GetRunner().StartCoroutine( routine );
+			var driver = _Drive( routine );
+			_drivers[routine] = driver;
+			return _GetRunner().StartCoroutine( driver );
 		}
 
 		/// <summary>
@@ -23,9 +27,14 @@ namespace Unique
 		/// </summary>
 		public static void KillCoroutine(ref IEnumerator routine)
 		{
-			if( null != routine && null != _runner )
+			IEnumerator driver;
+			if( null != routine && _drivers.TryGetValue( routine, out driver ) )
 			{
-				_runner.StopCoroutine( routine );
+				_drivers.Remove( routine );
+				if( null != _runner )
+				{
+					_runner.StopCoroutine( driver );
+				}
 			}
 
 			routine = null;
@@ -42,6 +51,50 @@ namespace Unique
 				Object.Destroy( _runner.gameObject );
 				_runner = null;
 			}
+
+			_drivers.Clear();
+		}
+
+		/// <summary>
+		/// Runs routine and the routines it yields, waiting out IIsYieldable items; everything else
+		/// it yields goes to the engine's coroutine loop.
+		/// </summary>
+		private static IEnumerator _Drive(IEnumerator routine)
+		{
+			var stack = new Stack<IEnumerator>();
+			stack.Push( routine );
+			while( stack.Count > 0 )
+			{
+				var top = stack.Peek();
+				if( !top.MoveNext() )
+				{
+					stack.Pop();
+					continue;
+				}
+
+				var current = top.Current;
+				var yieldable = current as IIsYieldable;
+				if( null != yieldable )
+				{
+					while( !yieldable.isYieldable )
+					{
+						yield return null;
+					}
+
+					continue;
+				}
+
+				var nested = current as IEnumerator;
+				if( null != nested && !(current is CustomYieldInstruction) )
+				{
+					stack.Push( nested );
+					continue;
+				}
+
+				yield return current;
+			}
+
+			_drivers.Remove( routine );
 		}
 
 		private static Runner _GetRunner()
@@ -57,6 +110,7 @@ namespace Unique
 		}
 
 		private static Runner _runner;
+		private static readonly Dictionary<IEnumerator, IEnumerator> _drivers = new Dictionary<IEnumerator, IEnumerator>();
 
 		/// <summary>
 		/// The component the routines run on.
