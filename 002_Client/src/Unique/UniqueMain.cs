@@ -1,5 +1,3 @@
-using Unique.Web;
-
 namespace Unique
 {
 	/// <summary>
@@ -14,12 +12,10 @@ namespace Unique
 		}
 
 		/// <summary>
-		/// Starts the core: a fresh coroutine host and an empty main-thread queue.
+		/// Starts the core; from here on Tick runs the main-thread queue.
 		/// </summary>
 		public void Init()
 		{
-			CoroutineManager.Dispose();
-			Loom.Clear();
 			_isInited = true;
 		}
 
