@@ -9,6 +9,9 @@ namespace UnityEngine
 		public virtual int height { get; set; }
 		public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
 		public TextureWrapMode wrapMode { get; set; }
+
+		/// <summary>The graphics API name of the texture: 0, as no graphics device holds it.</summary>
+		public int GetNativeTextureID() { return 0; }
 	}
 
 	public class Texture2D : Texture
