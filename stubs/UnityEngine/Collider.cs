@@ -1,4 +1,4 @@
-// Stand-in for Unity's engine: colliders and the physics queries on them.
+// Stand-in for Unity's engine: colliders (box, sphere, character capsule), layers, and the physics queries on them.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -6,18 +6,141 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
+		public bool isTrigger { get; set; }
+
+		/// <summary>Distance along the ray (direction normalized) to this collider grown by inflate, or -1 when missed.</summary>
+		internal virtual float Cast(Ray ray, float inflate, out Vector3 normal) { normal = Vector3.zero; return -1f; }
+		/// <summary>True when the sphere touches this collider.</summary>
+		internal virtual bool Touches(Vector3 center, float radius) { return false; }
 	}
 
 	public class BoxCollider : Collider
 	{
 		public Vector3 center { get; set; }
 		public Vector3 size { get; set; } = Vector3.one;
+
+		internal override float Cast(Ray ray, float inflate, out Vector3 normal)
+		{
+			normal = Vector3.zero;
+			Transform t = transform;
+			Vector3 o = t.InverseTransformPoint(ray.origin) - center, d = t.InverseTransformVector(ray.direction);
+			Vector3 ls = t.lossyScale;
+			Vector3 half = size * 0.5f + new Vector3(inflate / Mathf.Abs(ls.x), inflate / Mathf.Abs(ls.y), inflate / Mathf.Abs(ls.z));
+			float tMin = float.NegativeInfinity, tMax = float.PositiveInfinity;
+			int axis = -1;
+			for (int i = 0; i < 3; i++)
+			{
+				if (Mathf.Abs(d[i]) < 1E-9f)
+				{
+					if (o[i] < -half[i] || o[i] > half[i]) return -1f;
+					continue;
+				}
+				float t1 = (-half[i] - o[i]) / d[i], t2 = (half[i] - o[i]) / d[i];
+				if (t1 > t2) { float s = t1; t1 = t2; t2 = s; }
+				if (t1 > tMin) { tMin = t1; axis = i; }
+				if (t2 < tMax) tMax = t2;
+				if (tMin > tMax) return -1f;
+			}
+			if (tMin < 0f || axis < 0) return tMin < 0f && tMax >= 0f ? 0f : -1f;
+			Vector3 n = Vector3.zero;
+			n[axis] = d[axis] > 0f ? -1f : 1f;
+			normal = t.TransformDirection(n);
+			return tMin;
+		}
+
+		internal override bool Touches(Vector3 point, float radius)
+		{
+			Transform t = transform;
+			Vector3 local = t.InverseTransformPoint(point) - center, half = size * 0.5f;
+			Vector3 closest = Vector3.Max(-half, Vector3.Min(half, local));
+			return (t.TransformPoint(closest + center) - point).sqrMagnitude <= radius * radius;
+		}
 	}
 
 	public class SphereCollider : Collider
 	{
 		public Vector3 center { get; set; }
 		public float radius { get; set; } = 0.5f;
+
+		internal Vector3 WorldCenter { get { return transform.TransformPoint(center); } }
+		internal float WorldRadius { get { Vector3 s = transform.lossyScale; return radius * Mathf.Max(Mathf.Abs(s.x), Mathf.Abs(s.y), Mathf.Abs(s.z)); } }
+
+		internal override float Cast(Ray ray, float inflate, out Vector3 normal)
+		{
+			float t = Physics.RaySphere(ray, WorldCenter, WorldRadius + inflate);
+			normal = t >= 0f ? (ray.GetPoint(t) - WorldCenter).normalized : Vector3.zero;
+			return t;
+		}
+
+		internal override bool Touches(Vector3 point, float r) { return (point - WorldCenter).sqrMagnitude <= (r + WorldRadius) * (r + WorldRadius); }
+	}
+
+	public struct RaycastHit
+	{
+		public Vector3 point { get; set; }
+		public Vector3 normal { get; set; }
+		public float distance { get; set; }
+		public Collider collider { get; set; }
+		public Transform transform { get { return collider != null ? collider.transform : null; } }
+	}
+
+	public static class Physics
+	{
+		public const int DefaultRaycastLayers = ~4;
+
+		static IEnumerable<Collider> Colliders(int layerMask)
+		{
+			foreach (GameObject root in PlayerLoop.Roots.ToArray())
+				foreach (Collider c in root.GetComponentsInChildren<Collider>())
+					if (c.enabled && ((1 << c.gameObject.layer) & layerMask) != 0) yield return c;
+		}
+
+		/// <summary>The nearest collider the ray, thickened to radius, meets within maxDistance.</summary>
+		static bool Cast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance, int layerMask, Collider ignore)
+		{
+			hitInfo = new RaycastHit();
+			float best = float.PositiveInfinity;
+			foreach (Collider c in Colliders(layerMask))
+			{
+				if (c == ignore) continue;
+				float t = c.Cast(ray, radius, out Vector3 normal);
+				if (t < 0f || t > maxDistance || t >= best) continue;
+				best = t;
+				hitInfo = new RaycastHit { collider = c, distance = t, normal = normal, point = ray.GetPoint(t) - normal * radius };
+			}
+			return hitInfo.collider != null;
+		}
+
+		internal static bool Cast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance, Collider ignore)
+		{
+			return Cast(ray, radius, out hitInfo, maxDistance, DefaultRaycastLayers, ignore);
+		}
+
+		public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return Cast(ray, 0f, out RaycastHit hit, maxDistance, layerMask, null); }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Cast(ray, 0f, out hitInfo, maxDistance, layerMask, null); }
+		public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
+		{
+			return Cast(new Ray(origin, direction), radius, out hitInfo, maxDistance, layerMask, null);
+		}
+
+		public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask)
+		{
+			List<Collider> found = new List<Collider>();
+			foreach (Collider c in Colliders(layerMask))
+				if (c.Touches(position, radius)) found.Add(c);
+			return found.ToArray();
+		}
+		public static Collider[] OverlapSphere(Vector3 position, float radius) { return OverlapSphere(position, radius, -1); }
+
+		internal static float RaySphere(Ray ray, Vector3 center, float radius)
+		{
+			Vector3 oc = ray.origin - center;
+			float b = Vector3.Dot(oc, ray.direction), c = oc.sqrMagnitude - radius * radius, h = b * b - c;
+			if (h < 0f) return -1f;
+			float t = -b - Mathf.Sqrt(h);
+			if (t >= 0f) return t;
+			return c <= 0f ? 0f : -1f;
+		}
 	}
 
 	public struct LayerMask
@@ -39,11 +162,6 @@ namespace UnityEngine
 				s_names.Add(layerName);
 				return s_names.Count - 1;
 			}
-		}
-
-		public static string LayerToName(int layer)
-		{
-			lock (s_names) return layer >= 0 && layer < s_names.Count ? s_names[layer] ?? string.Empty : string.Empty;
 		}
 
 		public static int GetMask(params string[] layerNames)
