@@ -100,6 +100,50 @@ namespace UnityEngine
 		public static GUILayoutOption Height(float height) { return new GUILayoutOption(); }
 	}
 
+	public static class GUIUtility
+	{
+		static readonly System.Collections.Generic.Dictionary<int, object> s_states = new System.Collections.Generic.Dictionary<int, object>();
+		static int s_nextId;
+
+		/// <summary>A new id for each control drawn in a frame, counted from the frame's start.</summary>
+		public static int GetControlID(FocusType focus)
+		{
+			if (s_frame != Time.frameCount) { s_frame = Time.frameCount; s_nextId = 0; }
+			return ++s_nextId;
+		}
+		static int s_frame = -1;
+
+		/// <summary>The state object kept for a control id, made on first use.</summary>
+		public static object GetStateObject(System.Type t, int controlID)
+		{
+			lock (s_states)
+			{
+				if (!s_states.TryGetValue(controlID, out object state) || !t.IsInstanceOfType(state))
+					s_states[controlID] = state = System.Activator.CreateInstance(t);
+				return state;
+			}
+		}
+	}
+
+	public class TextEditor
+	{
+		public string text { get; set; } = string.Empty;
+		public int cursorIndex { get; set; }
+
+		/// <summary>Moves the cursor to the end of its line.</summary>
+		public void MoveLineEnd()
+		{
+			int end = text.IndexOf('\n', Mathf.Min(cursorIndex, text.Length));
+			cursorIndex = end < 0 ? text.Length : end;
+		}
+	}
+
+	public enum FocusType
+	{
+		Keyboard = 1,
+		Passive = 2
+	}
+
 	public sealed class GUILayoutOption
 	{
 	}
