@@ -1,16 +1,17 @@
-// Stand-in for Unity's engine: QualitySettings with Unity's default level names, Caching of downloaded bundles, UnityException.
+// Stand-in for Unity's engine: QualitySettings with the project's level names, Caching of downloaded bundles, UnityException.
 using System;
 
 namespace UnityEngine
 {
 	public static class QualitySettings
 	{
-		static readonly string[] s_names = { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" };
+		/// <summary>The project's quality levels, lowest first, as Client.GameQualityLevel names them.</summary>
+		static readonly string[] s_names = { "Worst", "Low", "Normal" };
 
 		public static string[] names { get { return (string[])s_names.Clone(); } }
 		public static int vSyncCount { get; set; } = 1;
-		/// <summary>The level in use (Unity's default project starts at "Good").</summary>
-		static int s_level = 3;
+		/// <summary>The level in use, the highest at start.</summary>
+		internal static int s_level = 2;
 
 		public static void SetQualityLevel(int index, bool applyExpensiveChanges)
 		{

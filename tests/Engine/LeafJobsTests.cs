@@ -82,6 +82,13 @@ namespace Tests.Engine
 		}
 
 		[Fact]
+		public void GameQualitySettings_selects_the_level_named_like_the_enum()
+		{
+			Client.GameQualitySettings.SetQualityLevel(Client.GameQualityLevel.Low, false);
+			Assert.Equal("Low", QualitySettings.names[QualitySettings.s_level]);
+		}
+
+		[Fact]
 		public void DESCrypto_round_trips_data_longer_than_a_block()
 		{
 			Unique.DESCrypto des = new Unique.DESCrypto("8bytekey");
