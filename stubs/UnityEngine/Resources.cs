@@ -18,7 +18,7 @@ namespace UnityEngine
 		public static Object Load(string path) { return Load(path, typeof(Object)); }
 		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 
-		/// <summary>A text file becomes a TextAsset; a missing GameObject (prefab) becomes an empty one of that name.</summary>
+		/// <summary>A text file becomes a TextAsset; missing art (a prefab, texture, material, sprite) becomes a blank one of that name.</summary>
 		public static Object Load(string path, Type systemTypeInstance)
 		{
 			string key = path + "|" + systemTypeInstance.FullName;
@@ -57,6 +57,9 @@ namespace UnityEngine
 				return new GameObject(name, true, false);
 			if (file != null && type.IsAssignableFrom(typeof(TextAsset)))
 				return new TextAsset(File.ReadAllBytes(file)) { name = name };
+			if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(1, 1) { name = name };
+			if (type == typeof(Material)) return new Material(Shader.Find(name)) { name = name };
+			if (type == typeof(Sprite)) return new Sprite { name = name, texture = new Texture2D(1, 1) { name = name } };
 			return null;
 		}
 
