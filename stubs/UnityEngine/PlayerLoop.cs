@@ -81,6 +81,12 @@ namespace UnityEngine
 				mb._started = true;
 				if (Invoke(mb, "Start", null) is IEnumerator routine) StartCoroutine(mb, routine, null);
 			}
+			if (w.frameCount == 1)
+			{
+				// The program has just started and holds the focus.
+				Each(w, "OnApplicationFocus", true);
+				Each(w, "OnApplicationPause", false);
+			}
 			Each(w, "Update");
 			RunCoroutines(w, false);
 			RunInvokes(w);
@@ -101,10 +107,10 @@ namespace UnityEngine
 			PlayerPrefs.SaveOnQuit();
 		}
 
-		static void Each(SceneWorld w, string message)
+		static void Each(SceneWorld w, string message, object argument = null)
 		{
 			foreach (MonoBehaviour mb in w.Behaviours.ToArray())
-				if (mb._live && mb._started && !mb._destroyed) Invoke(mb, message, null);
+				if (mb._live && mb._started && !mb._destroyed) Invoke(mb, message, argument);
 		}
 
 		// ---- messages ----
