@@ -22,7 +22,7 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
-			IEnumerator routine = PlayerLoop.Invoke(this, methodName, value) as IEnumerator;
+			IEnumerator routine = PlayerLoop.Invoke(this, methodName, value, value != null) as IEnumerator;
 			return routine == null ? null : PlayerLoop.StartCoroutine(this, routine, methodName);
 		}
 		public void StopCoroutine(IEnumerator routine) { PlayerLoop.StopCoroutines(this, c => c._root == routine); }

@@ -40,7 +40,7 @@ namespace UnityEngine
 	{
 		static readonly SceneWorld s_world = new SceneWorld();
 		[ThreadStatic] static SceneWorld t_world;
-		static readonly Dictionary<string, MethodInfo> s_methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<Tuple<Type, string, bool>, MethodInfo> s_methods = new Dictionary<Tuple<Type, string, bool>, MethodInfo>();
 
 		/// <summary>The scene of this thread if Isolate() set one, else the one shared scene.</summary>
 		internal static SceneWorld World { get { return t_world ?? s_world; } }
@@ -110,14 +110,14 @@ namespace UnityEngine
 		static void Each(SceneWorld w, string message, object argument = null)
 		{
 			foreach (MonoBehaviour mb in w.Behaviours.ToArray())
-				if (mb._live && mb._started && !mb._destroyed) Invoke(mb, message, argument);
+				if (mb._live && mb._started && !mb._destroyed) Invoke(mb, message, argument, argument != null);
 		}
 
 		// ---- messages ----
 
 		static MethodInfo Find(Type type, string name, bool allowArgument)
 		{
-			string key = type.FullName + "::" + name + (allowArgument ? "/1" : "/0");
+			Tuple<Type, string, bool> key = Tuple.Create(type, name, allowArgument);
 			lock (s_methods)
 			{
 				if (s_methods.TryGetValue(key, out MethodInfo cached)) return cached;
@@ -130,10 +130,10 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Calls a script's message by name; an exception is logged, as Unity does, and the frame goes on.</summary>
-		internal static object Invoke(MonoBehaviour mb, string name, object argument)
+		/// <summary>Calls a script's message by name (a method with no parameter, or with one when withArgument); an exception is logged, as Unity does, and the frame goes on.</summary>
+		internal static object Invoke(MonoBehaviour mb, string name, object argument, bool withArgument = false)
 		{
-			MethodInfo m = Find(mb.GetType(), name, true);
+			MethodInfo m = Find(mb.GetType(), name, withArgument);
 			if (m == null) return null;
 			try
 			{
@@ -154,7 +154,7 @@ namespace UnityEngine
 			{
 				if (!(c is MonoBehaviour mb) || mb._destroyed || Find(mb.GetType(), name, true) == null) continue;
 				any = true;
-				Invoke(mb, name, argument);
+				Invoke(mb, name, argument, true);
 			}
 			return any;
 		}
