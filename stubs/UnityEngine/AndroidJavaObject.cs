@@ -1,27 +1,58 @@
-// Stand-in for Unity's engine: AndroidJavaObject/AndroidJavaClass. This player runs no Java VM, so making one fails as Unity does off Android.
+// Stand-in for Unity's engine: AndroidJavaObject/AndroidJavaClass. No Java VM runs here: a Java class exists only where a
+// stand-in registers a C# class under its Java name; any other name fails as a missing class does on a device.
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine
 {
 	public class AndroidJavaObject : IDisposable
 	{
-		public AndroidJavaObject(string className, params object[] args) { throw NoJava(className); }
-		internal AndroidJavaObject() { }
+		/// <summary>Java class name to the C# class standing in for it (filled by the plug-in stand-ins).</summary>
+		internal static readonly Dictionary<string, Type> Classes = new Dictionary<string, Type>();
 
-		internal static Exception NoJava(string className)
+		readonly Type _class;
+		readonly object _instance;
+
+		public AndroidJavaObject(string className, params object[] args)
 		{
-			return new UnityException("AndroidJavaObject is only supported on Android (no Java class " + className + " here).");
+			_class = Find(className);
+			_instance = Activator.CreateInstance(_class, args ?? new object[0]);
 		}
 
-		public void Call(string methodName, params object[] args) { throw NoJava(methodName); }
-		public ReturnType Call<ReturnType>(string methodName, params object[] args) { throw NoJava(methodName); }
-		public void CallStatic(string methodName, params object[] args) { throw NoJava(methodName); }
-		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { throw NoJava(methodName); }
+		internal AndroidJavaObject(string className) { _class = Find(className); }
+
+		static Type Find(string className)
+		{
+			lock (Classes)
+				if (className != null && Classes.TryGetValue(className, out Type type)) return type;
+			throw new AndroidJavaException("java.lang.ClassNotFoundException: " + className);
+		}
+
+		object Run(object target, string methodName, object[] args)
+		{
+			args = args ?? new object[0];
+			BindingFlags flags = BindingFlags.Public | (target == null ? BindingFlags.Static : BindingFlags.Instance);
+			MethodInfo method = _class.GetMethods(flags).FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
+			if (method == null) throw new AndroidJavaException("java.lang.NoSuchMethodError: " + _class.Name + "." + methodName);
+			return method.Invoke(target, args);
+		}
+
+		public void Call(string methodName, params object[] args) { Run(_instance, methodName, args); }
+		public ReturnType Call<ReturnType>(string methodName, params object[] args) { return (ReturnType)Run(_instance, methodName, args); }
+		public void CallStatic(string methodName, params object[] args) { Run(null, methodName, args); }
+		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return (ReturnType)Run(null, methodName, args); }
 		public void Dispose() { }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject
 	{
-		public AndroidJavaClass(string className) { throw NoJava(className); }
+		public AndroidJavaClass(string className) : base(className) { }
+	}
+
+	public sealed class AndroidJavaException : Exception
+	{
+		public AndroidJavaException(string message) : base(message) { }
 	}
 }
