@@ -9,7 +9,7 @@ namespace Lua.AutoWrap
 {
     public static class OuterLuaBinder
     {
-        static IEnumerator _BindAll(IntPtr L, System.Action initCallBack)
+        public static IEnumerator _BindAll(IntPtr L, System.Action initCallBack)
         {
             NetObjectWrap.Register( L );
             UnityObjectWrap.Register( L );
@@ -488,7 +488,7 @@ namespace Lua.AutoWrap
 
     public static class OuterLuaBinderManual
     {
-        static void _BindAll(IntPtr L)
+        public static void _BindAll(IntPtr L)
         {
             GameObjectCreatorWrap.Register( L );
 
