@@ -1,6 +1,7 @@
 namespace LuaInterface
 {
 	using System;
+	using System.Collections.Concurrent;
 	using System.Collections.Generic;
 	using System.Runtime.InteropServices;
 	using System.Text;
@@ -108,7 +109,9 @@ return wrap, get, set, find, ensure, library, callable
 
 		readonly Dictionary<LuaCSFunction, int> _functionRefs = new Dictionary<LuaCSFunction, int>();
 		readonly List<Delegate> _rooted = new List<Delegate>();
+		readonly ConcurrentQueue<int> _unrefs = new ConcurrentQueue<int>();
 		LuaCSFunction _panic;
+		IntPtr _currentThread;
 		internal int wrapRef, getRef, setRef, findRef, ensureRef, libraryRef, callableRef;
 
 		public LuaState()
@@ -154,6 +157,15 @@ return wrap, get, set, find, ensure, library, callable
 		}
 
 		/// <summary>
+		/// The thread (main or coroutine) whose call into C# is running; the main thread when
+		/// none is.
+		/// </summary>
+		internal IntPtr CurrentThread
+		{
+			get { return _currentThread != IntPtr.Zero ? _currentThread : L; }
+		}
+
+		/// <summary>
 		/// Pushes the C# function onto luaState (any thread of this state) as a Lua function that
 		/// calls it through the trampoline. n upvalues on the stack go to the C function.
 		/// </summary>
@@ -167,6 +179,8 @@ return wrap, get, set, find, ensure, library, callable
 			}
 			LuaCSFunction trampoline = delegate(IntPtr state)
 			{
+				IntPtr previous = _currentThread;
+				_currentThread = state;
 				try
 				{
 					return function(state);
@@ -178,6 +192,10 @@ return wrap, get, set, find, ensure, library, callable
 					LuaDLL.lua_pushlightuserdata(state, _errorMark);
 					LuaDLL.lua_pushstring(state, message);
 					return 2;
+				}
+				finally
+				{
+					_currentThread = previous;
 				}
 			};
 			_rooted.Add(function);
@@ -229,6 +247,7 @@ return wrap, get, set, find, ensure, library, callable
 		/// </summary>
 		internal object GetField(int reference, object key)
 		{
+			DrainUnrefs();
 			int top = LuaDLL.lua_gettop(L);
 			LuaDLL.lua_getref(L, reference);
 			translator.push(L, key);
@@ -249,11 +268,32 @@ return wrap, get, set, find, ensure, library, callable
 		}
 
 		/// <summary>
+		/// Called by finalizers of LuaBase values (any thread).
+		/// </summary>
+		internal void QueueUnref(int reference)
+		{
+			_unrefs.Enqueue(reference);
+		}
+
+		/// <summary>
+		/// Releases the references of collected LuaBase values.
+		/// </summary>
+		internal void DrainUnrefs()
+		{
+			int reference;
+			while (L != IntPtr.Zero && _unrefs.TryDequeue(out reference))
+			{
+				LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, reference);
+			}
+		}
+
+		/// <summary>
 		/// Compiles and runs the chunk; returns its results, or throws LuaScriptException with the
 		/// error and traceback.
 		/// </summary>
 		public object[] DoString(string chunk)
 		{
+			DrainUnrefs();
 			int oldTop = LuaDLL.lua_gettop(L);
 			byte[] bytes = Encoding.UTF8.GetBytes(chunk);
 			pushCSFunction(tracebackFunction);
@@ -284,6 +324,7 @@ return wrap, get, set, find, ensure, library, callable
 		/// </summary>
 		public LuaFunction GetFunction(string name)
 		{
+			DrainUnrefs();
 			int top = LuaDLL.lua_gettop(L);
 			PushByName(L, name);
 			object value = translator.getObject(L, -1);
