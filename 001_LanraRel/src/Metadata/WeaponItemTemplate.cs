@@ -4,6 +4,7 @@ using UnityEngine;
 
 using Unique;
 using Unique.IO;
+using Lua;
 
 using Vec3 = UnityEngine.Vector3;
 

@@ -2,6 +2,7 @@ using System.IO;
 
 using Unique;
 using Unique.IO;
+using Lua;
 
 namespace Metadata
 {
