@@ -10,6 +10,7 @@ namespace UnityEngine
 		public Color startColor { get; set; } = Color.white;
 		public float playbackSpeed { get; set; } = 1f;
 		public bool playOnAwake { get; set; } = true;
+		public bool enableEmission { get; set; } = true;
 		public bool isPlaying { get { return _playing && !_paused; } }
 		public bool isPaused { get { return _paused; } }
 		public float time { get { return _time; } set { _time = value; } }
