@@ -1,0 +1,6 @@
+// Stand-in for NGUI: EventDelegate.
+using UnityEngine;
+
+public class EventDelegate
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: NGUIMath.
+using UnityEngine;
+
+public static class NGUIMath
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: NGUIText.
+using UnityEngine;
+
+public static class NGUIText
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: NGUITools.
+using UnityEngine;
+
+public static class NGUITools
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: SpringPanel.
+using UnityEngine;
+
+public class SpringPanel : MonoBehaviour
+{
+}

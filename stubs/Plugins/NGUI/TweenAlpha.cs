@@ -1,0 +1,6 @@
+// Stand-in for NGUI: TweenAlpha.
+using UnityEngine;
+
+public class TweenAlpha : UITweener
+{
+}

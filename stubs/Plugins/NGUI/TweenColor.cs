@@ -1,0 +1,6 @@
+// Stand-in for NGUI: TweenColor.
+using UnityEngine;
+
+public class TweenColor : UITweener
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: TweenPosition.
+using UnityEngine;
+
+public class TweenPosition : UITweener
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: TweenScale.
+using UnityEngine;
+
+public class TweenScale : UITweener
+{
+}

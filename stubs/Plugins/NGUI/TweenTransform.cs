@@ -1,0 +1,6 @@
+// Stand-in for NGUI: TweenTransform.
+using UnityEngine;
+
+public class TweenTransform : UITweener
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: TweenWidth.
+using UnityEngine;
+
+public class TweenWidth : UITweener
+{
+}

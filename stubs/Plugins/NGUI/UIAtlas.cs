@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIAtlas.
+using UnityEngine;
+
+public class UIAtlas : MonoBehaviour
+{
+}

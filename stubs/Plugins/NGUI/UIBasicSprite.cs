@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIBasicSprite.
+using UnityEngine;
+
+public abstract class UIBasicSprite : UIWidget
+{
+}

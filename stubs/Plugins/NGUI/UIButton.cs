@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIButton.
+using UnityEngine;
+
+public class UIButton : UIButtonColor
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIButtonColor.
+using UnityEngine;
+
+public class UIButtonColor : UIWidgetContainer
+{
+}

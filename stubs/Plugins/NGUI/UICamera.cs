@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UICamera.
+using UnityEngine;
+
+public class UICamera : MonoBehaviour
+{
+}

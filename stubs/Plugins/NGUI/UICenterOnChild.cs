@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UICenterOnChild.
+using UnityEngine;
+
+public class UICenterOnChild : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIDragScrollView.
+using UnityEngine;
+
+public class UIDragScrollView : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIDrawCall.
+using UnityEngine;
+
+public class UIDrawCall : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIEventListener.
+using UnityEngine;
+
+public class UIEventListener : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIFont.
+using UnityEngine;
+
+public class UIFont : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIGeometry.
+using UnityEngine;
+
+public class UIGeometry
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIGrid.
+using UnityEngine;
+
+public class UIGrid : UIWidgetContainer
+{
+}

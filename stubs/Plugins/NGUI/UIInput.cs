@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIInput.
+using UnityEngine;
+
+public class UIInput : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UILabel.
+using UnityEngine;
+
+public class UILabel : UIWidget
+{
+}

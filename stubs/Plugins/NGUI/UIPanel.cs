@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIPanel.
+using UnityEngine;
+
+public class UIPanel : UIRect
+{
+}

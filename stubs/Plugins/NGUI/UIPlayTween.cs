@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIPlayTween.
+using UnityEngine;
+
+public class UIPlayTween : MonoBehaviour
+{
+}

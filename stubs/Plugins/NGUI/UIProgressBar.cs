@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIProgressBar.
+using UnityEngine;
+
+public class UIProgressBar : UIWidgetContainer
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIRect.
+using UnityEngine;
+
+public abstract class UIRect : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIRoot.
+using UnityEngine;
+
+public class UIRoot : MonoBehaviour
+{
+}

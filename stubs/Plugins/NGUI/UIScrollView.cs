@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIScrollView.
+using UnityEngine;
+
+public class UIScrollView : MonoBehaviour
+{
+}

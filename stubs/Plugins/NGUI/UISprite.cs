@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UISprite.
+using UnityEngine;
+
+public class UISprite : UIBasicSprite
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UISpriteData.
+using UnityEngine;
+
+public class UISpriteData
+{
+}

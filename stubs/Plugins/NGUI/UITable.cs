@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UITable.
+using UnityEngine;
+
+public class UITable : UIWidgetContainer
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UITexture.
+using UnityEngine;
+
+public class UITexture : UIBasicSprite
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIToggle.
+using UnityEngine;
+
+public class UIToggle : UIWidgetContainer
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIToggledObjects.
+using UnityEngine;
+
+public class UIToggledObjects : MonoBehaviour
+{
+}

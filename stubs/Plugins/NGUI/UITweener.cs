@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UITweener.
+using UnityEngine;
+
+public abstract class UITweener : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIWidget.
+using UnityEngine;
+
+public class UIWidget : UIRect
+{
+}

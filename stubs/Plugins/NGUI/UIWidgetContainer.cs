@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIWidgetContainer.
+using UnityEngine;
+
+public class UIWidgetContainer : MonoBehaviour
+{
+}

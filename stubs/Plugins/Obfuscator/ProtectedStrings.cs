@@ -1,0 +1,8 @@
+// Stand-in for the obfuscator's runtime: hidden strings stay hidden; each lookup returns a token made from its number ("#157220").
+public static class ProtectedStrings
+{
+    public static class Table
+    {
+        public static string Get(int id) => "#" + id;
+    }
+}

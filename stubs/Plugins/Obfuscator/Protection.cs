@@ -1,0 +1,15 @@
+// Stand-in for the obfuscator's runtime: hidden strings stay hidden; each lookup returns a token made from its number ("#157220").
+public static class Protection
+{
+    public static class StringTable
+    {
+        public static string Get(int id) => "#" + id;
+    }
+
+    public static class ModuleGuard
+    {
+        public static void Initialize()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the obfuscator's runtime: hidden strings stay hidden; each lookup returns a token made from its number ("#157220").
+public static class StringDecryptor
+{
+    public static string Get(int id) => "#" + id;
+
+    public static class Strings
+    {
+        public static string Get(int id) => "#" + id;
+
+        public static string Decrypt(int id) => "#" + id;
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the obfuscator's runtime: hidden strings stay hidden; each lookup returns a token made from its number ("#157220").
+public static class StringProtection
+{
+    public static class Decoder
+    {
+        public static string Get(int id) => "#" + id;
+    }
+}
