@@ -1,6 +1,46 @@
-// Stand-in for NGUI: TweenAlpha.
+// Stand-in for NGUI: TweenAlpha, fades the object's widget or panel.
 using UnityEngine;
 
 public class TweenAlpha : UITweener
 {
+    [Range(0f, 1f)] public float from = 1f;
+    [Range(0f, 1f)] public float to = 1f;
+
+    UIRect mRect;
+
+    public float value
+    {
+        get
+        {
+            if (mRect == null) mRect = GetComponent<UIRect>();
+            return mRect != null ? mRect.alpha : 1f;
+        }
+        set
+        {
+            if (mRect == null) mRect = GetComponent<UIRect>();
+            if (mRect != null) mRect.alpha = value;
+        }
+    }
+
+    protected override void OnUpdate(float factor, bool isFinished)
+    {
+        value = Mathf.Lerp(from, to, factor);
+    }
+
+    public static TweenAlpha Begin(GameObject go, float duration, float alpha)
+    {
+        TweenAlpha comp = Begin<TweenAlpha>(go, duration);
+        comp.from = comp.value;
+        comp.to = alpha;
+        if (duration <= 0f)
+        {
+            comp.Sample(1f, true);
+            comp.enabled = false;
+        }
+        return comp;
+    }
+
+    public override void SetStartToCurrentValue() { from = value; }
+
+    public override void SetEndToCurrentValue() { to = value; }
 }

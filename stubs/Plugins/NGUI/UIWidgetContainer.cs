@@ -1,4 +1,4 @@
-// Stand-in for NGUI: UIWidgetContainer.
+// Stand-in for NGUI: UIWidgetContainer, the base of components that hold widgets (buttons, grids, bars).
 using UnityEngine;
 
 public class UIWidgetContainer : MonoBehaviour

@@ -1,0 +1,11 @@
+// Stand-in for Unity's engine: UnityEngine.FontStyle.
+namespace UnityEngine
+{
+	public enum FontStyle
+	{
+		Normal,
+		Bold,
+		Italic,
+		BoldAndItalic,
+	}
+}
