@@ -1,4 +1,5 @@
 using Unique.IO;
+using Lua;
 
 namespace Metadata
 {

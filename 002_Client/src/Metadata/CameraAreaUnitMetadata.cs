@@ -4,7 +4,6 @@ using Unique.IO;
 using static Unique.MathUtility;
 using Unique.Cameras;
 using UnityEngine;
-using UnityEngine.UI;
 
 namespace Metadata
 {

@@ -1,7 +1,6 @@
 using Unique.IO;
 using static Unique.MathUtility;
 using UnityEngine;
-using UnityEngine.UI;
 
 namespace Metadata
 {

@@ -444,7 +444,7 @@ namespace Metadata
 			{
 				if (sut.type == StageUnitMetadataType.NormalMonster)
 				{
-					text = sut.GetTemplate<NPCTemplate>().designerCustomParam.param1;
+					text = sut.GetTemplate<NPCTemplate>().designerCustomParam.param1.ToString();
 				}
 				else if (sut.type == StageUnitMetadataType.MonsterBirthPoint)
 				{
@@ -454,7 +454,7 @@ namespace Metadata
 						NPCTemplate firstTemplate = MetadataManager.Instance.GetTemplate<NPCTemplate>(birthPointTemplate.monsterList[0].npcTemplateID);
 						if (firstTemplate != null)
 						{
-							text = firstTemplate.designerCustomParam.param1;
+							text = firstTemplate.designerCustomParam.param1.ToString();
 						}
 						for (int i = 1; i < birthPointTemplate.monsterList.Count; i++)
 						{

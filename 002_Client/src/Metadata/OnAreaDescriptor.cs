@@ -58,7 +58,7 @@ namespace Metadata
 
 		public override bool HasRef(ObjectMeta meta, StageTemplate stageTemplate)
 		{
-			return ConditionDescriptor._HasRef(meta, stageTemplate, this.areaObject);
+			return _HasRef(meta, stageTemplate, this.areaObject);
 		}
 
 		public ObjectData areaObject;

@@ -41,7 +41,7 @@ namespace Metadata
 
 		public override bool HasRef(ObjectMeta meta, StageTemplate stageTemplate)
 		{
-			return ConditionDescriptor._HasRef(meta, stageTemplate, this.monster) || ConditionDescriptor._HasRef(meta, stageTemplate, this.target);
+			return _HasRef(meta, stageTemplate, this.monster) || _HasRef(meta, stageTemplate, this.target);
 		}
 
 		public ObjectData monster;

@@ -54,7 +54,7 @@ namespace Metadata
 
 		public override bool HasRef(ObjectMeta meta, StageTemplate stageTemplate)
 		{
-			return ConditionDescriptor._HasRef(meta, stageTemplate, this.palletObject);
+			return _HasRef(meta, stageTemplate, this.palletObject);
 		}
 
 		public ObjectData palletObject;

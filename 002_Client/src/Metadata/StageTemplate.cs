@@ -6,7 +6,7 @@ namespace Metadata
 	/// <summary>
 	/// 关卡模板
 	/// </summary>
-	public sealed class StageTemplate : DisplayInfoTemplate, Unique.IO.ILoadable
+	public sealed class StageTemplate : DisplayInfoTemplate, ILoadable
 	{
 		/// <summary>
 		/// 稀有怪
@@ -733,7 +733,7 @@ namespace Metadata
 	/// <summary>
 	/// 怪物冲入时的参数,暂无内容
 	/// </summary>
-	public sealed class StageUnitCreatedEventValue : EditableEventValueBase, Unique.IO.ILoadable
+	public sealed class StageUnitCreatedEventValue : EditableEventValueBase, ILoadable
 	{
 		public override void Load(Unique.IO.IOctetsReader reader)
 		{
@@ -764,7 +764,7 @@ namespace Metadata
 	}
 
 	//怪物死亡参数
-	public sealed class StageUnitDestroyEventValue : EditableEventValueBase, Unique.IO.ILoadable
+	public sealed class StageUnitDestroyEventValue : EditableEventValueBase, ILoadable
 	{
 		public override void Load(Unique.IO.IOctetsReader reader)
 		{

@@ -2,7 +2,7 @@ using System;
 
 namespace Metadata
 {
-	public abstract class StageUnitMetadata : Unique.IO.ILoadable, IMetadata
+	public abstract class StageUnitMetadata : ILoadable, IMetadata
 	{
 		public int id;
 		

@@ -3,7 +3,7 @@ using Metadata;
 
 namespace Metadata
 {
-	public sealed class StoryDialogIsPlayingDescriptor : ConditionDescriptor, Unique.IO.ILoadable
+	public sealed class StoryDialogIsPlayingDescriptor : ConditionDescriptor, ILoadable
 	{
 		/// <summary>
 		/// 剧情ID

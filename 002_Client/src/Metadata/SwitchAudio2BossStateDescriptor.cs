@@ -3,7 +3,7 @@ using Metadata;
 
 namespace Metadata
 {
-	public sealed class SwitchAudio2BossStateDescriptor : ActionDescriptor, Unique.IO.ILoadable
+	public sealed class SwitchAudio2BossStateDescriptor : ActionDescriptor, ILoadable
 	{
 		//出场还是退场
 		public bool appear = true;

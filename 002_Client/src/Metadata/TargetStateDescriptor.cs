@@ -8,7 +8,7 @@ namespace Metadata
 	/// <summary>
 	/// 怪物的状态描述
 	/// </summary>
-	public sealed class TargetStateDescriptor : Unique.IO.ILoadable, IMetadata
+	public sealed class TargetStateDescriptor : ILoadable, IMetadata
 	{
 		public int targetStateType = -1;
 		public AIChangeTarget[] targetStates = new AIChangeTarget[0];
