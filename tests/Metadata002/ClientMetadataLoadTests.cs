@@ -1,0 +1,37 @@
+using System.IO;
+using Metadata;
+using Unique.IO;
+using Xunit;
+
+namespace Tests.Metadata002
+{
+	public class ClientMetadataLoadTests
+	{
+		[Fact]
+		public void ClientConfigsLoadFromTheGameAssembly()
+		{
+			MemoryStream stream = new MemoryStream();
+			using (OctetsWriter w = new OctetsWriter(stream, OctetsMode.LittleEndian))
+			{
+				w.Write(3);
+				w.Write(2);
+				w.Write((ushort)10045);
+				w.Write(true); w.Write(30); w.Write(5000000000L); w.Write(4);
+				w.Write((ushort)10680);
+				w.Write(2);
+				w.Write(true); w.Write(11); w.Write(101); w.Write(1); w.Write(250);
+				w.Write(true); w.Write(12); w.Write(101); w.Write(2); w.Write(400);
+			}
+			MetadataManager manager = new MetadataManager();
+			MetadataManager.Instance = manager;
+			manager.LoadRawStream(new MemoryStream(stream.ToArray()), false);
+
+			ApplicationConfig app = manager.GetConfig<ApplicationConfig>();
+			Assert.Equal((true, 30, 5000000000L, 4), (app.runInBackground, app.targetFrameRate, app.maximumAvailableDiskSpace, app.concurrentLoadCount));
+			StageLootConfig loot = manager.GetConfig<StageLootConfig>();
+			Assert.Equal(400, loot.GetStageExp(12));
+			Assert.Equal(0, loot.GetStageExp(13));
+			Assert.Equal(101, loot.lootItem[0].stageID);
+		}
+	}
+}
