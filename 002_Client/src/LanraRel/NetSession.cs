@@ -193,7 +193,7 @@ namespace LanraRel
 
 		private void	_PollOut(Socket sock, OctetsStream osWriteBuffer)
 		{
-			Object	locker	=	null;
+			object	locker	=	null;
 			
 			// 先检察待发送数据包，尽快发送黏包
 			if (_osSendBuffer.size() > 0){

@@ -73,7 +73,7 @@ namespace LanraRel
         /// </summary>
         public override void Input(NetStateEvent ev)
         {
-            if (ev == NetStateEvent.toReconnectFailed)
+            if (ev == NetStateEvent.StopReconnect)
             {
                 // Pushing the deadline into the past forces the abort prompt on this failure.
                 _exitReconnectTime = os.time - 1;
