@@ -88,18 +88,18 @@ namespace Metadata
 		}
 
 		/// <summary>
-		/// Returns null when no config of that class was loaded; unless ignoreMissing, that is
+		/// Returns null when no config of that class was loaded; unless suppressErrors, that is
 		/// also written to the error log.
 		/// </summary>
-		public T GetConfig<T>(bool ignoreMissing = false) where T : Config
+		public T GetConfig<T>(bool suppressErrors = false) where T : Config
 		{
-			return (T)GetConfig(typeof(T), ignoreMissing);
+			return (T)GetConfig(typeof(T), suppressErrors);
 		}
 
-		public Config GetConfig(Type type, bool ignoreMissing)
+		public Config GetConfig(Type type, bool suppressErrors)
 		{
 			Config config;
-			if (!_configs.TryGetValue(type, out config) && !ignoreMissing)
+			if (!_configs.TryGetValue(type, out config) && !suppressErrors)
 			{
 				Console.Error.WriteLine("Metadata config {0} is not loaded", type.Name);
 			}
@@ -126,18 +126,18 @@ namespace Metadata
 		}
 
 		/// <summary>
-		/// Returns null when no template of that class was loaded; unless ignoreMissing, that is
+		/// Returns null when no template of that class was loaded; unless suppressErrors, that is
 		/// also written to the error log.
 		/// </summary>
-		public TemplateTable GetTemplateTable<T>(bool ignoreMissing = false) where T : Template
+		public TemplateTable GetTemplateTable<T>(bool suppressErrors = false) where T : Template
 		{
-			return GetTemplateTable(typeof(T), ignoreMissing);
+			return GetTemplateTable(typeof(T), suppressErrors);
 		}
 
-		public TemplateTable GetTemplateTable(Type type, bool ignoreMissing)
+		public TemplateTable GetTemplateTable(Type type, bool suppressErrors)
 		{
 			TemplateTable table;
-			if (!_templateTables.TryGetValue(type, out table) && !ignoreMissing)
+			if (!_templateTables.TryGetValue(type, out table) && !suppressErrors)
 			{
 				Console.Error.WriteLine("Metadata templates {0} are not loaded", type.Name);
 			}
