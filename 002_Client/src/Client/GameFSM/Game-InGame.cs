@@ -3,6 +3,7 @@ using Unique.UIEngine;
 using Unique.StageUnits;
 using Unique.Web;
 using Lua;
+using State = Unique.FSM.FiniteStateMachine<Client.Game>.State;
 
 
 namespace Client.GameFSM

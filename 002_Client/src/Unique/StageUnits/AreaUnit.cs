@@ -65,11 +65,11 @@ namespace Unique.StageUnits
 		public bool CheckInShape(ITransformObject transform)
 		{
             Vector3 pos = transform.GetPosition();
-			return MathUtility.MathUtility.PointInRegion(ref pos, _shape);
+			return MathUtility.PointInRegion(ref pos, _shape);
 		}
         public bool CheckPosInShape(Vector3 pos)
 		{
-            return MathUtility.MathUtility.PointInRegion(ref pos, _shape);
+            return MathUtility.PointInRegion(ref pos, _shape);
 		}
 	}
 }
