@@ -353,7 +353,7 @@ namespace Client.UI.Window
         {
             if (_transLabelBackground != null)
             {
-                ExtendedTransform.SetActiveEx(_transLabelBackground, active);
+                Unique.UIEngine.ExtendedTransform.SetActiveEx(_transLabelBackground, active);
             }
         }
 

@@ -146,12 +146,12 @@ namespace Client.UI.Window
         public void OnOpen()
         {
             Refresh();
-            ExtendedTransform.SetActiveEx(_transform, true);
+            Unique.UIEngine.ExtendedTransform.SetActiveEx(_transform, true);
         }
 
         public void OnClose()
         {
-            ExtendedTransform.SetActiveEx(_transform, false);
+            Unique.UIEngine.ExtendedTransform.SetActiveEx(_transform, false);
         }
 
         /// <summary>

@@ -175,11 +175,11 @@ namespace Client.UI.Window
             if (MonumentPlayerManager.Instance.IsMonumentPlayer(_playerID) ||
                 GuildWarStateUtility.Instance.IsFsPlayer(_playerID))
             {
-                ExtendedTransform.SetActiveEx(_nameLabel.transform, false);
+                Unique.UIEngine.ExtendedTransform.SetActiveEx(_nameLabel.transform, false);
             }
             else
             {
-                ExtendedTransform.SetActiveEx(_nameLabel.transform, true);
+                Unique.UIEngine.ExtendedTransform.SetActiveEx(_nameLabel.transform, true);
             }
         }
 		
