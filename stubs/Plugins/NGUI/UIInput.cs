@@ -296,6 +296,51 @@ public class UIInput : MonoBehaviour
         UpdateLabel();
     }
 
+    /// <summary>While selected, typed characters go into the value: backspace removes one, return submits
+    /// (or starts a new line in a multi-line field when the return key asks for it).</summary>
+    void Update()
+    {
+        if (!isSelected)
+        {
+            return;
+        }
+        string typed = Input.inputString;
+        if (string.IsNullOrEmpty(typed))
+        {
+            return;
+        }
+        string text = value;
+        foreach (char ch in typed)
+        {
+            if (ch == '\b')
+            {
+                if (text.Length > 0)
+                {
+                    text = text.Substring(0, text.Length - 1);
+                }
+            }
+            else if (ch == '\n' || ch == '\r')
+            {
+                bool newLine = onReturnKey == OnReturnKey.NewLine || (onReturnKey == OnReturnKey.Default && label != null && label.multiLine);
+                if (newLine)
+                {
+                    text += "\n";
+                }
+                else
+                {
+                    value = text;
+                    Submit();
+                    return;
+                }
+            }
+            else if (ch >= ' ')
+            {
+                text += ch;
+            }
+        }
+        value = text;
+    }
+
     void OnSelect(bool isSelected)
     {
         if (isSelected)
