@@ -1,12 +1,13 @@
 // Stand-in for the crash-reporting SDK's Unity agent: nothing is sent anywhere; logs at or above the
-// configured level go to the Unity log.
+// configured level go to the Unity log as errors, the rest as plain logs.
+// The levels are the project's LogSeverity (declared in LanraRel, which this assembly can't see), taken as System.Enum.
 using UnityEngine;
 
 public static class BuglyAgent
 {
     static string _appId;
     static bool _exceptionHandlerEnabled;
-    static LogSeverity _autoReportLevel = LogSeverity.LogError;
+    static int _autoReportLevel = int.MaxValue;
 
     public static void InitWithAppId(string appId)
     {
@@ -18,15 +19,15 @@ public static class BuglyAgent
         _exceptionHandlerEnabled = true;
     }
 
-    public static void ConfigAutoReportLogLevel(LogSeverity level)
+    public static void ConfigAutoReportLogLevel(System.Enum level)
     {
-        _autoReportLevel = level;
+        _autoReportLevel = System.Convert.ToInt32(level);
     }
 
-    public static void PrintLog(LogSeverity level, string format, params object[] args)
+    public static void PrintLog(System.Enum level, string format, params object[] args)
     {
         string message = args == null || args.Length == 0 ? format : string.Format(format, args);
-        if (level >= _autoReportLevel)
+        if (System.Convert.ToInt32(level) >= _autoReportLevel)
         {
             Debug.LogError(message);
         }
