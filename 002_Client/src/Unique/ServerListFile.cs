@@ -82,7 +82,7 @@ using UnityEngine;
 			if (serverTemplate != null) {
 				return serverTemplate.name;
 			}
-			var luaFunction = Unique.Lua.LuaManager.Instance.GetLuaFunction(Unique.Localization.Instance.GetValue(9964));
+			var luaFunction = Lua.LuaManager.Instance.GetLuaFunction(Unique.Localization.Instance.GetValue(9964));
 			LuaInterface.LuaTable table = luaFunction.CallFunc(Unique.Localization.Instance.GetValue(27318))
 												.GetObject() as LuaInterface.LuaTable;
 			string result = table[Unique.Localization.Instance.GetValue(27340)] as string;

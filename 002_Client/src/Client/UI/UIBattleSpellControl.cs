@@ -148,7 +148,7 @@ namespace Client.UI
     {
         public UIBattleSpellItem(Transform transform)
         {
-            LuaFunction construtor = Client.Lua.LuaManager.Instance.GetLuaFunction("Controller.FightSpellItemController");
+            LuaFunction construtor = Lua.LuaManager.Instance.GetLuaFunction("Controller.FightSpellItemController");
             LuaTable definiction = construtor.CallFunc("prototype").GetObject() as LuaTable;
             LuaFunction new_func = definiction.GetFunction("New");
             LuaResult result = new_func.CallFunc(transform);

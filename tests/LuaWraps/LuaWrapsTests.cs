@@ -1,0 +1,38 @@
+using Lua.AutoWrap;
+using LuaInterface;
+using Xunit;
+
+namespace Tests.LuaWraps
+{
+    public class LuaWrapsTests
+    {
+        [Fact]
+        public void ScriptFillsAndClonesABornPointThroughItsWrapper()
+        {
+            LuaState state = new LuaState();
+            BornPointInfoConverterWrap.Register(state.L);
+            DropItemInfoConverterWrap.Register(state.L);
+
+            object[] r = state.DoString(@"
+                local point = Client.BornPointInfoConverter.New()
+                point.money = 250
+                local drop = Client.DropItemInfoConverter.New()
+                drop.itemId = 7
+                point:AddDropItemInfo(drop)
+                local copy = point:Clone()
+                drop.itemId = 8
+                local drops = copy.dropItemInfo
+                drops[2] = drop
+                local okNew, newError = pcall(Client.BornPointInfoConverter.New, 1)
+                return copy.money, type(drops), #drops, drops[1].itemId, #point.dropItemInfo, newError");
+
+            Assert.Equal(250.0, r[0]);
+            Assert.Equal("table", r[1]);
+            Assert.Equal(2.0, r[2]);
+            Assert.Equal(7.0, r[3]);
+            Assert.Equal(1.0, r[4]);
+            Assert.Equal("invalid arguments to ctor method: Client.BornPointInfoConverter.New1", r[5]);
+            state.Dispose();
+        }
+    }
+}
