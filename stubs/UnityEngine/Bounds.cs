@@ -44,5 +44,27 @@ namespace UnityEngine
 		public override bool Equals(object other) { return other is Bounds b && Equals(b); }
 		public override int GetHashCode() { return _center.GetHashCode() ^ (_extents.GetHashCode() << 2); }
 		public override string ToString() { return string.Format("Center: {0}, Extents: {1}", _center, _extents); }
+		public string ToString(string format) { return string.Format("Center: {0}, Extents: {1}", _center.ToString(format), _extents.ToString(format)); }
+		public bool IntersectRay(Ray ray) { float distance; return IntersectRay(ray, out distance); }
+		/// <summary>Slab test; distance is how far along the ray it enters (0 when it starts inside).</summary>
+		public bool IntersectRay(Ray ray, out float distance)
+		{
+			float near = float.NegativeInfinity, far = float.PositiveInfinity;
+			Vector3 o = ray.origin, d = ray.direction, lo = min, hi = max;
+			for (int i = 0; i < 3; i++)
+			{
+				if (Mathf.Abs(d[i]) < 1e-8f)
+				{
+					if (o[i] < lo[i] || o[i] > hi[i]) { distance = 0f; return false; }
+					continue;
+				}
+				float t1 = (lo[i] - o[i]) / d[i], t2 = (hi[i] - o[i]) / d[i];
+				near = Mathf.Max(near, Mathf.Min(t1, t2));
+				far = Mathf.Min(far, Mathf.Max(t1, t2));
+			}
+			if (far < 0f || near > far) { distance = 0f; return false; }
+			distance = Mathf.Max(near, 0f);
+			return true;
+		}
 	}
 }

@@ -126,5 +126,6 @@ namespace UnityEngine
 		public Vector3 direction { get { return _direction; } set { _direction = value.normalized; } }
 		public Vector3 GetPoint(float distance) { return _origin + _direction * distance; }
 		public override string ToString() { return string.Format("Origin: {0}, Dir: {1}", _origin, _direction); }
+		public string ToString(string format) { return string.Format("Origin: {0}, Dir: {1}", _origin.ToString(format), _direction.ToString(format)); }
 	}
 }
