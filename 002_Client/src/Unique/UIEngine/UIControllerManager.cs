@@ -9,7 +9,7 @@ namespace Unique.UIEngine
     /// <summary>
     /// Holds one controller per concrete type, each created on first request.
     /// </summary>
-    public class UIControllerManager : IDisposable, ITickable
+    public partial class UIControllerManager : IDisposable, ITickable
     {
         public UIControllerManager()
         {
