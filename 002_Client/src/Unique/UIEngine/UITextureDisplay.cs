@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using Unique.Web;
 using Lua;
+using Object = System.Object;
 
 namespace Unique.UIEngine
 {

@@ -1,0 +1,33 @@
+using System;
+
+namespace Unique
+{
+	/// <summary>
+	/// Null-safe array helpers: a null array is empty.
+	/// </summary>
+	public static class ExtendedArray
+	{
+		public static void ForEachEx<T>(this T[] array, Action<T> action)
+		{
+			if (null == array || null == action)
+			{
+				return;
+			}
+			for (int i = 0; i < array.Length; i++)
+			{
+				action(array[i]);
+			}
+		}
+
+		/// <summary>
+		/// Sets every element back to its default value; the length stays.
+		/// </summary>
+		public static void ClearEx<T>(T[] array)
+		{
+			if (null != array)
+			{
+				Array.Clear(array, 0, array.Length);
+			}
+		}
+	}
+}
