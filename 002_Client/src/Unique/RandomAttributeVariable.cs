@@ -33,12 +33,12 @@ namespace Unique
             get { return UnityEngine.Random.Range(Min, Max); }
         }
 
-        public RandomAttributeVariable(float minBasic, float maxBasic, float minRelative, float minAbsolute, float maxRelative, float maxAbsolute)
+        public RandomAttributeVariable(float minBasic, float maxBasic, float minRelative = 1f, float minAbsolute = 0f, float maxRelative = 1f, float maxAbsolute = 0f)
         {
             Redefine(minBasic, maxBasic, minRelative, minAbsolute, maxRelative, maxAbsolute);
         }
 
-        public void Redefine(float minBasic, float maxBasic, float minRelative, float minAbsolute, float maxRelative, float maxAbsolute)
+        public void Redefine(float minBasic, float maxBasic, float minRelative = 1f, float minAbsolute = 0f, float maxRelative = 1f, float maxAbsolute = 0f)
         {
             MinBasic = minBasic;
             MaxBasic = maxBasic;

@@ -40,12 +40,12 @@ namespace Unique
             set { _value = _Clamp(value); }
         }
 
-        public RangeAttributeVariable(float minBasic, float maxBasic, float value, float minRelative, float minAbsolute, float maxRelative, float maxAbsolute)
+        public RangeAttributeVariable(float minBasic, float maxBasic, float value, float minRelative = 1f, float minAbsolute = 0f, float maxRelative = 1f, float maxAbsolute = 0f)
         {
             Redefine(minBasic, maxBasic, value, minRelative, minAbsolute, maxRelative, maxAbsolute);
         }
 
-        public void Redefine(float minBasic, float maxBasic, float value, float minRelative, float minAbsolute, float maxRelative, float maxAbsolute)
+        public void Redefine(float minBasic, float maxBasic, float value, float minRelative = 1f, float minAbsolute = 0f, float maxRelative = 1f, float maxAbsolute = 0f)
         {
             MinBasic = minBasic;
             MaxBasic = maxBasic;

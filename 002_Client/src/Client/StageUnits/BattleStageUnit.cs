@@ -9,6 +9,7 @@ using Client.BattleFSM;
 using Unique.Navigation;
 using Client.Stages;
 using UnityEngine;
+using Unique.StageUnits;
 
 namespace Client.StageUnits
 {

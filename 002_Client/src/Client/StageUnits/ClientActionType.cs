@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Unique;
 using Metadata;
+using Unique.StageUnits;
 
 namespace Client.StageUnits
 {

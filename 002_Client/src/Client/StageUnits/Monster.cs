@@ -5,6 +5,7 @@ using Client.Character;
 using Client.GameEvent;
 using Client.Stages;
 using UnityEngine;
+using Unique.StageUnits;
 
 namespace Client.StageUnits
 {

@@ -3,6 +3,7 @@ using UnityEngine;
 using Metadata;
 using Unique;
 using Client.Character;
+using Unique.StageUnits;
 
 
 namespace Client.StageUnits

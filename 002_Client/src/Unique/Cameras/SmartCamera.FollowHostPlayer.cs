@@ -1,3 +1,4 @@
+using Client;
 using Client.StageUnits;
 
 namespace Unique.Cameras

@@ -25,6 +25,7 @@ namespace Unique.Cameras
         private float _rotateTime;
         private float _rotateElapsed;
 
+        private bool _isTicking;
         private bool _isDamping;
         private float _dampingElapsed;
 
@@ -238,14 +239,28 @@ namespace Unique.Cameras
         }
 
         /// <summary>
-        /// Runs the state machine, then the moves and turns it asked for, then the shake.
+        /// Runs the state machine, then the moves and turns it asked for, then the shake. A move
+        /// the states ask to finish at once ticks the base from inside, which only moves.
         /// </summary>
         public override void Tick(float deltaTime)
         {
-            _fsm.Tick(deltaTime);
-            base.Tick(deltaTime);
-            _TickRotation(deltaTime);
-            _TickDamping(deltaTime);
+            if (_isTicking)
+            {
+                base.Tick(deltaTime);
+                return;
+            }
+            _isTicking = true;
+            try
+            {
+                _fsm.Tick(deltaTime);
+                base.Tick(deltaTime);
+                _TickRotation(deltaTime);
+                _TickDamping(deltaTime);
+            }
+            finally
+            {
+                _isTicking = false;
+            }
         }
 
         /// <summary>
@@ -280,15 +295,5 @@ namespace Unique.Cameras
             }
             SetRotation(Quaternion.Slerp(_rotateFrom, _rotateTo, t));
         }
-    }
-
-    /// <summary>
-    /// A camera pose relative to the follow target: distance, offset and rotation.
-    /// </summary>
-    public struct ZoomPose
-    {
-        public float FollowDistance;
-        public Vector3 FollowRelativePosition;
-        public Quaternion FollowRelativeRotation;
     }
 }

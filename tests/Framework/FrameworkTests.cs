@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using Client;
+using Unique;
+using Unique.Cameras;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Framework
+{
+	/// <summary>
+	/// Game events reach their listeners through GameEventManager; the camera rig follows and
+	/// zooms on its target through its own states.
+	/// </summary>
+	public class FrameworkTests
+	{
+		[Fact]
+		public void OneshotEventReachesListenersInSubscribeOrderOnce()
+		{
+			var log = new List<string>();
+			GameEventSource.EventHandlerDelegate first = a => log.Add("first " + (GameEvents)a.eventType);
+			GameEventSource.EventHandlerDelegate second = a => log.Add("second " + (GameEvents)a.eventType);
+			var oneshot = new GameEventOneshot();
+			GameEventManager.Instance.SubscribeEvent(GameEvents.HostPlayerShock, first);
+			oneshot.SubscribeEvent(GameEvents.HostPlayerShock, second);
+			try
+			{
+				oneshot.FireEventOneshot(GameEvents.HostPlayerShock);
+				oneshot.FireEventOneshot(GameEvents.HostPlayerShock);
+				Assert.Equal(new[] { "first HostPlayerShock", "second HostPlayerShock" }, log);
+
+				oneshot.UnsubscribeEvent(GameEvents.HostPlayerShock, second);
+				oneshot.FireEvent(GameEvents.HostPlayerShock);
+				Assert.Equal(3, log.Count);
+				Assert.Equal("first HostPlayerShock", log[2]);
+			}
+			finally
+			{
+				GameEventManager.Instance.UnsubscribeEvent(GameEvents.HostPlayerShock, first);
+			}
+		}
+
+		[Fact]
+		public void CameraFollowsTargetAndZoomsThere()
+		{
+			var camera = new SmartCamera();
+			camera.FollowDistance = 5f;
+			camera.FollowRelativeTargetPosition = true;
+			var target = new TransformObject();
+			target.SetPosition(new Vector3(1f, 0f, 0f));
+
+			camera.FollowTarget = target;
+			camera.Tick(0.1f);
+			Assert.Equal(FSMStateType.Follow, camera.CameraStateType);
+			Assert.Equal(new Vector3(1f, 0f, -5f), camera.GetPosition());
+
+			target.SetPosition(new Vector3(3f, 0f, 0f));
+			camera.Tick(0.1f);
+			Assert.Equal(new Vector3(3f, 0f, -5f), camera.GetPosition());
+
+			camera.Zoom(new ZoomPose { FollowDistance = 1f, FollowRelativeRotation = Quaternion.identity }, 1f);
+			Assert.Equal(FSMStateType.Zoom, camera.CameraStateType);
+			camera.Tick(0.5f);
+			camera.Tick(0.5f);
+			Assert.Equal(-3f, camera.GetPosition().z, 3);
+			camera.Tick(0.5f);
+			camera.Tick(0.5f);
+			Assert.Equal(-1f, camera.GetPosition().z, 3);
+
+			camera.ZoomExit();
+			camera.Tick(0.1f);
+			Assert.Equal(FSMStateType.Follow, camera.CameraStateType);
+			Assert.Equal(-5f, camera.GetPosition().z, 3);
+		}
+
+		[Fact]
+		public void RangeValueStaysWithinItsBounds()
+		{
+			var hp = new RangeAttributeVariable(0f, 100f, 150f);
+			Assert.Equal(100f, hp.Value);
+			hp.MaxBasic = 40f;
+			Assert.Equal(40f, hp.Value);
+			hp.Value = -5f;
+			Assert.Equal(0f, hp.Value);
+		}
+	}
+}
