@@ -1,7 +1,7 @@
 // Stand-in for Unity's engine: UnityEngine.Screen, a fixed-size virtual screen.
 namespace UnityEngine
 {
-	public static class Screen
+	public sealed class Screen
 	{
 		static int s_width = 1280, s_height = 720;
 
