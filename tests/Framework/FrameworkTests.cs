@@ -73,6 +73,26 @@ namespace Tests.Framework
 		}
 
 		[Fact]
+		public void ScreenEffectParamsAreSetByNameAndRestored()
+		{
+			var manager = new ScreenEffectManager();
+			manager.EnableEffect("RadialBlur", true);
+			manager.EnableEffect("ScreenFade", true);
+			Assert.True(manager.IsEffectEnabled("RadialBlur"));
+			Assert.False(manager.IsEffectEnabled("ScreenFade"));
+
+			manager.PushEffectParams("RadialBlur");
+			Assert.True(manager.SetEffectParam("RadialBlur", "range", 0.5f));
+			Assert.False(manager.SetEffectParam("RadialBlur", "intensity", 1f));
+			float range;
+			Assert.True(manager.GetEffectParam<float>("RadialBlur", "range", out range));
+			Assert.Equal(0.5f, range);
+			manager.PopEffectParams("RadialBlur");
+			manager.GetEffectParam<float>("RadialBlur", "range", out range);
+			Assert.Equal(0f, range);
+		}
+
+		[Fact]
 		public void RangeValueStaysWithinItsBounds()
 		{
 			var hp = new RangeAttributeVariable(0f, 100f, 150f);
