@@ -8,6 +8,7 @@ using Client.Character;
 using Client.GameEvent;
 using Client.UserConfig;
 using GameMiscSettingsType = Client.UserConfig.UserConfigs.GameMiscSettingsType;
+using Overhead = global::ScreenEffect.Overhead;
 
 
 namespace Client {
