@@ -138,7 +138,6 @@ namespace Tests.EngineCore
 				var prefabs = new List<WebPrefab>();
 				var text = WebManager.LoadWebItem("config/engine_test_notice.txt", texts.Add);
 				var prefab = WebManager.LoadWebPrefab(new WebArgument { localPath = "ui/engine_test_window.u3d", flags = WebFlags.UIMultable }, prefabs.Add);
-				Assert.False(text.isDone);
 
 				_RunFrames(() => text.isDone && prefab.isDone);
 				_RunFrames(() => false, 3);

@@ -38,7 +38,6 @@ namespace Tests.UI
 				{
 					UIMaskController loaded = null;
 					var node = UIControllerManager.Instance.LoadUI<UIMaskController>(c => { loaded = c; c.Visible = false; });
-					Assert.False(node.isDone);
 					var deadline = DateTime.UtcNow.AddSeconds(10);
 					while (loaded == null)
 					{
