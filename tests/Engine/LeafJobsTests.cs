@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using UnityEngine;
@@ -86,6 +87,38 @@ namespace Tests.Engine
 		{
 			Client.GameQualitySettings.SetQualityLevel(Client.GameQualityLevel.Low, false);
 			Assert.Equal("Low", QualitySettings.names[QualitySettings.s_level]);
+		}
+
+		sealed class CountingTask : Unique.TaskBase
+		{
+			internal int Ticks, LastMessage;
+			public override int GetTaskType() { return 7001; }
+			protected override void _DoTick() { Ticks++; }
+			protected override void _OnMessage(int idMessage, object state) { LastMessage = idMessage; }
+		}
+
+		[Fact]
+		public void TaskManager_ticks_running_tasks_routes_messages_and_drops_stopped_ones()
+		{
+			CountingTask task = new CountingTask();
+			task.Start();
+			Unique.TaskManager.Instance.Tick();
+			Unique.TaskManager.Instance.Tick();
+			Assert.True(Unique.TaskManager.Instance.SendMessage(7001, 5));
+			Assert.Equal(5, task.LastMessage);
+			task.Stop();
+			Unique.TaskManager.Instance.Tick();
+			Assert.Equal(2, task.Ticks);
+			Assert.False(Unique.TaskManager.Instance.SendMessage(7001, 6));
+		}
+
+		[Fact]
+		public void RandomUtility_weighted_pick_never_takes_a_zero_or_negative_weight()
+		{
+			List<int> weights = new List<int> { -5, 0, 3 };
+			for (int i = 0; i < 50; i++) Assert.Equal(2, Unique.RandomUtility.Random(weights));
+			Assert.Equal(new[] { 0, 0, 3 }, weights);
+			Assert.Equal(-1, Unique.RandomUtility.Random(new List<int> { 0, 0 }));
 		}
 
 		[Fact]
