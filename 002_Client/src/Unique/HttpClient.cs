@@ -156,7 +156,7 @@ namespace Unique
 		{
 			var path = new Uri(url).AbsolutePath;
 			var name = Uri.UnescapeDataString(path.Substring(path.LastIndexOf('/') + 1));
-			var at = name.LastIndexOf('@');
+			var at = name.LastIndexOf(Web.MappingInfo.DigestSeparator);
 			if (at < 0)
 			{
 				return null;
