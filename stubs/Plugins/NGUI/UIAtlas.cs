@@ -16,12 +16,6 @@ public class UIAtlas : MonoBehaviour
 
     public bool premultipliedAlpha { get { return false; } }
 
-    public List<UISpriteData> spriteList
-    {
-        get { return mSprites; }
-        set { mSprites = value; }
-    }
-
     public Texture texture { get { return material != null ? material.mainTexture : null; } }
 
     public float pixelSize

@@ -28,13 +28,11 @@ public class UICamera : MonoBehaviour
         public Vector2 lastPos;
         public Vector2 delta;
         public Vector2 totalDelta;
-        public Camera pressedCam;
         public GameObject last;
         public GameObject current;
         public GameObject pressed;
         public GameObject dragged;
         public float pressTime = 0f;
-        public float clickTime = 0f;
         public bool touchBegan = true;
         public bool pressStarted = false;
         public bool dragStarted = false;

@@ -9,7 +9,6 @@ public abstract class UIRect : MonoBehaviour
         public float relative;
         public int absolute;
         public UIRect rect;
-        public Camera targetCam;
 
         public AnchorPoint()
         {
