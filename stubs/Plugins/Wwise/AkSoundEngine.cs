@@ -172,10 +172,7 @@ public static class AkSoundEngine
     }
 
     public static AKRESULT SetListenerPosition(float frontX, float frontY, float frontZ, float topX, float topY, float topZ,
-        float posX, float posY, float posZ, uint listenerIndex)
-    {
-        return _initialized ? AKRESULT.AK_Success : AKRESULT.AK_Fail;
-    }
+        float posX, float posY, float posZ, uint listenerIndex) => Running();
 
     /// <summary>Returns the playing id of the event, or 0 when the engine is not running.</summary>
     public static uint PostEvent(string eventName, GameObject gameObject)
