@@ -18,9 +18,7 @@ namespace LanraRel
 		/// </summary>
 		public static Octets calcResponse(Octets userPass, Octets nonce)
 		{
-			byte[] key = new byte[userPass.size()];
-			System.Array.Copy(userPass.array(), key, key.Length);
-			return new Octets(HMACMD5.HashData(key, new System.ReadOnlySpan<byte>(nonce.array(), 0, nonce.size())));
+			return new Octets(HMACMD5.HashData(userPass.getBytes(), new System.ReadOnlySpan<byte>(nonce.array(), 0, nonce.size())));
 		}
 	}
 }

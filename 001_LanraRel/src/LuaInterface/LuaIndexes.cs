@@ -6,7 +6,6 @@ namespace LuaInterface
 	public static class LuaIndexes
 	{
 		public const int LUA_REGISTRYINDEX = -10000;
-		public const int LUA_ENVIRONINDEX = -10001;
 		public const int LUA_GLOBALSINDEX = -10002;
 
 		public const string __call = "__call";
