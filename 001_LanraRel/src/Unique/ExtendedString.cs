@@ -1,5 +1,5 @@
 using System.Collections;
-using System.Text;
+using System.Linq;
 
 namespace Unique
 {
@@ -21,23 +21,7 @@ namespace Unique
 				return string.Empty;
 			}
 
-			var sb = new StringBuilder();
-			var first = true;
-			foreach( var item in items )
-			{
-				if( !first )
-				{
-					sb.Append( separator );
-				}
-
-				first = false;
-				if( null != item )
-				{
-					sb.Append( item.ToString() );
-				}
-			}
-
-			return sb.ToString();
+			return string.Join( separator, items.Cast<object>() );
 		}
 	}
 }
