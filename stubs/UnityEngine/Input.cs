@@ -10,12 +10,9 @@ namespace UnityEngine
 
 		public static Vector3 mousePosition { get { return State.MousePosition; } }
 		public static string inputString { get { return State.Typed; } }
-		public static bool anyKey { get { return State.Held.Count > 0 || State.Mouse[0] || State.Mouse[1] || State.Mouse[2]; } }
-		public static bool anyKeyDown { get { return State.Down.Count > 0 || State.MouseDown[0] || State.MouseDown[1] || State.MouseDown[2]; } }
 		public static int touchCount { get { return 0; } }
 		public static Touch[] touches { get { return new Touch[0]; } }
 		public static Vector3 acceleration { get { return Vector3.zero; } }
-		public static bool multiTouchEnabled { get; set; }
 
 		public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
 		public static bool GetKey(KeyCode key) { return State.Held.Contains(key); }
@@ -49,13 +46,9 @@ namespace UnityEngine
 		internal Vector3 MousePosition;
 		internal string Typed = string.Empty;
 		readonly List<KeyValuePair<int, Action>> _scheduled = new List<KeyValuePair<int, Action>>();
-		readonly List<KeyCode> _release = new List<KeyCode>();
 
 		/// <summary>Runs action at the start of the given frame (before its Update).</summary>
 		internal void At(int frame, Action action) { _scheduled.Add(new KeyValuePair<int, Action>(frame, action)); }
-
-		/// <summary>Presses key at frame and lets it go one frame later.</summary>
-		internal void Tap(int frame, KeyCode key) { At(frame, () => { Press(key); _release.Add(key); }); }
 
 		internal void Press(KeyCode key) { if (Held.Add(key)) Down.Add(key); }
 		internal void Release(KeyCode key) { if (Held.Remove(key)) Up.Add(key); }
@@ -67,8 +60,6 @@ namespace UnityEngine
 			Array.Clear(MouseDown, 0, 3);
 			Array.Clear(MouseUp, 0, 3);
 			Typed = string.Empty;
-			foreach (KeyCode key in _release.ToArray()) Release(key);
-			_release.Clear();
 			foreach (KeyValuePair<int, Action> item in _scheduled.ToArray())
 			{
 				if (item.Key > frame) continue;
@@ -84,7 +75,6 @@ namespace UnityEngine
 		public Vector2 position { get; set; }
 		public Vector2 deltaPosition { get; set; }
 		public float deltaTime { get; set; }
-		public int tapCount { get; set; }
 		public TouchPhase phase { get; set; }
 	}
 
