@@ -10,10 +10,6 @@ namespace UnityEngine
 
 	public static class GL
 	{
-		public const int LINES = 1;
-		public const int TRIANGLE_STRIP = 5;
-		public const int QUADS = 7;
-
 		public static void Begin(int mode) { }
 		public static void End() { }
 		public static void Color(Color c) { }

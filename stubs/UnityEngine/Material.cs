@@ -29,7 +29,6 @@ namespace UnityEngine
 		public float GetFloat(string propertyName) { return Get(propertyName, 0f); }
 		public void SetInt(string propertyName, int value) { _properties[propertyName] = (float)value; }
 		public void SetVector(string propertyName, Vector4 vector) { _properties[propertyName] = vector; }
-		public Vector4 GetVector(string propertyName) { return Get(propertyName, Vector4.zero); }
 		public void SetMatrix(string propertyName, Matrix4x4 matrix) { _properties[propertyName] = matrix; }
 		public void SetTexture(string propertyName, Texture texture) { _properties[propertyName] = texture; }
 		public Texture GetTexture(string propertyName) { return Get<Texture>(propertyName, null); }

@@ -12,7 +12,6 @@ namespace UnityEngine
 		public bool playOnAwake { get; set; } = true;
 		public bool enableEmission { get; set; } = true;
 		public bool isPlaying { get { return _playing && !_paused; } }
-		public bool isPaused { get { return _paused; } }
 		public float time { get { return _time; } set { _time = value; } }
 
 		public void Play() { Play(true); }

@@ -36,7 +36,6 @@ namespace UnityEngine
 		}
 
 		public static bool HasKey(string key) { lock (typeof(PlayerPrefs)) return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { lock (typeof(PlayerPrefs)) Values.Remove(key); }
 		public static void SetInt(string key, int value) { lock (typeof(PlayerPrefs)) Values[key] = value; }
 		public static void SetFloat(string key, float value) { lock (typeof(PlayerPrefs)) Values[key] = value; }
 		public static void SetString(string key, string value) { lock (typeof(PlayerPrefs)) Values[key] = value ?? string.Empty; }

@@ -44,7 +44,6 @@ namespace UnityEngine
 			return list.ToArray();
 		}
 
-		public static void UnloadAsset(Object assetToUnload) { }
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
 
 		static Object LoadFile(string path, Type type)
@@ -79,7 +78,6 @@ namespace UnityEngine
 	{
 		public bool isDone { get { return true; } }
 		public float progress { get { return 1f; } }
-		public bool allowSceneActivation { get; set; } = true;
 		public int priority { get; set; }
 	}
 }

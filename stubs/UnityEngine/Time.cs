@@ -7,12 +7,9 @@ namespace UnityEngine
 		public static float deltaTime { get { return PlayerLoop.World.deltaTime; } }
 		public static float unscaledTime { get { return PlayerLoop.World.unscaledTime; } }
 		public static float unscaledDeltaTime { get { return PlayerLoop.World.unscaledDeltaTime; } }
-		public static float smoothDeltaTime { get { return PlayerLoop.World.deltaTime; } }
-		public static float timeSinceLevelLoad { get { return PlayerLoop.World.time; } }
 		public static float realtimeSinceStartup { get { return PlayerLoop.World.unscaledTime; } }
 		public static int frameCount { get { return PlayerLoop.World.frameCount; } }
 		public static float timeScale { get { return PlayerLoop.World.timeScale; } set { PlayerLoop.World.timeScale = value; } }
 		public static float fixedDeltaTime { get { return PlayerLoop.World.fixedDeltaTime; } set { PlayerLoop.World.fixedDeltaTime = value; } }
-		public static float maximumDeltaTime { get; set; } = 0.3333333f;
 	}
 }
