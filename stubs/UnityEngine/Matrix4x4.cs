@@ -68,18 +68,6 @@ namespace UnityEngine
 			return new Vector3(x / w, y / w, z / w);
 		}
 
-		public Matrix4x4 transpose
-		{
-			get
-			{
-				Matrix4x4 r = new Matrix4x4();
-				for (int i = 0; i < 4; i++)
-					for (int j = 0; j < 4; j++)
-						r[i, j] = this[j, i];
-				return r;
-			}
-		}
-
 		public Matrix4x4 inverse
 		{
 			get
