@@ -12,6 +12,13 @@ namespace UnityEngine
 		/// <summary>Java class name to the C# class standing in for it (filled by the plug-in stand-ins).</summary>
 		internal static readonly Dictionary<string, Type> Classes = new Dictionary<string, Type>();
 
+		/// <summary>Starts the plug-in stand-ins' assembly, which registers its Java classes, before the first lookup.</summary>
+		static AndroidJavaObject()
+		{
+			try { System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(Assembly.Load("Plugins").ManifestModule.ModuleHandle); }
+			catch (System.IO.FileNotFoundException) { }
+		}
+
 		readonly Type _class;
 		readonly object _instance;
 

@@ -7,6 +7,24 @@ namespace UnityEngine
 	{
 		public bool enabled { get; set; } = true;
 		public bool isTrigger { get; set; }
+		public float contactOffset { get; set; } = 0.01f;
+		public PhysicMaterial material { get; set; }
+		public PhysicMaterial sharedMaterial { get { return material; } set { material = value; } }
+		public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
+		/// <summary>The world box around the collider.</summary>
+		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
+		public Vector3 ClosestPointOnBounds(Vector3 position) { return bounds.ClosestPoint(position); }
+
+		/// <summary>Casts the ray against this collider only.</summary>
+		public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+		{
+			hitInfo = new RaycastHit();
+			Vector3 normal = Vector3.zero;
+			float t = enabled ? Cast(ray, 0f, out normal) : -1f;
+			if (t < 0f || t > maxDistance) return false;
+			hitInfo = new RaycastHit { collider = this, distance = t, normal = normal, point = ray.GetPoint(t) };
+			return true;
+		}
 
 		/// <summary>Distance along the ray (direction normalized) to this collider grown by inflate, or -1 when missed.</summary>
 		internal virtual float Cast(Ray ray, float inflate, out Vector3 normal) { normal = Vector3.zero; return -1f; }
@@ -48,6 +66,17 @@ namespace UnityEngine
 			return tMin;
 		}
 
+		public override Bounds bounds
+		{
+			get
+			{
+				Bounds b = new Bounds(transform.TransformPoint(center), Vector3.zero);
+				for (int i = 0; i < 8; i++)
+					b.Encapsulate(transform.TransformPoint(center + Vector3.Scale(size * 0.5f, new Vector3((i & 1) == 0 ? -1f : 1f, (i & 2) == 0 ? -1f : 1f, (i & 4) == 0 ? -1f : 1f))));
+				return b;
+			}
+		}
+
 		internal override bool Touches(Vector3 point, float radius)
 		{
 			Transform t = transform;
@@ -73,6 +102,15 @@ namespace UnityEngine
 		}
 
 		internal override bool Touches(Vector3 point, float r) { return (point - WorldCenter).sqrMagnitude <= (r + WorldRadius) * (r + WorldRadius); }
+		public override Bounds bounds { get { return new Bounds(WorldCenter, Vector3.one * (2f * WorldRadius)); } }
+	}
+
+	public class Rigidbody : Component
+	{
+	}
+
+	public class PhysicMaterial : Object
+	{
 	}
 
 	public struct RaycastHit

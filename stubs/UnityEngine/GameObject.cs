@@ -34,6 +34,9 @@ namespace UnityEngine
 		public Transform transform { get { return _transform; } }
 		public GameObject gameObject { get { return this; } }
 		public int layer { get; set; }
+		public bool isStatic { get; set; }
+		/// <summary>Every object is in the one scene the Player runs.</summary>
+		public UnityEngine.SceneManagement.Scene scene { get { return new UnityEngine.SceneManagement.Scene(); } }
 		public string tag { get { return _tag; } set { _tag = value ?? "Untagged"; } }
 		/// <summary>The Animation component, or null (Unity's old shortcut).</summary>
 		public Animation animation { get { return GetComponent<Animation>(); } }
@@ -89,6 +92,7 @@ namespace UnityEngine
 			return null;
 		}
 		public T[] GetComponents<T>() { return Cast<T>(GetComponents(typeof(T))); }
+		public void GetComponents(Type type, List<Component> results) { results.Clear(); results.AddRange(GetComponents(type)); }
 		public Component[] GetComponents(Type type)
 		{
 			List<Component> list = new List<Component>();
@@ -232,5 +236,12 @@ namespace UnityEngine
 		Cube,
 		Plane,
 		Quad
+	}
+}
+
+namespace UnityEngine.SceneManagement
+{
+	public struct Scene
+	{
 	}
 }

@@ -28,6 +28,8 @@ namespace UnityEngine
 		/// <summary>Destroys the object at the end of the frame (or after t seconds of game time).</summary>
 		public static void Destroy(Object obj, float t) { PlayerLoop.Destroy(obj, t); }
 		public static void Destroy(Object obj) { PlayerLoop.Destroy(obj, 0f); }
+		/// <summary>Unity's older name for Destroy.</summary>
+		public static void DestroyObject(Object obj) { Destroy(obj); }
 		public static void DestroyImmediate(Object obj) { PlayerLoop.DestroyNow(obj); }
 		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { PlayerLoop.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object target) { }

@@ -79,6 +79,9 @@ namespace UnityEngine
 			return new Vector3(Div(vector.x, _localScale.x), Div(vector.y, _localScale.y), Div(vector.z, _localScale.z));
 		}
 
+		public Vector3 TransformVector(float x, float y, float z) { return TransformVector(new Vector3(x, y, z)); }
+		public Vector3 InverseTransformVector(float x, float y, float z) { return InverseTransformVector(new Vector3(x, y, z)); }
+
 		static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
 
 		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
@@ -88,6 +91,7 @@ namespace UnityEngine
 		}
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
 		public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
+		public void Translate(float x, float y, float z, Transform relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
 		public void Translate(Vector3 translation, Transform relativeTo)
 		{
 			position += relativeTo != null ? relativeTo.TransformDirection(translation) : translation;
@@ -129,6 +133,10 @@ namespace UnityEngine
 		public Transform parent { get { return _parent; } set { SetParent(value, true); } }
 		public Transform root { get { Transform t = this; while (t._parent != null) t = t._parent; return t; } }
 		public int childCount { get { return _children.Count; } }
+		/// <summary>How many transforms the root's hierarchy holds, itself included.</summary>
+		public int hierarchyCount { get { return root.GetComponentsInChildren<Transform>(true).Length; } }
+		public int hierarchyCapacity { get { return System.Math.Max(_hierarchyCapacity, hierarchyCount); } set { _hierarchyCapacity = value; } }
+		int _hierarchyCapacity;
 
 		public void SetParent(Transform parent) { SetParent(parent, true); }
 		public void SetParent(Transform parent, bool worldPositionStays)

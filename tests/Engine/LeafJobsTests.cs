@@ -130,5 +130,26 @@ namespace Tests.Engine
 			Assert.True(sealedBytes.Length >= plain.Length + 4);
 			Assert.Equal(plain, des.Decrypt(sealedBytes));
 		}
+
+		[Fact]
+		public void AnimEditorGame_camera_flies_only_while_a_mouse_button_is_held()
+		{
+			using (PlayerLoop.Isolate())
+			{
+				GameObject editor = new GameObject("AnimEditorGame");
+				GameObject cam = new GameObject("Camera");
+				cam.transform.SetParent(editor.transform, false);
+				cam.AddComponent<Camera>();
+				editor.AddComponent<global::Anim.AnimEditorGame>();
+				InputState input = PlayerLoop.World.Input;
+				input.At(1, () => input.Press(KeyCode.W));
+				Run(3);
+				Assert.Equal(0f, cam.transform.localPosition.z, 3);
+				input.At(3, () => { input.Mouse[1] = true; input.MouseDown[1] = true; });
+				Run(3);
+				// Right button: 0.2 a frame forward; middle would be 0.05.
+				Assert.Equal(0.6f, cam.transform.localPosition.z, 3);
+			}
+		}
 	}
 }

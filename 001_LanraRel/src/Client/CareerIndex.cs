@@ -10,6 +10,11 @@ namespace Client
 		Kitsune,
 		Engineer,
 		Doll,
-		Count
+		Count,
+		INVALID,
+		ChangMao,
+		GaoJian,
+		QiTian,
+		XiYou
 	}
 }

@@ -12,6 +12,13 @@ namespace Client
 		Kitsune = 2,
 		Engineer = 4,
 		Doll = 8,
-		All = 15
+		All = 15,
+		Invoker = 16,
+		ArtBoy = 32,
+		ChangeMao = 64,
+		GaoJian = 128,
+		QiTian = 256,
+		XiYou = 512,
+		INVALID = 1024
 	}
 }

@@ -19,6 +19,7 @@ namespace Metadata
 		private readonly Dictionary<Type, Config> _configs = new Dictionary<Type, Config>();
 		private readonly Dictionary<Type, TemplateTable> _templateTables = new Dictionary<Type, TemplateTable>();
 		private int _metadataVersion;
+		private readonly LoadAid _loadAid = new LoadAid();
 
 		/// <summary>
 		/// Reads a whole metadata file over what is already loaded; a record replaces the config
@@ -29,14 +30,19 @@ namespace Metadata
 		{
 			try
 			{
-				OctetsReader reader = new OctetsReader(stream);
+				_loadAid.Append(stream);
+				OctetsReader reader = _loadAid;
 				_metadataVersion = reader.ReadInt32();
 				int count = reader.ReadInt32();
 				for (int i = 0; i < count; ++i)
 				{
-					IMetadata metadata = MetaFactory.Create(reader.ReadUInt16());
+					ushort type = reader.ReadUInt16();
+					long position = reader.BaseStream.Position;
+					IMetadata metadata = MetaFactory.Create(type);
 					((ILoadable)metadata).Load(reader);
 					_Add(metadata);
+					Template template = metadata as Template;
+					_loadAid.Index(type, template != null ? template.id : 0, position);
 				}
 				return count;
 			}
@@ -152,6 +158,15 @@ namespace Metadata
 			_configs.Clear();
 			_templateTables.Clear();
 			_metadataVersion = 0;
+			_loadAid.Clear();
+		}
+
+		/// <summary>
+		/// The reader over the files the current manager has loaded.
+		/// </summary>
+		public static LoadAid GetGlobalLoadAid()
+		{
+			return Instance._loadAid;
 		}
 
 		public void Dispose()

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Globalization;
 using System.Linq;
 
 namespace Unique
@@ -8,6 +9,27 @@ namespace Unique
 		public static bool IsNullOrEmptyEx(this string text)
 		{
 			return string.IsNullOrEmpty( text );
+		}
+
+		/// <summary>
+		/// True when the text starts with any of the heads, compared with the given options.
+		/// </summary>
+		public static bool StartsWithEx(this string text, string[] heads, CompareOptions options)
+		{
+			if( null == text || null == heads )
+			{
+				return false;
+			}
+
+			foreach( var head in heads )
+			{
+				if( CultureInfo.InvariantCulture.CompareInfo.IsPrefix( text, head, options ) )
+				{
+					return true;
+				}
+			}
+
+			return false;
 		}
 
 		/// <summary>

@@ -128,8 +128,8 @@ using Unique.Web;
 			string tempVersion = Unique.ServerFileTools.Instance.GetServerFile().ProductVersion;
 			var tempConfigFile = Unique.ConfigFileTools.Instance.ConfigFile;
 			Console.WriteLine(string.Format(Unique.Localization.Instance.GetValue(28700), tempVersion, tempConfigFile.ProVersion));
-			var builder = System.Convert.ToInt32(tempVersion.Substring(1));
-			var exist = System.Convert.ToInt32(tempConfigFile.ProVersion.Substring(1));
+			var builder = new System.Version(tempVersion);
+			var exist = new System.Version(tempConfigFile.ProVersion);
 			if (builder < exist) {
 				var localFile = LocalFileTools.Instance.LocalFile;
 				UIMessageController.Instance.ShowSingleOk(localFile.MessageBoxTitle, localFile.MessageBoxGameUpdate, localFile.MessageBoxOk, _OnOkBtnClick);

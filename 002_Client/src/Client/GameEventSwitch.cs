@@ -12,6 +12,11 @@ namespace Client
 	{
 		public static readonly GameEventSwitch Instance = new GameEventSwitch();
 		
+		/// <summary>
+		/// Event name sent to Lua FireEvent to show or hide the arena countdown.
+		/// </summary>
+		internal const string LuaEventArenaCountDownHideShow = "LuaEventArenaCountDownHideShow";
+
 		private LuaFunction _luaFireEvent = null;
 		
 		private GameEventSwitch()

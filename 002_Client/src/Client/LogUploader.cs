@@ -112,7 +112,7 @@ namespace Client
                 string message = string.Format((string)uILoginLocaleConfig.log_uploader_text, (Unique.os.path.getsize(Constants.LastLogPath) / 1024f / 1024f).ToString("F2"));
                 MessageBox.Show((string)uILoginLocaleConfig.log_uploader_title, message, (string)uILoginLocaleConfig.enter_text, (string)uILoginLocaleConfig.cancel_text, delegate(UIMessageBoxButton button)
                 {
-                    if (button == UIMessageBoxButton.OK)
+                    if (button == UIMessageBoxButton.Ok)
                     {
                         this._UploadLog(true, IssueType.Crash);
                     }

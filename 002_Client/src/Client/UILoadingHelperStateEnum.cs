@@ -8,6 +8,7 @@ namespace Client
         NotOpened,
         WaitOpening,
         AsyncOpened,
-        Opened
+        Opened,
+        None
     }
 }

@@ -5,7 +5,6 @@ using LuaInterface;
 using System.Collections.Generic;
 using Unique.UIEngine;
 using UnityEngine;
-using UnityEngine.UI;
 using Object = UnityEngine.Object;
 
 namespace Client

@@ -1,6 +1,5 @@
 using Metadata;
 using UnityEngine;
-using UnityEngine.UI;
 using Unique;
 using Unique.UIEngine;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 using Client.UI.Controller;
 using Lua;
 using Unique;

@@ -1,7 +1,6 @@
 using Client.UI.Window;
 using Lua;
 using UnityEngine;
-using UnityEngine.UI;
 
 namespace Client
 {

@@ -1,6 +1,5 @@
 using Client.UI.Controller;
 using UnityEngine;
-using UnityEngine.UI;
 using Unique;
 using Unique.UIEngine;
 

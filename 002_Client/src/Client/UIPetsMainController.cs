@@ -2,7 +2,6 @@ using Client.UI.Window;
 using Lua;
 using LuaInterface;
 using UnityEngine;
-using UnityEngine.UI;
 
 namespace Client
 {

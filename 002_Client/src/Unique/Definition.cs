@@ -40,6 +40,10 @@ namespace Unique
         /// Count is 2, the number of groups before it, so keep it last.
         /// </summary>
         Count,
+        /// <summary>
+        /// Size of ServerFileTools' selector array, indexed by First and Second.
+        /// </summary>
+        num_effective = 2,
     }
     public class SyncPointEvent : AIEvent
     {

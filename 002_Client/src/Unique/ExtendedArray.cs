@@ -19,6 +19,11 @@ namespace Unique
 			}
 		}
 
+		public static bool IsNullOrEmptyEx<T>(this T[] array)
+		{
+			return null == array || 0 == array.Length;
+		}
+
 		/// <summary>
 		/// Sets every element back to its default value; the length stays.
 		/// </summary>

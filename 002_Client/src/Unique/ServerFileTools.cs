@@ -21,8 +21,8 @@ namespace Unique
             TextAsset t = (TextAsset)Resources.Load("txt/server_version");      
             _serverFile = new ServerFile(t.text);
             // Selectors take the lists from the ServerFile, so both are built from the same parse.
-            _serverGroup[(int)ServerGroupType.first] = new ResServerSelector(_serverFile.FirstServer);
-            _serverGroup[(int)ServerGroupType.second] = new ResServerSelector(_serverFile.SecondServer);
+            _serverGroup[(int)ServerGroupType.First] = new ResServerSelector(_serverFile.FirstServer);
+            _serverGroup[(int)ServerGroupType.Second] = new ResServerSelector(_serverFile.SecondServer);
         }
         
         public static ServerFileTools Instance 

@@ -14,6 +14,7 @@ namespace Unique
         void SetEulerAngles(Vector3 angles);
         void SetScale(Vector3 scale);
         void SetScale(Vector3 scale, Space relativeTo);
+        void AttachChild(TransformObject child);
     }
 
     /// <summary>

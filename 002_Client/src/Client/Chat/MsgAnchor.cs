@@ -12,5 +12,7 @@ namespace Client.Chat
         Left = 16,
         HorizontalMid = 32,
         Right = 64,
+        VerticalMask = Top | VerticleMid | Bottom,
+        HorizontalMask = Left | HorizontalMid | Right,
     }
 }

@@ -30,6 +30,8 @@ namespace Client.GameFSM
 
         CheckCDKey,
 
+        LoginMessageListening,
+
         AccountLogin,
 
         RoleCreateLoading,

@@ -30,7 +30,7 @@ namespace Client.GameFSM
         // 状态进出相关
         protected override void _OnEnter(Event e, State lastState)
         {
-			Content.InputLuaEnterStateEvent((int)FSMStateType.InGame);
+			Content.InputLuaEnterStateEvent("InGameState");
         }
 
         protected override void _OnExit(Event e, State nextState)

@@ -112,7 +112,7 @@ namespace Client.GameFSM
             }
             else if (httpclient.error != null)
             {
-                Console.Error.WriteLine("Download error {0}", httpclient.error.ToStringEx());
+                Console.Error.WriteLine("Download error {0}", httpclient.error);
                 needChangeServer = true;
             }
             else if (!DllVersionManager.Instance.VerifyFileDigest(bytes, dllName))

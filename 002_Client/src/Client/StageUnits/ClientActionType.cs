@@ -226,7 +226,9 @@ namespace Client.StageUnits
 	            ActionType._objectTypeToActions.Add((int)StageUnitType.Wormhole, WormholeActions);
 	            ActionType._objectTypeToActions.Add((int)StageUnitType.PalletUnit, PalletUnitActions);
 	            ActionType._objectTypeToActions.Add(SelectSkill, PetUnitActions);
-	            ActionType._objectTypeToActions.Add((int)StageUnitType.Monster, MonsterActions);
+	            // StageUnitType.Monster is the key RandomSelectSkill (0x42) already set to the same
+	            // actions, so this one uses the indexer as the Game entry does.
+	            ActionType._objectTypeToActions[(int)StageUnitType.Monster] = MonsterActions;
 	            ActionType._objectTypeToActions.Add((int)StageUnitType.Escort, MonsterActions);
 	            // This one uses the indexer, so it replaces an existing Game entry instead of
 	            // throwing.

@@ -273,7 +273,7 @@ namespace Client.StageUnits
         private static readonly List<int> _acceptedObjects = new List<int>(4)
         {
             (int)ObjectType.ObjectType_Tower,
-            (int)ObjectType.ObjectType_Monster,
+            (int)ObjectType.Monster,
             (int)ObjectType.ObjectType_Kurogo,
             (int)ObjectType.ObjectType_Breakable,
             (int)ObjectType.ObjectType_Bee,

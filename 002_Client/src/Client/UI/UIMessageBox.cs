@@ -48,6 +48,7 @@ namespace Client.UI
     {
         Normal,
         Critical,
+        None = 2,
     }
 
     [Lua.Wrappable]

@@ -8,6 +8,12 @@ namespace Unique.Skill
 	/// </summary>
 	public class SkillDataManager
 	{
+		/// <summary>
+		/// The skill database and its increment, read in that order by the loading state.
+		/// </summary>
+		public const string SKILL_LUA_DATA = "DataVersion/Skill/skill_lua_data.bin";
+		public const string EFFECT_DATA = "DataVersion/Skill/effect_data.bin";
+
 		private Dictionary<int, SkillData> _skillDataMap;
 		private Dictionary<int, PassiveSkillData> _passiveSkillDataMap;
 

@@ -1,6 +1,7 @@
 using System.Xml.Serialization;
 using Lua;
 using UnityEngine;
+using static Unique.MathUtility;
 
 namespace Unique.StageUnits
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using static Unique.MathUtility;
 
 namespace Unique.StageUnits
 {

@@ -33,7 +33,7 @@ namespace Unique.StageUnits
                 // template.
                 _fishPondModel._UnityGameObject.name = fpUnitTemplate.text + desc.unitID.ToString();
                 _fishPondModel.SetPosition(desc.position);
-                _fishPondModel.SetRotation(desc.orientation, Vector3.up);
+                _fishPondModel.SetEulerAngles(desc.orientation); // orientation holds Euler angles, as for the other stage units
                 _fishPondModel.SetScale(desc.scale, Space.Self);
             }
 

@@ -24,6 +24,24 @@ namespace Unique.StageUnits
 		public const int EncounterPlayer = 16; //自动遭遇战创建的以玩家NPC，用于寻路测试
 		public const int OwnersPet = 17; // npc对应作用者的宠物
 
+		public const int Character = 18;
+		public const int Target = 19;
+		public const int ROLEOTHER = 20;
+		public const int Stage = 21;
+		public const int SkillSubCaster = 22;
+		public const int ObjectType_Tower = 23;
+		public const int ObjectType_Kurogo = 24;
+		public const int ObjectType_Breakable = 25;
+		public const int ObjectType_Bee = 26;
+		/// <summary>
+		/// Unit types of the client's monsters, gadgets and pets (ClientObjectType's numbers):
+		/// monster and gadget birth points name the units spawned on them.
+		/// </summary>
+		public const int Monster = 66;
+		public const int ObjectType_NpcBirthPoint = Monster;
+		public const int ObjectType_GadgetBirthPoint = 68;
+		public const int Pet = 70;
+
 		/// <summary>
 		/// Custom has no name entry, so ToString reports it as not existing.
 		/// </summary>

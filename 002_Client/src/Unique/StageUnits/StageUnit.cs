@@ -7,7 +7,7 @@ namespace Unique.StageUnits
     public abstract class StageUnitDescriptor
     {
         public int unitID;
-        public int stageUnitMetadataType = StageUnitMetadataType.InvalidMetmetadataType;
+        public int stageUnitMetadataType = -1; // InvalidMetmetadataType: no metadata kind; Metadata.StageUnitMetadataType lacks that member
         public int unitTemplateID;
         public abstract int type { get; }
         protected abstract StageUnitDescriptor _Create();
@@ -44,6 +44,12 @@ namespace Unique.StageUnits
 
     public abstract class StageUnit : IActor, IEventSource, IPreceptionContextOwner //设计中不允许Monster直接访问StageUnit的AI机制
     {
+        /// <summary>
+        /// Unit types of the client's players, monsters and pets (ClientObjectType's numbers).
+        /// </summary>
+        public const int MASK_PLAYER = 0x41;
+        public const int MASK_MONSTER = 0x42;
+        public const int MASK_PET = 70;
         private static int _unitCount_WithoutDescriptor;//当没有传入描述体的时候计数的静态成员变量
         //所有组件的基类
         private bool _isDestroyed;

@@ -1,9 +1,11 @@
 namespace Unique.StageUnits
 {
     /// <summary>
-    /// Stage unit type codes, compared with StageUnit.type and used as keys beside action codes
-    /// in ActionType._objectTypeToActions, so the client codes sit above every action code.
-    /// The area, wormhole, camera-area, fish-pond, portal and pallet codes are the ObjectType ones.
+    /// Stage unit type codes, compared with StageUnit.type. The player, monster, gadget, host,
+    /// pet, health globe, rare monster and statue codes are ClientObjectType's, the numbers the
+    /// client's units report and its manager switches on (66 monster, 69 host, ...); the area,
+    /// wormhole, camera-area, fish-pond, portal and pallet codes are the ObjectType ones. Host
+    /// stands beside HostPlayer in ClientActionType's table, so it keeps a code of its own.
     /// </summary>
     public class StageUnitType : ObjectType
     {
@@ -15,23 +17,23 @@ namespace Unique.StageUnits
         public const int PalletUnit = Pallet;
 
         public const int Game = 0x80;
-        public const int Player = 0x81;
-        public const int HostPlayer = 0x82;
-        public const int Host = HostPlayer;
+        public const int Player = 0x41;
+        public const int HostPlayer = 0x45;
+        public const int Host = 0x82;
         public const int HOST_PLAYER = HostPlayer;
         public const int MainPlayer = HostPlayer;
         public const int OtherPlayer = 0x83;
-        public const int Monster = 0x84;
+        public const int Monster = 0x42;
         public const int MONSTER = Monster;
-        public const int RareMonster = 0x85;
+        public const int RareMonster = 0x48;
         public const int ServitorMonster = 0x86;
         public const int Escort = 0x87;
         public const int NPC = 0x88;
-        public const int Pet = 0x89;
+        public const int Pet = 70;
         public const int PET = Pet;
-        public const int Gadget = 0x8a;
-        public const int HealthGlobe = 0x8b;
-        public const int PlayerStatue = 0x8c;
+        public const int Gadget = 0x44;
+        public const int HealthGlobe = 0x47;
+        public const int PlayerStatue = 0x49;
     }
 
     /// <summary>

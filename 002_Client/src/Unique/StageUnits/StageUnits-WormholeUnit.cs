@@ -4,6 +4,7 @@ using Unique;
 using Unique.Navigation;
 using UnityEngine;
 using Client.StageUnits;
+using Metadata;
 
 namespace Unique.StageUnits
 {

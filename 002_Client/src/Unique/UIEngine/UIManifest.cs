@@ -16,6 +16,24 @@ namespace Unique.UIEngine
         /// <summary>Turns a text key into the text shown; null leaves the label as it is.</summary>
         public Func<string, string> tHandler;
 
+        /// <summary>One control of the window: its resource id, object, path and text key.</summary>
+        [Serializable]
+        public class UIControl
+        {
+            public string ResourceID;
+            public GameObject ObjectRef;
+            public string FullPathName;
+            public string I18NKey;
+        }
+
+        public static bool LimitMemoryMode;
+        public LayerMask layers;
+        public UIControl[] controls;
+        public SubUIManifest subManifest;
+        public UIPlaySoundEx[] uiPlaySounds;
+        public Int16[] ComponentKeys;
+        public Component[] Components;
+
         /// <summary>
         /// The control named resourceID under root with a component T; deep searches the whole
         /// tree, otherwise the direct children only. Null if there is none.

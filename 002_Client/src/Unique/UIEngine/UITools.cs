@@ -43,6 +43,12 @@ namespace Unique.UIEngine
             return default(T);
         }
 
+        /// <summary>A numeric resource id names its control by its number.</summary>
+        public static T InitWidget<T>(int resourceID, Transform root, Boolean isActive = true) where T : Component
+        {
+            return UITools.InitWidget<T>(resourceID.ToString(), root, isActive);
+        }
+
         public static Transform InitTransform(String name, Transform root, Boolean isActive = true)
         {
             return UITools.InitWidget<Transform>(name, root, isActive);
@@ -64,6 +70,11 @@ namespace Unique.UIEngine
                 }
             }
             return text;
+        }
+
+        public static UILabel InitLabel(int resourceID, Transform root)
+        {
+            return UITools.InitLabel(resourceID.ToString(), root);
         }
 
         public static UILabel InitLabels(String[] defaultText, String name, Transform root,

@@ -509,6 +509,17 @@ public abstract class UIWindowBase : MonoBehaviour, IDisposable, ILuaWindowBase
         return null;
 	}
 
+	/// <summary>A numeric resource id (ResId, GUIWidgetID) names its control by its number.</summary>
+	protected T _GetControlByResourceID<T>(int ResourceID) where T : Component
+	{
+		return _GetControlByResourceID<T> (ResourceID.ToString());
+	}
+
+	protected T _GetControlByResourceID<T>(int ResourceID, Component root) where T : Component
+	{
+		return _GetControlByResourceID<T> (ResourceID.ToString(), root);
+	}
+
 	protected T _GetControlByResourceID<T>(String ResourceID, String rootResourceID) where T : Component
 	{
 		// If the root id is not found, root is null and the search covers the whole window instead

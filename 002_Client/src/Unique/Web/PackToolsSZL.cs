@@ -156,7 +156,7 @@ namespace Unique.Web
                     if (File.Exists(path))
                     {
                         if (onResourceUnpacked != null)
-                            Loom.QueueOnMainThread(() => onResourceUnpacked(string.Empty, UnpackResultSZL.FileExisted));
+                            Loom.QueueOnMainThread(() => onResourceUnpacked(string.Empty, UnpackResultSZL.Skip));
 
                         continue;
                     }
@@ -171,7 +171,7 @@ namespace Unique.Web
                         Loom.QueueOnMainThread(() => onResourceUnpacked(localPathWithDigest, unpackResult));
                 }
                 if (onResourceUnpacked != null)
-                    Loom.QueueOnMainThread(() => onResourceUnpacked(string.Empty, UnpackResultSZL.Over));
+                    Loom.QueueOnMainThread(() => onResourceUnpacked(string.Empty, UnpackResultSZL.Finish));
             });
         }
 

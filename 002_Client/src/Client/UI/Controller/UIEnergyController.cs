@@ -9,7 +9,7 @@ namespace Client.UI.Controller
     {
         public static void LoadUIAll(WebNodePreloader preloader, bool visible)
         {
-            preloader.Add(LoadUI(CareerType.EmberBlade, visible));
+            preloader.Add(LoadUI(CareerType.Emberblade, visible));
             preloader.Add(LoadUI(CareerType.Invoker, visible));
             preloader.Add(LoadUI(CareerType.Kitsune, visible));
             preloader.Add(LoadUI(CareerType.ArtBoy, visible));
@@ -28,7 +28,7 @@ namespace Client.UI.Controller
 
         public static void DestroyController()
         {
-            UIControllerManager.Instance.DestroyController(GetController(CareerType.EmberBlade) as UIControllerBase);
+            UIControllerManager.Instance.DestroyController(GetController(CareerType.Emberblade) as UIControllerBase);
             UIControllerManager.Instance.DestroyController(GetController(CareerType.Invoker) as UIControllerBase);
             UIControllerManager.Instance.DestroyController(GetController(CareerType.Kitsune) as UIControllerBase);
             UIControllerManager.Instance.DestroyController(GetController(CareerType.ArtBoy) as UIControllerBase);
@@ -38,7 +38,7 @@ namespace Client.UI.Controller
         {
             switch (type)
             {
-                case CareerType.EmberBlade:
+                case CareerType.Emberblade:
                     return UIControllerManager.Instance.GetController<UIEnergy_EmberBladeController>();
                 case CareerType.Invoker:
                     return UIControllerManager.Instance.GetController<UIEnergy_EngineerController>();
@@ -61,7 +61,7 @@ namespace Client.UI.Controller
 
             _SetPlayerHelper(player, CareerType.ArtBoy, old);
 
-            _SetPlayerHelper(player, CareerType.EmberBlade, old);
+            _SetPlayerHelper(player, CareerType.Emberblade, old);
 
             _SetPlayerHelper(player, CareerType.Invoker, old);
 
@@ -70,7 +70,7 @@ namespace Client.UI.Controller
 
         public static void HideAll()
         {
-            GetController(CareerType.EmberBlade).Visible = false;
+            GetController(CareerType.Emberblade).Visible = false;
             GetController(CareerType.Invoker).Visible = false;
             GetController(CareerType.Kitsune).Visible = false;
             GetController(CareerType.ArtBoy).Visible = false;

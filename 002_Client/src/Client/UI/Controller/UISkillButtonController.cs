@@ -18,7 +18,6 @@ namespace Client.UI.Controller
     using Unique.UIEngine;
     using Unique.Skill;
     using UnityEngine;
-    using UnityEngine.UI;
     using LuaInterface;
     using Client.Stock;
 

@@ -93,6 +93,36 @@ namespace Client.UI.Window
         }
 
         /// <summary>
+        /// Puts item back, hidden, after it hears OnPreRecycle; null is ignored.
+        /// </summary>
+        public void Recycle(T item)
+        {
+            if (item == null)
+            {
+                return;
+            }
+
+            item.OnPreRecycle();
+            item.gameObject.SetActive(false);
+            _pool.Push(item);
+        }
+
+        /// <summary>
+        /// Destroys the parked items.
+        /// </summary>
+        public void Clear()
+        {
+            while (_pool.Count > 0)
+            {
+                T item = _pool.Pop();
+                if (item != null)
+                {
+                    UnityEngine.Object.Destroy(item.gameObject);
+                }
+            }
+        }
+
+        /// <summary>
         /// Clear runs before the prefab is destroyed, and a prefab passed in as not owned is left
         /// alive for its owner.
         /// </summary>

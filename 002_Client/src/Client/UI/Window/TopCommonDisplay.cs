@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Unique;
 using Unique.UIEngine;
 using UnityEngine;
 using Lua;

@@ -434,7 +434,7 @@ namespace Client.UI.Window
 
         private void _OnClickMessageBoxButton(UIMessageBoxButton button)
         {
-            if (button == UIMessageBoxButton.OK)
+            if (button == UIMessageBoxButton.Ok)
             {
                 // Only the OK button sends the activation request; any other button does nothing.
                 PlayerPetsInfoManager.Instance.RequestPetActiveSpirit(_MainStarPetCareer, _tempViceStarPosition);

@@ -4,7 +4,6 @@ using Client.Stock;
 using Unique;
 using Unique.UIEngine;
 
-using UGUI = UnityEngine.UI; 
 using Metadata;
 
 namespace Client.UI.Window

@@ -3,7 +3,6 @@ using Client.Stock;
 using Unique;
 using Unique.UIEngine;
 
-using UGUI = UnityEngine.UI;
 using Metadata;
 
 namespace Client.UI.Window

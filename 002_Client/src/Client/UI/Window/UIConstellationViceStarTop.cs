@@ -3,7 +3,6 @@ using LuaInterface;
 using Client.Stock;
 using Unique.UIEngine;
 
-using UGUI = UnityEngine.UI;
 using Client.UI.Window;
 
 namespace Client.UI.Window

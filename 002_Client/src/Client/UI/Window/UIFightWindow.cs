@@ -844,7 +844,7 @@ namespace Client.UI.Window
         private void _OnRequestCharge(UIMessageBoxButton btn)
         {
             // Only the OK button opens the shop.
-            if (btn == UIMessageBoxButton.OK)
+            if (btn == UIMessageBoxButton.Ok)
             {
                 GameUIControllerManager.Instance.LoadOrShowController("shop", true);
             }

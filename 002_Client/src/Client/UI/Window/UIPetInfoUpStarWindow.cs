@@ -651,7 +651,7 @@ namespace Client.UI.Window
 
 		private void _OnClickPieceUnenough(UIMessageBoxButton OkOrCancel)
 		{
-			if (OkOrCancel == UIMessageBoxButton.OK)
+			if (OkOrCancel == UIMessageBoxButton.Ok)
 			{
 				var piecesItemID = PetPiecesManager.Instance.GetPetPieceItemId(_singlePetInfo.PetId);
 				UIPetJumpLuaTools.JumptoAirTicket(piecesItemID, 0, _lackPiecesNum, _totalPiecesNum);
@@ -660,7 +660,7 @@ namespace Client.UI.Window
 		
 		private void _OnClickGoldUnenough(UIMessageBoxButton OkOrCancel)
 		{
-			if (OkOrCancel == UIMessageBoxButton.OK)
+			if (OkOrCancel == UIMessageBoxButton.Ok)
 			{
 				UIPetJumpLuaTools.JumptoAlchemy();
 			}

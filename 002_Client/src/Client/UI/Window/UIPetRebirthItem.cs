@@ -4,7 +4,6 @@ using System;
 using Unique;
 using Unique.UIEngine;
 using UnityEngine;
-using UnityEngine.UI;
 
 namespace Client.UI.Window
 {

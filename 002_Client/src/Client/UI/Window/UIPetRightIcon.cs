@@ -342,7 +342,7 @@ namespace Client.UI.Window
 
         private void _OnClickMessageBoxButton(UIMessageBoxButton OkOrCancel)
         {
-            if (OkOrCancel == UIMessageBoxButton.OK)
+            if (OkOrCancel == UIMessageBoxButton.Ok)
             {
                 if (!_lotteryLocked)
                 {

@@ -41,7 +41,7 @@ namespace Client.UI.Window
             Metadata.UILoginLocaleConfig localeConfig = _window.LocaleConfig;
             switch (careerType)
             {
-                case CareerType.EmberBlade:
+                case CareerType.Emberblade:
                     careerDesc = (string)localeConfig.emberblade_descript_text;
                     break;
 

@@ -1,12 +1,9 @@
 using Unique;
 using Unique.UIEngine;
-using UISprite = global::UISprite;
-using UITexture = global::UITexture;
 using IntVec2 = global::UnityEngine.Vector2;
 using Vector3 = UnityEngine.Vector3;
 using Color = UnityEngine.Color;
 using Texture = UnityEngine.Texture;
-using INotifyEventListener = global::INotifyEventListener;
 using Client.UI.Controller;
 using Metadata;
 using UnityEngine;
