@@ -17,7 +17,7 @@ namespace GameServer
 		public static int Main(string[] args)
 		{
 			int port = 0, httpPort = 0;
-			string data = "002_Client/Data";
+			string data = "002_Client/Data/Http";
 			string accountsFile = Path.Combine(AppContext.BaseDirectory, "accounts.txt");
 			List<string> accounts = new List<string>();
 			for (int i = 0; i + 1 < args.Length; i += 2)

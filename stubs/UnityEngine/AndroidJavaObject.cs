@@ -41,7 +41,8 @@ namespace UnityEngine
 		{
 			args = args ?? new object[0];
 			BindingFlags flags = BindingFlags.Public | (target == null ? BindingFlags.Static : BindingFlags.Instance);
-			MethodInfo method = _class.GetMethods(flags).FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
+			// A stand-in method answers to its own name, or to the name its [DisplayName] gives (for Java names C# can't spell).
+			MethodInfo method = _class.GetMethods(flags).FirstOrDefault(m => (m.Name == methodName || m.GetCustomAttribute<System.ComponentModel.DisplayNameAttribute>()?.DisplayName == methodName) && m.GetParameters().Length == args.Length);
 			if (method == null) throw new AndroidJavaException("java.lang.NoSuchMethodError: " + _class.Name + "." + methodName);
 			return method.Invoke(target, args);
 		}

@@ -21,6 +21,7 @@ namespace UnityEngine
 		public T[] GetComponents<T>() { return _gameObject.GetComponents<T>(); }
 		public Component[] GetComponents(Type type) { return _gameObject.GetComponents(type); }
 		public void GetComponents(Type type, System.Collections.Generic.List<Component> results) { _gameObject.GetComponents(type, results); }
+		public void GetComponents<T>(System.Collections.Generic.List<T> results) { results.Clear(); results.AddRange(GetComponents<T>()); }
 		public T GetComponentInChildren<T>() { return _gameObject.GetComponentInChildren<T>(); }
 		public T GetComponentInChildren<T>(bool includeInactive) { return _gameObject.GetComponentInChildren<T>(includeInactive); }
 		public Component GetComponentInChildren(Type t) { return _gameObject.GetComponentInChildren(t); }

@@ -11,6 +11,8 @@ namespace Client
 		Green,
 		Blue,
 		Red,
-		Yellow
+		Yellow,
+		Remove,
+		Hide
 	}
 }

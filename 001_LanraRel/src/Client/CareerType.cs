@@ -2,7 +2,8 @@ using Lua;
 namespace Client
 {
 	/// <summary>
-	/// Bit flags with Emberblade at 1; All is 15, every career bit set.
+	/// Bit flags with Emberblade at 1; All is 15, every career bit set. The careers
+	/// callers name after INVALID take the next bits.
 	/// </summary>
 	[Wrappable]
 	public enum CareerType
@@ -19,6 +20,14 @@ namespace Client
 		GaoJian = 128,
 		QiTian = 256,
 		XiYou = 512,
-		INVALID = 1024
+		INVALID = 1024,
+		WuShen = 2048,
+		WuZong = 4096,
+		XiaoYao = 8192,
+		YuQian = 16384,
+		YaoZu = 32768,
+		WuSheng = 65536,
+		ShengWei = 131072,
+		SoulMaster = 262144
 	}
 }

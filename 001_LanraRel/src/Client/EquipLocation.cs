@@ -1,7 +1,9 @@
 namespace Client
 {
 	/// <summary>
-	/// Count is 16, one past FashionWeapon.
+	/// Count is 16, one past FashionWeapon. The locations after Count are not counted in it:
+	/// PetCostume50 and PetComponet81 are 50 and 81 as their names say; the others take the next
+	/// free numbers, 17 to 21.
 	/// </summary>
 	public enum EquipLocation
 	{
@@ -21,6 +23,31 @@ namespace Client
 		FashionDress,
 		FashionBack,
 		FashionWeapon,
-		Count
+		Count,
+		Ride,
+		Dragon,
+		Phantom,
+		EMERGY_STONE,
+		MeleeWeapon,
+		PetCostume50 = 50,
+		PetComponet81 = 81,
+		BODY,
+		EQUIP_AMULET,
+		EQUIP_BOOTS,
+		FashionBody,
+		Primary,
+		FASHION_HAIR,
+		FASHION_CLOTH,
+		EquipLocationFashionStart,
+		EquipLocationFashionLast,
+		PetEquip1,
+		PetEquip2,
+		MainEnd,
+		AdornmentEnd,
+		MainMax,
+		Costume1,
+		Costume4,
+		WeaponSkin,
+		ClothSkin1
 	}
 }

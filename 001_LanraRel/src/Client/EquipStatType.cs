@@ -3,7 +3,8 @@ namespace Client
 {
 	/// <summary>
 	/// Flat stats run 1 to 31, and percent variants add 1000 to their flat value, e.g.
-	/// AttackPointPercent is 1003. Count is 1027, not a member count.
+	/// AttackPointPercent is 1003. Count is 1027, not a member count. The names callers use beside
+	/// these take the next free numbers from 32 on (1000 more for a percent one).
 	/// </summary>
 	[Wrappable]
 	public enum EquipStatType
@@ -40,6 +41,45 @@ namespace Client
 		IceElement,
 		FireElement,
 		ThunderElement,
+		HealthPoint = 32,
+		MagicPoint = 33,
+		Ice = 34,
+		Fire = 35,
+		Thunder = 36,
+		MaxHealthPointAddition = 37,
+		AttackPointAddition = 38,
+		ArmorPointAddition = 39,
+		CriticalHitChanceRatingAddition = 40,
+		CriticalHitDamageRatingAddition = 41,
+		AttackSpeedRatingAddition = 42,
+		AttackPointRatingAddition = 43,
+		MaxPetCombatPower = 44,
+		HealthPointBasic = 45,
+		AttackPointBasic = 46,
+		ArmorPointBasic = 47,
+		CriticalHitChanceBasic = 48,
+		CriticalHitDamageBasic = 49,
+		BlockChanceBasic = 50,
+		AttackSpeedBasic = 51,
+		RealMoveSpeed = 52,
+		CurrentMoveSpeed = 53,
+		ElementIce = 54,
+		ElementFire = 55,
+		ElementThunder = 56,
+		SuckBlood = 57,
+		HitProbabilityReduce = 58,
+		DodgeProbability = 59,
+		CritReduce = 60,
+		CritProbability = 61,
+		CritDamageReduce = 62,
+		BlockedProbability = 63,
+		AbsorptionProbability = 64,
+		MeleeDefenseRating = 65,
+		DAMAGE = 66,
+		PlayerMaxHealthPointBonusPercent = 1067,
+		PlayerAttackPointBonusPercent = 1068,
+		PlayerArmorPointBonusPercent = 1069,
+		CritDamagePercentReduce = 1070,
 		MaxHealthPointPercent = 1001,
 		AttackPointPercent = 1003,
 		ArmorPointPercent,

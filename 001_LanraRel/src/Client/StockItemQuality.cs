@@ -1,7 +1,8 @@
 namespace Client
 {
 	/// <summary>
-	/// Ranks run from White at 1 to Red at 6, and Count is 7.
+	/// Ranks run from White at 1 to Red at 6, and Count is 7; Common and Purple, which callers
+	/// name beside them, take the next numbers.
 	/// </summary>
 	public enum StockItemQuality
 	{
@@ -12,6 +13,8 @@ namespace Client
 		Golden,
 		Orange,
 		Red,
-		Count
+		Count,
+		Common,
+		Purple
 	}
 }

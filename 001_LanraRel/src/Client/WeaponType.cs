@@ -1,7 +1,8 @@
 namespace Client
 {
 	/// <summary>
-	/// Count is 19, one past Chakram at 18.
+	/// Count is 19, one past Chakram at 18; the weapons callers name after it take the
+	/// next numbers.
 	/// </summary>
 	public enum WeaponType
 	{
@@ -24,6 +25,24 @@ namespace Client
 		Cannon,
 		FashionWeapon,
 		Chakram,
-		Count
+		Count,
+		Empty,
+		Sword,
+		TongueDart,
+		Fan,
+		RiceSpoon,
+		TeaSpoon,
+		TradItter,
+		TradLotus,
+		FingerDart,
+		Axe,
+		JingoGlove,
+		DragonSword,
+		StarSword,
+		Banner,
+		StarTongue,
+		TeaSaucer,
+		TeaCup,
+		Throw
 	}
 }

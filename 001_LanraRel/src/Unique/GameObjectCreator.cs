@@ -17,5 +17,30 @@ namespace UnityEngine
 		{
 			return Object.Instantiate( original );
 		}
+
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, string label) where T : Object
+		{
+			return (T)Object.Instantiate( original, position, rotation );
+		}
+
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent, string label) where T : Object
+		{
+			return (T)Object.Instantiate( original, position, rotation, parent );
+		}
+
+		/// <summary>
+		/// Under parent; with instantiateInWorldSpace the clone keeps its place in the world, else its local place.
+		/// </summary>
+		public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace, string label) where T : Object
+		{
+			if (!instantiateInWorldSpace)
+			{
+				return (T)Object.Instantiate( original, parent );
+			}
+			T clone = (T)Object.Instantiate( original );
+			GameObject go = clone as GameObject ?? (clone as Component).gameObject;
+			go.transform.SetParent( parent, true );
+			return clone;
+		}
 	}
 }

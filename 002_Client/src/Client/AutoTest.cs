@@ -209,7 +209,7 @@ namespace Client
 
             // Targets the highest completed HARD stage. If none is completed (-1), the first main
             // level is used. If that list is empty, -1 is still passed to RequestEnterBattle.
-            LevelDifficulty lastDifficulty = LevelDifficulty.HARD;
+            LevelDifficulty lastDifficulty = LevelDifficulty.Hard;
             int maxCompleteStageID =
                 GameStageUtility.GetMaxCompletedStageID(lastDifficulty, null);
             if (maxCompleteStageID == -1)

@@ -77,7 +77,7 @@ namespace Client
 				// Time reference used to add the time spent offline to each saved cooldown.
 				_startupTimeSince = UnityEngine.Time.realtimeSinceStartup;
 
-				Console.WriteLine("ReconnectTask::_OnStart++ HostPlayerState:\r\n[\r\nHealthPoint:{0}\r\nMagicPoint:{1}\r\n]");
+				Console.WriteLine("ReconnectTask::_OnStart++ HostPlayerState:\r\n[\r\nHealthPoint:{0}\r\nMagicPoint:{1}\r\n]", _healthPoint, _magicPoint);
 			}
 			
 			bOk &= null != hostPlayer;

@@ -580,7 +580,7 @@ namespace Client
         private static readonly int _hardStageConditionId = 323;
         private static readonly LevelDifficulty _hardStageConditionLevel = LevelDifficulty.Hard;
         private static readonly int _challengeStageConditonId = 323;
-        private static readonly LevelDifficulty _challengeStageConditionLevel = LevelDifficulty.Challeng;
+        private static readonly LevelDifficulty _challengeStageConditionLevel = LevelDifficulty.Challenge;
 
 
         /// <summary>

@@ -220,7 +220,7 @@ namespace Client
 						_mLocaleText = _mLocale.pet_constellation_combat_power_next;
 					}
 
-					float _mPlayerHighStatCP = CombatPowerUtility.GetFinalCombatPower (CharacterType.PLAYER, playerStatUps);
+					float _mPlayerHighStatCP = CombatPowerUtility.GetFinalCombatPower (CharacterType.Player, playerStatUps);
 
 					float _mPetTotalStatCP = PetConstellationHelper.GetHostPlayerPetsConstellationCP(petCareer,petStatUps);
 

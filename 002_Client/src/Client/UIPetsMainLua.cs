@@ -6,6 +6,12 @@ namespace Client
 	/// </summary>
 	public static class UIPetsMainLua
 	{
+		// Names of the Lua functions that build and attach the pets main window's top bar.
+		public const string _NAME_GetLua_UIPetsMainTop = "_NAME_GetLua_UIPetsMainTop";
+		public const string _NAME_InitTopControl = "_NAME_InitTopControl";
+		public const string _NAME_AttachTopDisplay = "_NAME_AttachTopDisplay";
+		public const string _NAME_DetachTopDisplay = "_NAME_DetachTopDisplay";
+
 		/// <summary>
 		/// UIPetsMain 的开关
 		/// </summary>

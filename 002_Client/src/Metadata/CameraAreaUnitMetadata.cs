@@ -91,11 +91,11 @@ namespace Metadata
                 return;
             }
 
-            if ((mask & (int)CameraPoseMask.CPM_POSITION) != 0)
+            if ((mask & (int)CameraPoseMask.position) != 0)
             {
                 ret.position = Vector3.Lerp(v1.position, v2.position, dt);
             }
-            if ((mask & (int)CameraPoseMask.CPM_ORIENTATION) != 0)
+            if ((mask & (int)CameraPoseMask.orientation) != 0)
             {
                 // Local copies are used because _Fix may rewrite o2 to 360 and must not change v2.
                 Vector3 o1 = v1.orientation;
@@ -108,27 +108,27 @@ namespace Metadata
                 _Fix(ref o1.y, ref o2.y, ref ret.orientation.y, leftArea, dt1, dt2);
                 _Fix(ref o1.z, ref o2.z, ref ret.orientation.z, leftArea, dt1, dt2);
             }
-            if ((mask & (int)CameraPoseMask.CPM_DISTANCE) != 0)
+            if ((mask & (int)CameraPoseMask.distance) != 0)
             {
                 ret.distance = v1.distance + dt * (v2.distance - v1.distance);
             }
-            if ((mask & (int)CameraPoseMask.CPM_FOV) != 0)
+            if ((mask & (int)CameraPoseMask.fov) != 0)
             {
                 ret.fov = v1.fov + dt * (v2.fov - v1.fov);
             }
-            if ((mask & (int)CameraPoseMask.CPM_FAR) != 0)
+            if ((mask & (int)CameraPoseMask.far) != 0)
             {
                 ret.far = v1.far + dt * (v2.far - v1.far);
             }
-            if ((mask & (int)CameraPoseMask.CPM_NEAR) != 0)
+            if ((mask & (int)CameraPoseMask.near) != 0)
             {
                 ret.near = v1.near + dt * (v2.near - v1.near);
             }
-            if ((mask & (int)CameraPoseMask.CPM_BG_COLOR) != 0)
+            if ((mask & (int)CameraPoseMask.backgroudColor) != 0)
             {
                 ret.backgroudColor = Vector4.Lerp(v1.backgroudColor, v2.backgroudColor, dt);
             }
-            if ((mask & (int)CameraPoseMask.CPM_FOG_COLOR) != 0)
+            if ((mask & (int)CameraPoseMask.fogColor) != 0)
             {
                 ret.fogColor = Vector4.Lerp(v1.fogColor, v2.fogColor, dt);
             }
@@ -141,37 +141,37 @@ namespace Metadata
         public static void Apply(int mask, CameraPose pose)
         {
 
-            if ((mask & (int)CameraPoseMask.CPM_POSITION) != 0)
+            if ((mask & (int)CameraPoseMask.position) != 0)
             {
                 SmartCamera.Instance.FollowRelativePosition = pose.position;
             }
-            if ((mask & (int)CameraPoseMask.CPM_ORIENTATION) != 0)
+            if ((mask & (int)CameraPoseMask.orientation) != 0)
             {
                 Vector3 euler = pose.orientation;
 
                 SmartCamera.Instance.FollowRelativeRotation = Quaternion.Euler(euler);
             }
-            if ((mask & (int)CameraPoseMask.CPM_DISTANCE) != 0)
+            if ((mask & (int)CameraPoseMask.distance) != 0)
             {
                 SmartCamera.Instance.FollowDistance = pose.distance;
             }
-            if ((mask & (int)CameraPoseMask.CPM_FOV) != 0)
+            if ((mask & (int)CameraPoseMask.fov) != 0)
             {
                 SmartCamera.Instance.FOV = pose.fov;
             }
-            if ((mask & (int)CameraPoseMask.CPM_FAR) != 0)
+            if ((mask & (int)CameraPoseMask.far) != 0)
             {
                 SmartCamera.Instance.Far = pose.far;
             }
-            if ((mask & (int)CameraPoseMask.CPM_NEAR) != 0)
+            if ((mask & (int)CameraPoseMask.near) != 0)
             {
                 SmartCamera.Instance.Near = pose.near;
             }
-            if ((mask & (int)CameraPoseMask.CPM_BG_COLOR) != 0)
+            if ((mask & (int)CameraPoseMask.backgroudColor) != 0)
             {
                 SmartCamera.Instance.BackgroundColor = pose.backgroudColor;
             }
-            if ((mask & (int)CameraPoseMask.CPM_FOG_COLOR) != 0)
+            if ((mask & (int)CameraPoseMask.fogColor) != 0)
             {
                 RenderSettings.fogColor = pose.fogColor;
             }

@@ -1,5 +1,6 @@
 using System;
 using Unique.StageUnits;
+using Metadata;
 
 namespace Unique
 {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Unique.Stages;
 using Unique.StageUnits;
+using Metadata;
 
 namespace Unique
 {

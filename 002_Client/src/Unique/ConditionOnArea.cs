@@ -2,6 +2,7 @@ using System;
 using Client.StageUnits;
 using Unique.Stages;
 using Unique.StageUnits;
+using Metadata;
 
 namespace Unique
 {

@@ -3,6 +3,7 @@ using Client.UI.Controller;
 using Unique;
 using Unique.Stages;
 using Unique.StageUnits;
+using Metadata;
 
 namespace Unique
 {

@@ -2,6 +2,7 @@ using UnityEngine;
 using Unique.Stages;
 using Client.StageUnits;
 using Unique.StageUnits;
+using Metadata;
 
 namespace Unique
 {

@@ -2,6 +2,7 @@ using Client.StageUnits;
 using Unique.Stages;
 using Unique.StageUnits;
 using Unique;
+using Metadata;
 
 namespace Unique
 {

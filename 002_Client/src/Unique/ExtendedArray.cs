@@ -27,7 +27,7 @@ namespace Unique
 		/// <summary>
 		/// Sets every element back to its default value; the length stays.
 		/// </summary>
-		public static void ClearEx<T>(T[] array)
+		public static void ClearEx<T>(this T[] array)
 		{
 			if (null != array)
 			{

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Unique;
 using Unique.StageUnits;
 using UnityEngine;
+using Metadata;
 
 namespace Unique
 {

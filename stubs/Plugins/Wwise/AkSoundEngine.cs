@@ -19,6 +19,7 @@ public static class AkSoundEngine
     static readonly Dictionary<uint, string> _packages = new Dictionary<uint, string>();
     static readonly HashSet<uint> _banks = new HashSet<uint>();
     static readonly Dictionary<GameObject, string> _gameObjects = new Dictionary<GameObject, string>();
+    static readonly Dictionary<uint, KeyValuePair<string, GameObject>> _playing = new Dictionary<uint, KeyValuePair<string, GameObject>>();
     static uint _nextPackageId = 1;
     static uint _nextPlayingId = 1;
 
@@ -61,6 +62,7 @@ public static class AkSoundEngine
         _packages.Clear();
         _banks.Clear();
         _gameObjects.Clear();
+        _playing.Clear();
     }
 
     public static void RenderAudio()
@@ -161,8 +163,10 @@ public static class AkSoundEngine
         return AKRESULT.AK_Success;
     }
 
+    /// <summary>Stops what plays on the object, as the engine does for an unregistered object.</summary>
     public static AKRESULT UnregisterGameObj(GameObject gameObject)
     {
+        StopAll(gameObject);
         return gameObject != null && _gameObjects.Remove(gameObject) ? AKRESULT.AK_Success : AKRESULT.AK_Fail;
     }
 
@@ -174,20 +178,48 @@ public static class AkSoundEngine
     public static AKRESULT SetListenerPosition(float frontX, float frontY, float frontZ, float topX, float topY, float topZ,
         float posX, float posY, float posZ, uint listenerIndex) => Running();
 
-    /// <summary>Returns the playing id of the event, or 0 when the engine is not running.</summary>
+    /// <summary>Returns the playing id of the event, or 0 when the engine is not running or no bank is
+    /// loaded (events are known only through loaded banks). The event plays until stopped.</summary>
     public static uint PostEvent(string eventName, GameObject gameObject)
     {
-        return _initialized && !string.IsNullOrEmpty(eventName) ? _nextPlayingId++ : AK_INVALID_PLAYING_ID;
+        if (!_initialized || string.IsNullOrEmpty(eventName) || _banks.Count == 0)
+        {
+            return AK_INVALID_PLAYING_ID;
+        }
+        _playing[_nextPlayingId] = new KeyValuePair<string, GameObject>(eventName, gameObject);
+        return _nextPlayingId++;
+    }
+
+    /// <summary>The events playing on the object, for tests to observe.</summary>
+    internal static List<string> PlayingEvents(GameObject gameObject)
+    {
+        List<string> events = new List<string>();
+        foreach (KeyValuePair<string, GameObject> playing in _playing.Values)
+        {
+            if (playing.Value == gameObject)
+            {
+                events.Add(playing.Key);
+            }
+        }
+        return events;
     }
 
     public static AKRESULT PostTrigger(string trigger, GameObject gameObject) => Running();
 
     public static void StopAll()
     {
+        _playing.Clear();
     }
 
     public static void StopAll(GameObject gameObject)
     {
+        foreach (uint id in new List<uint>(_playing.Keys))
+        {
+            if (_playing[id].Value == gameObject)
+            {
+                _playing.Remove(id);
+            }
+        }
     }
 
     public static AKRESULT SetRTPCValue(string rtpcName, float value) => Running();

@@ -2,7 +2,7 @@ namespace Client.Stages
 {
 	/// <summary>
 	/// The explicit values interleave: MapHouseBattle is 6, while DailyBattle follows
-	/// MapTowerBattle as 15.
+	/// MapTowerBattle as 15, and the kinds after it count on from 16.
 	/// </summary>
 	public enum ClientStageType
 	{
@@ -25,6 +25,46 @@ namespace Client.Stages
 		LadderArena = 10,
 		WorldBoss = 12,
 		MapTowerBattle = 14,
-		DailyBattle
+		DailyBattle,
+		// Kinds the callers name that the enum lacked; they take the free numbers after DailyBattle.
+		Adventure,
+		Tutorial,
+		Activity,
+		Expedition,
+		WildFieldExpedition,
+		WORLD_STAGE,
+		STORY_STAGE,
+		WORLD_BOSS_STAGE,
+		TUTORIAL_STAGE,
+		RAID_BOSS_STAGE,
+		RAID_STAGE,
+		PLOT_STAGE,
+		TOWER_STAGE,
+		PK_STAGE,
+		LADDER_STAGE,
+		ARENA_STAGE,
+		PVP_GUILD_DUEL_STAGE,
+		PVP_GUILD_WAR_STAGE,
+		DEMON_STAGE,
+		PK_ROBOT_STAGE,
+		GUILD_DEMON_STAGE,
+		ACTIVITY_STAGE,
+		TEAM_STAGE,
+		GUILD_STAGE,
+		MapTower,
+		EnterRaidMultiBoss,
+		TwoPlayExpedition1,
+		TwoPlayExpedition2,
+		MutilplayClan,
+		None,
+		Ladder,
+		PVP,
+		PVE,
+		Activity_Everyone_Boss,
+		Activity_Personal_Boss,
+		AlterTower,
+		Raid,
+		RaidBoss,
+		Groupbattle
 	}
 }

@@ -71,6 +71,22 @@ namespace Unique.Web
 			}
 		}
 
+		/// <summary>
+		/// The file as an asset bundle; null when the load failed.
+		/// </summary>
+		public AssetBundle assetBundle
+		{
+			get
+			{
+				if( null == _assetBundle && null != _bytes )
+				{
+					_assetBundle = AssetBundle.LoadFromMemory( _bytes );
+				}
+
+				return _assetBundle;
+			}
+		}
+
 		internal override string _OnFetched(WebFetchResult result)
 		{
 			if( null != result.error )
@@ -99,5 +115,6 @@ namespace Unique.Web
 		private byte[] _bytes;
 		private UnityEngine.Object _mainAsset;
 		private Texture2D _texture;
+		private AssetBundle _assetBundle;
 	}
 }

@@ -159,14 +159,14 @@ namespace Client.BattleFSM
                         // are positive, the last one in list order wins.
                         if (num2 > 0f)
                         {
-                            c.MainElement = ElementType.ICE;
+                            c.MainElement = ElementType.Ice;
                         }
                         continue;
                     case EquipStatType.FireElement:
                         c.FireElement.Redefine(num2, 1f, 0f);
                         if (num2 > 0f)
                         {
-                            c.MainElement = ElementType.FIRE;
+                            c.MainElement = ElementType.Fire;
                         }
                         continue;
                     case EquipStatType.ThunderElement:

@@ -750,9 +750,23 @@ namespace Client.Character
                     delta *= GetCharacterData().HealthPoint.Max;
                 }
             }
-            hpChangeInfo    = SkillEffecter.CalculateHPChange(caster, this, delta);
+            hpChangeInfo    = SkillEffecter.CalculateHPChange(caster, this, delta, -1f);
             OnHealthPointChanged(hpChangeInfo.Delta);
             return hpChangeInfo;
+        }
+
+        /// <summary>
+        /// Takes a hit: health drops by damageInfo.Damage, the attacker is remembered and an
+        /// HpChangedEvent carrying the real change is fired.
+        /// </summary>
+        public virtual void Damage(DamageInfo damageInfo)
+        {
+            HPChangeInfo    hpChangeInfo   = _ChangeHealthPointValueHelper( null, -damageInfo.Damage );
+            _lastAttackerID                = damageInfo.CasterID;
+            using ( HpChangedEvent evt = HpChangedEvent.Create(ref damageInfo, hpChangeInfo.RealDelta, this) )
+            {
+                GameEventManager.Instance.FireEvent(evt, GameEventManager.Usage.Immediate);
+            }
         }
 
         public HPChangeInfo ChangeHealthPointValue(float delta, bool absolute = true, bool relativeCurrent = false)
@@ -4530,9 +4544,47 @@ namespace Client.Character
 
             _FSM.Tick(deltaTime);
             _skillProcessor.Tick(deltaTime);
+            _TickRotateH(deltaTime);
 
             base.Tick(deltaTime);
         }
+
+        /// <summary>
+        /// Turns to face direction on the horizontal plane over time seconds, driven by Tick; a
+        /// time of 0 turns at once, a vertical or zero direction is ignored.
+        /// </summary>
+        public void RotateToH(Vector3 direction, float time = 0f)
+        {
+            direction.y = 0f;
+            if (direction.sqrMagnitude <= 1e-8f)
+                return;
+            _rotateFrom = GetRotation();
+            _rotateTo = Quaternion.LookRotation(direction);
+            _rotateTime = time;
+            _rotateElapsed = 0f;
+            _isRotating = true;
+            _TickRotateH(0f);
+        }
+
+        private void _TickRotateH(float deltaTime)
+        {
+            if (!_isRotating)
+                return;
+            _rotateElapsed += deltaTime;
+            float t = _rotateTime > 0f ? _rotateElapsed / _rotateTime : 1f;
+            if (t >= 1f)
+            {
+                _isRotating = false;
+                t = 1f;
+            }
+            SetRotation(Quaternion.Slerp(_rotateFrom, _rotateTo, t));
+        }
+
+        private bool _isRotating;
+        private Quaternion _rotateFrom;
+        private Quaternion _rotateTo;
+        private float _rotateTime;
+        private float _rotateElapsed;
 
         public virtual void OnHealthPointChanged(float delta)
         {

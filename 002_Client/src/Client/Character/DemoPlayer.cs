@@ -203,7 +203,7 @@ namespace Client.Character
             {
                 info.ChangeEquip(location, sender.GetEquip(location));
 
-                var weaponItem = info.GetEquip(EquipLocation.WEAPON).GetEquipItem() as Client.Stock.WeaponItem;
+                var weaponItem = info.GetEquip(EquipLocation.Weapon).GetEquipItem() as Client.Stock.WeaponItem;
                 SetBagStandAction(Metadata.WeaponBagActionConfig.GetBagAction(weaponItem == null
                     ? -1
                     : weaponItem.GetWeaponType()));

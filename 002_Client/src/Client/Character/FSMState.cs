@@ -17,5 +17,21 @@ namespace Client.Character
         {
             get { return _stateType; }
         }
+
+        /// <summary>
+        /// Starts the state's timer again with a new length.
+        /// </summary>
+        protected void RedefineTimer(float total)
+        {
+            Timer.Redefine(total);
+        }
+
+        /// <summary>
+        /// True once the state's timer has reached its length.
+        /// </summary>
+        protected bool IsTimeOut()
+        {
+            return Timer.IsExceed();
+        }
     }
 }

@@ -158,7 +158,7 @@ namespace Client.Character
                     if(key.GetType() == typeof(double) && val.GetType() == typeof(double))
                     {
                         EquipStat addStat = default(EquipStat);
-                        addStat.quality = StockItemQuality.WHITE;
+                        addStat.quality = StockItemQuality.White;
                         // The key is truncated to an int before the enum cast, so a key of 12.0
                         // becomes stat type 12.
                         int id = (int)(double)key;
@@ -247,7 +247,7 @@ namespace Client.Character
                 if (key.GetType() == typeof(double) && val.GetType() == typeof(double))
                 {
                     EquipStat addStat = default(EquipStat);
-                    addStat.quality = StockItemQuality.WHITE;
+                    addStat.quality = StockItemQuality.White;
                     int id = (int)(double)key;
                     addStat.type = (EquipStatType)id;
                     addStat.value = (float)(double)val;

@@ -1240,8 +1240,7 @@ namespace Client.Character
                     }
                 }
 
-                // The weapon type indexes a static cache of 19 entries, one per type, so the
-                // enum's values must stay below 19.
+                // The weapon type indexes a static cache with one entry per type, up to Throw.
                 var actions = _weaponActions[(int)weaponType];
                 if (actions == null)
                 {
@@ -2316,7 +2315,7 @@ namespace Client.Character
         //
         // Ignore
         //
-        private static readonly Unique.Collections.SortedTable<string, string>[] _weaponActions = new Unique.Collections.SortedTable<string, string>[19];
+        private static readonly Unique.Collections.SortedTable<string, string>[] _weaponActions = new Unique.Collections.SortedTable<string, string>[(int)WeaponType.Throw + 1];
         /// <summary>
         /// This is static and shared by every player, so it is valid only during one rebuild,
         /// between the base-data reset and the apply step.

@@ -367,6 +367,5 @@ namespace Client.Chat
         public void Tick(float deltaTime)
         {
         }
-        #endregion
     }
 }

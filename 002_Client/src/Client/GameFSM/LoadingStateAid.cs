@@ -36,6 +36,16 @@ namespace Client.GameFSM
                 });
         }
 
+        /// <summary>
+        /// Queues the controller's UI on this helper's preloader; onLoaded runs once it is built.
+        /// </summary>
+        public IWebNode LoadUI<UIControllerT>(System.Action<UIControllerT> onLoaded) where UIControllerT : UIControllerBase, new()
+        {
+            IWebNode node = UIControllerManager.Instance.LoadUI<UIControllerT>(onLoaded);
+            _preloader.Add(node);
+            return node;
+        }
+
         public void AddLuaController(string controllerType)
         {
             _loadingLuaControllers.Add(controllerType);
@@ -74,7 +84,7 @@ namespace Client.GameFSM
             // The group must exist before the controller binds to it, so StartLoading is called
             // first.
             controller.SetWebGroup(_loadingWebGroup);
-            controller.OpenLoadAsync();
+            controller.OpenLoadAsync(null);
             controller.Visible = true;
         }
 

@@ -13,7 +13,7 @@ namespace Client.GameFSM
     /// Loads a list of client stages one after another, chaining each start from the previous
     /// stage's completion callback.
     /// </summary>
-    [WrappableAttribute]
+    [Lua.WrappableAttribute]
     public class PreloadPrologueAid
     {
         private bool _isLoadingClientStage;

@@ -20,6 +20,7 @@ using Metadata;
 using Client.LuaDelegate;
 using Unique.UIEngine;
 using Client.BattleFSM;
+using Lua;
 
 namespace Client.Network
 {
@@ -1528,7 +1529,7 @@ namespace Client.Network
                         var sp = hostPlayerInfo.SpellShelf.GetSpellByID(spellId);
                         // The character is rebuilt only when a spell that is equipped changes its
                         // star; new, unequipped or unchanged-star spells do not trigger a rebuild.
-                        if (sp != null && sp.EquipType != EquipLocation.None && sp.Star != star)
+                        if (sp != null && sp.EquipType != SpellEquipType.None && sp.Star != star)
                         {
                             equipedSpellChanged = true;
                         }

@@ -69,5 +69,21 @@ namespace Client.SkillSubCaster
 		{
 			get { return _stateType; }
 		}
+
+		/// <summary>
+		/// Starts the state's timer again with a new length.
+		/// </summary>
+		protected void RedefineTimer(float total)
+		{
+			Timer.Redefine(total);
+		}
+
+		/// <summary>
+		/// True once the state's timer has reached its length.
+		/// </summary>
+		protected bool IsTimeOut()
+		{
+			return Timer.IsExceed();
+		}
 	}
 }

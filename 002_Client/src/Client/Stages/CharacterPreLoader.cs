@@ -152,7 +152,7 @@ namespace Client.Stages
                 {
                     // The model path is passed with each skill ID and may be null if no model was
                     // resolved.
-                    Client.Character.CharacterPreloader.PreloadSkillGFX(preloadData.Model_path, preloadData.SkillIDs[i], preloader);
+                    Client.Character.CharacterPreloader.PreloadSkillGFX(preloadData.Model_path, preloadData.SkillIDs[i], preloader, 0);
                 }
                 for (int i = 0; i < preloadData.PassiveSkillIDs.Count; ++i)
                 {

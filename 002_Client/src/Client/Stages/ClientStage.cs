@@ -258,11 +258,11 @@ namespace Client.Stages
 										// by subclasses.
 										if (data.difficulty == (int)this.Difficulty) {
 												for (int j = 0; j < data.playAlwaysNPCTemplateIDs.Count; j++) {
-														StagePreLoader.PreLoadNPCTemplate (data.playAlwaysNPCTemplateIDs [j], preloader);
+														StagePreLoader.PreLoadNPCTemplate (data.playAlwaysNPCTemplateIDs [j], preloader, 0, true);
 												}
 												if (_IsCanPreloadPlayOnceAnim()) {
 														for (int j = 0; j < data.playOnceNPCTemplateIDs.Count; j++) {
-																StagePreLoader.PreLoadNPCTemplate (data.playOnceNPCTemplateIDs [j], preloader);
+																StagePreLoader.PreLoadNPCTemplate (data.playOnceNPCTemplateIDs [j], preloader, 0, true);
 														}
 												}
 										}

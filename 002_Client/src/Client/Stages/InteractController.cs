@@ -91,11 +91,11 @@ namespace Client.Stages
 			FishPondUnit newFishPond = newTarget == null ? null : ClientStageUnitManager.Instance.GetStageUnit(newTarget) as FishPondUnit;
 			if (oldFishPond != null)
 			{
-				StageUnitManager.Instance.EnterOrExitArea(oldFishPond.GetTransformObject(), false);
+				StageUnitManager.Instance.EnterOrExitArea(oldFishPond.GetTransformObject() as TransformObject, false);
 			}
 			if(newFishPond != null)
 			{
-				StageUnitManager.Instance.EnterOrExitArea(newFishPond.GetTransformObject(), true);
+				StageUnitManager.Instance.EnterOrExitArea(newFishPond.GetTransformObject() as TransformObject, true);
 			}
 		}
 		

@@ -24,7 +24,8 @@ namespace Client.Stock
         public static IEnumerable<StockItem> GetAllBagItems()
         {
             var bag = BagManager.Instance.GetPlayerBag();
-            return bag.GetAllBagItems();
+            foreach (var item in bag.GetAllBagItems())
+                yield return item;
         }
 
         public static void ClearTempBag()
@@ -280,7 +281,7 @@ namespace Client.Stock
                 var itemList = bag.GetAllBagItems();
                 foreach (var item in itemList)
                 {
-                    if (item != null && item.GetItemType() == StockItemType.PROPS)
+                    if (item != null && item.GetItemType() == StockItemType.Props)
                     {
                         var props = item.GetTemplate() as PropsItemTemplate;
                         if (props != null && props.sub_type == 4)

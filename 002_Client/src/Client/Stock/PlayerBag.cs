@@ -304,7 +304,7 @@ namespace Client.Stock
         private void _LoadItemPosList()
         {
             _itemPosList = new List<int>();
-            string value = Client.UserConfig.GameUserConfigManager.Instance.LoadRoleValue(ITEMPOSLIST_KEY);
+            string value = Client.UserConfig.GameUserConfigManager.Instance.LoadRoleValue(ITEMPOSLIST_KEY, string.Empty);
             // Empty entries are dropped, so an empty or missing value gives an empty list. Any
             // entry that is not a number makes int.Parse throw.
             string[] temp = value.Split(new string[] { ITEMPOSLIST_SPLIT }, StringSplitOptions.RemoveEmptyEntries);
@@ -376,7 +376,7 @@ namespace Client.Stock
             // position at its front. The two can differ until the next save in ReSortBagItems.
             _ItemPosList.Insert(index, pos);
 
-            string value = Client.UserConfig.GameUserConfigManager.Instance.LoadRoleValue(ITEMPOSLIST_KEY);
+            string value = Client.UserConfig.GameUserConfigManager.Instance.LoadRoleValue(ITEMPOSLIST_KEY, string.Empty);
             // The new position is written first, with no leading separator. For example, adding 5
             // to "$$3$$" gives "5$$$$3$$".
             value = string.Format("{0}{1}{2}", pos, ITEMPOSLIST_SPLIT, value);
@@ -437,7 +437,7 @@ namespace Client.Stock
         {
             _ItemPosList.Remove(pos);
 
-            string value = Client.UserConfig.GameUserConfigManager.Instance.LoadRoleValue(ITEMPOSLIST_KEY);
+            string value = Client.UserConfig.GameUserConfigManager.Instance.LoadRoleValue(ITEMPOSLIST_KEY, string.Empty);
             // Replacing "$$pos$$" with "$$" removes the entry and keeps its neighbours separated.
             // For example, removing 7 from "$$3$$7$$9$$" gives "$$3$$9$$".
             value = value.Replace(string.Format("{0}{1}{2}", ITEMPOSLIST_SPLIT, pos, ITEMPOSLIST_SPLIT), ITEMPOSLIST_SPLIT);
@@ -783,7 +783,7 @@ namespace Client.Stock
                 // next.
                 flag = false;
 
-                if (null == baseItem || baseItem.GetItemType() != StockItemType.EQUIP)
+                if (null == baseItem || baseItem.GetItemType() != StockItemType.Equip)
                 {
                     continue;
                 }
@@ -873,7 +873,7 @@ namespace Client.Stock
             SortedTable<int, StockItem>.ValueList allItems = GetAllBagItems();
             foreach (StockItem baseItem in allItems)
             {
-                if (null == baseItem || baseItem.GetItemType() != StockItemType.EQUIP)
+                if (null == baseItem || baseItem.GetItemType() != StockItemType.Equip)
                 {
                     continue;
                 }
@@ -894,7 +894,7 @@ namespace Client.Stock
             SortedTable<int, StockItem>.ValueList allItems = GetAllBagItems();
             foreach (StockItem baseItem in allItems)
             {
-                if (null == baseItem || baseItem.GetItemType() != StockItemType.PROPS)
+                if (null == baseItem || baseItem.GetItemType() != StockItemType.Props)
                 {
                     continue;
                 }

@@ -30,6 +30,10 @@ namespace Client.UI
         /// click background
         /// </summary>
         Background,
+
+        One,
+        Left,
+        MBB_HighLight,
     }
 
     [Lua.Wrappable]

@@ -1,5 +1,4 @@
 using UnityEngine;
-using EventSystem = Unique.EventSystem;
 using Lua;
 
 using Client.GameEvent;

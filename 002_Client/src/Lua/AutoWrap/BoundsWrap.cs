@@ -252,9 +252,8 @@ namespace Lua.AutoWrap
 			{
 				Bounds bounds2 = (Bounds)LuaManager.GetNetObject(L, 1);
 				Ray ray2 = (Ray)LuaManager.GetNetObject(L, 2);
-				// Casting straight to float requires the boxed object to be a float, so the third
-				// argument must arrive as one.
-				float num2 = (float)LuaManager.GetNetObject(L, 3);
+				// The third argument is read as a number; IntersectRay overwrites it anyway.
+				float num2 = (float)LuaManager.GetNumber(L, 3);
 				bool b2 = bounds2.IntersectRay(ray2, out num2);
 				LuaDLL.lua_pushboolean(L, b2);
 				LuaManager.Push(L, num2);

@@ -3,6 +3,7 @@ namespace Lua.AutoWrap
 	using System;
 	using LuaInterface;
 	using Lua;
+	using Client;
 
 	public class CampIndicatorWrap
 	{

@@ -111,8 +111,8 @@ namespace Lua.AutoWrap
                 Client.StageUnits.PlayerUnit arg0 = (Client.StageUnits.PlayerUnit)LuaManager.GetNetObject(L, 1);
                 // The values read here are overwritten by the out parameters, so only their
                 // presence and type matter.
-                int arg1 = (int)LuaManager.GetNetObject(L, 2);
-                int arg2 = (int)LuaManager.GetNetObject(L, 3);
+                int arg1 = (int)LuaManager.GetNumber(L, 2);
+                int arg2 = (int)LuaManager.GetNumber(L, 3);
                 bool o = Client.PetSwitchTools.AutoSwitch(arg0, out arg1, out arg2);
                 LuaDLL.lua_pushboolean(L, o);
                 // Results come back in the order bool, first out value, second out value, giving
@@ -157,7 +157,7 @@ namespace Lua.AutoWrap
                 int arg1 = (int)LuaManager.GetNumber(L, 2);
                 // The third argument only holds a place for the out value; the script gets the
                 // result back as the second return value.
-                int arg2 = (int)LuaManager.GetNetObject(L, 3);
+                int arg2 = (int)LuaManager.GetNumber(L, 3);
                 bool o = Client.PetSwitchTools.HandSwitch(arg0,arg1,out arg2);
                 LuaDLL.lua_pushboolean(L, o);
                 LuaManager.Push(L, arg2);
@@ -194,8 +194,8 @@ namespace Lua.AutoWrap
             {
                 Client.StageUnits.PlayerUnit arg0 = (Client.StageUnits.PlayerUnit)LuaManager.GetNetObject(L, 1);
                 // Same layout as AutoSwitch: two placeholder arguments, then three return values.
-                int arg1 = (int)LuaManager.GetNetObject(L, 2);
-                int arg2 = (int)LuaManager.GetNetObject(L, 3);
+                int arg1 = (int)LuaManager.GetNumber(L, 2);
+                int arg2 = (int)LuaManager.GetNumber(L, 3);
                 bool o = Client.PetSwitchTools.ResetSwitch(arg0, out arg1, out arg2);
                 LuaDLL.lua_pushboolean(L, o);
                 LuaManager.Push(L, arg1);

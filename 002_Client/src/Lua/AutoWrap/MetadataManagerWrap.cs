@@ -268,6 +268,23 @@ namespace Lua.AutoWrap
 			}
 		}
 
+		/// <summary>
+		/// The table's pairs in id order as a list (null for no table).
+		/// </summary>
+		private static System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int,Metadata.Template>> _Pairs(Metadata.TemplateTable table)
+		{
+			if (table == null)
+			{
+				return null;
+			}
+			var pairs = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int,Metadata.Template>>(table.Count);
+			foreach (var pair in table)
+			{
+				pairs.Add(pair);
+			}
+			return pairs;
+		}
+
 		[MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 		private static int GetTemplateTable(System.IntPtr L)
 		{
@@ -277,9 +294,9 @@ namespace Lua.AutoWrap
 				Metadata.MetadataManager obj = (Metadata.MetadataManager)LuaManager.GetNetObject(L, 1);
 				System.Type arg0 = (System.Type)LuaManager.GetNetObject(L, 2);
 				Metadata.TemplateTable o = obj.GetTemplateTable(arg0,false);
-				// The table is pushed through the generic overload as a sequence of
+				// The table is pushed through the generic overload as a list of its
 				// int-to-Template pairs rather than as a plain object.
-				LuaManager.Push<System.Collections.Generic.KeyValuePair<int,Metadata.Template>>(L,o);
+				LuaManager.Push<System.Collections.Generic.KeyValuePair<int,Metadata.Template>>(L,_Pairs(o));
 				return 1;
 			}
 			else if(count == 3)
@@ -288,7 +305,7 @@ namespace Lua.AutoWrap
 				System.Type arg0 = (System.Type)LuaManager.GetNetObject(L, 2);
 				bool arg1 =LuaManager.GetBoolean(L, 3);
 				Metadata.TemplateTable o = obj.GetTemplateTable(arg0,arg1);
-				LuaManager.Push<System.Collections.Generic.KeyValuePair<int,Metadata.Template>>(L,o);
+				LuaManager.Push<System.Collections.Generic.KeyValuePair<int,Metadata.Template>>(L,_Pairs(o));
 				return 1;
 			}
 			else

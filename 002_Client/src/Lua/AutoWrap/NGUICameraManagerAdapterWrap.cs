@@ -33,21 +33,21 @@ public class NGUICameraManagerAdapterWrap
 		new LuaField("Instance",			get_Instance,				set_Instance),
 	};
 
-		LuaManager.RegisterLib(L, "Unique.UIEngine.NGUICameraManagerAdapter", typeof(Unique.UIEngine.NGUICameraManagerAdapter), methods, fields, typeof(System.Object));
+		LuaManager.RegisterLib(L, "global::NGUICameraManagerAdapter", typeof(global::NGUICameraManagerAdapter), methods, fields, typeof(System.Object));
 	}
     //构造函数不应该被lua直接调用
     [MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
 	private static int _CreateNGUICameraManagerAdapter(System.IntPtr L)
 	{
 		// Always raises a script error. No adapter can be built from Lua, whatever the arguments.
-		LuaDLL.luaL_error(L, "Can't create Type Unique.UIEngine.NGUICameraManagerAdapter by calling Ctor invalid. Try to create by calling ‘SomeEnum.Ctor(arg1,arg2...)’");
+		LuaDLL.luaL_error(L, "Can't create Type global::NGUICameraManagerAdapter by calling Ctor invalid. Try to create by calling ‘SomeEnum.Ctor(arg1,arg2...)’");
         return 0;
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
     private static int _GetClassType(System.IntPtr L)
     {
-		LuaManager.Push(L, typeof(Unique.UIEngine.NGUICameraManagerAdapter));
+		LuaManager.Push(L, typeof(global::NGUICameraManagerAdapter));
 		return 1;
     }
 
@@ -58,7 +58,7 @@ public class NGUICameraManagerAdapterWrap
 
 		if (count == 2)
 		{
-			Unique.UIEngine.NGUICameraManagerAdapter obj = (Unique.UIEngine.NGUICameraManagerAdapter)LuaManager.GetNetObject(L, 1);
+			global::NGUICameraManagerAdapter obj = (global::NGUICameraManagerAdapter)LuaManager.GetNetObject(L, 1);
 			// Lua passes the layer as a plain number. It is truncated and cast to UILayer with no
 			// check that the value names a defined member.
 			Unique.UIEngine.UILayer arg0 = (Unique.UIEngine.UILayer)(int)LuaManager.GetNumber(L, 2);
@@ -70,7 +70,7 @@ public class NGUICameraManagerAdapterWrap
 		}
 		else
 		{
-			LuaDLL.luaL_error(L, "invalid arguments to method: Unique.UIEngine.NGUICameraManagerAdapter._GetUICamera" + count);
+			LuaDLL.luaL_error(L, "invalid arguments to method: global::NGUICameraManagerAdapter._GetUICamera" + count);
 			return 0;
 		}
 	}
@@ -82,14 +82,14 @@ public class NGUICameraManagerAdapterWrap
 
 		if (count == 2)
 		{
-			Unique.UIEngine.NGUICameraManagerAdapter obj = (Unique.UIEngine.NGUICameraManagerAdapter)LuaManager.GetNetObject(L, 1);
+			global::NGUICameraManagerAdapter obj = (global::NGUICameraManagerAdapter)LuaManager.GetNetObject(L, 1);
 			string arg0 = LuaManager.GetString(L, 2);
 			obj._PlaySound(arg0);
 			return 0;
 		}
 		else
 		{
-			LuaDLL.luaL_error(L, "invalid arguments to method: Unique.UIEngine.NGUICameraManagerAdapter._PlaySound" + count);
+			LuaDLL.luaL_error(L, "invalid arguments to method: global::NGUICameraManagerAdapter._PlaySound" + count);
 			return 0;
 		}
 	}
@@ -97,7 +97,7 @@ public class NGUICameraManagerAdapterWrap
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
 	private static int get_Instance(System.IntPtr L)
 	{
-		LuaManager.Push(L, Unique.UIEngine.NGUICameraManagerAdapter.Instance);
+		LuaManager.Push(L, global::NGUICameraManagerAdapter.Instance);
         return 1;
     }
 
@@ -106,7 +106,7 @@ public class NGUICameraManagerAdapterWrap
 	{
 		// Reads stack index 3: a field assignment puts the table and key first and the new value
 		// third. Anything that is not an adapter fails at this cast.
-		Unique.UIEngine.NGUICameraManagerAdapter.Instance = (Unique.UIEngine.NGUICameraManagerAdapter)LuaManager.GetNetObject(L, 3);
+		global::NGUICameraManagerAdapter.Instance = (global::NGUICameraManagerAdapter)LuaManager.GetNetObject(L, 3);
         return 0;
 	}
 }

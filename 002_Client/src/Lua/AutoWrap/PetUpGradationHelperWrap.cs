@@ -100,10 +100,10 @@ namespace Lua.AutoWrap
 			    System.Collections.Generic.List<System.Int32> arg2 = (System.Collections.Generic.List<System.Int32>)LuaManager.GetNetObject(L, 3);
 			    // The Lua value is unboxed to int before the enum cast, so slot 4 must hold a
 			    // boxed int. Any other boxed type makes the cast throw.
-			    Client.Stock.MoneyType arg3 = (Client.Stock.MoneyType)(int)LuaManager.GetNetObject(L, 4);
+			    Client.Stock.MoneyType arg3 = (Client.Stock.MoneyType)(int)LuaManager.GetNumber(L, 4);
 			    // A direct unbox to Int64, so slot 5 must already hold a boxed long. A boxed int
 			    // or double makes the cast throw.
-			    System.Int64 arg4 = (System.Int64)LuaManager.GetNetObject(L, 5);
+			    System.Int64 arg4 = (System.Int64)LuaManager.GetNumber(L, 5);
 			    // The four ref arguments are passed in from Lua and pushed back after the call, so
 			    // the script receives the bool followed by the possibly updated lists, money type
 			    // and amount, five results in all.

@@ -178,8 +178,8 @@ namespace Lua.AutoWrap
             if (count == 3)
             {
                 Client.StageUnits.Pit obj = (Client.StageUnits.Pit)LuaManager.GetNetObject(L, 1);
-                System.Int32 arg0 = (Int32)LuaManager.GetNetObject(L, 2);
-                System.Int32 arg1 = (Int32)LuaManager.GetNetObject(L, 3);
+                System.Int32 arg0 = (Int32)LuaManager.GetNumber(L, 2);
+                System.Int32 arg1 = (Int32)LuaManager.GetNumber(L, 3);
                 // The values read from slots 2 and 3 are overwritten by the out parameters before
                 // they are used. Lua must still pass three arguments to get past the count check.
                 // The script receives three results: the bool, then the two out values.
@@ -277,8 +277,8 @@ namespace Lua.AutoWrap
             if (count == 3)
             {
                 Client.StageUnits.Pit obj = (Client.StageUnits.Pit)LuaManager.GetNetObject(L, 1);
-                System.Int32 arg0 = (Int32)LuaManager.GetNetObject(L, 2);
-                System.Int32 arg1 = (Int32)LuaManager.GetNetObject(L, 3);
+                System.Int32 arg0 = (Int32)LuaManager.GetNumber(L, 2);
+                System.Int32 arg1 = (Int32)LuaManager.GetNumber(L, 3);
                 // The two trailing arguments are placeholders replaced by the out parameters. Lua
                 // receives the bool plus both outs.
                 bool o = obj.GetAppropriatePetTeamIdOrder(out arg0,out arg1);
@@ -452,8 +452,8 @@ namespace Lua.AutoWrap
             {
                 Client.StageUnits.Pit obj = (Client.StageUnits.Pit)LuaManager.GetNetObject(L, 1);
                 System.Int32 arg0 = (Int32)LuaManager.GetNumber(L, 2);
-                System.Int32 arg1 = (Int32)LuaManager.GetNetObject(L, 3);
-                System.Int32 arg2 = (Int32)LuaManager.GetNetObject(L, 4);
+                System.Int32 arg1 = (Int32)LuaManager.GetNumber(L, 3);
+                System.Int32 arg2 = (Int32)LuaManager.GetNumber(L, 4);
                 // Only arg0 is an input. Slots 3 and 4 are placeholders that the out parameters
                 // overwrite. The result is the bool followed by both outs, three values in all.
                 bool o = obj.GetTeamIdOrder(arg0,out arg1,out arg2);
@@ -476,7 +476,7 @@ namespace Lua.AutoWrap
             {
                 Client.StageUnits.Pit obj = (Client.StageUnits.Pit)LuaManager.GetNetObject(L, 1);
                 System.Int32 arg0 = (Int32)LuaManager.GetNumber(L, 2);
-                System.Int32 arg1 = (Int32)LuaManager.GetNetObject(L, 3);
+                System.Int32 arg1 = (Int32)LuaManager.GetNumber(L, 3);
                 // Slot 3 is a placeholder for the out parameter. Two values return to Lua: the
                 // bool and the out value.
                 bool o = obj.HandSwitchPet(arg0,out arg1);

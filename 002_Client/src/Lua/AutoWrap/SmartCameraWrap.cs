@@ -881,9 +881,8 @@ namespace Lua.AutoWrap
                 LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(719618));
             }
             SmartCamera ret = ((SmartCamera)(obj));
-            // The audio listener offset is a single float, not a vector, and it is narrowed from
-            // the Lua number.
-            ret.AudioListenerOffset = ((float)(LuaManager.GetNumber(L, 3)));
+            // The audio listener offset is a vector, read as the getter pushes it.
+            ret.AudioListenerOffset = LuaManager.GetVector3(L, 3);
             return 0;
         }
     }

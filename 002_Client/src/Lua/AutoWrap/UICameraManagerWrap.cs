@@ -28,7 +28,7 @@ namespace Lua.AutoWrap
 				new Lua.LuaField("IsInit", new LuaInterface.LuaCSFunction(UICameraManagerWrap.get_IsInit), null)
 			};
 			// Both fields are registered with a getter only and null in the setter slot.
-			Lua.LuaManager.RegisterLib(L, "Unique.UIEngine.UICameraManager", typeof(Unique.UIEngine.UICameraManager), function, field, typeof(Unique.UIEngine.NGUICameraManagerAdapter));
+			Lua.LuaManager.RegisterLib(L, "Unique.UIEngine.UICameraManager", typeof(Unique.UIEngine.UICameraManager), function, field, typeof(global::NGUICameraManagerAdapter));
 		}
 		[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 		private static int New(IntPtr L)

@@ -4,7 +4,6 @@ using LuaInterface;
 using UnityEngine;
 using Client;
 using Client.UI;
-using UnityEngine.EventSystems;
 
 namespace Lua.AutoWrap {
     /// <summary>

@@ -367,8 +367,8 @@ namespace Lua.AutoWrap
                 string txt = LuaManager.GetString(L, 1);
                 // These initial values are discarded, because sum and num are out parameters that
                 // PadCount overwrites. Scripts may pass any int for them.
-                int sum = (int)LuaManager.GetNetObject(L, 2);
-                int num = (int)LuaManager.GetNetObject(L, 3);
+                int sum = (int)LuaManager.GetNumber(L, 2);
+                int num = (int)LuaManager.GetNumber(L, 3);
                 Unique.UIEngine.UITools.PadCount(txt, out sum, out num);
                 // Both out values are pushed in order sum, then num, so the Lua call returns two
                 // results.

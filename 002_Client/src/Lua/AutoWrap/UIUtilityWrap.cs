@@ -3,6 +3,7 @@ namespace Lua.AutoWrap
     using LuaInterface;
     using System;
     using Unique.UIEngine;
+    using Obfuscation;
     using UnityEngine;
 
     /// <summary>

@@ -686,6 +686,10 @@ namespace RalneRia.MovieTexture
         {
             PLAYBACK_COMPLETION     = 0,
             FORCE_STOP              = 1,
+            /// <summary>
+            /// Named by the movie window; no player sends it.
+            /// </summary>
+            FINISH                  = 2,
         }
         public enum ResultType
         {

@@ -30,6 +30,19 @@ namespace Unique.Loot
         }
 
         /// <summary>
+        /// The part both drops share: the ids, and the offset node the model and effects hang
+        /// under; no auto-pick runs until one is started.
+        /// </summary>
+        private DroppedItem(int dropID, int droppedItemID)
+        {
+            _dropID = dropID;
+            _droppedItemID = droppedItemID;
+            _modelOffset = new TransformObject();
+            AttachChild(_modelOffset);
+            _autoPickAniOver = true;
+        }
+
+        /// <summary>
         /// Creates an item drop; the money fields stay zero.
         /// </summary>
         public DroppedItem(int dropID, int droppedItemID, int itemID, int itemCount)

@@ -112,3 +112,14 @@ namespace Unique.Navigation
         }
     }
 }
+
+namespace Unique.Navigation
+{
+    /// <summary>
+    /// Switch for the navigation's debug checks, set when a scene's mesh is loaded.
+    /// </summary>
+    public static class NavigationManagerSafeOperation
+    {
+        public static bool debugMode;
+    }
+}

@@ -362,7 +362,7 @@ namespace Unique.Scene
 				yield return null;
 
 			{
-				_mainObject = SceneBigMemoryCache.Instance.CloneMainAsset( webScene, ref _mainResourceFromCached );
+				_mainObject = SceneBigMemoryCache.Instance.CloneMainAsset( webScene, out _mainResourceFromCached );
 				webScene.Dispose();
 
 				yield return null;

@@ -88,8 +88,7 @@ namespace Unique.Skill
     }
 
     /// <summary>
-    /// Count must stay last; it is 13, the number of timings including None, so add new timings
-    /// before it.
+    /// Count must stay last, so add new timings before PassiveSkillTriggerTiming_Max.
     /// </summary>
     public enum PassiveSkillTriggerTiming
     {
@@ -142,6 +141,22 @@ namespace Unique.Skill
         /// Covers both SelfKillMonster and ChildKillMonster.
         /// </summary>
         SelfOrChildKillMonster,
+        OnHit,
+        OnHitted,
+        OnKill,
+        OnTargetKilled,
+        OnDamaged,
+        OnCritical,
+        OnEvaded,
+        OnDefended,
+        OnTargetEvaded,
+        OnTargetDefended,
+        OnHealed,
+        OnProvideHeal,
+        /// <summary>
+        /// The size of the trigger tables: every timing above is below it.
+        /// </summary>
+        PassiveSkillTriggerTiming_Max,
         /// <summary>
         /// 触发类型数目
         /// </summary>
@@ -157,7 +172,8 @@ namespace Unique.Skill
         Black = 0,
         Blue = 1,
         Red = 2,
-        White = 4
+        White = 4,
+        Neutral = 8
     }
 
     /// <summary>

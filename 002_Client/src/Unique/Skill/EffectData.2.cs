@@ -15,7 +15,7 @@ namespace Unique.Skill
     }
 
     /// <summary>
-    /// None is 0, also the default; the shapes are 1 to 3.
+    /// None is 0, also the default; the shapes are 1 to 4.
     /// </summary>
     public enum EffectAreaType
     {
@@ -23,6 +23,7 @@ namespace Unique.Skill
         Circle,
         Sector,
         Rectangle,
+        FullRound,
     }
 
     /// <summary>

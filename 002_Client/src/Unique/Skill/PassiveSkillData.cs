@@ -70,7 +70,7 @@ namespace Unique.Skill
 		#region Warrpers
 		public PassiveSkillTriggerTiming TriggerTiming
 		{
-			get { return (PassiveSkillTriggerTiming)_TriggerTiming; }
+			get { return (PassiveSkillTriggerTiming)(Int32)_TriggerTiming; }
 			set { _TriggerTiming = (Int32)value; }
 		}
 		

@@ -19,8 +19,7 @@ namespace Unique.Skill
 		}
 
 		/// <summary>
-		/// Every timing slot gets an empty table so lookups by timing never hit null; a new timing
-		/// value needs a line here too.
+		/// Every timing slot gets an empty table so lookups by timing never hit null.
 		/// </summary>
 		private void _InitPassiveSkillMaps()
 		{
@@ -37,6 +36,9 @@ namespace Unique.Skill
             _passiveSkillTriggerMaps[(int)PassiveSkillTriggerTiming.OnTargetDefended] = new Collections.SortedTable<int, PassiveSkill>();
 			_passiveSkillTriggerMaps[(int)PassiveSkillTriggerTiming.OnHealed] = new Collections.SortedTable<int, PassiveSkill>();
 			_passiveSkillTriggerMaps[(int)PassiveSkillTriggerTiming.OnProvideHeal] = new Collections.SortedTable<int, PassiveSkill>();
+			// The timings Attack..SelfOrChildKillMonster are triggered too, so every slot gets a table.
+			for (int i = 0; i < _passiveSkillTriggerMaps.Length; i++)
+				if (_passiveSkillTriggerMaps[i] == null) _passiveSkillTriggerMaps[i] = new Collections.SortedTable<int, PassiveSkill>();
 		}
 
 		public void Destroy()
@@ -178,7 +180,7 @@ namespace Unique.Skill
 		{
 			StopAllPassiveSkills(); _passiveSkillMap.Clear();
 
-			_passiveSkillTriggerMaps.ForEachNotNullEx(map => map.Clear());
+			_passiveSkillTriggerMaps.ForEachEx(map => map.Clear());
 		}
 
 		public void TriggerPassiveSkill(ISkillParticipant participant, PassiveSkillTriggerTiming triggerTiming, DamageInfo damage)

@@ -210,19 +210,19 @@ namespace Unique.Skill
 		/// </summary>
 		public FlyTrailType TrailType
 		{
-			get { return (FlyTrailType)_TrailType; }
+			get { return (FlyTrailType)(Int32)_TrailType; }
 			set { _TrailType = (Int32)value; }
 		}
 
 		public EffectAreaType TickAreaType
 		{
-			get { return (EffectAreaType)_TickAreaType;	}
+			get { return (EffectAreaType)(Int32)_TickAreaType;	}
 			set { _TickAreaType = (Int32)value; }
 		}
 
 		public EffectAreaType FinalAreaType
 		{
-			get { return (EffectAreaType)_FinalAreaType; }
+			get { return (EffectAreaType)(Int32)_FinalAreaType; }
 			set { _FinalAreaType = (Int32)value; }
 		}
 		#endregion

@@ -1,9 +1,9 @@
 namespace Unique.StageUnits
 {
     /// <summary>
-    /// Finds the actor an ObjectData names (the AI's view of the stage).
+    /// Finds the actor or event source an ObjectData names (the AI's view of the stage).
     /// </summary>
-    public interface IObjectDataFinder : IActorFinder
+    public interface IObjectDataFinder : IActorFinder, IEventSourceFinder
     {
     }
 }

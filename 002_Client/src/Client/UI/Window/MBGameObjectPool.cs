@@ -28,6 +28,7 @@ namespace Client.UI.Window
         where T : Component, IPoolItem
     {
         private bool _ownPrefab = false;
+        private bool _isPrepareItems;
         private GameObject _prefab;
         private readonly Stack<T> _pool = new Stack<T>(8);
 
@@ -35,8 +36,9 @@ namespace Client.UI.Window
         /// The prefab is deactivated here, so clones made by Instantiate start inactive until
         /// _CloneOne activates them. Only an owned prefab is destroyed on dispose.
         /// </summary>
-        public MBGameObjectPool(GameObject prefab, bool ownPrefab = false)
+        public MBGameObjectPool(GameObject prefab, bool ownPrefab = false, bool isPrepareItems = true)
         {
+            _isPrepareItems = isPrepareItems;
             _prefab = prefab;
 
             _prefab.SetDefaultComponentEx<T>();
@@ -76,11 +78,11 @@ namespace Client.UI.Window
 
         /// <summary>
         /// Pre-creates count items and parks them in the pool. It does nothing while pools are
-        /// disabled, and a count of zero or less creates nothing.
+        /// disabled or this pool prepares no items, and a count of zero or less creates nothing.
         /// </summary>
         public void Expand(int count, Action<T> initAction)
         {
-            if (!IsPoolsEnabled())
+            if (!IsPoolsEnabled() || !_isPrepareItems)
             {
                 return;
             }

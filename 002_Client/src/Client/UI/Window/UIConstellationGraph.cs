@@ -591,9 +591,9 @@ namespace Client.UI.Window
 
         private void _SetPlayerLabel(UILabel playerLabel, PetCareerEnum petCareer, int mainStarLevel, List<int> viceStarLevels)
         {
-            StatUpList finalStatUpList = PetConstellationHelper.GetFinalStatUpList(CharacterType.PLAYER, petCareer, mainStarLevel, viceStarLevels);
+            StatUpList finalStatUpList = PetConstellationHelper.GetFinalStatUpList(CharacterType.Player, petCareer, mainStarLevel, viceStarLevels);
 
-            float totalCombatPower = CombatPowerUtility.GetFinalCombatPowerByStatUpList(CharacterType.PLAYER, finalStatUpList);
+            float totalCombatPower = CombatPowerUtility.GetFinalCombatPowerByStatUpList(CharacterType.Player, finalStatUpList);
             _totalCombatPower += totalCombatPower;
             // "{0:N0}" rounds to a whole number with group separators, for example 12345.6 becomes
             // "12,346". The sum itself keeps the fractions, so the total may differ from the sum
@@ -607,7 +607,7 @@ namespace Client.UI.Window
 
         private void _SetPetLabel(UILabel petLabel, PetCareerEnum petCareer, int mainStarLevel, List<int> viceStarLevels)
         {
-            StatUpList finalStatUpList = PetConstellationHelper.GetFinalStatUpList(CharacterType.PET, petCareer, mainStarLevel, viceStarLevels);
+            StatUpList finalStatUpList = PetConstellationHelper.GetFinalStatUpList(CharacterType.Pet, petCareer, mainStarLevel, viceStarLevels);
 
             float combatPower = PetConstellationHelper.GetHostPlayerPetsConstellationCPByStatUpList(petCareer, finalStatUpList);
             _totalCombatPower += combatPower;

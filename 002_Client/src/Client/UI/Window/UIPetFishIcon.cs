@@ -6,7 +6,6 @@ using Metadata;
 using ExtendedBehaviour = Unique.ExtendedBehaviour;
 using ExtendedComponent = Unique.ExtendedComponent;
 using ExtendedTransform = Unique.UIEngine.ExtendedTransform;
-using TextLocalization = Unique.TextLocalization;
 
 namespace Client.UI.Window
 {

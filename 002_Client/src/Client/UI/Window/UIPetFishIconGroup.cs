@@ -2,7 +2,6 @@ using UnityEngine;
 using Unique.UIEngine;
 using ExtendedTransform = Unique.UIEngine.ExtendedTransform;
 using StringBuilder = System.Text.StringBuilder;
-using TextLocalization = Unique.TextLocalization;
 using TransformFinder = Unique.ExtendedTransform;
 
 namespace Client.UI.Window

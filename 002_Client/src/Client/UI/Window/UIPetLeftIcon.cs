@@ -4,7 +4,6 @@ using Metadata;
 using ExtendedBehaviour = Unique.ExtendedBehaviour;
 using ExtendedComponent = Unique.ExtendedComponent;
 using TransformFinder = Unique.ExtendedTransform;
-using TextLocalization = Unique.TextLocalization;
 
 namespace Client.UI.Window
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using Unique.UIEngine;
 using Metadata;
 using ExtendedComponent = Unique.ExtendedComponent;
-using TextLocalization = Unique.TextLocalization;
 
 namespace Client.UI.Window
 {

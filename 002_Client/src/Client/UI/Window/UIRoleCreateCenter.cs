@@ -100,8 +100,8 @@ namespace Client.UI.Window
             bw.itemId = cfg.default_weapon_id;
             bw.itemNum = 1;
             // The false argument is passed through to ChangeEquip for both slots.
-            _tempPlayerInfo.ChangeEquip(LanraRel.Bean.EquipLocation.BODY, ba, false);
-            _tempPlayerInfo.ChangeEquip(LanraRel.Bean.EquipLocation.WEAPON, bw, false);
+            _tempPlayerInfo.ChangeEquip(EquipLocation.BODY, ba, false);
+            _tempPlayerInfo.ChangeEquip(EquipLocation.Weapon, bw, false);
             _tempPlayerInfo.Level = 1;
             // SetPlayerInfo compares with the previous values and drives the animation state
             // machine from the difference.

@@ -92,7 +92,7 @@ namespace Client.UI.Window
 					if (_hostPet != null)
 					{
 						// Only the pet in slot 0 with the Master duty is shown.
-						var petInfo = playInfo.Pets.GetSinglePetInfo((uint)0, PetDutyEnum.Master);
+						var petInfo = playInfo.Pets.GetSinglePetInfo(0, PetDutyEnum.Master);
 						_hostPet.SetPetInfo(petInfo, _hostPlayer, null);
 						_hostPet.RebuildCharacterData(false);
 					}
@@ -175,7 +175,7 @@ namespace Client.UI.Window
 		{
 			if (null != _createRoleConfig)
 			{
-				Metadata.CreateRoleConfig.TransformConfig transConfig = _createRoleConfig.GetSelectRoleTransformConfig();
+				Metadata.CreateRoleConfig.TransformConfig transConfig = _createRoleConfig.GetSelectRoleTransformConfig(0);
 				_SetTransform(_hostPlayer, inSight, transConfig);
 			}
 		}

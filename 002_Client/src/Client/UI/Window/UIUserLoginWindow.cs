@@ -203,7 +203,7 @@ namespace Client.UI.Window
         /// </summary>
         void _InitServerBar()
         {
-            int serverId = GameServerLoader.LoadServerId();
+            int serverId = GameServerLoader.LoadServerId(0);
             ServerInfo server = null;
             if (serverId >= 0)
             {

@@ -1,4 +1,4 @@
-namespace Unique.StageUnits
+namespace Unique.ECS
 {
     /// <summary>
     /// Unit type codes some client units report, the numbers the client's manager switches on:
@@ -7,7 +7,7 @@ namespace Unique.StageUnits
     /// </summary>
     public enum eStageUnitType
     {
-        PortalGate = ObjectType.PortalGate,
+        PortalGate = Unique.StageUnits.ObjectType.PortalGate,
         Player = 0x41,
         ServitorMonster = 0x42,
         RareMonster = 0x48,
