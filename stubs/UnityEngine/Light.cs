@@ -58,6 +58,7 @@ namespace UnityEngine
 	public static class StaticBatchingUtility
 	{
 		public static void Combine(GameObject staticBatchRoot) { }
+		public static void Combine(GameObject[] gos, GameObject staticBatchRoot) { }
 	}
 
 	public sealed class AudioListener : Behaviour

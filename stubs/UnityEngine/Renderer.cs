@@ -9,6 +9,8 @@ namespace UnityEngine
 		public bool enabled { get; set; } = true;
 		public int lightmapIndex { get; set; } = -1;
 		public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
+		/// <summary>World bounds of what it draws: with no mesh, an empty box at its position.</summary>
+		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
 		public Material sharedMaterial { get { return _shared; } set { _shared = value; _instanced = false; } }
 

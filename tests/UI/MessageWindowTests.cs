@@ -9,6 +9,7 @@ using Unique.UIEngine;
 using Unique.Web;
 using Xunit;
 using GameObject = UnityEngine.GameObject;
+using Transform = UnityEngine.Transform;
 
 namespace Tests.UI
 {
@@ -121,6 +122,38 @@ namespace Tests.UI
 
 				controller.Visible = false;
 				Assert.False(window.gameObject.activeSelf);
+			});
+		}
+
+		[Fact]
+		public void MessageHintShowsItsTextOnAPooledPopupOnTheNextTick()
+		{
+			_WithUI(() =>
+			{
+				// Controls are named by their ResId numbers; the template holds the tweens and the label.
+				GameObject prefab = _Prefab("UI/MessageHint/MsgtextTemp");
+				_Child(prefab, ((int)ResId.GTRANS_DAMAGE_TEXT).ToString());
+				GameObject template = _Child(prefab, ((int)ResId.GTRANS_).ToString());
+				GameObject tween = _Child(template, ((int)ResId.UITWEENALPHA_UI__COMMON__COMMON_ITEM_HINT).ToString());
+				tween.AddComponent<TweenAlpha>();
+				tween.AddComponent<TweenPosition>();
+				_Child(template, ((int)ResId.UILABEL).ToString()).AddComponent<UILabel>();
+
+				// The loading state preloads the hint window hidden.
+				UIMessageHintController controller = null;
+				UIControllerManager.Instance.LoadUI<UIMessageHintController>(c => { controller = c; c.Visible = false; });
+				_StepUntil(() => controller != null);
+
+				MessageHint.Show("#50");
+				Assert.True(controller.Visible);
+				var window = UIWindowManager.Instance.GetUIWindow<UIMessageHintWindow>();
+				Assert.Equal(0, window.MsgtextRoot.childCount);
+
+				UIControllerManager.Instance.Tick(0.02f);
+				Assert.Equal(1, window.MsgtextRoot.childCount);
+				Transform popup = window.MsgtextRoot.GetChild(0);
+				Assert.True(popup.gameObject.activeSelf);
+				Assert.Equal("#50", popup.Find(((int)ResId.UILABEL).ToString()).GetComponent<UILabel>().text);
 			});
 		}
 

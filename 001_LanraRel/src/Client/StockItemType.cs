@@ -1,7 +1,9 @@
 namespace Client
 {
 	/// <summary>
-	/// None is 0, and Fashion is 5, the last value.
+	/// None is 0, and Fashion is 5, the last kind the item templates use. EquipItem, Item and
+	/// SPECIAL, which some callers compare with, are fixed by no code or data and take the next
+	/// numbers, 6 to 8.
 	/// </summary>
 	public enum StockItemType
 	{
@@ -10,6 +12,9 @@ namespace Client
 		Props,
 		Misc,
 		Map,
-		Fashion
+		Fashion,
+		EquipItem,
+		Item,
+		SPECIAL
 	}
 }

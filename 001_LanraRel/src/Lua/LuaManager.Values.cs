@@ -122,6 +122,15 @@ namespace Lua
 		}
 
 		/// <summary>
+		/// The engine object's userdata, or nil for none or a destroyed one. Without this overload
+		/// an engine object would reach Push(bool) through its implicit bool conversion.
+		/// </summary>
+		public static void Push(IntPtr L, UnityEngine.Object value)
+		{
+			ObjectTranslator.FromState(L).push(L, value == null ? null : (object)value);
+		}
+
+		/// <summary>
 		/// A new list from a Lua array of numbers, or the List&lt;int&gt; a userdata holds.
 		/// </summary>
 		public static List<int> GetList_Int32(IntPtr L, int index)

@@ -19,5 +19,10 @@ namespace LuaInterface
 		{
 			global::Console.WriteLine(text);
 		}
+
+		public static void WriteLine(string format, params object[] args)
+		{
+			global::Console.WriteLine(format, args);
+		}
 	}
 }

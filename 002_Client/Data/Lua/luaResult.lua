@@ -82,3 +82,21 @@ Client.UI.Controller.NoticeUIManager = {
         return panel
     end,
 }
+
+-- LuaConstants.CoreCoreModuleLuaUIOpenRegist: the register of UI openers and time hooks.
+local register = {
+    ClearRoleTime = function() end,
+    ClearServerTime = function() end,
+    GameTimeManager_OnHourChanged = function(hour) end,
+}
+
+Core = {
+    CoreModule = {
+        LuaUIOpenRegist = function(name)
+            if name == "regist" then
+                return register
+            end
+            return nil
+        end,
+    },
+}

@@ -217,7 +217,7 @@ namespace Client
 					// The Lua side returns friend ids joined by '_'. For example, "12_34" becomes
 					// {"data":[{...roleid 12...},{...roleid 34...}]}. A part that does not parse
 					// leaves roleid at its default value.
-					luaResult2.TryGetString(ref value, string.Empty);
+					luaResult2.TryGetString(out value, string.Empty);
 					if (!string.IsNullOrEmpty(value))
 					{
 						string[] array = value.Split(new char[]

@@ -393,7 +393,9 @@ namespace Client
 			var errorResources = _downFailedResource;
 			_downFailedResource = new Unique.Collections.SortedTable<string, MappingInfo> ();
 			Phases = DownloadPhase.ResourcesDownloading;
-			CoroutineManager.StartCoroutine (_WaitAndDownloadResource (errorResources.Values));
+			var retryResources = new List<MappingInfo> (errorResources.Count);
+			errorResources.Values.ForEach (retryResources.Add);
+			CoroutineManager.StartCoroutine (_WaitAndDownloadResource (retryResources));
 			_cycleTimes++;
 		}
 		

@@ -178,7 +178,7 @@ namespace Client {
             if (GfxLevel != level) {
                 GfxLevel = level;
                 ApplyGfxSetting();
-                GameUserConfigManager.Instance.SaveValue(Client.UserConfig.UserConfigs.GAME_HW_LEVEL, (int)level);
+                GameUserConfigManager.Instance.SaveValue(Client.UserConfig.UserConfigs.HWLevel, (int)level);
             }
         }
 
@@ -313,11 +313,11 @@ namespace Client {
                 // memLevel 2，1024MB ~ 2048MB
                 // memLevel 3，大于2048MB
                 if (MemSize <= 512) {
-                    MemLevel = HWLevel.LOW;
+                    MemLevel = HWLevel.Low;
                 } else if (MemSize <= 1024) {
                     MemLevel = HWLevel.MID;
                 } else if (MemSize <= 2048) {
-                    MemLevel = HWLevel.HIGH;
+                    MemLevel = HWLevel.High;
                 } else {
                     MemLevel = HWLevel.GREAT;
                 }
@@ -325,22 +325,22 @@ namespace Client {
                 // gfxLevel 1，黑名单内且内存超过1536MB，或者名单以外的至少4个CPU核且内存不超过1536MB
                 // gfxLevel 2，在白名单内，或者名单以外的至少4个CPU核且内存超过1536MB
                 if (_IsInWhitelist(DeviceModel, GraphicsDeviceName)) {
-                    GfxLevel = HWLevel.HIGH;
+                    GfxLevel = HWLevel.High;
                 } else if (_IsInBlacklist(DeviceModel, GraphicsDeviceName)) {
                     if (MemSize > 1536) {
                         GfxLevel = HWLevel.MID;
                     } else {
-                        GfxLevel = HWLevel.LOW;
+                        GfxLevel = HWLevel.Low;
                     }
                 } else {
                     if (ProcessorCount >= 4) {
                         if (MemSize > 1536) {
-                            GfxLevel = HWLevel.HIGH;
+                            GfxLevel = HWLevel.High;
                         } else {
                             GfxLevel = HWLevel.MID;
                         }
                     } else {
-                        GfxLevel = HWLevel.LOW;
+                        GfxLevel = HWLevel.Low;
                     }
                 }
                 // Indexes by GfxLevel, so only the first four levels fit the table; FANTASY is
@@ -369,24 +369,24 @@ namespace Client {
                 }
             } else if (Application.platform == RuntimePlatform.IPhonePlayer) {
                 if (MemSize <= 512) {
-                    MemLevel = HWLevel.LOW;
+                    MemLevel = HWLevel.Low;
                 } else if (MemSize <= 1024) {
                     MemLevel = HWLevel.MID;
                 } else if (MemSize <= 2048) {
-                    MemLevel = HWLevel.HIGH;
+                    MemLevel = HWLevel.High;
                 } else {
                     MemLevel = HWLevel.GREAT;
                 }
 
                 if (_IsInWhitelist(DeviceModel, GraphicsDeviceName)) {
-                    GfxLevel = HWLevel.HIGH;
+                    GfxLevel = HWLevel.High;
                 } else if (_IsInBlacklist(DeviceModel, GraphicsDeviceName)) {
                     GfxLevel = HWLevel.MID;
                 } else {
                     if (ProcessorCount >= 2) {
-                        GfxLevel = HWLevel.HIGH;
+                        GfxLevel = HWLevel.High;
                     } else {
-                        GfxLevel = HWLevel.LOW;
+                        GfxLevel = HWLevel.Low;
                     }
                 }
 
@@ -395,8 +395,8 @@ namespace Client {
                     RefDpi *= 0.9f;
                 }
             } else {
-                MemLevel = HWLevel.HIGH;
-                GfxLevel = HWLevel.HIGH;
+                MemLevel = HWLevel.High;
+                GfxLevel = HWLevel.High;
                 RefDpi = 500;
             }
 
@@ -406,7 +406,7 @@ namespace Client {
 
             // A level saved by the player overrides the detected one, including the FANTASY tier
             // set just above; the detected value is only the default when nothing is saved.
-            GfxLevel = (HWLevel)GameUserConfigManager.Instance.LoadValue(Client.UserConfig.UserConfigs.GAME_HW_LEVEL, (int)GfxLevel);
+            GfxLevel = (HWLevel)GameUserConfigManager.Instance.LoadValue(Client.UserConfig.UserConfigs.HWLevel, (int)GfxLevel);
             DeviceInfoInited = true;
             // The config table is dropped once detection is done, so later calls to _IsInWhitelist
             // or _IsInBlacklist would index a null table; _GetGPURenderHeight tolerates null and
@@ -839,17 +839,17 @@ namespace Client {
         /// one to leave the others intact.
         /// </summary>
         private void _AddGameMiscSettingFlag(GameMiscSettingsType type, bool add) {
-            int setting = GameUserConfigManager.Instance.LoadValue(Client.UserConfig.UserConfigs.GAME_MISC_SETTINGS, 0);
+            int setting = GameUserConfigManager.Instance.LoadValue(Client.UserConfig.UserConfigs.GameMiscSettings, 0);
             if (add) {
                 setting = setting | (int)type;
             } else {
                 setting = setting & ~(int)type;
             }
-            GameUserConfigManager.Instance.SaveValue(Client.UserConfig.UserConfigs.GAME_MISC_SETTINGS, setting);
+            GameUserConfigManager.Instance.SaveValue(Client.UserConfig.UserConfigs.GameMiscSettings, setting);
         }
 
         private bool _GetGameMiscSettingFlag(GameMiscSettingsType type) {
-            int setting = GameUserConfigManager.Instance.LoadValue(Client.UserConfig.UserConfigs.GAME_MISC_SETTINGS, 0);
+            int setting = GameUserConfigManager.Instance.LoadValue(Client.UserConfig.UserConfigs.GameMiscSettings, 0);
             return 0 != (setting & (int)type);
         }
         #endregion

@@ -209,6 +209,10 @@ namespace Client
             public static readonly string ClosePauseWindow = "ClosePauseWindow";
             public static readonly string SkillWindow = "SkillWindow";
             public static readonly string IsAnyMainCityPathfinding = "IsAnyMainCityPathfinding";
+            /// <summary>
+            /// Keys of the main city's pathfinding counters begin with this.
+            /// </summary>
+            public static readonly string MainCityPathfindingKeyPrefix = "MainCityPathfinding_";
             public static readonly string PetTeamFireBuff1 = "PetTeamFireBuff1";
             public static readonly string PetTeamFireBuff2 = "PetTeamFireBuff2";
             public static readonly string ExpeditionStageIndex = "ExpeditionStageIndex";

@@ -138,7 +138,7 @@ namespace Client
 				// ConstellationInfo constructor uses. This must stay in step with the switch in
 				// _GetConstellationInfo.
 				PetCareerEnum petCareer = (PetCareerEnum)(1 << i);
-				StatUpList finalStatUpList = PetConstellationHelper.GetFinalStatUpList(CharacterType.CharacterType_Player, petCareer, mainStarLevel, viceStartLevels);
+				StatUpList finalStatUpList = PetConstellationHelper.GetFinalStatUpList(CharacterType.Player, petCareer, mainStarLevel, viceStartLevels);
 				sum = PetConstellationHelper.GetStatUpListSum(sum, finalStatUpList);
 			}
 			return sum;
@@ -149,7 +149,7 @@ namespace Client
 			ConstellationInfo constellationInfo = _GetConstellationInfo(petCareer);
 			int mainStarLevel = constellationInfo.GetMainStarLevel();
 			List<int> viceStartLevels = constellationInfo.GetViceStarLevels();
-			return PetConstellationHelper.GetFinalStatUpList(CharacterType.CharacterType_Pet, petCareer, mainStarLevel, viceStartLevels);
+			return PetConstellationHelper.GetFinalStatUpList(CharacterType.Pet, petCareer, mainStarLevel, viceStartLevels);
 		}
 
 		public bool IsMainStarActive

@@ -370,16 +370,16 @@ namespace Client
                     // whose owner is missing or is a puppet.
                     switch (caster.GetSkillParticipantType())
                     {
-                        case SkillParticipantType.Puppet:
+                        case (int)SkillParticipantType.Puppet:
                             return;
-                        case SkillParticipantType.SubCasterAlone:
+                        case (int)SkillParticipantType.SubCasterAlone:
                             SkillSubCaster.SkillSubCaster mySubCaster = caster as SkillSubCaster.SkillSubCaster;
                             if (mySubCaster == null)
                                 return;
                             Character.Character mySubCasterOwner = mySubCaster.GetCharacterCaster();
                             if (mySubCasterOwner == null)
                                 return;
-                            if (mySubCasterOwner.GetSkillParticipantType() == SkillParticipantType.Puppet)
+                            if (mySubCasterOwner.GetSkillParticipantType() == (int)SkillParticipantType.Puppet)
                                 return;
                             break;
                     }

@@ -18,7 +18,7 @@ namespace Client
             {
                 // Standalone sub-casters take a separate path that can also pick their owner
                 // through the Self target and skips the owner by ID.
-                if (caster.GetSkillParticipantType() == SkillParticipantType.SubCasterAlone)
+                if (caster.GetSkillParticipantType() == (int)SkillParticipantType.SubCasterAlone)
                 {
                     Collect(caster as SkillSubCaster.SkillSubCaster, targetType, areaType, radius, range, height, receivers, selector);
                 }
@@ -155,7 +155,7 @@ namespace Client
         {
             // A monster is only collected when IsCollectable is set, which leaves out
             // uncollectable NPCs and anything that is not an NPC.
-            if (receiver.GetSkillParticipantType() == SkillParticipantType.Monster)
+            if (receiver.GetSkillParticipantType() == (int)SkillParticipantType.Monster)
             {
                 Character.NPC npc = receiver as Character.NPC;
                 if (npc != null && npc.IsCollectable)
@@ -171,7 +171,7 @@ namespace Client
             // with Break priority, and everything else with Collect.
             if (selector != null)
             {
-                if (receiver.GetSkillParticipantType() == SkillParticipantType.Monster)
+                if (receiver.GetSkillParticipantType() == (int)SkillParticipantType.Monster)
                 {
                     Character.NPC npc = receiver as Character.NPC;
                     if (npc != null && npc.IsCollectable)

@@ -1,7 +1,8 @@
 namespace Client
 {
     /// <summary>
-    /// Character is 0 and so is the default.
+    /// Character is 0 and so is the default. Monster, Puppet and SubCasterAlone, which callers
+    /// name beside the others, take the next numbers.
     /// </summary>
     public enum SkillParticipantType
     {
@@ -13,6 +14,9 @@ namespace Client
         Pet,
         PlayerMirror,
         PetMirror,
+        Monster,
+        Puppet,
+        SubCasterAlone,
     }
     /// <summary>
     /// Count is 13, the number of events, so it can size a per-event table.

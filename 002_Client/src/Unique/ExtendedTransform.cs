@@ -34,5 +34,18 @@ namespace Unique
 			}
 			return null;
 		}
+
+		/// <summary>
+		/// The names from the root down to transform joined by '/', the path GameObject.Find
+		/// takes; null when transform is null.
+		/// </summary>
+		public static string GetFindPathEx(this Transform transform)
+		{
+			if (null == transform)
+			{
+				return null;
+			}
+			return null == transform.parent ? transform.name : transform.parent.GetFindPathEx() + "/" + transform.name;
+		}
 	}
 }

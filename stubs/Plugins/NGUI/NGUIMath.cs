@@ -1,5 +1,5 @@
 // Stand-in for NGUI: NGUIMath, its maths helpers (interpolation, index wrapping, hex and colour
-// conversion, pivots, widget bounds, springs).
+// conversion, pivots, widget bounds, springs, pixel rects, moving and resizing widgets, overlaying positions).
 using UnityEngine;
 
 public static class NGUIMath
@@ -135,11 +135,17 @@ public static class NGUIMath
     /// <summary>Bounds of the content's widgets in the space of relativeTo.</summary>
     public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content, bool considerInactive)
     {
+        return CalculateRelativeWidgetBounds(relativeTo, content, considerInactive, true);
+    }
+
+    /// <summary>Without considerChildren only the content's own widget counts.</summary>
+    public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content, bool considerInactive, bool considerChildren)
+    {
         bool any = false;
         Bounds b = new Bounds(Vector3.zero, Vector3.zero);
         if (content != null && relativeTo != null)
         {
-            foreach (UIWidget w in content.GetComponentsInChildren<UIWidget>(considerInactive))
+            foreach (UIWidget w in considerChildren ? content.GetComponentsInChildren<UIWidget>(considerInactive) : content.GetComponents<UIWidget>())
             {
                 if (!considerInactive && !w.enabled)
                 {
@@ -225,5 +231,228 @@ public static class NGUIMath
         Vector2 vTotal = velocity * ((totalDampening - 1f) / Mathf.Log(dampeningFactor));
         velocity = velocity * totalDampening;
         return vTotal * 0.06f;
+    }
+
+    /// <summary>A pixel height at the screen's dpi turned into the even height it has at 96 dpi.</summary>
+    public static int AdjustByDPI(float height)
+    {
+        float dpi = Screen.dpi;
+        if (dpi == 0f) dpi = 96f;
+        int h = Mathf.RoundToInt(height * (96f / dpi));
+        if ((h & 1) == 1) ++h;
+        return h;
+    }
+
+    public static Rect ConvertToPixels(Rect rect, int width, int height, bool round)
+    {
+        Rect final = rect;
+        if (round)
+        {
+            final.xMin = Mathf.RoundToInt(rect.xMin * width);
+            final.xMax = Mathf.RoundToInt(rect.xMax * width);
+            final.yMin = Mathf.RoundToInt((1f - rect.yMax) * height);
+            final.yMax = Mathf.RoundToInt((1f - rect.yMin) * height);
+        }
+        else
+        {
+            final.xMin = rect.xMin * width;
+            final.xMax = rect.xMax * width;
+            final.yMin = (1f - rect.yMax) * height;
+            final.yMax = (1f - rect.yMin) * height;
+        }
+        return final;
+    }
+
+    public static Rect ConvertToTexCoords(Rect rect, int width, int height)
+    {
+        Rect final = rect;
+        if (width != 0f && height != 0f)
+        {
+            final.xMin = rect.xMin / width;
+            final.xMax = rect.xMax / width;
+            final.yMin = 1f - rect.yMax / height;
+            final.yMax = 1f - rect.yMin / height;
+        }
+        return final;
+    }
+
+    public static Rect MakePixelPerfect(Rect rect)
+    {
+        rect.xMin = Mathf.RoundToInt(rect.xMin);
+        rect.yMin = Mathf.RoundToInt(rect.yMin);
+        rect.xMax = Mathf.RoundToInt(rect.xMax);
+        rect.yMax = Mathf.RoundToInt(rect.yMax);
+        return rect;
+    }
+
+    public static Rect MakePixelPerfect(Rect rect, int width, int height)
+    {
+        rect = ConvertToPixels(rect, width, height, true);
+        rect.xMin = Mathf.RoundToInt(rect.xMin);
+        rect.yMin = Mathf.RoundToInt(rect.yMin);
+        rect.xMax = Mathf.RoundToInt(rect.xMax);
+        rect.yMax = Mathf.RoundToInt(rect.yMax);
+        return ConvertToTexCoords(rect, width, height);
+    }
+
+    /// <summary>0 inside the polygon of screen points, else the distance to its nearest edge.</summary>
+    public static float DistanceToRectangle(Vector2[] screenPoints, Vector2 mousePos)
+    {
+        bool oddNodes = false;
+        int j = 4;
+        for (int i = 0; i < 5; i++)
+        {
+            Vector3 v0 = screenPoints[RepeatIndex(i, 4)];
+            Vector3 v1 = screenPoints[RepeatIndex(j, 4)];
+            if ((v0.y > mousePos.y) != (v1.y > mousePos.y) && mousePos.x < (v1.x - v0.x) * (mousePos.y - v0.y) / (v1.y - v0.y) + v0.x)
+                oddNodes = !oddNodes;
+            j = i;
+        }
+        if (oddNodes) return 0f;
+        float dist = -1f;
+        for (int i = 0; i < 4; i++)
+        {
+            Vector2 a = screenPoints[i];
+            Vector2 b = screenPoints[RepeatIndex(i + 1, 4)];
+            Vector2 ab = b - a;
+            float t = ab.sqrMagnitude > 0f ? Mathf.Clamp01(Vector2.Dot(mousePos - a, ab) / ab.sqrMagnitude) : 0f;
+            float d = (a + ab * t - mousePos).magnitude;
+            if (dist < 0f || d < dist) dist = d;
+        }
+        return dist;
+    }
+
+    public static float DistanceToRectangle(Vector3[] worldPoints, Vector2 mousePos, Camera cam)
+    {
+        Vector2[] screenPoints = new Vector2[4];
+        for (int i = 0; i < 4; ++i) screenPoints[i] = cam.WorldToScreenPoint(worldPoints[i]);
+        return DistanceToRectangle(screenPoints, mousePos);
+    }
+
+    public static void MoveWidget(UIRect w, float x, float y) { MoveRect(w, x, y); }
+
+    /// <summary>Moves the rect by whole pixels.</summary>
+    public static void MoveRect(UIRect rect, float x, float y)
+    {
+        Transform t = rect.cachedTransform;
+        t.localPosition += new Vector3(Mathf.RoundToInt(x), Mathf.RoundToInt(y), 0f);
+    }
+
+    public static void AdjustWidget(UIWidget w, float left, float bottom, float right, float top)
+    {
+        AdjustWidget(w, left, bottom, right, top, 2, 2, 100000, 100000);
+    }
+
+    public static void AdjustWidget(UIWidget w, float left, float bottom, float right, float top, int minWidth, int minHeight)
+    {
+        AdjustWidget(w, left, bottom, right, top, minWidth, minHeight, 100000, 100000);
+    }
+
+    /// <summary>
+    /// Moves the widget's sides by whole pixels within the size limits; the widget's position
+    /// follows its pivot.
+    /// </summary>
+    public static void AdjustWidget(UIWidget w, float left, float bottom, float right, float top, int minWidth, int minHeight, int maxWidth, int maxHeight)
+    {
+        int il = Mathf.RoundToInt(left), ib = Mathf.RoundToInt(bottom), ir = Mathf.RoundToInt(right), it = Mathf.RoundToInt(top);
+        int width = Mathf.Clamp(w.width + ir - il, Mathf.Max(minWidth, 2), maxWidth);
+        if (width != w.width + ir - il)
+        {
+            if (il != 0) il = w.width + ir - width;
+            else ir = width - w.width + il;
+        }
+        int height = Mathf.Clamp(w.height + it - ib, Mathf.Max(minHeight, 2), maxHeight);
+        if (height != w.height + it - ib)
+        {
+            if (ib != 0) ib = w.height + it - height;
+            else it = height - w.height + ib;
+        }
+        Vector2 piv = w.pivotOffset;
+        Transform t = w.cachedTransform;
+        t.localPosition += t.localRotation * new Vector3(Mathf.Lerp(il, ir, piv.x), Mathf.Lerp(ib, it, piv.y), 0f);
+        w.width = width;
+        w.height = height;
+    }
+
+    public static void ResizeWidget(UIWidget w, UIWidget.Pivot pivot, float x, float y, int minWidth, int minHeight)
+    {
+        ResizeWidget(w, pivot, x, y, minWidth, minHeight, 100000, 100000);
+    }
+
+    /// <summary>Drags the side or corner named by pivot by (x, y).</summary>
+    public static void ResizeWidget(UIWidget w, UIWidget.Pivot pivot, float x, float y, int minWidth, int minHeight, int maxWidth, int maxHeight)
+    {
+        switch (pivot)
+        {
+            case UIWidget.Pivot.TopLeft: AdjustWidget(w, x, 0f, 0f, y, minWidth, minHeight, maxWidth, maxHeight); break;
+            case UIWidget.Pivot.Top: AdjustWidget(w, 0f, 0f, 0f, y, minWidth, minHeight, maxWidth, maxHeight); break;
+            case UIWidget.Pivot.TopRight: AdjustWidget(w, 0f, 0f, x, y, minWidth, minHeight, maxWidth, maxHeight); break;
+            case UIWidget.Pivot.Left: AdjustWidget(w, x, 0f, 0f, 0f, minWidth, minHeight, maxWidth, maxHeight); break;
+            case UIWidget.Pivot.Right: AdjustWidget(w, 0f, 0f, x, 0f, minWidth, minHeight, maxWidth, maxHeight); break;
+            case UIWidget.Pivot.BottomLeft: AdjustWidget(w, x, y, 0f, 0f, minWidth, minHeight, maxWidth, maxHeight); break;
+            case UIWidget.Pivot.Bottom: AdjustWidget(w, 0f, y, 0f, 0f, minWidth, minHeight, maxWidth, maxHeight); break;
+            case UIWidget.Pivot.BottomRight: AdjustWidget(w, 0f, y, x, 0f, minWidth, minHeight, maxWidth, maxHeight); break;
+            case UIWidget.Pivot.Center: MoveWidget(w, x, y); break;
+        }
+    }
+
+    public static float RotateTowards(float from, float to, float maxAngle)
+    {
+        float diff = WrapAngle(to - from);
+        if (Mathf.Abs(diff) > maxAngle) diff = maxAngle * Mathf.Sign(diff);
+        return from + diff;
+    }
+
+    /// <summary>The screen point in relativeTo's space, through the camera that draws its layer.</summary>
+    public static Vector2 ScreenToPixels(Vector2 pos, Transform relativeTo)
+    {
+        Camera cam = _CameraForLayer(relativeTo.gameObject.layer);
+        if (cam == null) return Vector2.zero;
+        return relativeTo.InverseTransformPoint(cam.ScreenToWorldPoint(pos));
+    }
+
+    public static Vector2 ScreenToParentPixels(Vector2 pos, Transform relativeTo)
+    {
+        Camera cam = _CameraForLayer(relativeTo.gameObject.layer);
+        if (cam == null) return Vector2.zero;
+        Vector3 wp = cam.ScreenToWorldPoint(pos);
+        return relativeTo.parent != null ? relativeTo.parent.InverseTransformPoint(wp) : wp;
+    }
+
+    /// <summary>A world point seen by worldCam, as the point in relativeTo's parent space that uiCam shows at the same place.</summary>
+    public static Vector3 WorldToLocalPoint(Vector3 worldPos, Camera worldCam, Camera uiCam, Transform relativeTo)
+    {
+        worldPos = uiCam.ViewportToWorldPoint(worldCam.WorldToViewportPoint(worldPos));
+        if (relativeTo == null || relativeTo.parent == null) return worldPos;
+        return relativeTo.parent.InverseTransformPoint(worldPos);
+    }
+
+    public static void OverlayPosition(Transform trans, Vector3 worldPos, Camera worldCam, Camera myCam)
+    {
+        worldPos = myCam.ViewportToWorldPoint(worldCam.WorldToViewportPoint(worldPos));
+        Transform parent = trans.parent;
+        trans.localPosition = parent != null ? parent.InverseTransformPoint(worldPos) : worldPos;
+    }
+
+    public static void OverlayPosition(Transform trans, Vector3 worldPos, Camera worldCam)
+    {
+        Camera myCam = _CameraForLayer(trans.gameObject.layer);
+        if (myCam != null) OverlayPosition(trans, worldPos, worldCam, myCam);
+    }
+
+    /// <summary>Puts trans where target appears, each seen through the camera of its own layer.</summary>
+    public static void OverlayPosition(Transform trans, Transform target)
+    {
+        Camera myCam = _CameraForLayer(trans.gameObject.layer);
+        Camera targetCam = _CameraForLayer(target.gameObject.layer);
+        if (myCam != null && targetCam != null) OverlayPosition(trans, target.position, targetCam, myCam);
+    }
+
+    static Camera _CameraForLayer(int layer)
+    {
+        int mask = 1 << layer;
+        foreach (Camera cam in Camera.allCameras)
+            if ((cam.cullingMask & mask) != 0) return cam;
+        return null;
     }
 }

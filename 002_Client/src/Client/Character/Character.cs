@@ -1845,7 +1845,7 @@ namespace Client.Character
             return actionName;
         }
 
-        public bool IsPlayingAction(string actionName, bool common)
+        public bool IsPlayingAction(string actionName, bool common = false)
         {
             if (string.IsNullOrEmpty(actionName))
             {

@@ -70,7 +70,7 @@ namespace Client.Character
 
                 // Summon loads a whole NPC template, which can itself summon, so depth is passed
                 // along as +1.
-                StagePreLoader.PreLoadNPCTemplate(summonEffect.NPCID, preloader, callDepth + 1);
+                StagePreLoader.PreLoadNPCTemplate(summonEffect.NPCID, preloader, callDepth + 1, true);
             }
         }
 

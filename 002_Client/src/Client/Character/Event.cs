@@ -25,7 +25,7 @@ namespace Client.Character
         {
         }
 
-        void IDisposable.Dispose()
+        public void Dispose()
         {
             // Nothing stops the same instance being pushed twice, so Dispose must be called only
             // once per Create.

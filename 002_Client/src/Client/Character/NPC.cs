@@ -141,7 +141,7 @@ namespace Client.Character
         public void Transform(bool keepWeapon)
         {
             // The keepWeapon argument is not read; weapons always reload after transforming.
-            Transformation(TemplateData.present.AssetsBundle, float.PositiveInfinity, true);
+            Transformation(TemplateData.present.AssetsBundle, float.PositiveInfinity, true, 0, false);
             _LoadWeapon();
 
         }

@@ -139,7 +139,7 @@ namespace Client.Character
 
         public void RebuildLadderMode()
         {
-            Unique.CharacterData data = GetCharacterData();
+            CharacterData data = GetCharacterData();
             // Replaces the damage reduction with a flat 0, discarding whatever the stat build set.
             data.DamageReduction.Redefine(0.0f, 1f, 0.0f);
         }

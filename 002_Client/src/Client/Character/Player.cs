@@ -538,10 +538,10 @@ namespace Client.Character
                 delta       = 0f
             };
             
-            int level = Tooltip.PlayerGemTools.GetCurrentGemEchoLevel(this.GetPlayerInfo());
+            int level = PlayerGemTools.GetCurrentGemEchoLevel(this.GetPlayerInfo());
             if(level >= 0)
             {
-                var gemEcho = Tooltip.PlayerGemTools.GetGemEchoByLevel(level);
+                var gemEcho = PlayerGemTools.GetGemEchoByLevel(level);
                 // Echo level -1 and a roleSkill of 0 both mean there is no skill to add.
                 if(null != gemEcho && 0 != gemEcho.roleSkill)
                 {
@@ -1947,11 +1947,11 @@ namespace Client.Character
                         delta = 0f
                     };
 
-            int level                       = Tooltip.PlayerGemTools.GetCurrentGemEchoLevel(GetPlayerInfo());
+            int level                       = PlayerGemTools.GetCurrentGemEchoLevel(GetPlayerInfo());
 
             if (level >= 0)
             {
-                var gemEcho                     = Tooltip.PlayerGemTools.GetGemEchoByLevel(level);
+                var gemEcho                     = PlayerGemTools.GetGemEchoByLevel(level);
                 if (null != gemEcho)
                 {
                     // One stat object is reused. Each pass overwrites its type and value before

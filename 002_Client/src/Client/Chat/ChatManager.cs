@@ -20,10 +20,12 @@ namespace Client.Chat
     {
         public static readonly ChatManager Instance = new ChatManager();
 
+        /// <summary>
+        /// Where chat bubbles are shown; 0 (the default) is outside battle.
+        /// </summary>
         public enum ChatBubbleType
         {
-            InMainCity,
-            InBattle,
+            InBattle = 1,
         }
 
         /// <summary>

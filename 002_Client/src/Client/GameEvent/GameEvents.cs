@@ -4,7 +4,6 @@ using Client;
 using System.Collections.Generic;
 using Client.StageUnits;
 using Client.Stages;
-using UnityEngine.EventSystems;
 using Metadata;
 using Unique.Loot;
 using Unique.Skill;

@@ -202,7 +202,7 @@ namespace Client.GameFSM
             GameUserConfigManager userConfigMgr = GameUserConfigManager.Instance;
             // A stored 1 means the title movie has already played once on this device, so it is
             // skipped.
-            int hasPlayed = userConfigMgr.LoadValue(UserConfigDefine.TITLE_MOVIE_PLAYED, 0);
+            int hasPlayed = userConfigMgr.LoadValue(UserConfigs.TitleMoviePlayState, 0);
             
 			//是否播过片头
             if (hasPlayed == 1)
@@ -262,7 +262,7 @@ namespace Client.GameFSM
                         GameUserConfigManager userConfigMgr = GameUserConfigManager.Instance;
                         // The played flag is saved only once a frame is ready, so a timed-out
                         // movie is offered again next launch.
-                        userConfigMgr.SaveValue(UserConfigDefine.TITLE_MOVIE_PLAYED, 1);
+                        userConfigMgr.SaveValue(UserConfigs.TitleMoviePlayState, 1);
                         return new TitleMovieState(Content);
                     }
                 }

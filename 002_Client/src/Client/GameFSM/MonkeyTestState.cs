@@ -61,7 +61,7 @@ namespace Client.GameFSM
             });
             
 
-			global::GameUIControllerManager.Instance.LoadOrShowController("UIRoleStatusController", false);
+			global::GameUIControllerManager.Instance.LoadOrShowController("UIRoleStatusController", false, null);
         }
         
         private void _OnStageLoaded(Unique.Stages.Stage stage)
@@ -126,7 +126,7 @@ namespace Client.GameFSM
 
             HostPet hostPet = PetManager.Instance.GetHostPet(0);
             SinglePetInfo masterPetInfo = playerInfo.Pets.GetSinglePetInfo(0, PetDutyEnum.Master);
-            hostPet.SetPetInfo(masterPetInfo, hostPlayer);
+            hostPet.SetPetInfo(masterPetInfo, hostPlayer, null);
 
             //每次IDLE inited = false了  就会被DestroyPlayerSkin  SetRole有闪烁 暂时先tick一次
             hostPlayer.Tick(0);

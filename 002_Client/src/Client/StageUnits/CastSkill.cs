@@ -105,7 +105,7 @@ namespace Client.StageUnits
             CastSkillEventValue esv = SmallObjectCachedFactory.Instance.Create<CastSkillEventValue>();
             esv.ModifyValue( skillID);
             eventSource.FireEvent( esv);
-            SmallObjectCachedFactory.Instance.Recycle<CastSkillEventValue>( esv);
+            SmallObjectCachedFactory.Instance.Recycle( esv);
         }
 
         static public void FireEvent_GadgetStateChanged( this Unique.EventSource eventSource, int previous, int current)
@@ -113,7 +113,7 @@ namespace Client.StageUnits
             GadgetStateChangedEventValue esv = SmallObjectCachedFactory.Instance.Create<GadgetStateChangedEventValue>();
             esv.ModifyValue( previous, current);
             eventSource.FireEvent( esv);
-            SmallObjectCachedFactory.Instance.Recycle<GadgetStateChangedEventValue>( esv);
+            SmallObjectCachedFactory.Instance.Recycle( esv);
         }
     }
 }

@@ -6,6 +6,7 @@ using Unique;
 using Unique.Navigation;
 using Unique.Scene;
 using Unique.Skill;
+using Unique.StageUnits;
 using UnityEngine;
 
 

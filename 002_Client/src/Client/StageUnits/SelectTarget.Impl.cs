@@ -36,7 +36,7 @@ namespace Client.StageUnits
             float minDis = Mathf.Infinity;
             foreach(var obj in candidates)
             {
-                float sqrdis = (obj.GetPosition(Space.World) - _owner.GetPosition(Space.World)).sqrMagnitude;
+                float sqrdis = (obj.GetPosition() - _owner.GetPosition(Space.World)).sqrMagnitude;
                 if( sqrdis < minDis)
                 {
                     minDis = sqrdis;
@@ -88,7 +88,7 @@ namespace Client.StageUnits
             float maxDis = Mathf.NegativeInfinity;
             foreach (var obj in candidates)
             {
-                float sqrdis = (obj.GetPosition(Space.World) - _owner.GetPosition(Space.World)).sqrMagnitude;
+                float sqrdis = (obj.GetPosition() - _owner.GetPosition(Space.World)).sqrMagnitude;
                 if (sqrdis > maxDis)
                 {
                     maxDis = sqrdis;

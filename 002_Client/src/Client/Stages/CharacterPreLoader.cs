@@ -156,7 +156,7 @@ namespace Client.Stages
                 }
                 for (int i = 0; i < preloadData.PassiveSkillIDs.Count; ++i)
                 {
-                    Client.Character.CharacterPreloader.PreloadPassiveSkillGFX(preloadData.PassiveSkillIDs[i], preloader);
+                    Client.Character.CharacterPreloader.PreloadPassiveSkillGFX(preloadData.PassiveSkillIDs[i], preloader, 0);
                 }
             }
             for (int i = 0; i < preloadData.SkillIDs.Count; ++i)

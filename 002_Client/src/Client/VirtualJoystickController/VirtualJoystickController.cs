@@ -91,6 +91,21 @@ namespace Client.VirtualJoystickController {
             return true;
         }
 
+        /// <summary>
+        /// Where the line through p1 along d1 crosses the line through p2 along d2.
+        /// </summary>
+        public static bool TwoBeeline (Vector2 p1, Vector2 d1, Vector2 p2, Vector2 d2, ref Vector2 P) {
+            Line l1;
+            l1.a = d1.y;
+            l1.b = -d1.x;
+            l1.c = d1.x * p1.y - d1.y * p1.x;
+            Line l2;
+            l2.a = d2.y;
+            l2.b = -d2.x;
+            l2.c = d2.x * p2.y - d2.y * p2.x;
+            return TwoBeeline (l1, l2, ref P);
+        }
+
         public static bool Circumcenter (Vector2 P1, Vector2 P2, Vector2 P3, ref Vector2 P) {
             Line l1;
             // Perpendicular bisectors of sides P1P2 and P2P3 in the form a*x + b*y + c = 0 cross

@@ -184,7 +184,7 @@ namespace Unique.Loot
             {
                 return _emptyBounds;
             }
-            var renderer = _model._UnityGameObject.GetComponentInChildrenEx<MeshRenderer>();
+            var renderer = _model._UnityGameObject.GetComponentInChildren<MeshRenderer>();
             if (renderer == null)
             {
                 return _emptyBounds;

@@ -199,6 +199,15 @@ namespace Unique.Skill
             get { return _data.ChargeActionName; }
         }
 
+        /// <summary>
+        /// The skill data names no bone for the charge effect, so it attaches at the caster's
+        /// root.
+        /// </summary>
+        public string ChargeGFXAttachBone
+        {
+            get { return string.Empty; }
+        }
+
         public string ChargeGFXPath
         {
             get { return _data.ChargeGFXPath; }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Metadata;
+using Unique.PathGuide;
 using Unique.Scene;
 using Unique.StageUnits;
 using Unique.Web;

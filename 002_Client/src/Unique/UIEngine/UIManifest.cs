@@ -48,6 +48,55 @@ namespace Unique.UIEngine
             return found == null ? null : found.GetComponent<T>();
         }
 
+        private bool _idle;
+
+        /// <summary>While not at work, the lookups by type name answer null.</summary>
+        public void SetWork(bool work)
+        {
+            _idle = !work;
+        }
+
+        /// <summary>The control named resourceID under root, as its component of the named type.</summary>
+        public Component GetByResourceID(string resourceID, string typeName, bool deep)
+        {
+            Transform found = GetByResourceID<Transform>(resourceID, deep);
+            return _Component(found, typeName);
+        }
+
+        /// <summary>The control named resourceID anywhere below parent, as its component of the named type.</summary>
+        public Component DeepFindByResourceID(Transform parent, string resourceID, string typeName)
+        {
+            return parent == null ? null : _Component(parent.DeepFindEx(resourceID), typeName);
+        }
+
+        /// <summary>The component stored under key (ComponentKeys and Components run in step), or its sibling of the named type.</summary>
+        public Component GetByComponentKey(Int16 key, string typeName, string typeNamespace)
+        {
+            if (_idle || ComponentKeys == null || Components == null)
+            {
+                return null;
+            }
+            int index = Array.IndexOf(ComponentKeys, key);
+            if (index < 0 || index >= Components.Length || Components[index] == null)
+            {
+                return null;
+            }
+            if (string.IsNullOrEmpty(typeName))
+            {
+                return Components[index];
+            }
+            return Components[index].GetComponent(string.IsNullOrEmpty(typeNamespace) ? typeName : typeNamespace + "." + typeName);
+        }
+
+        Component _Component(Transform found, string typeName)
+        {
+            if (_idle || found == null)
+            {
+                return null;
+            }
+            return string.IsNullOrEmpty(typeName) ? found : found.GetComponent(typeName);
+        }
+
         /// <summary>
         /// Each label under root whose text is a key the handler knows shows the handler's text.
         /// </summary>

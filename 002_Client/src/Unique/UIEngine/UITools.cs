@@ -72,6 +72,11 @@ namespace Unique.UIEngine
             return text;
         }
 
+        public static UILabel InitLabel(String name, Transform root, string defaultText)
+        {
+            return UITools.InitLabel(name, root, true, false, defaultText);
+        }
+
         public static UILabel InitLabel(int resourceID, Transform root)
         {
             return UITools.InitLabel(resourceID.ToString(), root);

@@ -41,7 +41,7 @@ namespace Client.UI.Window
 				_center.localScale = Vector3.one;
 			}
 			//受摇杆区域约束圆心位置
-			float radius = UIUtility.CMToUI(radius_cm); 
+			float radius = UIUtility.CMToUI(radius_cm, 0f); 
 			_centerHalfSize = new Vector2(radius, radius);
 
 			float joystickRadius = UIUtility.UIToScreen(new Vector2(radius - UIUtility.UIWidth * .5f, 0)).x;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using LanraRel;
 using LanraRel.Bean;
 using Client.Stock;
 using Client.UI.Controller;

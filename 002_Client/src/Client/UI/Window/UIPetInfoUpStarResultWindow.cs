@@ -284,7 +284,7 @@ namespace Client.UI.Window
                 float value2 = after.GetStatValue((EquipStatType)statFlagList[i]);
                 string statName = UIPetUtility.GetPetStatName((EquipStatType)statFlagList[i]);
                 _compareList[i].SetPropertyName(statName);
-                _compareList[i].SetCompareNum(value1, value2, isNeedPercentValue: false);
+                _compareList[i].SetCompareNum(value1, value2, showPercent: false);
                 _compareList[i].Open();
                 lastIndex = i;
             }

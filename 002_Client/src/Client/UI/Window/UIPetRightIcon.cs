@@ -49,7 +49,7 @@ namespace Client.UI.Window
 
                 if (audit)
                 {
-                    LuaFunction func_getGirlsMessageInterface = LuaManager.Instance.GetLuaFunction("GlobalHelper_PetsWindow_GetGirlsMessageInterface");
+                    LuaFunction func_getGirlsMessageInterface = Lua.LuaManager.Instance.GetLuaFunction("GlobalHelper_PetsWindow_GetGirlsMessageInterface");
                     if (func_getGirlsMessageInterface != null)
                     {
                         LuaTable girlsMessageInterface = func_getGirlsMessageInterface.CallFunc("Bound").GetObject() as LuaTable;
