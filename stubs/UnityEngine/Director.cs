@@ -5,10 +5,10 @@ namespace UnityEngine.Experimental.Director
 	{
 		double _time;
 		DirectorUpdateMode _mode = DirectorUpdateMode.GameTime;
-		Playable _playable;
 
-		public void Play(Playable playable) { _playable = playable; }
-		public void Stop() { _playable = null; }
+		/// <summary>No playable graph is evaluated here.</summary>
+		public void Play(Playable playable) { }
+		public void Stop() { }
 		public void SetTime(double time) { _time = time; }
 		public double GetTime() { return _time; }
 		public void SetTimeUpdateMode(DirectorUpdateMode mode) { _mode = mode; }

@@ -13,10 +13,13 @@ namespace UnityEngine
 		{
 			shader = source.shader;
 			name = source.name;
+			renderQueue = source.renderQueue;
 			foreach (KeyValuePair<string, object> p in source._properties) _properties[p.Key] = p.Value;
 		}
 
 		public Shader shader { get; set; }
+		/// <summary>Draw order; 2000, the Geometry queue, until set (stand-in shaders name no queue).</summary>
+		public int renderQueue { get; set; } = 2000;
 		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 

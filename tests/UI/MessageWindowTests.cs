@@ -56,6 +56,19 @@ namespace Tests.UI
 				Assert.Equal(UIMessageBoxButton.Ok, pressed);
 				Assert.False(MessageBox.IsVisible());
 				Assert.False(window.gameObject.activeSelf);
+
+				// A dialog shown over an open one first closes it: the old callback hears Close.
+				var first = new System.Collections.Generic.List<UIMessageBoxButton>();
+				var second = new System.Collections.Generic.List<UIMessageBoxButton>();
+				MessageBox.Show("#60", "#61", "#62", b => first.Add(b));
+				MessageBox.Show("#63", "#64", "#65", b => second.Add(b));
+				Assert.Equal(new[] { UIMessageBoxButton.Close }, first);
+				Assert.Equal("#64", _Label(window.gameObject, "MessageBoxWindow_Content_Label"));
+				Assert.Equal("#65", _Label(window.gameObject, "MessageBoxWindow_Center_Label"));
+				window.transform.Find("MessageBoxWindow_Center_Button").gameObject.SendMessage("OnClick");
+				Assert.Equal(new[] { UIMessageBoxButton.Close }, first);
+				Assert.Equal(new[] { UIMessageBoxButton.Ok }, second);
+				Assert.False(MessageBox.IsVisible());
 			});
 		}
 

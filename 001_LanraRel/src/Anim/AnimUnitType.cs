@@ -1,7 +1,8 @@
 namespace Anim
 {
 	/// <summary>
-	/// Values run 0 to 12 in order, and AnimUnitNone is the default.
+	/// Values run 0 to 12 in order, and AnimUnitNone is the default; Stage, which a caller
+	/// names beside them, is 13.
 	/// </summary>
 	public enum AnimUnitType
 	{
@@ -17,6 +18,7 @@ namespace Anim
 		AnimUnitUI,
 		AnimUnitPlayControl,
 		AnimUnitGlobalControl,
-		AnimUnitBasePoint
+		AnimUnitBasePoint,
+		Stage
 	}
 }

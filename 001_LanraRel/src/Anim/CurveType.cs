@@ -1,7 +1,8 @@
 namespace Anim
 {
 	/// <summary>
-	/// Passed to the camera effect calls; CurveNone is 0 and Shake is 17.
+	/// Passed to the camera effect calls; CurveNone is 0 and Shake is 17; the image effects
+	/// callers name without the Curve prefix take the next numbers.
 	/// </summary>
 	public enum CurveType
 	{
@@ -24,6 +25,12 @@ namespace Anim
 		CurveRadialBlur,
 		Shake,
 		CurveCameraPostprocess,
-		CurveCamera
+		CurveCamera,
+		Bloom,
+		ColorCorrection,
+		ScreenFade,
+		Vignetting,
+		InvertColor,
+		RadialBlur
 	}
 }

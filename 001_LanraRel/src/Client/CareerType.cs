@@ -28,6 +28,10 @@ namespace Client
 		YaoZu = 32768,
 		WuSheng = 65536,
 		ShengWei = 131072,
-		SoulMaster = 262144
+		SoulMaster = 262144,
+		ChargeSwordsMan = 524288,
+		Auxiliary = 1048576,
+		ElusiveDualBlade = 2097152,
+		Summoner = 4194304
 	}
 }

@@ -14,6 +14,24 @@ namespace Metadata
 
         }
 
+        /// <summary>
+        /// Values of sub_type that the icon code names. Data fixes none of them, so they take the
+        /// numbers after Client.Stock.PropsItemSubType's last one (13).
+        /// </summary>
+        public enum SubType
+        {
+            EQUIP_PIECE = 14,
+            PET_EXP = 15,
+        }
+
+        /// <summary>
+        /// Values of use_type; 21 is the pet piece (PetData reads use_type 21 as a pet shard).
+        /// </summary>
+        public enum UseType
+        {
+            PET_PIECE = 21,
+        }
+
         public int sub_type;
         public int use_button_type;
         public int autoUse;

@@ -16,6 +16,14 @@ namespace Unique
 			this.mainAsset = mainAsset;
 		}
 
+		/// <summary>
+		/// The key the pool is kept under (GetPool, RecycleGameObject); for a loaded prefab, its localPath.
+		/// </summary>
+		public string resourceKey
+		{
+			get { return localPath; }
+		}
+
 		public string localPath { get; private set; }
 
 		public GameObject mainAsset { get; private set; }
@@ -44,6 +52,7 @@ namespace Unique
 			{
 				pool = new PrefabPool( key, prefab );
 				_pools.Add( key, pool );
+				WebManager._OnPrefabPoolNewed( pool );
 			}
 
 			return pool;

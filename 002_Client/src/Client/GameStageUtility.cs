@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Client.Stages;
 using Client.StageUnits;
 using Client.UI.Controller;
-using UnityEngine.EventSystems;
 using Lua;
 using Unique;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Unique;
 using Metadata;
-using EventSystem = Unique.EventSystem;
 using UnityEngine;
 using Unique.Collections;
 using Client.LuaDelegate;

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using EventSystem = Unique.EventSystem;
 
 using Metadata;
 using Lua;

@@ -28,6 +28,18 @@ namespace Client
         {
             get { return PetTeamCount * PetTeamPetNum; }
         }
+        /// <summary>
+        /// Teams times order positions (PetTeamSize*PetOrderSize) is every pet index, as in
+        /// FollowPetNum.
+        /// </summary>
+        public static int PetTeamSize
+        {
+            get { return PetTeamCount; }
+        }
+        public static int PetOrderSize
+        {
+            get { return PetTeamPetNum; }
+        }
         public static int PetUpgradeFishNum
         {
             get

@@ -63,6 +63,12 @@ namespace Client
         Slot4 = 4,
         Slot5 = 5,
         Slot6 = 6,
+        PetSpell1 = 1,
+        PetSpell2 = 2,
+        PetSpell3 = 3,
+        PetSpell4 = 4,
+        PetSpell5 = 5,
+        PetSpell6 = 6,
         /// <summary>
         /// Count is 7 because it includes None. A table indexed by slot needs 7 entries.
         /// </summary>

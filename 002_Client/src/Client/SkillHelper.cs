@@ -19,7 +19,8 @@ namespace Client
         Attach2,
         Major3,
         Attach3,
-        Count
+        Count,
+        MAX = 6
     }
 
     /// <summary>

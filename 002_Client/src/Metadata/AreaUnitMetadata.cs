@@ -47,7 +47,7 @@ namespace Metadata
 
         public override int ToObjectType()
         {
-            return (int)ObjectType.ObjectType_Area;
+            return (int)Unique.StageUnits.ObjectType.ObjectType_Area;
         }
 
         public override int TemplateID

@@ -285,7 +285,7 @@ namespace Metadata
 
         public override int ToObjectType()
         {
-            return (int)ObjectType.ObjectType_CameraArea;
+            return (int)Unique.StageUnits.ObjectType.ObjectType_CameraArea;
         }
 
         public override int TemplateID

@@ -61,7 +61,7 @@ namespace Metadata
             StageUnitMetadata result = null;
             switch (objectData.objectType)
             {
-                case ObjectType.Monster:
+                case Unique.StageUnits.ObjectType.Monster:
                     result = stageTemplate.GetStageUnitMetadata(StageUnitMetadataType.NormalMonster, objectData.id);
                     if (result == null)
                         result = stageTemplate.GetStageUnitMetadata(StageUnitMetadataType.MonsterBirthPoint, objectData.id);

@@ -42,7 +42,7 @@ namespace Metadata
 
         public override int ToObjectType()
         {
-            return (int)ObjectType.ObjectType_FishingSpot;
+            return (int)Unique.StageUnits.ObjectType.ObjectType_FishingSpot;
         }
 
         public override int TemplateID

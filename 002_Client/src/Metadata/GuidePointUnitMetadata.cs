@@ -41,7 +41,7 @@ namespace Metadata
 
         public override int ToObjectType()
         {
-            return (int)ObjectType.ObjectType_GuidePoint;
+            return (int)Unique.StageUnits.ObjectType.GuidePoint;
         }
 
         public override int TemplateID

@@ -11,6 +11,11 @@ namespace Metadata
         None = -1,
 
         CurrentPet = 0,        // 当前
+        /// <summary>
+        /// No order position: 0, since callers take every type above Null as a pet index and
+        /// send Null and CurrentPet alike to the current pet.
+        /// </summary>
+        Null = 0,
         FirstPet = 1,          // 上阵宠物队伍出场顺序排行第一的宠物
         SecondPet = 2,         // 上阵宠物队伍出场顺序排行第二的宠物
         ThirdPet = 3,          // 上阵宠物队伍出场顺序排行第三的宠物

@@ -20,6 +20,7 @@ namespace Metadata
         WaypointUnit,
         GuidePointUnit,
         EncounterUnit,
+        Other, // a unit made by another unit (a wormhole's gadget), not by a stage metadata entry.
         Max
     }
 }

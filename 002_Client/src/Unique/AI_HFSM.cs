@@ -431,5 +431,7 @@ namespace Unique
 		/// Completion is reported by the machine, not tracked by the hierarchy helper.
 		/// </summary>
 		public override bool Finited { get { return _AI.Finited; } }
+
+		protected override IHFSM _Owner { get { return _AI; } }
 	}
 }

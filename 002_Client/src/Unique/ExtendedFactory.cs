@@ -161,6 +161,23 @@ namespace Unique
 
             return product;
         }
+
+        /// <summary>
+        /// Creates the product registered for the descriptor's own type.
+        /// </summary>
+        public Product Create(ProductDescriptor desc)
+        {
+            var subType = _desc_product[desc.GetType()];
+            var product = _factories[subType]();
+
+            var method = _methods[subType];
+            if (method != null)
+            {
+                method(product, desc);
+            }
+
+            return product;
+        }
     }
 
 

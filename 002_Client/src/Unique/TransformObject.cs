@@ -8,6 +8,7 @@ namespace Unique
     public interface ITransformObject
     {
         Vector3 GetPosition();
+        Vector3 GetPosition(Space relativeTo);
         void SetPosition(Vector3 position);
         Quaternion GetRotation();
         void SetRotation(Quaternion rotation);
@@ -38,6 +39,15 @@ namespace Unique
         public Transform transform
         {
             get { return _UnityGameObject.transform; }
+        }
+
+        /// <summary>
+        /// Whether the game object is active in itself.
+        /// </summary>
+        public bool Active
+        {
+            get { return _UnityGameObject.activeSelf; }
+            set { _UnityGameObject.SetActive(value); }
         }
 
         /// <summary>

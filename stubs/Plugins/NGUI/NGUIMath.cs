@@ -206,6 +206,11 @@ public static class NGUIMath
         return Vector2.Lerp(from, to, SpringLerp(strength, deltaTime));
     }
 
+    public static Quaternion SpringLerp(Quaternion from, Quaternion to, float strength, float deltaTime)
+    {
+        return Quaternion.Slerp(from, to, SpringLerp(strength, deltaTime));
+    }
+
     public static Vector3 SpringLerp(Vector3 from, Vector3 to, float strength, float deltaTime)
     {
         return Vector3.Lerp(from, to, SpringLerp(strength, deltaTime));

@@ -15,6 +15,24 @@ namespace Unique.Web
 	{
 		public const string DefaultMappingFileName = "mapping_default.txt";
 
+		public static event Action<WebItem> OnWebItemNewed;
+		public static event Action<WebItem> OnWebItemHandled;
+		public static event Action<WebItem> OnWebItemDisposing;
+		public static event Action<WebPrefab> OnWebPrefabNewed;
+		public static event Action<WebPrefab> OnWebPrefabHandled;
+		public static event Action<WebPrefab> OnWebPrefabDisposing;
+		public static event Action<PrefabPool> OnPrefabPoolNewed;
+		public static event Action<PrefabPool> OnPrefabPoolDisposing;
+
+		/// <summary>
+		/// The cache and shared-part events: this Web system keeps no cache items and loads no
+		/// shared parts, so they are not raised.
+		/// </summary>
+		public static event Action<WebItem, CacheItemBase> OnCacheItemCreated;
+		public static event Action<CacheItemBase> OnCacheItemDisposing;
+		public static event Action<WebItem, CacheItemBase> OnCheckCreateWWW;
+		public static event Action<WebItem, WebItem> OnSharedPartLoading;
+
 		/// <summary>
 		/// Sets where files come from: an http(s) URL or a local folder (a file:// URL or a path).
 		/// A mapping file saved earlier in the base path is read again.
@@ -65,6 +83,11 @@ namespace Unique.Web
 		public static WebItem LoadWebItem(WebArgument argument, Action<WebItem> handler = null)
 		{
 			var item = new WebItem( argument ?? new WebArgument(), handler );
+			if( null != OnWebItemNewed )
+			{
+				OnWebItemNewed( item );
+			}
+
 			CoroutineManager.StartCoroutine( _CoLoad( item ) );
 			return item;
 		}
@@ -77,6 +100,11 @@ namespace Unique.Web
 		public static WebPrefab LoadWebPrefab(WebArgument argument, Action<WebPrefab> handler = null)
 		{
 			var prefab = new WebPrefab( argument ?? new WebArgument(), handler );
+			if( null != OnWebPrefabNewed )
+			{
+				OnWebPrefabNewed( prefab );
+			}
+
 			CoroutineManager.StartCoroutine( _CoLoad( prefab ) );
 			return prefab;
 		}
@@ -224,6 +252,38 @@ namespace Unique.Web
 			}
 
 			node._Finish( task.Result );
+			if( node.isDone )
+			{
+				_Raise( node, OnWebItemHandled, OnWebPrefabHandled );
+			}
+		}
+
+		internal static void _OnNodeDisposing(WebNode node)
+		{
+			_Raise( node, OnWebItemDisposing, OnWebPrefabDisposing );
+		}
+
+		internal static void _OnPrefabPoolNewed(PrefabPool pool)
+		{
+			if( null != OnPrefabPoolNewed )
+			{
+				OnPrefabPoolNewed( pool );
+			}
+		}
+
+		private static void _Raise(WebNode node, Action<WebItem> onItem, Action<WebPrefab> onPrefab)
+		{
+			var item = node as WebItem;
+			if( null != item && null != onItem )
+			{
+				onItem( item );
+			}
+
+			var prefab = node as WebPrefab;
+			if( null != prefab && null != onPrefab )
+			{
+				onPrefab( prefab );
+			}
 		}
 
 		/// <summary>

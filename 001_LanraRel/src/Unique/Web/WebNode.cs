@@ -54,6 +54,7 @@ namespace Unique.Web
 
 		protected override void _DoDispose(bool isManualDisposing)
 		{
+			WebManager._OnNodeDisposing( this );
 			isKilled = !isDone;
 			_OnDispose();
 		}

@@ -25,7 +25,7 @@ namespace Client.Arena
             ArenaSparringTemplate sparringTemplate = sparringId == 0 ? null : MetadataManager.Instance.GetTemplate<ArenaSparringTemplate>(sparringId);
             if (sparringTemplate != null)
             {
-                PlayerInfo playerInfo = new PlayerInfo();
+                PlayerInfo playerInfo = new PlayerInfo(0, 0);
                 playerInfo.Career = (CareerType)sparringTemplate.career;
                 playerInfo.Level = level;
                 playerInfo.Name = sparringTemplate.name;
@@ -84,7 +84,7 @@ namespace Client.Arena
             ArenaRobotTemplate robotTemplate = robotId == 0 ? null : MetadataManager.Instance.GetTemplate<ArenaRobotTemplate>(robotId);
             if (robotTemplate != null)
             {
-                PlayerInfo playerInfo = new PlayerInfo();
+                PlayerInfo playerInfo = new PlayerInfo(0, 0);
 
                 RankArenaRobotsTemplate rankArenaRobotTemplate = MetadataManager.Instance.GetTemplate<RankArenaRobotsTemplate>(rank);
                 // A missing rank template falls back to career 1, sex 1 and look 0.
@@ -373,7 +373,7 @@ namespace Client.Arena
                 {
                     // Armor damage reduction is derived from the armor value set above, so it must
                     // follow the ArmorPoint redefinition.
-                    float armorDamageReduction = CombatRatingTemplate2.ConvertCombatRatingStat((int)ItemAttributeType.MeleeArmor, cd.ArmorPoint.Value, (int)player.Career, player.Level);
+                    float armorDamageReduction = CombatRatingTemplate2.ConvertCombatRatingStat((int)EquipStatType.ArmorPoint, cd.ArmorPoint.Value, (int)player.Career, player.Level);
                     cd.ArmorDamageReduction.Redefine(armorDamageReduction, 1, 0);
                 }
 
@@ -411,7 +411,7 @@ namespace Client.Arena
                 Player player = character as Player;
                 if (player != null)
                 {
-                    float armorDamageReduction = CombatRatingTemplate2.ConvertCombatRatingStat((int)ItemAttributeType.MeleeArmor, cd.ArmorPoint.Value, (int)player.Career, player.Level);
+                    float armorDamageReduction = CombatRatingTemplate2.ConvertCombatRatingStat((int)EquipStatType.ArmorPoint, cd.ArmorPoint.Value, (int)player.Career, player.Level);
                     cd.ArmorDamageReduction.Redefine(armorDamageReduction, 1, 0);
                 }
 

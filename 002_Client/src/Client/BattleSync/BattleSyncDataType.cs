@@ -103,5 +103,12 @@ namespace Client.BattleSync
         /// sequential value.
         /// </summary>
         teammateGiveUpTrade = 131072,
+
+        /// <summary>
+        /// Every kind above, for a full resend.
+        /// </summary>
+        all = playerHP | monsterHP | position | interactableCharacterID | petTeam | buffPet | playerEvent | battleEvent
+            | trade | castSkill | levelPhase | deadPetID | castPetCombineSkill | pitEvent | teammateRevive
+            | mirrorPlayerEvent | teammateGiveUpTrade,
     }
 }

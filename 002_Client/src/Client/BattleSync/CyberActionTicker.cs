@@ -88,7 +88,7 @@ namespace Client.BattleSync
         {
             int objectType = 0;
             int objectID = 0;
-            ClientStageUnitManager.GetObjectDataByCharacterID(data.interactableCharacterID, out objectType, out objectID);
+            ClientStageUnitManager.GetObjectDataByCharacterID(data.interactableCharacterID, ref objectType, ref objectID);
 
             // Goals for monsters that are already dead are dropped here instead of being queued
             // and finishing at once.

@@ -19,7 +19,7 @@ using Lua;
 namespace Client.Character
 {
     [Wrappable]
-    public partial class Character : PhysicsObject, IVariableProvider, ISkillCaster, ISkillReceiver
+    public partial class Character : PhysicsObject, IVariableProvider, ISkillCaster, ISkillReceiver, ISkillEntityAgent
     {
         private static int _overlapLayer = 0;
 

@@ -100,7 +100,7 @@ namespace Client.InGameFSM
                 oldGfxLevel = GameSettings.Instance.GfxLevel;
                 // LOW stays LOW; any other level is lowered to MIDDLE_LOW, and the old level is
                 // kept for the restore.
-                GameSettings.Instance.ChangeGfxSetting((HWLevel.LOW == oldGfxLevel) ? HWLevel.LOW : HWLevel.MIDDLE_LOW);
+                GameSettings.Instance.ChangeGfxSetting((HWLevel.Low == oldGfxLevel) ? HWLevel.Low : HWLevel.MIDDLE_LOW);
             }
             else
             {

@@ -85,5 +85,21 @@ namespace Client.SkillSubCaster
 		{
 			return Timer.IsExceed();
 		}
+
+		/// <summary>
+		/// Ends the state's timer at once.
+		/// </summary>
+		protected void TimeOut()
+		{
+			Timer.Exceed();
+		}
+
+		/// <summary>
+		/// True while the state's timer has no end.
+		/// </summary>
+		protected bool IsNeverTimeOut()
+		{
+			return Timer.IsInfinity();
+		}
 	}
 }

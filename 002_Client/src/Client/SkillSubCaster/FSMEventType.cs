@@ -3,10 +3,12 @@ namespace Client.SkillSubCaster
     public enum FSMEventType
     {
         /// <summary>
-        /// Only Tick and CastSkill exist for the sub-caster.
+        /// Tick, CastSkill and BornComplete are the sub-caster's events.
         /// </summary>
         Tick = -1,
 
         CastSkill = 0,
+
+        BornComplete = 1,
     }
 }

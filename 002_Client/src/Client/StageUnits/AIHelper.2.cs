@@ -168,7 +168,7 @@ namespace Client.StageUnits
 			// NOTE: 从头开始的时候，第一步先 (1) 尝试获取施法权限 => 得到骨骼的老样子，(2) 创建新技能对象先保存着。
 			// NOTE: 中间的时候，(1) 此时角色的技能权限被我们占用着呢，但是那个技能是在中间途径的时候创建出来的，我们并不知道那个技能的ID，因为运行时创建 (2) 创建新技能对象，还是得先保存着。
 			// NOTE: 到结尾的时候，(1) 施放goal挂起来的技能，此技能只可能是我们自己创建的那一个（表示我们保持的权限）(2) 用currentSkillID获取我们创建的技能，销毁之。
-			_status = AIHelper.StartSkill(caster.ClientCharacter, _currentSkillID, _currentSkillLevel, useTemporary: true, temporarySkillID: ref _temporarySkillID);
+			_status = AIHelper.StartSkill(caster.ClientCharacter, _currentSkillID, _currentSkillLevel, force: true, temporarySkillID: ref _temporarySkillID);
 			// The skill is looked up again because StartSkill may have created a temporary one,
 			// and its ID replaces the requested one.
 			skill = caster.ClientCharacter.GetSkill(parameter);

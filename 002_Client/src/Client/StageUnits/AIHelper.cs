@@ -57,7 +57,7 @@ namespace Client.StageUnits
 
         #region Skill Check
 
-        public static bool CheckSkillCanCast(Character.Character caster, int skillID, bool onlyInSkillList)
+        public static bool CheckSkillCanCast(Character.Character caster, int skillID, bool onlyInSkillList = true)
         {
             int reason = 0;
             // The reason value is discarded. This overload only reports yes or no.
@@ -427,7 +427,7 @@ namespace Client.StageUnits
         }
 
 
-        public static void UpdateAggressiveIntention(IActorFinder finder, BattleStageUnit attacker, ObjectData current)
+        public static void UpdateAggressiveIntention(IActorFinder finder, BattleStageUnit attacker, ObjectData current = null)
         {
             // The distance limit is the squared audio distance, and 1f passes the full angle
             // factor (angle/180), so the view-field check covers every direction.
@@ -743,19 +743,19 @@ namespace Client.StageUnits
             return TargetObjectFilteredType.Count;
         }
 
-        public static ObjectData SelectTarget(this BehaviourContext context, AIEngine.TargetFilterStrategy strategy)
+        public static ObjectData SelectTarget(this BehaviourContext context, Unique.AIEngine.TargetFilterStrategy strategy)
         {
             // 当前目标
-            if (strategy == AIEngine.TargetFilterStrategy.Current)
+            if (strategy == Unique.AIEngine.TargetFilterStrategy.Current)
             {
                 return context.targetObject;
             }
 
-            if (strategy == AIEngine.TargetFilterStrategy.CurrentCommandArgument)
+            if (strategy == Unique.AIEngine.TargetFilterStrategy.CurrentCommandArgument)
             {
                 // The command-argument target is read from the parent top FSM's perception
                 // context, not from this context.
-                return (context.subFSM.Parent as AI_TopFSM).Content.AIPreceptionContext.GetTarget(AIEngine.TargetFilterStrategy.CurrentCommandArgument);
+                return (context.subFSM.Parent as AI_TopFSM).Content.AIPreceptionContext.GetTarget(Unique.AIEngine.TargetFilterStrategy.CurrentCommandArgument);
             }
             return context.PreceptionContext.GetTarget(strategy);
         }

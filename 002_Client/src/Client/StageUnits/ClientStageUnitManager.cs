@@ -870,7 +870,7 @@ namespace Client.StageUnits
             encounterDescriptor.eulerAngle = encounterUnitMetadata.orientation;
             switch (ClientStageManager.Instance.encounterPlayerInfo.Career)
             {
-                case CareerType.EmberBlade: encounterDescriptor.ai_id = interactTemplate.emberblade_ai_id; break;
+                case CareerType.Emberblade: encounterDescriptor.ai_id = interactTemplate.emberblade_ai_id; break;
                 case CareerType.Engineer: encounterDescriptor.ai_id = interactTemplate.engineer_ai_id; break;
                 case CareerType.Kitsune: encounterDescriptor.ai_id = interactTemplate.kitsune_ai_id; break;
                 case CareerType.Doll: encounterDescriptor.ai_id = interactTemplate.doll_ai_id; break;

@@ -299,8 +299,9 @@ namespace Client.StageUnits
 				// each use. Clear hands each entry back through WeightSkillID.Recycle.
 				if (_s_weightGroup.HasElement())
 				{
-					foreach (int identifier in _s_weightGroup.GetGroupEnumerator())
+					for (var groups = _s_weightGroup.GetGroupEnumerator(); groups.MoveNext();)
 					{
+						int identifier = groups.Current;
 						WeightSkillID data = _s_weightGroup.Get(identifier) as WeightSkillID;
 						// Entries with a skill ID of 0 or less are ignored.
 						if ( ClientCharacter != null && data != null && data.skillID > 0 )
@@ -903,7 +904,7 @@ namespace Client.StageUnits
 						global::Console.Error.WriteLine(
 							"[ERROR]Cannot load skill: skillid={0}, descid={1}, objid={2}.",
 							 skillID,
-                            StageUnitDescriptor.id,
+                            Descriptor.unitID,
                             ID);
 	                }
 				}

@@ -7,6 +7,19 @@ namespace Client.StageUnits
 	{
 		private Func<ITransformObject, float> _weightComputer;
 
+		/// <summary>
+		/// A candidate weighs the descriptor's priority for its kind (monster, chest, player, ...).
+		/// </summary>
+		public ObjectTypeWeightedInSamePrioritied(BattleStageUnit owner, Metadata.SelectTargetData desc)
+			: base(owner, desc)
+		{
+			_weightComputer = delegate(ITransformObject transform)
+			{
+				Metadata.TargetObjectFilteredType type = AIHelper.GetTargetObjectFilteredType(transform);
+				return type == Metadata.TargetObjectFilteredType.Count ? 0f : _desc.priorities.Get(type);
+			};
+		}
+
 		public override ITransformObject Select(System.Collections.Generic.List<ITransformObject> candidates, object caller)
 		{
 			// Any index outside the candidate list yields null instead of throwing.

@@ -3,7 +3,6 @@ namespace Client.StageUnits
     using System.Runtime.CompilerServices;
     using UnityEngine;
     using Unique;
-    using UnityEngine.UI;
 
     public class PetBubbleAction : ActionBase<Metadata.PetBubbleDescriptor>
     {

@@ -545,8 +545,8 @@ namespace Client.StageUnits
                 return;
             }
 
-            // With isPercent, -100 removes the whole magic point pool, with no effect shown.
-            playerUnit.player.ChangeMagicPointValue(cv: -100, isPercent: true, displayFX: false);
+            // Relative to the maximum (not absolute), -1 removes the whole magic point pool.
+            playerUnit.player.ChangeMagicPointValue(-1f, absolute: false);
             _Complete();
         }
 

@@ -13,6 +13,7 @@ namespace Client.StageUnits
         Failure,
         Charging,
         Looping,
+        Success,
     }
 
     public struct SelectResult

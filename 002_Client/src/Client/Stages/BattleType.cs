@@ -10,5 +10,10 @@ namespace Client.Stages
         public const int WorldBossStage = (int)ClientStageType.WORLD_BOSS_STAGE;
         public const int ChallengeStage = (int)ClientStageType.Groupbattle + 1;
         public const int BOSS_ASSAULT = (int)ClientStageType.Groupbattle + 2;
+        public const int Tavern = (int)ClientStageType.Groupbattle + 3;
+        /// <summary>
+        /// Outside any battle, as the main city sets it.
+        /// </summary>
+        public const int NONE = (int)ClientStageType.Invalid;
     }
 }

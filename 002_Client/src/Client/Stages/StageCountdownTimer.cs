@@ -15,7 +15,9 @@ namespace Client.Stages
 			Pause,
 			Replay,
 			SetTo,
-			Increase
+			Increase,
+			Start,
+			Stop
 		}
 
 		public static void Initialize(float time)
@@ -71,9 +73,11 @@ namespace Client.Stages
 			switch (command)
 			{
 			case Command.Pause:
+			case Command.Stop:
 				Running = false;
 				break;
 			case Command.Play:
+			case Command.Start:
 				Running = true;
 				break;
 			case Command.Replay:

@@ -675,7 +675,7 @@ namespace Client.Stages
 					}
 				}
 
-				if (Game.Instance.CurrentBattleType != Game.BattleType.Tavern)
+				if (Game.Instance.CurrentBattleType != BattleType.Tavern)
 				{
 					_PlayStageSuccessAudio();
 				}

@@ -34,6 +34,7 @@ namespace Client.UI
         One,
         Left,
         MBB_HighLight,
+        Confirm,
     }
 
     [Lua.Wrappable]

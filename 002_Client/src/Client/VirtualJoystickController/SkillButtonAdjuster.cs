@@ -510,6 +510,26 @@ namespace Client.VirtualJoystickController
             _clickAreaRadiusSqr *= _clickAreaRadiusSqr;
             _clickAreaCenter += new Vector2(UIUtility.UIWidth * 0.5f, -UIUtility.UIHeight * 0.5f);
         }
+        /// <summary>
+        /// Gives, in the unmirrored layout space _AdjustClickArea works in, the button's centre and
+        /// the two corners of its box's left edge (bottom, then top), the box turned by angle about
+        /// -z as _AdjustButtonRotateHelper turns buttons. False when the button has no BoxCollider.
+        /// </summary>
+        bool GetBtnLeftBottom(UIButton btn, float angle, ref Vector2 center, ref Vector2 corner1, ref Vector2 corner2)
+        {
+            var coll = btn.GetComponent(typeof(BoxCollider)) as BoxCollider;
+            if (coll == null)
+                return false;
+            Quaternion q = Quaternion.AngleAxis(angle, new Vector3(0, 0, -1));
+            Vector2 pos = btn.GetLocalPositionEx();
+            Vector2 mid = pos + (Vector2)(q * coll.center);
+            Vector2 left = q * new Vector3(-coll.size.x * 0.5f, 0, 0);
+            Vector2 up = q * new Vector3(0, coll.size.y * 0.5f, 0);
+            center = new Vector2(-pos.x, pos.y);
+            corner1 = new Vector2(-(mid + left - up).x, (mid + left - up).y);
+            corner2 = new Vector2(-(mid + left + up).x, (mid + left + up).y);
+            return true;
+        }
         void _ShowClickRegion(float radius, Vector3 center)
         {
             if (_buttonA == null) return;

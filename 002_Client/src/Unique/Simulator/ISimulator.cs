@@ -13,7 +13,7 @@ namespace Unique.Simulator
     /// </summary>
     public interface ISimulator
     {
-        StageUnit SpawnStageUnit(StageUnitMetadata sut);
+        StageUnit SpawnStageUnit(Metadata.StageUnitMetadata sut);
         void SpawnAllNormalMonster(Stage stage);
         void DestroyAllNormalMonster();
         void SpawnAllPalletUnit(Stage stage);

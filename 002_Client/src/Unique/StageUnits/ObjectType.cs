@@ -39,6 +39,12 @@ namespace Unique.StageUnits
 		/// </summary>
 		public const int Monster = 66;
 		public const int ObjectType_NpcBirthPoint = Monster;
+		/// <summary>
+		/// The metadata's names of the units spawned from area, camera-area and fishing-spot data.
+		/// </summary>
+		public const int ObjectType_Area = AreaUnit;
+		public const int ObjectType_CameraArea = CameraAreaUnit;
+		public const int ObjectType_FishingSpot = FishPondUnit;
 		public const int ObjectType_GadgetBirthPoint = 68;
 		public const int Pet = 70;
 

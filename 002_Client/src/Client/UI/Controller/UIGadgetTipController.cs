@@ -10,7 +10,7 @@ namespace Client.UI.Controller
     /// Shows the interaction prompt above whatever gadget the interact controller currently
     /// targets, and hides it when there is none.
     /// </summary>
-    public class UIGadgetTipController : UIController<UIGadgetTipWindow, UIGadgetTipController>
+    public class UIGadgetTipController : UIController<UIGadgetTipWindow, UIGadgetTipController>, Unique.IVisible
     {
         protected override string _WindowResource
         {

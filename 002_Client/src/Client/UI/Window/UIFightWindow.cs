@@ -815,7 +815,7 @@ namespace Client.UI.Window
         private void _OnWorldBossRecharge(GameObject go)
         {
             HostPlayerInfo hostPlayerInfo = PlayerInfoManager.Instance.GetHostPlayerInfo();
-            var LuaGameConsts = LuaManager.Instance.GetLuaFunction("g_GameConsts");
+            var LuaGameConsts = Lua.LuaManager.Instance.GetLuaFunction("g_GameConsts");
 
             // With too few diamonds, a dialog offers the shop. Otherwise Lua is asked to perform
             // the paid revive, and the countdown is closed locally.
@@ -1099,7 +1099,7 @@ namespace Client.UI.Window
             _kill_score_tween = _GetControlByResourceID<TweenScale>("fight_panel/Anchor_activitylevel/activitylevel_label");
 
             UILabel activity_kill_label = _GetControlByResourceID<UILabel>("fight_panel/Anchor_activitylevel/activitylevel_label2");
-            var luaManager = LuaManager.Instance;
+            var luaManager = Lua.LuaManager.Instance;
             var LuaGameConsts = luaManager.GetLuaFunction("g_GameConsts");
 
             var luatable = LuaGameConsts.CallFunc("GetUserTexts").GetObject() as LuaTable;
@@ -1622,7 +1622,7 @@ namespace Client.UI.Window
         {
             if (!show)
             {
-                var fun = LuaManager.Instance.GetLuaFunction("g_GameConsts");
+                var fun = Lua.LuaManager.Instance.GetLuaFunction("g_GameConsts");
                 var result = fun.CallFunc("GetRegisterConsts");
                 var cs = result.GetObject() as LuaTable;
                 var function = cs == null ? null : cs["IsHidePause"] as LuaFunction;
@@ -1638,7 +1638,7 @@ namespace Client.UI.Window
                 }
             }
 
-            var luaGame = LuaManager.Instance.GetLuaTable("g_Game");
+            var luaGame = Lua.LuaManager.Instance.GetLuaTable("g_Game");
             var scene = luaGame == null ? null : luaGame["SceneManager"] as LuaFunction;
             if (scene != null)
             {
@@ -1662,7 +1662,7 @@ namespace Client.UI.Window
 
         private void _OnPressChangeSkillButton(GameObject go)
         {
-            var luaGame = LuaManager.Instance.GetLuaFunction("g_GameConsts");
+            var luaGame = Lua.LuaManager.Instance.GetLuaFunction("g_GameConsts");
             var result = luaGame.CallFunc("GetStateConsts");
             var cs = result.GetObject() as LuaTable;
 
