@@ -83,6 +83,7 @@ namespace UnityEngine
 		static readonly Rect s_auto = new Rect(0f, 0f, 0f, 0f);
 
 		public static void Label(string text, params GUILayoutOption[] options) { GUI.State.Add("label", text, s_auto); }
+		public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { GUI.State.Add("label", text, s_auto); }
 		public static bool Button(string text, params GUILayoutOption[] options)
 		{
 			GUI.State.Add("button", text, s_auto);

@@ -63,6 +63,19 @@ namespace Tests.LuaWraps
         }
 
         [Fact]
+        public void AnObjectWithoutAWrapperKeepsItsMembersOnceSystemObjectIsBound()
+        {
+            LuaState state = InitWithAnimatorChain();
+            LuaManager.Push(state.L, new System.Collections.Generic.List<int> { 4, 7 });
+            LuaDLL.lua_setglobal(state.L, "groups");
+
+            object[] r = state.DoString("return groups.Count, groups:Contains(7), groups:ToString()");
+
+            Assert.Equal(new object[] { 2.0, true, "System.Collections.Generic.List`1[System.Int32]" }, r);
+            LuaManager.Instance.Dispose();
+        }
+
+        [Fact]
         public void NumbersFromLuaReachIntParametersWithoutACastFault()
         {
             LuaManager.Instance.Init();

@@ -125,7 +125,9 @@ namespace LuaInterface
 				return key;
 			}
 			key = ObjectMetatable;
-			for (Type t = type; t != null; t = t.BaseType)
+			// System.Object's library is for plain objects only: other types without a library of
+			// their own (or of a base) keep the reflection path.
+			for (Type t = type; t != null && (t != typeof(object) || type == typeof(object)); t = t.BaseType)
 			{
 				if (_libraryMetatables.TryGetValue(t, out string found))
 				{

@@ -6,6 +6,7 @@ using LuaInterface;
 using Lua;
 using Unique;
 using Unique.Collections;
+using EventType = UnityEngine.EventType;
 
 namespace Client
 {

@@ -30,7 +30,8 @@ namespace Client
         /// <summary>
         /// Count is 5: None plus four tags.
         /// </summary>
-        None = 0, Attack, Assist, Tank, Special, Count
+        None = 0, Attack, Assist, Tank, Special, Count,
+        BombPet = 6, CannonPet, Humanoid, Beast, Flying,
     }
     /// <summary>
     /// expeditionN has the value N + 2, e.g. expedition1 = 3.

@@ -9,5 +9,8 @@ namespace Client
         First = 0,
         Second,
         Third,
+        Init,
+        Formal,
+        StageTrailPets,
     }
 }

@@ -23,7 +23,8 @@ namespace Client
     {
         Succeed = 0, // 胜利
         Failed = 1, // 失败
-        Interrupted = 2 // 中断
+        Interrupted = 2, // 中断
+        TimeOut = 3,
     }
 
 
@@ -102,5 +103,15 @@ namespace Client
         WithOutGodStoneStat = 1 << 7,
         WithOutArsenalStat = 1 << 8,
         WithOutElementStat = 1 << 9,
+        IgnoreNetExchangePetData = 1 << 10,
+        IgnoreEquipInfoData = 1 << 11,
+        IgnoreStockInfoData = 1 << 12,
+        IgnorePetInfoData = 1 << 13,
+        IgnorePlayerBaseData = 1 << 14,
+        IgnoreShengBeiData = 1 << 15,
+        IgnoreSkillInfo = 1 << 16,
+        IgnoreMountData = 1 << 17,
+        IgnoreBusinessData = 1 << 18,
+        IgnoreTreasureData = 1 << 19,
     }
 }

@@ -15,6 +15,12 @@ namespace Client.Animation
     {
         private readonly PlayerUnit hero;
 
+        public TLAnimHero(PlayerUnit hero)
+            : base(hero != null ? hero.ClientCharacter : null)
+        {
+            this.hero = hero;
+        }
+
         #region Implementation of IAnimImplement
 
         public override void Tick(float deltaTime)

@@ -16,6 +16,12 @@ namespace Client.Animation
     {
         private readonly Monster monster;
 
+        public TLAnimMonster(Monster monster)
+            : base(monster != null ? monster.ClientCharacter : null)
+        {
+            this.monster = monster;
+        }
+
         #region Implementation of IAnimImplement
 
         public override void Tick(float deltaTime)

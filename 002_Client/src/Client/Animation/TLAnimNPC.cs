@@ -13,6 +13,13 @@ namespace Client.Animation
     public class TLAnimNPC : TLAnimCharacter, IAnimImplement, IAnimCharacter, IAnimNPC
     {
         private readonly BattleStageUnit npc;
+
+        public TLAnimNPC(BattleStageUnit npc)
+            : base(npc != null ? npc.ClientCharacter : null)
+        {
+            this.npc = npc;
+        }
+
         #region Implementation of IAnimImplement
 
         public override void Tick(float deltaTime)

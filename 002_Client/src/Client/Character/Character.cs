@@ -2069,7 +2069,7 @@ namespace Client.Character
             }
         }
 
-        public float GetActionLength(string actionName, bool common)
+        public float GetActionLength(string actionName, bool common = false)
         {
             if (string.IsNullOrEmpty(actionName))
             {

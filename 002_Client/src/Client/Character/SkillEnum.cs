@@ -46,5 +46,16 @@ namespace Client.Character
         TransformSkill1 = 8,
 
         TransformSkill2 = 9,
+
+        kSkillTypeActive = 10,
+        kSkillTypePassive = 11,
+        kSkillTypeQuick = 12,
+        kSkillTypeStance = 13,
+        kCDTypeTime = 14,
+        kCDTypeCharge = 15,
+        kPriority = 16,
+        kRotatable = 17,
+        kShowRange = 18,
+        kSelfControlled = 19,
     }
 }

@@ -1,10 +1,11 @@
 namespace Client.Character
 {
     /// <summary>
-    /// Status keys a character counts beside the EffectType ones (which run up to 255).
+    /// Status keys a character counts beside the EffectType ones, numbered clear of them from
+    /// 1024 on.
     /// </summary>
     public enum StateType
     {
-        Dizzy = 256,
+        Dizzy = 1024,
     }
 }

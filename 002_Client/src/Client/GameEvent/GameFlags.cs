@@ -25,6 +25,18 @@ namespace Client.GameEvent
         CantFindTargetPet,
 
         CantFindCandidatePet,
+
+        SwitchOutPetFail,
+
+        SwitchSuccess,
+
+        FallAreaChanged,
+
+        InterruptByPerform,
+
+        InterruptByBuff,
+
+        SwitchInPetFail,
     }
 
     [Lua.Wrappable]
@@ -40,5 +52,7 @@ namespace Client.GameEvent
         Auto,
 
         Force,
+
+        Manual,
     }
 }

@@ -1,6 +1,7 @@
 using Client.UI.Controller;
 using UnityEngine;
 using Unique.FSM;
+using Event = Unique.FSM.Event;
 
 namespace Client.GameFSM
 {

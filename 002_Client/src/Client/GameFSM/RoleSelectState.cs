@@ -4,6 +4,7 @@ using Client.StageUnits;
 using Client.UI.Controller;
 using Unique;
 using Unique.FSM;
+using Event = Unique.FSM.Event;
 using Unique.UIEngine;
 using Metadata;
 using UnityEngine;

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Unique.FSM;
+using Event = Unique.FSM.Event;
 using Unique.Web;
 using Unique;
 

@@ -4,6 +4,7 @@ using Client.UserConfig;
 using UnityEngine;
 using Unique;
 using Unique.FSM;
+using Event = Unique.FSM.Event;
 using Unique.Web;
 
 namespace Client.GameFSM

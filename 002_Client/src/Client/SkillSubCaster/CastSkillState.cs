@@ -6,6 +6,7 @@ using Unique.FSM;
 using Unique.Skill;
 using Unique.Physics;
 using UnityEngine;
+using Event = Unique.FSM.Event;
 
 namespace Client.SkillSubCaster
 {

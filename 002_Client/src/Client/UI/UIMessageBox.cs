@@ -61,5 +61,7 @@ namespace Client.UI
     {
         Common, // 常规ESC遮罩
         InBattle, // 战斗中ESC遮罩
+        Normal,
+        CombinationMask,
     }
 }

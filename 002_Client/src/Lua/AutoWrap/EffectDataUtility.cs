@@ -181,9 +181,9 @@ namespace Lua.AutoWrap
             // EffectType members are not visible to Lua until they are listed here.
             LuaEnum[] enums = new LuaEnum[35]
             {
-                new LuaEnum("NONE", (int)global::Unique.Skill.EffectType.NONE),
+                new LuaEnum("NONE", (int)global::Unique.Skill.EffectType.None),
                 new LuaEnum("HP", (int)global::Unique.Skill.EffectType.HP),
-                new LuaEnum("DAMAGE", (int)global::Unique.Skill.EffectType.DAMAGE),
+                new LuaEnum("DAMAGE", (int)global::Unique.Skill.EffectType.Damage),
                 new LuaEnum("DOT", (int)global::Unique.Skill.EffectType.DOT),
                 new LuaEnum("HOT", (int)global::Unique.Skill.EffectType.HOT),
                 new LuaEnum("MELEE", (int)global::Unique.Skill.EffectType.MELEE),

@@ -113,7 +113,7 @@ namespace Lua.AutoWrap
 			if (LuaDLL.lua_gettop(L) == 1)
 			{
 				int arg = (int)LuaManager.GetNumber(L, 1);
-				Stock.Money moneyGenPiece = PetDecomposeHelper.GetMoneyGenPiece(arg);
+				Client.Stock.Money moneyGenPiece = PetDecomposeHelper.GetMoneyGenPiece(arg);
 				LuaManager.Push(L, moneyGenPiece);
 				result = 1;
 			}

@@ -20,16 +20,16 @@ namespace Lua.AutoWrap
             // must also be added here, or Lua reads it as nil.
             LuaEnum[] enums = new LuaEnum[]
             {
- 				new LuaEnum("kSkillTypeActive", Client.Character.SkillEnum.kSkillTypeActive),
- 				new LuaEnum("kSkillTypePassive", Client.Character.SkillEnum.kSkillTypePassive),
- 				new LuaEnum("kSkillTypeQuick", Client.Character.SkillEnum.kSkillTypeQuick),
- 				new LuaEnum("kSkillTypeStance", Client.Character.SkillEnum.kSkillTypeStance),
- 				new LuaEnum("kCDTypeTime", Client.Character.SkillEnum.kCDTypeTime),
- 				new LuaEnum("kCDTypeCharge", Client.Character.SkillEnum.kCDTypeCharge),
- 				new LuaEnum("kPriority", Client.Character.SkillEnum.kPriority),
- 				new LuaEnum("kRotatable", Client.Character.SkillEnum.kRotatable),
- 				new LuaEnum("kShowRange", Client.Character.SkillEnum.kShowRange),
- 				new LuaEnum("kSelfControlled", Client.Character.SkillEnum.kSelfControlled),
+ 				new LuaEnum("kSkillTypeActive", (int)Client.Character.SkillEnum.kSkillTypeActive),
+ 				new LuaEnum("kSkillTypePassive", (int)Client.Character.SkillEnum.kSkillTypePassive),
+ 				new LuaEnum("kSkillTypeQuick", (int)Client.Character.SkillEnum.kSkillTypeQuick),
+ 				new LuaEnum("kSkillTypeStance", (int)Client.Character.SkillEnum.kSkillTypeStance),
+ 				new LuaEnum("kCDTypeTime", (int)Client.Character.SkillEnum.kCDTypeTime),
+ 				new LuaEnum("kCDTypeCharge", (int)Client.Character.SkillEnum.kCDTypeCharge),
+ 				new LuaEnum("kPriority", (int)Client.Character.SkillEnum.kPriority),
+ 				new LuaEnum("kRotatable", (int)Client.Character.SkillEnum.kRotatable),
+ 				new LuaEnum("kShowRange", (int)Client.Character.SkillEnum.kShowRange),
+ 				new LuaEnum("kSelfControlled", (int)Client.Character.SkillEnum.kSelfControlled),
  				
             };
 

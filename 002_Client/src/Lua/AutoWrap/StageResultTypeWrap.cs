@@ -17,9 +17,9 @@ namespace Lua.AutoWrap
 			// match its enum member.
 			LuaEnum[] array = new LuaEnum[]
 			{
-				new LuaEnum("TimeOut", Client.StageResultType.TimeOut),
-				new LuaEnum("Success", Client.StageResultType.Success),
-				new LuaEnum("Fail", Client.StageResultType.Fail),
+				new LuaEnum("TimeOut", (int)Client.StageResultType.TimeOut),
+				new LuaEnum("Success", (int)Client.StageResultType.Succeed),
+				new LuaEnum("Fail", (int)Client.StageResultType.Failed),
 			};
 
 			LuaManager.RegisterLib(L, "Client.StageResultType", array);

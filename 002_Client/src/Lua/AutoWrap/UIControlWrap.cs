@@ -6,6 +6,7 @@ using Client.UI;
 using Client.UI.Window;
 using Unique;
 using UnityEngine;
+using UIControl = Unique.UIEngine.UIManifest.UIControl;
 
 namespace Lua.AutoWrap {
     /// <summary>

@@ -62,6 +62,43 @@ namespace Unique.Skill
         PlayTouchSense = 162,       //播放震动
 
         PasteEffect = 255,          //仅用于情景帐号逻辑特殊处理
+
+        /// <summary>
+        /// The names EffectDataUtility's Lua list adds, numbered on from 256.
+        /// </summary>
+        HP = 256,
+        DOT = 257,
+        HOT = 258,
+        MELEE = 259,
+        RANGE = 260,
+        FORCE = 261,
+        ROTATE = 262,
+        BLINK = 263,
+        SHIFT = 264,
+        BUFF = 265,
+        DEBUFF = 266,
+        MAX_HP = 267,
+        EXPERIENCE = 268,
+        W_RESIST = 269,
+        WUXING_BUFF = 270,
+        WUXING_DRAIN = 271,
+        PET_SUMMON = 272,
+        PULL = 273,
+        ARRAY_SKILL = 274,
+        SHORTEN_CD = 275,
+        CALL_DEVA = 276,
+        SET_MANA = 277,
+        ADD_MANA = 278,
+        REMOVE_BUFF = 279,
+        REMOVE_DEBUFF = 280,
+        CD_CHECKER = 281,
+        SUMMON_SPECIAL_TRAP = 282,
+        DISPEL = 283,
+        ELEMENT_DAMAGE = 284,
+        REBORN = 285,
+        SUICIDE = 286,
+        MAX = 287,
+        DictSkill = 288,
     }
 
     /// <summary>

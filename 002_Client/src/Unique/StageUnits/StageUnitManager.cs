@@ -19,7 +19,7 @@ namespace Unique.StageUnits
 
         public static StageUnitManager Instance { get; set; }
 
-        protected readonly UnitFactory _factory = new UnitFactory();
+        protected readonly Factory<StageUnit, StageUnitDescriptor> _factory = new Factory<StageUnit, StageUnitDescriptor>();
         protected readonly StageUnitTable _stageUnits = new StageUnitTable();
 
         public StageUnitManager()
@@ -216,24 +216,6 @@ namespace Unique.StageUnits
             if (proxy != null)
             {
                 _stageUnits.Add(proxy);
-            }
-        }
-
-        /// <summary>
-        /// The factory with a create step that picks the unit kind from the descriptor's type.
-        /// </summary>
-        public class UnitFactory : Factory<StageUnit, StageUnitDescriptor>
-        {
-            public StageUnit Create(StageUnitDescriptor descriptor)
-            {
-                Type product = _desc_product[descriptor.GetType()];
-                StageUnit unit = _factories[product]();
-                InitialseMethodDelegate method = _methods[product];
-                if (method != null)
-                {
-                    method(unit, descriptor);
-                }
-                return unit;
             }
         }
     }
