@@ -13,6 +13,9 @@ namespace Client
 		Red,
 		Yellow,
 		Remove,
-		Hide
+		Hide,
+		Invalid,
+		Black,
+		Enemy
 	}
 }

@@ -32,6 +32,13 @@ namespace Client
 		ChargeSwordsMan = 524288,
 		Auxiliary = 1048576,
 		ElusiveDualBlade = 2097152,
-		Summoner = 4194304
+		Summoner = 4194304,
+		Warrior = 8388608,
+		Mage = 16777216,
+		Shikigami = 33554432,
+		Swordman = 67108864,
+		Archer = 134217728,
+		Thief = 268435456,
+		Templar = 536870912
 	}
 }

@@ -109,6 +109,7 @@ namespace Client
     /// </summary>
     public enum LevelGradeType
     {
+        None = -1,
         Faild,
         Grade1,
         Grade2,

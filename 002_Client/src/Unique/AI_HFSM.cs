@@ -92,6 +92,7 @@ namespace Unique
 	public class AIEvent : LayerEvent
 	{
 		public AIEvent(int id, LayerTag layer) : base(id, layer) { }
+		public AIEvent() : base(AIStateType.Current, LayerTag.TopLayer) { }
 	}
 
 	public class FiniteAIEvent : AIEvent

@@ -8,7 +8,6 @@ using Unique;
 using Unique.StageUnits;
 using Unique.Stages;
 using UnityEngine;
-using UnityEngine.VR;
 
 namespace Unique
 {

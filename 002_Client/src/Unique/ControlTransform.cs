@@ -129,7 +129,7 @@ namespace Unique
             // Lifts the test sphere by one radius so its bottom rests near the ground instead of
             // sinking into it.
             pointToCheck.y += AIHelper.GetSkillParticipantRadiusEx (movable);
-            var overlaps                    = Physics.OverlapSphere (pointToCheck,                  /*位置*/
+            var overlaps                    = UnityEngine.Physics.OverlapSphere (pointToCheck,                  /*位置*/
                                                                      AIHelper.GetSkillParticipantRadiusEx (movable) + 0.08f, /*主角半径+0.08f*/
                                                                      mask);/*碰撞层级*/
 

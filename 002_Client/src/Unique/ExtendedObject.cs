@@ -12,5 +12,14 @@ namespace Unique
 				UnityEngine.Object.Destroy(obj);
 			}
 		}
+
+		/// <summary>
+		/// Runs func on obj and returns obj, for set-up inside an expression.
+		/// </summary>
+		public static T ApplyFunc<T>(this T obj, System.Action<T> func)
+		{
+			func(obj);
+			return obj;
+		}
 	}
 }

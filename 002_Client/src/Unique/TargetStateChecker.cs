@@ -7,6 +7,12 @@ namespace Unique
     {
         private TargetStateDescriptor _descriptor;
 
+        public TargetStateChecker(TargetStateDescriptor descriptor, AIState state)
+            : base(state, descriptor.complexConditionData)
+        {
+            _descriptor = descriptor;
+        }
+
         public void TickConditions(float deltaTime)
         {
             if (_conditions != null)

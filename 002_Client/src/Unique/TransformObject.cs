@@ -11,6 +11,7 @@ namespace Unique
         Vector3 GetPosition(Space relativeTo);
         void SetPosition(Vector3 position);
         Quaternion GetRotation();
+        Quaternion GetRotation(Space relativeTo);
         void SetRotation(Quaternion rotation);
         void SetEulerAngles(Vector3 angles);
         void SetScale(Vector3 scale);
@@ -262,6 +263,11 @@ namespace Unique
         public Vector3 GetForward()
         {
             return transform.forward;
+        }
+
+        public Vector3 GetRight()
+        {
+            return transform.right;
         }
 
         public Matrix4x4 GetLocalToWorldMatrix()

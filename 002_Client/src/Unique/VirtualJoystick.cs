@@ -305,7 +305,7 @@ namespace Unique
             if (uiCamera != null)
             {
                 Ray ray = uiCamera.ScreenPointToRay(screenPosition);
-                return Physics.Raycast(ray, 100.0f, layerUI);
+                return UnityEngine.Physics.Raycast(ray, 100.0f, layerUI);
             }
 
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Unique.AIEngine;
+using Unique;
 
 namespace Client.AIEngine
 {

@@ -26,6 +26,7 @@ using Client.UI.Controller;
 using Client.UI.Window;
 
 using LanraRel;
+using Metadata;
 
 namespace Client.BattleFSM
 {
@@ -935,7 +936,7 @@ namespace Client.BattleFSM
             {
                 case ClientStageType.Expedition:
                 case ClientStageType.WildFieldExpedition:
-                case ClientStageType.Expedition_Moba:
+                case ClientStageType.ExpeditionMoba:
                     return true;
                 default:
                     return false;

@@ -27,6 +27,8 @@ namespace Client.Character
         Fishing,
 
         WaitForEncounter,
+
+        Idle,
     }
 
     /// <summary>

@@ -218,7 +218,7 @@ namespace Client.StageUnits
                                         ClientCharacter.GetCharacterData().DamageBonus.Basic + su.stat_value, 1, 0);
                                     }
                                     break;
-                                case EquipStatType.DAMAGE_REDUCTION:
+                                case EquipStatType.DamageReduction:
                                     {
                                         ClientCharacter.GetCharacterData().DamageReduction.Redefine(
                                         ClientCharacter.GetCharacterData().DamageReduction.Basic + su.stat_value, 1, 0);

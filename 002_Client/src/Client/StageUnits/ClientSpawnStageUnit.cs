@@ -35,15 +35,15 @@ namespace Client.StageUnits
 
                 if (EffectData.IsEnemy(camp, c.Camp))
                 {
-                    c.SwitchCampIndicator(CampIndicator.CI_RED, true);
+                    c.SwitchCampIndicator(CampIndicator.Red, true);
                 }
                 else if (EffectData.IsPartner(camp, c.Camp))
                 {
-                    c.SwitchCampIndicator(CampIndicator.CI_GREEN, true);
+                    c.SwitchCampIndicator(CampIndicator.Green, true);
                 }
                 else
                 {
-                    c.SwitchCampIndicator(CampIndicator.CI_YELLOW, true);
+                    c.SwitchCampIndicator(CampIndicator.Yellow, true);
                 }
             }
         }

@@ -330,7 +330,7 @@ void _ReleaseCombineSkill() {
 		pet.InterruptSkill(currentSkill);
 	}
 	int skillProcId = -1;
-	if (AIHelper.StartSkill(pet, _combineSkillId, _combineSkillLevel, false, ref skillProcId) == CastSkillResult.Ok) {
+	if (AIHelper.StartSkill(pet, _combineSkillId, _combineSkillLevel, false, ref skillProcId) == StartSkillStatus.Ok) {
 		_castingCombineSkillId = _combineSkillId;
 	} else {
 		ResetAI();

@@ -516,7 +516,7 @@ namespace Client.StageUnits
                 stageUnit.ClientCharacter.Camp = (Unique.Skill.EffectCampType)_descriptor.destCamp;
                 stageUnit.ChangeCampDuration = _descriptor.duration;
 
-                if(stageUnit.ClientCharacter.CampIndicatorType != Unique.Skill.EffectCampType.Invalid )
+                if(stageUnit.ClientCharacter.CampIndicatorType != CampIndicator.Invalid )
                 {
                     ClientSpawnStageUnit.ShowCampIndicator(stageUnit);
                 }

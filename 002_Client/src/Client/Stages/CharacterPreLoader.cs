@@ -133,7 +133,7 @@ namespace Client.Stages
         /// Empty or null paths are skipped; skill effects are preloaded only when loadSkill is
         /// true, but skill extras are collected for every skill either way.
         /// </summary>
-        public static void CollectCharacterPreLoad(CharacterPreLoadData preloadData, Unique.Web.WebNodePreloader preloader, bool loadSkill)
+        public static void CollectCharacterPreLoad(CharacterPreLoadData preloadData, Unique.Web.WebNodePreloader preloader, bool loadSkill = true)
         {
             if (!string.IsNullOrEmpty(preloadData.Model_path))
             {
@@ -174,7 +174,7 @@ namespace Client.Stages
             return item;
         }
         
-        public static void CollectCharacterPreLoad(Client.Character.Character character, Unique.Web.WebNodePreloader preloader, bool loadSkill)
+        public static void CollectCharacterPreLoad(Client.Character.Character character, Unique.Web.WebNodePreloader preloader, bool loadSkill = true)
         {
             character.CollectModelWebNodes(preloader);
 

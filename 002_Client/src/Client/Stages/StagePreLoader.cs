@@ -52,7 +52,7 @@ namespace Client.Stages
         /// Walks every skill the character currently owns and preloads any servitor NPC those
         /// skills summon.
         /// </summary>
-        public static void PreLoadSkillSubsidiary(Character.Character master, WebNodePreloader preloader, bool loadSkill)
+        public static void PreLoadSkillSubsidiary(Character.Character master, WebNodePreloader preloader, bool loadSkill = true)
         {
             var bsp = master.GetSkillProcessor();
             var enumerator = bsp.GetAllSkills().GetEnumerator();

@@ -12,5 +12,6 @@ namespace Unique.AIEngine
         LastAttacker = 1,       //最近的攻击者
         CurrentCommandArgument = 2,       //当前指令挂接的对象
         TopPriority = 3,       //优先级最高目标
+        Current = 4,           //当前目标
     }
 }

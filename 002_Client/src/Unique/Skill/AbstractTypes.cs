@@ -34,6 +34,7 @@ namespace Unique.Skill
         ChangeMagicPoint = 17,      //改变当前能量值
         Blood = 18,                 //吸血
         ChargeDamage = 19,          //蓄力伤害
+        DelayDamage = 20,
         //pasive
         Passive = 64,               //被动
 
@@ -190,6 +191,7 @@ namespace Unique.Skill
         OnTargetDefended,
         OnHealed,
         OnProvideHeal,
+        Trigger,
         /// <summary>
         /// The size of the trigger tables: every timing above is below it.
         /// </summary>
