@@ -73,7 +73,7 @@ namespace Client
                 if (ENCOUNTER_TEST_MODE)
                 {
                     PlayerInfo playerinfo = Character.PlayerManager.Instance.GetHostPlayer().GetPlayerInfo();
-                    Client.Stages.ClientStageManager.Instance.encounterPlayerInfo = new PlayerInfo(0L);
+                    Client.Stages.ClientStageManager.Instance.encounterPlayerInfo = new PlayerInfo(0L, 0);
                     Client.Stages.ClientStageManager.Instance.encounterPlayerInfo.CopyFrom(playerinfo);
                 }
                 else

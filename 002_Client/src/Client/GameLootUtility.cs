@@ -18,8 +18,9 @@ namespace Client
         {
             List<int> ret = new List<int>();
 
-            foreach (DropItemInfoConverter item in GameLootManager.Instance.GetFirstCompletedLootItems())
+            for (var e = GameLootManager.Instance.GetFirstCompletedLootItems(); e.MoveNext();)
             {
+                DropItemInfoConverter item = e.Current;
                 ret.Add(item.itemId);
                 ret.Add(item.itemNum);
             }

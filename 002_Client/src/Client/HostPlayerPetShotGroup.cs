@@ -193,7 +193,7 @@ namespace Client
         private void _FindPlayer()
         {
             this._player = PlayerManager.Instance.GetHostPlayer();
-            this._playerUnit = this._player.GetCharacterData().ID.GetPlayerUnit();
+            this._playerUnit = PlayerUnitTools.GetPlayerUnit(this._player.GetCharacterData().ID);
             // The cast yields null when Pets is not host info, and then no change-pet handler is
             // attached.
             this._hostPlayerPetsInfo = this._playerUnit.player.GetPlayerInfo().Pets as HostPlayerPetsInfo;

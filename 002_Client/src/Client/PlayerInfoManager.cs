@@ -173,11 +173,11 @@ namespace Client
             // SetHostPlayerInfo must have been called.
             HostPlayerPetsInfo hostplayerpetsinfo = _hostPlayerInfo.Pets as HostPlayerPetsInfo;
             // SinglePetInfoList is sorted in place before filtering, so the returned IDs follow
-            // the comparer order. PetCareerEnum.无 matches any career, and ignoreNotOwn keeps only
+            // the comparer order. PetCareerEnum.None matches any career, and ignoreNotOwn keeps only
             // owned pets.
             hostplayerpetsinfo.SinglePetInfoList.Sort(new SinglePetInfoComparerA());
             //先排序
-            hostplayerpetsinfo.GetPetIds(ref petindexlist, s => ((petcareer == PetCareerEnum.无) || (s.Template.pet_career == (int)petcareer)) && (!ignoreNotOwn || s.Owned));
+            hostplayerpetsinfo.GetPetIds(ref petindexlist, s => ((petcareer == PetCareerEnum.None) || (s.Template.pet_career == (int)petcareer)) && (!ignoreNotOwn || s.Owned));
             return petindexlist;
         }
 

@@ -13,6 +13,7 @@ namespace Client
     public enum SkillCoreSlotType
     {
         None = -1,
+        InValid = -1,
         Major1,
         Attach1,
         Major2,

@@ -8,6 +8,7 @@ namespace Client
     using Unique.Skill;
     using Unique;
     using Client.StageUnits;
+    using Unique.StageUnits;
 
     /// <summary>
     /// Two passive spell buttons for one team, driven by passive-skill events from pets.

@@ -1,4 +1,5 @@
 using Client.Character;
+using Lua;
 
 namespace Client.UI
 {

@@ -595,7 +595,7 @@ namespace Client.UI.Controller
               info.power = playerInfo.CombatPower;
               info.skintype = playerInfo.SkinStyle;
 
-              _window.UpdateArenaInfo(true, info);
+              _window.UpdateArenaInfo(true, info, purpose.GetType() == LoadPurposeType.ToPVPArena);
             }
           }
           if (GetEnemyRankInfo != null)
@@ -613,7 +613,7 @@ namespace Client.UI.Controller
               info.name = Convert.ToString(skillTable["name"]);
               info.power = Convert.ToInt32(skillTable["combpower"]);
               info.skintype = Convert.ToInt32(skillTable["skinstyle"]);
-              _window.UpdateArenaInfo(false, info);
+              _window.UpdateArenaInfo(false, info, purpose.GetType() == LoadPurposeType.ToPVPArena);
             }
           }
         }

@@ -8,6 +8,7 @@ namespace Client.UI.Controller
     using Client.GameEvent;
     using Client.Stages;
     using Client.StageUnits;
+    using Unique.StageUnits;
     using Client.UI;
     using Client.UserConfig;
     using Lua;

@@ -6,6 +6,7 @@ using Client;
 using Client.UI.Controller;
 using Client.Character;
 using Client.StageUnits;
+using Unique.StageUnits;
 
 namespace Client.UI.Window
 {
