@@ -17,10 +17,10 @@ public class SkillButtonAdjusterEditor : Unique.UIEngine.UIWindowBase
     {
         this._uiManifest = base.GetComponent(typeof(Unique.UIEngine.MBUIManifest)) as Unique.UIEngine.MBUIManifest;
 
-        UIButton btn_A = this._GetControlByResourceID<UIButton>((int)Client.UI.Window.UISkillButtonWindow.Layout.Button_A);
-        UIButton btn_B = this._GetControlByResourceID<UIButton>((int)Client.UI.Window.UISkillButtonWindow.Layout.Button_B);
-        UIButton btn_X = this._GetControlByResourceID<UIButton>((int)Client.UI.Window.UISkillButtonWindow.Layout.Button_X);
-        UIButton btn_Y = this._GetControlByResourceID<UIButton>((int)Client.UI.Window.UISkillButtonWindow.Layout.Button_Y);
+        UIButton btn_A = this._GetControlByResourceID<UIButton>(Client.UI.Window.UISkillButtonWindow.Layout.Button_A);
+        UIButton btn_B = this._GetControlByResourceID<UIButton>(Client.UI.Window.UISkillButtonWindow.Layout.Button_B);
+        UIButton btn_X = this._GetControlByResourceID<UIButton>(Client.UI.Window.UISkillButtonWindow.Layout.Button_X);
+        UIButton btn_Y = this._GetControlByResourceID<UIButton>(Client.UI.Window.UISkillButtonWindow.Layout.Button_Y);
 
 
         // A and one button for each group are passed separately. This constructor's type is

@@ -22,15 +22,15 @@ public class SkillButtonAdjusterEditor2 : Unique.UIEngine.UIWindowBase
         List<UIButton> list_bc = new List<UIButton>();
         List<UIButton> list_xyz = new List<UIButton>();
 
-        UIButton btn_A = this._GetControlByResourceID<UIButton>((int)Client.UI.Window.UISkillButtonWindow.Layout.Button_A);
+        UIButton btn_A = this._GetControlByResourceID<UIButton>(Client.UI.Window.UISkillButtonWindow.Layout.Button_A);
 
         // The order in each list matters. The last entry gets the row's far-end collider, and the
         // first gets the circle shared with the other row.
-        list_bc.Add(this._GetControlByResourceID<UIButton>((int)Client.UI.Window.UISkillButtonWindow.Layout.Button_B));
-        list_bc.Add(this._GetControlByResourceID<UIButton>((int)Client.UI.Window.UISkillButtonWindow.Layout.Button_C));
-        list_xyz.Add(this._GetControlByResourceID<UIButton>((int)Client.UI.Window.UISkillButtonWindow.Layout.Button_X));
-        list_xyz.Add(this._GetControlByResourceID<UIButton>((int)Client.UI.Window.UISkillButtonWindow.Layout.Button_Y));
-        list_xyz.Add(this._GetControlByResourceID<UIButton>((int)Client.UI.Window.UISkillButtonWindow.Layout.Button_Z));
+        list_bc.Add(this._GetControlByResourceID<UIButton>(Client.UI.Window.UISkillButtonWindow.Layout.Button_B));
+        list_bc.Add(this._GetControlByResourceID<UIButton>(Client.UI.Window.UISkillButtonWindow.Layout.Button_C));
+        list_xyz.Add(this._GetControlByResourceID<UIButton>(Client.UI.Window.UISkillButtonWindow.Layout.Button_X));
+        list_xyz.Add(this._GetControlByResourceID<UIButton>(Client.UI.Window.UISkillButtonWindow.Layout.Button_Y));
+        list_xyz.Add(this._GetControlByResourceID<UIButton>(Client.UI.Window.UISkillButtonWindow.Layout.Button_Z));
 
 
         _adjuster = new Client.VirtualJoystickController.SkillButtonAdjuster(btn_A, list_bc, list_xyz);

@@ -9,6 +9,10 @@ using Unique.UIEngine;
 /// </summary>
 public class UIExampleController : Unique.UIEngine.UIController<UIExampleWindow,UIExampleController>
 {
+    protected override string _WindowResource
+    {
+        get { return "UIExample"; }
+    }
 
     //when UI show, the function will be called once
     protected override void _OnShowImpl () 

@@ -11,5 +11,10 @@ namespace Anim
 		public Vector3 position;
 		public Vector3 rotation;
 		public string info;
+		/// <summary>
+		/// The unit's id within its stage, and its display name.
+		/// </summary>
+		public int InstanceId;
+		public string Name;
 	}
 }

@@ -12,6 +12,9 @@ namespace Anim
 		Allow,
 		Forbidden,
 		FirstPlay,
-		PlayOnce
+		PlayOnce,
+		DEFAULT_CLOSE,
+		NOT_SKIP,
+		USER_DEFINE_SKIP
 	}
 }

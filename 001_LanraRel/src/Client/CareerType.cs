@@ -3,10 +3,13 @@ namespace Client
 {
 	/// <summary>
 	/// Bit flags with Emberblade at 1; All is 15, every career bit set. The careers
-	/// callers name after INVALID take the next bits.
+	/// callers name after INVALID take the next bits, so the enum is a long: from Vanguard
+	/// (bit 31) on a value lies outside the int range, an (int) cast gives int.MinValue or 0
+	/// for it, and no career read from an Int32 equals it. Any, which CharacterBaseData passes
+	/// on as an int mask, has bit 30.
 	/// </summary>
 	[Wrappable]
-	public enum CareerType
+	public enum CareerType : long
 	{
 		None,
 		Emberblade,
@@ -39,6 +42,17 @@ namespace Client
 		Swordman = 67108864,
 		Archer = 134217728,
 		Thief = 268435456,
-		Templar = 536870912
+		Templar = 536870912,
+		Any = 1073741824,
+		Vanguard = 2147483648,
+		Security = 4294967296,
+		Technician = 8589934592,
+		GwHj = 17179869184,
+		SfNs = 34359738368,
+		CfGc = 68719476736,
+		MsCx = 137438953472,
+		ARCHERS = 274877906944,
+		ASSASSIN = 549755813888,
+		WIZARD = 1099511627776
 	}
 }

@@ -20,6 +20,36 @@ namespace Metadata
 		private readonly Dictionary<Type, TemplateTable> _templateTables = new Dictionary<Type, TemplateTable>();
 		private int _metadataVersion;
 		private readonly LoadAid _loadAid = new LoadAid();
+		private bool _isXmlMetadata;
+
+		/// <summary>
+		/// Set by EnableXmlMetadata. This build has no XML metadata reader: loading stays binary.
+		/// </summary>
+		public bool IsXmlMetadata
+		{
+			get { return _isXmlMetadata; }
+		}
+
+		public void EnableXmlMetadata()
+		{
+			_isXmlMetadata = true;
+		}
+
+		/// <summary>
+		/// Reads the metadata file at path over what is already loaded, as LoadRawStream.
+		/// </summary>
+		public void Deserialize(string path)
+		{
+			LoadRawStream(File.OpenRead(path), false);
+		}
+
+		/// <summary>
+		/// Metadata texts are loaded as they are shown (LocaleText.text); this build holds no
+		/// table of other languages, so no text changes.
+		/// </summary>
+		public void TranslateLocaleText(string locale)
+		{
+		}
 
 		/// <summary>
 		/// Reads a whole metadata file over what is already loaded; a record replaces the config

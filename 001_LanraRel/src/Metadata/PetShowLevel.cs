@@ -7,6 +7,13 @@ namespace Metadata
 		/// </summary>
 		Never,
 		Noce,
-		Always
+		Always,
+		/// <summary>
+		/// The show levels UIGetPetManager switches on. No data fixes their numbers, so they
+		/// take the next free ones after Always.
+		/// </summary>
+		Ignore,
+		FirstGet,
+		AlwaysGet
 	}
 }

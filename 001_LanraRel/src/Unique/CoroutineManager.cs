@@ -23,6 +23,15 @@ namespace Unique
 		}
 
 		/// <summary>
+		/// Starts routine and hands back an item that can stop it; a null routine gives a null item.
+		/// </summary>
+		public static void StartCoroutine(IEnumerator routine, out CoroutineItem item)
+		{
+			item = null == routine ? null : new CoroutineItem( routine );
+			StartCoroutine( routine );
+		}
+
+		/// <summary>
 		/// Stops routine and clears the reference; null is ignored.
 		/// </summary>
 		public static void KillCoroutine(ref IEnumerator routine)

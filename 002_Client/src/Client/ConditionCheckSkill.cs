@@ -220,7 +220,7 @@ namespace Client
                 return false;
             }
 
-            if (currentPet.CastSkillRequirement(skill) != SkillCastCheckFailType.None)
+            if (currentPet.CastSkillRequirement(skill) != CastSkillRequirementResult.Accept)
             {
                 return false;
             }

@@ -32,10 +32,10 @@ namespace Client
         {
             if (display != null && template != null)
             {
-                if (template.item_type == (int)ItemType.WEAPON)
+                if (template.item_type == (int)StockItemType.WEAPON)
                 {
                 }
-                else if (template.item_type == (int)ItemType.PROPS)
+                else if (template.item_type == (int)StockItemType.Props)
                 {
                     PropsItemTemplate propsTemplate = template as PropsItemTemplate;
                     if (propsTemplate != null)
@@ -54,7 +54,7 @@ namespace Client
                         }
                     }
                 }
-                else if (template.item_type == (int)ItemType.MATERIAL)
+                else if (template.item_type == (int)StockItemType.MATERIAL)
                 {
                 }
 
@@ -71,10 +71,10 @@ namespace Client
         {
             if (display != null && template != null)
             {
-                if (template.item_type == (int)ItemType.WEAPON)
+                if (template.item_type == (int)StockItemType.WEAPON)
                 {
                 }
-                else if (template.item_type == (int)ItemType.PROPS)
+                else if (template.item_type == (int)StockItemType.Props)
                 {
                     PropsItemTemplate propsTemplate = template as PropsItemTemplate;
                     if (propsTemplate != null)
@@ -93,7 +93,7 @@ namespace Client
                         }
                     }
                 }
-                else if (template.item_type == (int)ItemType.MATERIAL)
+                else if (template.item_type == (int)StockItemType.MATERIAL)
                 {
                 }
 
@@ -393,7 +393,7 @@ namespace Client
         /// </summary>
         private static string _GetIconTexturePath(ItemBaseTemplate template)
         {
-            if (template.item_type != (int)ItemType.FASHION)
+            if (template.item_type != (int)StockItemType.Fashion)
             {
                 return template.icon_texture_path;
             }
@@ -419,7 +419,7 @@ namespace Client
 
             // fashion_icon_textures 按照 职业_
             int index_gender = 0;
-            if (gender == GenderType.FEMALE)
+            if (gender == GenderType.Female)
             {
                 // Female icons start at index 12, the second half of the table.
                 index_gender = 12;

@@ -845,7 +845,7 @@ namespace Client
             var e = arg as MonsterDeadEvent;
             //client 仅需机械地扔出掉落物
 
-            var monster = GameStageUnitManager.Instance.GetStageUnit(EntityType.Monster, e.MonsterID) as Monster;
+            var monster = GameStageUnitManager.Instance.GetStageUnit(ClientObjectType.Monster, e.MonsterID) as Monster;
             if (monster != null)
             {
                 // Drops are queued rather than spawned here; Tick spawns at most three per frame.

@@ -159,7 +159,7 @@ namespace Client
                 List<StockItem> items = new List<StockItem>();
                 // The bag query keeps only potion props. The level and sub-type are checked again
                 // below before a potion is counted.
-                playerBag.CollectBagItemsAndSort(items, item => item.GetItemType() == StockItemType.Props && (item.GetTemplate() as PropsItemTemplate).sub_type == (int)PropsIClassificationType.Potion, false);
+                playerBag.CollectBagItemsAndSort(items, item => item.GetItemType() == StockItemType.Props && (item.GetTemplate() as PropsItemTemplate).sub_type == (int)PropsItemSubType.Potion, false);
 
                 HostPlayer hostPlayer = PlayerManager.Instance.GetHostPlayer();
                 if (hostPlayer != null)
@@ -173,7 +173,7 @@ namespace Client
                         // A potion is only usable if its required level is at most the player's
                         // level. A template ID that appears again is skipped, so only the first
                         // stack found for that ID is counted.
-                        if(tmpl != null && tmpl.required_level <= hostPlayer.Level && tmpl.sub_type == (int)PropsIClassificationType.Potion && !_remainPotions.ContainsKey(tmpl.id))
+                        if(tmpl != null && tmpl.required_level <= hostPlayer.Level && tmpl.sub_type == (int)PropsItemSubType.Potion && !_remainPotions.ContainsKey(tmpl.id))
                         {
                             _remainPotions[tmpl.id] = propsItem.GetCount();
                         }
@@ -251,7 +251,7 @@ namespace Client
                 if (hostPlayer != null)
                 {
                     PropsItemTemplate tmpl = ItemBaseTemplate.GetTemplate(dropItem.ItemID) as PropsItemTemplate;
-                    if (tmpl != null && tmpl.required_level <= hostPlayer.Level && tmpl.sub_type == (int)PropsIClassificationType.Potion)
+                    if (tmpl != null && tmpl.required_level <= hostPlayer.Level && tmpl.sub_type == (int)PropsItemSubType.Potion)
                     {
                         // The count is added before the next potion is chosen, so a newly
                         // picked-up higher-level potion becomes the next one drunk.
@@ -290,7 +290,7 @@ namespace Client
                         int dropId = drop.itemId;
                         int dropCount = drop.itemNum;
                         PropsItemTemplate tmpl = ItemBaseTemplate.GetTemplate(dropId) as PropsItemTemplate;
-                        if (tmpl != null && tmpl.required_level <= hostPlayer.Level && tmpl.sub_type == (int)PropsIClassificationType.Potion)
+                        if (tmpl != null && tmpl.required_level <= hostPlayer.Level && tmpl.sub_type == (int)PropsItemSubType.Potion)
                         {
                             _AddRemainPotions(dropId, dropCount);
                             _ResetNextPotionID();

@@ -21,7 +21,13 @@ namespace Client
         Major3,
         Attach3,
         Count,
-        MAX = 6
+        MAX = 6,
+
+        /// <summary>
+        /// The first equipped slot, where SystemAttention's slot loop starts so that it meets
+        /// SkillSlotAttentionType one to one: the same slot as Major1.
+        /// </summary>
+        AutoRunSlot = 0
     }
 
     /// <summary>

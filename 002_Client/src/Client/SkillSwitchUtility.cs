@@ -48,7 +48,7 @@ namespace Client
                 SkillSwitchTemplate.SkillSwitchCondition condiction = switchInfo.conditionList[i];
                 switch(condiction.CondictionType)
                 {
-                    case SkillSwitchConditionType.BrameRix_Client_Manager_CharacterState:
+                    case SkillSwitchConditionType.CharacterState:
                    
                         // A wrong cast gives null and would fail when the helper reads it, so the
                         // type value must match the condition class.
@@ -57,14 +57,14 @@ namespace Client
                             return false;
                         }
                         break;
-                    case SkillSwitchConditionType.BrameRix_Client_Manager_MarkStatus:
+                    case SkillSwitchConditionType.Mark:
 
                         if (!_Condiction(character, condiction as SkillSwitchTemplate.MarkCondition))
                         {
                             return false;
                         }
                         break;
-                    case SkillSwitchConditionType.BrameRix_Client_Manager_PoseStatus:
+                    case SkillSwitchConditionType.Pose:
 
                         if (!_Condiction(character, condiction as SkillSwitchTemplate.PoseCondition))
                         {

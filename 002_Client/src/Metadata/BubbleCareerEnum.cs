@@ -11,6 +11,12 @@ namespace Metadata
         All = 0,
 
         /// <summary>
+        /// No career restriction (TalkBubbleManager tests selfCareer and hostCareer against it):
+        /// the database's 0, the same value as All.
+        /// </summary>
+        NONE = 0,
+
+        /// <summary>
         /// 火炎子职业气泡对话
         /// </summary>
         Emberblade = 1,

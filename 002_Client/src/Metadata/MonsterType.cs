@@ -13,5 +13,6 @@ namespace Metadata
         Interactive = 4,
         Kurogo = 5,
         Therion = 6,
+        MONSTER_NORMAL = 7, // no code or data fixes it: the next free number
     }
 }

@@ -601,6 +601,20 @@ namespace Metadata
 		}
 
 		/// <summary>
+		/// The first unit of any type whose id reads as the given text, or null.
+		/// </summary>
+		public StageUnitMetadata FindStageUnit(string id)
+		{
+			StageUnitMetadata found = null;
+			ApplyVisitor(delegate(StageUnitMetadata unit) {
+				if (unit != null && unit.id.ToString() == id)
+					found = unit;
+				return found == null;
+			});
+			return found;
+		}
+
+		/// <summary>
 		/// 访问所有的数据,过滤器由getSpawnableList获取到的数据类型组合而成
 		/// </summary>
 		public void ApplyVisitor(Func<StageUnitMetadata, bool> visitor, StageUnitMetadataType[] filter = null)

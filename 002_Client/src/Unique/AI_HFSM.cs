@@ -95,6 +95,11 @@ namespace Unique
 		public AIEvent() : base(AIStateType.Current, LayerTag.TopLayer) { }
 	}
 
+	public class SyncPointEvent : AIEvent
+	{
+		public bool waitSync;
+	}
+
 	public class FiniteAIEvent : AIEvent
 	{
 		public FiniteAIEvent(LayerTag layer) : base(AIStateType.Current, layer) { }

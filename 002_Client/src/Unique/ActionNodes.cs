@@ -72,7 +72,7 @@ namespace Unique
                     {
                         using (Client.Character.StopMoveEvent moveEvent = Client.Character.StopMoveEvent.Create())
                         {
-                            _bsu.ClientCharacter.InputFSMEvent(moveEvent, false, false);
+                            _bsu.ClientCharacter.InputFSMEvent(moveEvent);
                         }
                     }
                 }
@@ -291,7 +291,7 @@ namespace Unique
                 {
                     using (Client.Character.StopMoveEvent moveEvent = Client.Character.StopMoveEvent.Create())
                     {
-                        ((_actor as BattleStageUnit)).ClientCharacter.InputFSMEvent(moveEvent, false, false);
+                        ((_actor as BattleStageUnit)).ClientCharacter.InputFSMEvent(moveEvent);
                     }
                 }
 
@@ -370,7 +370,7 @@ namespace Unique
                         Vector3 destination = AIHelper.GetPositionEx(stageUnit);
                         if (stageUnit is AreaUnit)
                         {
-                            Shape3D s3 = ((stageUnit as AreaUnit).Descriptor as AreaUnitDescriptor).shape;
+                            MathUtility.IShape s3 = ((stageUnit as AreaUnit).Descriptor as AreaUnitDescriptor).shape;
                             if (s3 is Cube)
                             {
                                 // 暂时以中心为目标
@@ -395,7 +395,7 @@ namespace Unique
                         if (!_arrived && stageUnit is AreaUnit)
                         {
                             // 优化：区域中心的关系
-                            Shape3D s3 = ((stageUnit as AreaUnit).Descriptor as AreaUnitDescriptor).shape;
+                            MathUtility.IShape s3 = ((stageUnit as AreaUnit).Descriptor as AreaUnitDescriptor).shape;
                             
                             Vector3 pos = _host.GetPosition(Space.World);
                             _arrived = MathUtility.PointInRegion(ref pos, s3);
@@ -523,7 +523,7 @@ namespace Unique
                 {
                     using (Client.Character.StopMoveEvent moveEvent = Client.Character.StopMoveEvent.Create())
                     {
-                        _bsu.ClientCharacter.InputFSMEvent(moveEvent, false, false);
+                        _bsu.ClientCharacter.InputFSMEvent(moveEvent);
                     }
                 }
 
@@ -632,7 +632,7 @@ namespace Unique
                     // 停下交互才不会触发攻击，重复执行StopMoveEvent也无伤大雅，因此就放在这里了
                     using (Client.Character.StopMoveEvent moveEvent = Client.Character.StopMoveEvent.Create())
                     {
-                        _bsu.ClientCharacter.InputFSMEvent(moveEvent, false, false);
+                        _bsu.ClientCharacter.InputFSMEvent(moveEvent);
                     }
                 }
 

@@ -45,11 +45,6 @@ namespace Unique
         /// </summary>
         num_effective = 2,
     }
-    public class SyncPointEvent : AIEvent
-    {
-        public bool waitSync;
-    }
-
     public enum VirtualJoystickKey
     {
         A,

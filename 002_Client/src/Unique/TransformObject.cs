@@ -21,7 +21,7 @@ namespace Unique
 
     /// <summary>
     /// 场景物体的基类：包装一个GameObject（不给则新建一个），提供位置、朝向、缩放、挂接，
-    /// 以及在若干秒内平移到目标点（每帧Tick推进）。
+    /// 以及在若干秒内平移、旋转、缩放到目标（每帧Tick推进）。
     /// </summary>
     public class TransformObject : ITransformObject
     {
@@ -73,6 +73,8 @@ namespace Unique
 
             _isDestroyed = true;
             _isTranslating = false;
+            _isRotating = false;
+            _isScaling = false;
             if (_UnityGameObject != null)
             {
                 Object.Destroy(_UnityGameObject);
@@ -80,11 +82,26 @@ namespace Unique
         }
 
         /// <summary>
-        /// Moves on a running TranslateTo.
+        /// Moves on a running RotateTo, ScaleTo and TranslateTo.
         /// </summary>
         public virtual void Tick(float deltaTime)
         {
-            if (!_isTranslating || IsDestroyed)
+            if (IsDestroyed)
+            {
+                return;
+            }
+
+            if (_isRotating)
+            {
+                SetRotation(Quaternion.Slerp(_rotateFrom, _rotateTo, _Advance(ref _isRotating, ref _rotateElapsed, _rotateTime, deltaTime)));
+            }
+
+            if (_isScaling)
+            {
+                SetScale(Vector3.Lerp(_scaleFrom, _scaleTo, _Advance(ref _isScaling, ref _scaleElapsed, _scaleTime, deltaTime)));
+            }
+
+            if (!_isTranslating)
             {
                 return;
             }
@@ -123,6 +140,110 @@ namespace Unique
         {
             _isTranslating = false;
             _translateElapsed = 0f;
+        }
+
+        /// <summary>
+        /// Turns from the current world rotation to rotation over time seconds, driven by Tick;
+        /// a time of 0 turns at once.
+        /// </summary>
+        public void RotateTo(Quaternion rotation, float time)
+        {
+            _rotateFrom = GetRotation();
+            _rotateTo = rotation;
+            _rotateTime = time;
+            _rotateElapsed = 0f;
+            _isRotating = time > 0f;
+            if (!_isRotating)
+            {
+                SetRotation(rotation);
+            }
+        }
+
+        /// <summary>
+        /// Turns over time to the rotation that carries direction from onto direction to.
+        /// </summary>
+        public void RotateTo(Vector3 from, Vector3 to, float time)
+        {
+            RotateTo(Quaternion.FromToRotation(from, to), time);
+        }
+
+        /// <summary>
+        /// Turns over time to face direction on the horizontal plane; a vertical or zero
+        /// direction is ignored.
+        /// </summary>
+        public void RotateToH(Vector3 direction, float time)
+        {
+            direction.y = 0f;
+            if (direction.sqrMagnitude > 1e-8f)
+            {
+                RotateTo(Quaternion.LookRotation(direction), time);
+            }
+        }
+
+        /// <summary>
+        /// Scales from the current local scale to scale over time seconds, driven by Tick.
+        /// </summary>
+        public void ScaleTo(Vector3 scale, float time)
+        {
+            _scaleFrom = GetScale(Space.Self);
+            _scaleTo = scale;
+            _scaleTime = time;
+            _scaleElapsed = 0f;
+            _isScaling = time > 0f;
+            if (!_isScaling)
+            {
+                SetScale(scale);
+            }
+        }
+
+        public void ScaleTo(float scale, float time)
+        {
+            ScaleTo(new Vector3(scale, scale, scale), time);
+        }
+
+        /// <summary>
+        /// Stops a running RotateTo where it is.
+        /// </summary>
+        public void ResetRotateTimer()
+        {
+            _isRotating = false;
+            _rotateElapsed = 0f;
+        }
+
+        /// <summary>
+        /// Stops a running ScaleTo where it is.
+        /// </summary>
+        public void ResetScaleTimer()
+        {
+            _isScaling = false;
+            _scaleElapsed = 0f;
+        }
+
+        /// <summary>
+        /// Stops a running TranslateTo, RotateTo and ScaleTo where they are.
+        /// </summary>
+        public void ResetTransformTimer()
+        {
+            ResetTranslateTimer();
+            ResetRotateTimer();
+            ResetScaleTimer();
+        }
+
+        /// <summary>
+        /// Adds deltaTime to elapsed and returns the part of time done (1 at the end, which also
+        /// clears running).
+        /// </summary>
+        private static float _Advance(ref bool running, ref float elapsed, float time, float deltaTime)
+        {
+            elapsed += deltaTime;
+            float t = time > 0f ? elapsed / time : 1f;
+            if (t >= 1f)
+            {
+                running = false;
+                t = 1f;
+            }
+
+            return t;
         }
 
         public Vector3 GetPosition()
@@ -187,6 +308,14 @@ namespace Unique
         public Vector3 GetEulerAngles(Space relativeTo)
         {
             return relativeTo == Space.World ? transform.eulerAngles : transform.localEulerAngles;
+        }
+
+        /// <summary>
+        /// Sets the world rotation that carries direction from onto direction to.
+        /// </summary>
+        public void SetRotation(Vector3 from, Vector3 to)
+        {
+            SetRotation(Quaternion.FromToRotation(from, to));
         }
 
         public void SetEulerAngles(Vector3 angles)
@@ -275,6 +404,21 @@ namespace Unique
             return transform.localToWorldMatrix;
         }
 
+        public Matrix4x4 GetWorldToLocalMatrix()
+        {
+            return transform.worldToLocalMatrix;
+        }
+
+        public Transform GetParent()
+        {
+            return transform.parent;
+        }
+
+        public int GetChildCount()
+        {
+            return transform.childCount;
+        }
+
         public void SetParent(Transform parent)
         {
             transform.SetParent(parent, false);
@@ -296,6 +440,37 @@ namespace Unique
             if (child != null)
             {
                 child.SetParent(transform, false);
+            }
+        }
+
+        /// <summary>
+        /// Puts child under this object at localPosition (and localRotation, else none).
+        /// </summary>
+        public void AttachChild(TransformObject child, Vector3 localPosition)
+        {
+            AttachChild(child, localPosition, Quaternion.identity);
+        }
+
+        public void AttachChild(TransformObject child, Vector3 localPosition, Quaternion localRotation)
+        {
+            if (child != null)
+            {
+                AttachChild(child.transform, localPosition, localRotation);
+            }
+        }
+
+        public void AttachChild(Transform child, Vector3 localPosition)
+        {
+            AttachChild(child, localPosition, Quaternion.identity);
+        }
+
+        public void AttachChild(Transform child, Vector3 localPosition, Quaternion localRotation)
+        {
+            if (child != null)
+            {
+                AttachChild(child);
+                child.localPosition = localPosition;
+                child.localRotation = localRotation;
             }
         }
 
@@ -325,5 +500,15 @@ namespace Unique
         private Vector3 _translateTo;
         private float _translateTime;
         private float _translateElapsed;
+        private bool _isRotating;
+        private Quaternion _rotateFrom;
+        private Quaternion _rotateTo;
+        private float _rotateTime;
+        private float _rotateElapsed;
+        private bool _isScaling;
+        private Vector3 _scaleFrom;
+        private Vector3 _scaleTo;
+        private float _scaleTime;
+        private float _scaleElapsed;
     }
 }

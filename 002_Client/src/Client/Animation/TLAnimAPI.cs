@@ -559,7 +559,7 @@ namespace Client.Animation
 
         /// <summary>
         /// This is an iterator, so nothing is looked up until the caller enumerates. Monsters whose
-        /// template id also has a BossTemplate are left out.
+        /// template id also has an AnimationBossTemplate are left out.
         /// </summary>
         public IEnumerable<AnimDisplayInfo> GetMonstersInStage(int id)
         {
@@ -568,16 +568,16 @@ namespace Client.Animation
             StageTemplate stageTemplate = MetadataManager.Instance.GetTemplate<StageTemplate>(id);
             if (stageTemplate != null)
             {
-                stageUnitMetas = stageTemplate.monsters;
+                stageUnitMetas = stageTemplate.normalMonsterDatas;
                 foreach (var stageUnitMeta in stageUnitMetas)
                 {
                     var monsterMeta = stageUnitMeta as NormalMonsterMetadata;
                     if (monsterMeta != null)
                     {
-                        var monsterTemplate = MetadataManager.Instance.GetTemplate<MonsterTemplate>(monsterMeta.monsterTemplateID);
+                        var monsterTemplate = MetadataManager.Instance.GetTemplate<NPCTemplate>(monsterMeta.monsterTemplateID);
                         if (monsterTemplate != null)
                         {
-                            if (MetadataManager.Instance.GetTemplate<BossTemplate>(monsterTemplate.id) != null)
+                            if (MetadataManager.Instance.GetTemplate<AnimationBossTemplate>(monsterTemplate.id) != null)
                             {
                                 continue;
                             }
@@ -585,7 +585,7 @@ namespace Client.Animation
 
                         AnimDisplayInfo animDisplayInfo = new AnimDisplayInfo()
                         {
-                            Id = monsterMeta.monsterTemplateID,
+                            id = monsterMeta.monsterTemplateID,
                             InstanceId = monsterMeta.id,
                             Name = monsterTemplate.present.Name
                         };
@@ -601,18 +601,18 @@ namespace Client.Animation
                 var stageUnitMeta = stageTemplate.FindStageUnit(currentStageId.ToString());
                 if (stageUnitMeta != null)
                 {
-                    string subStageUnitId = StageProtocolUtility.GetSubStageUnitInstanceID(stageUnitMeta.id);
+                    int subStageUnitId = GameLootManager.Instance.GetPortalGateStageID(currentStageId, stageUnitMeta.id);
                     stageTemplate = MetadataManager.Instance.GetTemplate<StageTemplate>(subStageUnitId);
-                    stageUnitMetas = stageTemplate.monsters;
+                    stageUnitMetas = stageTemplate.normalMonsterDatas;
                     foreach (var stageMeta in stageUnitMetas)
                     {
                         var monsterMeta = stageMeta as NormalMonsterMetadata;
                         if (monsterMeta != null)
                         {
-                            var monsterTemplate = MetadataManager.Instance.GetTemplate<MonsterTemplate>(monsterMeta.monsterTemplateID);
+                            var monsterTemplate = MetadataManager.Instance.GetTemplate<NPCTemplate>(monsterMeta.monsterTemplateID);
                             if (monsterTemplate != null)
                             {
-                                if (MetadataManager.Instance.GetTemplate<BossTemplate>(monsterTemplate.id) != null)
+                                if (MetadataManager.Instance.GetTemplate<AnimationBossTemplate>(monsterTemplate.id) != null)
                                 {
                                     continue;
                                 }
@@ -620,7 +620,7 @@ namespace Client.Animation
 
                             AnimDisplayInfo animDisplayInfo = new AnimDisplayInfo()
                             {
-                                Id = monsterMeta.monsterTemplateID,
+                                id = monsterMeta.monsterTemplateID,
                                 InstanceId = monsterMeta.id,
                                 Name = monsterTemplate.present.Name
                             };
@@ -816,9 +816,8 @@ namespace Client.Animation
         #region CommonGadgetPage
 
         /// <summary>
-        /// This is lazy like GetMonstersInStage. Every gadget instance id must be an unsigned
-        /// integer string, because uint.Parse throws on anything else. Names read "name (instance
-        /// id)".
+        /// This is lazy like GetMonstersInStage. Each gadget's ID is its template id and it drives
+        /// the live gadget of its instance id, if spawned. Names read "name (instance id)".
         /// </summary>
         public IEnumerable<AnimGadget> GetGadgets(int stageId)
         {
@@ -833,12 +832,10 @@ namespace Client.Animation
                         GadgetTemplate gadgetTemplate = MetadataManager.Instance.GetTemplate<GadgetTemplate>(gadgetMetaData.gadgetTemplateID);
                         if (gadgetTemplate != null)
                         {
-                            yield return new TLAnimGadget()
-                            {
-                                ID = gadgetTemplate.id,
-                                InstanceId = uint.Parse(gadgetMetaData.id),
-                                Name = string.Format("{0} ({1})", gadgetTemplate.present.Name, gadgetMetaData.id)
-                            };
+                            AnimGadget animGadget = new AnimGadget(gadgetTemplate.id, gadgetTemplate.id, stageId,
+                                string.Format("{0} ({1})", gadgetTemplate.present.Name, gadgetMetaData.id));
+                            animGadget.SetImplement(new TLAnimGadget(GetGadgetInstance(gadgetMetaData.id)));
+                            yield return animGadget;
                         }
                     }
                 }

@@ -472,11 +472,11 @@ namespace Client.Animation
 
                 // Only the keys of the map are used, and keys whose names fail ParserName are
                 // skipped. The parsed name and subId are ignored.
-                data = ResourceLoadManager.GetGFXActionDataMap(null);
+                data = GFXActionDataManager.Instance.GetGFXActionDataMap(null);
 
                 if (data != null)
                 {
-                    foreach (string s in data.Keys)
+                    foreach (string s in data.ActionMap.Keys)
                     {
                         if (GameDefine_Result.RESULT_SUCCESSED ==
                             GFXActionDataMap.ParserName(s, out name, out subId))

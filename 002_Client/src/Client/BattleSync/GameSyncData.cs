@@ -152,6 +152,16 @@ namespace Client.BattleSync
             vaild = false;
         }
 
+        /// <summary>
+        /// Reads the stored HP back for a replay; the stored HP is always a state, so it is valid.
+        /// </summary>
+        public SyncFighter(ref AIPlayerRemainingData data) : this(data.roleID)
+        {
+            playerHP = (long)data.playerHP;
+            monsterHP = (long)data.monsterHP;
+            vaild = true;
+        }
+
         public bool IsVaild()
         {
             return vaild;
@@ -173,6 +183,19 @@ namespace Client.BattleSync
         {
             this.roleID = roleID;
             vaild = false;
+        }
+
+        /// <summary>
+        /// The entry keeps no received position, so a replay takes the mirrored player's own one;
+        /// without a player the record stays invalid.
+        /// </summary>
+        public SyncPosition(ref AIPlayerRemainingData data) : this(data.roleID)
+        {
+            if (data.player != null)
+            {
+                playerPosition = Client.StageUnits.AIHelper.GetPositionEx(data.player);
+                vaild = true;
+            }
         }
 
         public bool IsVaild()
@@ -221,6 +244,13 @@ namespace Client.BattleSync
 
         }
 
+        public SyncPet(ref AIPlayerRemainingData data)
+        {
+            roleID = data.roleID;
+            teamID = data.petTeamID;
+            teamOrder = data.petTeamOrder;
+        }
+
         public bool IsVaild()
         {
             // Both the team and the order within the team must be set for the record to count.
@@ -240,6 +270,12 @@ namespace Client.BattleSync
         {
             this.roleID = roleID;
             buffPetID = -1;
+        }
+
+        public SyncBuffPet(ref AIPlayerRemainingData data)
+        {
+            roleID = data.roleID;
+            buffPetID = data.buffPetID;
         }
         public bool IsVaild()
         {
@@ -261,6 +297,12 @@ namespace Client.BattleSync
             playerEvent = PlayerEventType.none;
         }
 
+        public SyncPlayerEvent(ref AIPlayerRemainingData data)
+        {
+            roleID = data.roleID;
+            playerEvent = data.playerEvent;
+        }
+
         public bool IsVaild()
         {
             return playerEvent != PlayerEventType.none;
@@ -280,6 +322,12 @@ namespace Client.BattleSync
         {
             this.roleID = roleID;
             battleEvent = BattleEventType.none;
+        }
+
+        public SyncBattleEvent(ref AIPlayerRemainingData data)
+        {
+            roleID = data.roleID;
+            battleEvent = data.battleEvent;
         }
 
         public bool IsVaild()
@@ -304,6 +352,14 @@ namespace Client.BattleSync
             wantPos = -1;
             sendPos = -1;
             tradeEvent = TradeEventType.none;
+        }
+
+        public SyncBattleTrade(ref AIPlayerRemainingData data)
+        {
+            roleID = data.roleID;
+            wantPos = data.tradeWantPos;
+            sendPos = data.tradeSendPos;
+            tradeEvent = data.tradeEvent;
         }
 
         public bool IsVaild()

@@ -30,6 +30,26 @@ namespace Client.BattleSync
         }
 
         /// <summary>
+        /// Takes the first ten stored skills into slots 0 to 9; the entry's list is left as it is.
+        /// </summary>
+        public SyncCastSkill(ref AIPlayerRemainingData data) : this(data.roleID)
+        {
+            List<SkillOP> skills = data.skills;
+            int count = skills.Count;
+            int i = 0;
+            _AssignFrom(skills, count, 0, ref this.skill_0, ref i);
+            _AssignFrom(skills, count, 1, ref this.skill_1, ref i);
+            _AssignFrom(skills, count, 2, ref this.skill_2, ref i);
+            _AssignFrom(skills, count, 3, ref this.skill_3, ref i);
+            _AssignFrom(skills, count, 4, ref this.skill_4, ref i);
+            _AssignFrom(skills, count, 5, ref this.skill_5, ref i);
+            _AssignFrom(skills, count, 6, ref this.skill_6, ref i);
+            _AssignFrom(skills, count, 7, ref this.skill_7, ref i);
+            _AssignFrom(skills, count, 8, ref this.skill_8, ref i);
+            _AssignFrom(skills, count, 9, ref this.skill_9, ref i);
+        }
+
+        /// <summary>
         /// This appends only the valid slots, in slot order from 0 to 9, and never clears result,
         /// so the caller owns the list's previous contents.
         /// </summary>
@@ -48,8 +68,7 @@ namespace Client.BattleSync
         }
 
         /// <summary>
-        /// This is never called in the shown code. The i parameter is ignored, and skill is
-        /// assigned only when index &lt; count.
+        /// The i parameter is ignored, and skill is assigned only when index &lt; count.
         /// </summary>
         private bool _AssignFrom(List<SkillOP> skills, int count, int index, ref SkillOP skill, ref int i)
         {
@@ -85,6 +104,15 @@ namespace Client.BattleSync
             this.levelPhase = -1;
         }
 
+        /// <summary>
+        /// Reads the phase received from teammates (levelPhaseRe), not the one the host sends.
+        /// </summary>
+        public SyncLevelPhase(ref AIPlayerRemainingData data)
+        {
+            this.roleID = data.roleID;
+            this.levelPhase = data.single.levelPhaseRe;
+        }
+
         public bool IsVaild()
         {
             return this.levelPhase > 0;
@@ -107,6 +135,12 @@ namespace Client.BattleSync
             this.roleID = roleID;
             // An ID of 0 means no dead pet.
             this.deadPetID = 0;
+        }
+
+        public SyncPetDead(ref AIPlayerRemainingData data)
+        {
+            this.roleID = data.roleID;
+            this.deadPetID = data.deadPetID;
         }
 
         public bool IsVaild()
@@ -133,6 +167,12 @@ namespace Client.BattleSync
             this.castPetCombineSkill = 0;
         }
 
+        public SyncCastPetCombineSkill(ref AIPlayerRemainingData data)
+        {
+            this.roleID = data.roleID;
+            this.castPetCombineSkill = data.castPetCombineSkill;
+        }
+
         public bool IsVaild()
         {
             return this.castPetCombineSkill != 0;
@@ -151,6 +191,12 @@ namespace Client.BattleSync
         {
             this.roleID = roleID;
             this.pitEvent = PitEventType.none;
+        }
+
+        public SyncPitEvent(ref AIPlayerRemainingData data)
+        {
+            this.roleID = data.roleID;
+            this.pitEvent = data.pitEvent;
         }
 
         public bool IsVaild()
@@ -176,6 +222,12 @@ namespace Client.BattleSync
             this.teammateRoleID = SyncRoleID.Invaild;
         }
 
+        public SyncTeammateRevive(ref AIPlayerRemainingData data)
+        {
+            this.roleID = data.roleID;
+            this.teammateRoleID = data.teammateRoleID;
+        }
+
         public bool IsVaild()
         {
             return this.teammateRoleID.IsVaild();
@@ -197,6 +249,12 @@ namespace Client.BattleSync
         {
             this.roleID = roleID;
             this.mirrorPlayerEvent = MirrorPlayerEvent.none;
+        }
+
+        public SyncMirrorPlayerEvent(ref AIPlayerRemainingData data)
+        {
+            this.roleID = data.roleID;
+            this.mirrorPlayerEvent = data.mirrorPlayerEvent;
         }
 
         public bool IsVaild()

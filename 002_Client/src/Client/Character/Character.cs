@@ -1077,6 +1077,15 @@ namespace Client.Character
             GetCharacterData().EffectResistances[effectType]++;
         }
 
+        /// <summary>
+        /// The ladder's form: its units keep the birth points they are placed on, so they resist
+        /// being moved by skills.
+        /// </summary>
+        public void AddEffectResistance()
+        {
+            AddEffectResistance((int)EffectType.ForceMove);
+        }
+
         public void RemoveEffectResistance(int effectType)
         {
             if (GetCharacterData().EffectResistances.ContainsKey(effectType))

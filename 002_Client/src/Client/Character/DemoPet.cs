@@ -87,7 +87,7 @@ namespace Client.Character
                 return;
 
             ModelVisible = false;
-            SetPetInfo(null);
+            SetPetInfo(null, null, null);
             SetPosition(Vector3.zero);
             SetEulerAngles(Vector3.zero);
 
@@ -128,7 +128,7 @@ namespace Client.Character
             _isModelDone = false;
 
             int templateID = singlePetInfo.resourceTemplate.demoroom_id;
-            SetPetInfo(singlePetInfo);
+            SetPetInfo(singlePetInfo, null, null);
             _LoadModel(singlePetInfo);
             // The state machine is reset on show but not on refresh.
             ResetFSM();
@@ -147,7 +147,7 @@ namespace Client.Character
         {
             _isModelDone = false;
 
-            SetPetInfo(singlePetInfo);
+            SetPetInfo(singlePetInfo, null, null);
             _LoadModel(singlePetInfo);
             ModelVisible = true;
 

@@ -115,7 +115,7 @@ namespace Client.Character
                 roleShowInfo.rolename = string.Empty;
                 roleShowInfo.luaSkillInfo = null;
                 // AI 0 here, unlike the roaming players, which get a configured AI.
-                var characterId = BattleFSMUtility.luaInstantiatePlayer2(roleShowInfo, 0, position, rotation);
+                var characterId = BattleFSMUtility.luaInstantiatePlayer2(roleShowInfo, 0, position, rotation, false);
                 playerUnit = ClientStageUnitManager.Instance.GetStageUnitByCharacterID(characterId) as PlayerUnit;
                 _playerUnits[type] = playerUnit;
                 Player player = playerUnit.ClientCharacter as Player;

@@ -659,6 +659,13 @@ namespace Client.StageUnits
             GetObjectDataByCharacterID(characterID, ref id.objectType, ref id.id);
         }
 
+        public static void GetObjectDataByCharacterID(int characterID, ref GameStageUnit.GameStageObjectType objectType, ref int id)
+        {
+            int type = (int)objectType;
+            GetObjectDataByCharacterID(characterID, ref type, ref id);
+            objectType = (GameStageUnit.GameStageObjectType)type;
+        }
+
         /// <summary>
         /// Type 69 returns the raw id, which is 0 for the host, so it round-trips through the 0
         /// case above. Every other type packs as type * 10000 + id. This is only reversible while

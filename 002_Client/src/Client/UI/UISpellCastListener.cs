@@ -28,7 +28,7 @@ namespace Client.UI
         public void OnPassiveSkillEvent(PassiveSkillEvent passiveSkillEvent)
         {
             // Only creation events from a spell are reported.
-            if (passiveSkillEvent.Type != PassiveSkillEventType.Create) return;
+            if (passiveSkillEvent.Type != PassiveDispatcherType.Create) return;
 
             if (passiveSkillEvent.CreatSource != PassiveCreateSource.Spell) return;
 

@@ -237,6 +237,10 @@ namespace Unique.Skill
     {
         Trigger,
         Reset,
+        /// <summary>
+        /// UISpellCastListener waits for it; nothing dispatches it yet. Next free number.
+        /// </summary>
+        Create,
     }
 
     /// <summary>

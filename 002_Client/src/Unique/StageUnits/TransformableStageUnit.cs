@@ -95,6 +95,7 @@ namespace Unique.StageUnits
         public Quaternion GetRotation(Space relativeTo) { return _root.GetRotation(relativeTo); }
         public void SetRotation(Quaternion rotation) { _root.SetRotation(rotation); }
         public void SetRotation(Quaternion rotation, Space relativeTo) { _root.SetRotation(rotation, relativeTo); }
+        public void SetRotation(Vector3 from, Vector3 to) { _root.SetRotation(from, to); }
         public Vector3 GetEulerAngles(Space relativeTo) { return _root.GetEulerAngles(relativeTo); }
         public void SetEulerAngles(Vector3 angles) { _root.SetEulerAngles(angles); }
         public void SetEulerAngles(Vector3 angles, Space relativeTo) { _root.SetEulerAngles(angles, relativeTo); }
@@ -156,6 +157,11 @@ namespace Unique.StageUnits
             _rotateTime = time;
             _rotateElapsed = 0f;
             _isRotating = true;
+        }
+
+        public void RotateTo(Vector3 from, Vector3 to, float time)
+        {
+            RotateTo(Quaternion.FromToRotation(from, to), time);
         }
 
         public void ScaleTo(Vector3 scale, float time)

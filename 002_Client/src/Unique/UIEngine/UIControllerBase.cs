@@ -31,7 +31,7 @@ namespace Unique.UIEngine
         #endregion
     }
 
-    public abstract class UIControllerBase : IDisposable, ITickable, ILuaControllerBase
+    public abstract class UIControllerBase : IDisposable, ITickable, ILuaControllerBase, IVisible
     {
         private static Pool<UIEventArgs> _pool = null;
 

@@ -20,5 +20,7 @@ namespace Unique.UIEngine
         Loading = 25,
         AT_TOP_MOST = 26,
         UILayer_Max = 27,
+        /// <summary>Cut-scene UI; past UILayer_Max, so the walks over the UI layers skip it.</summary>
+        UI3D = 28,
     }
 }

@@ -14,6 +14,11 @@ namespace Client.UI.Controller
     {
         private Counter _timer;
 
+        protected override string _WindowResource
+        {
+            get { return "UIAgain"; }
+        }
+
         protected override void _OnLoadImpl()
         {
             // Subscribed on load and unsubscribed on dispose, so the handler lives exactly as long

@@ -409,7 +409,7 @@ namespace Client.UI.Controller
 
         public void OnPetCombineSkillUIEffectCompleted()
         {
-            Unique.Render.PetCombineSkillTools.StopHostPlayerPetCombineSkill();
+            PetCombineSkillTools.StopHostPlayerPetCombineSkill();
         }
 
         public void SetPlayer(Player player)
@@ -1276,9 +1276,10 @@ namespace Client.UI.Controller
             var _parser = HostPlayerController.GetKeyParser();
             return _parser.GetKey(SkillButtonToSkillEnumMapping.Instance.GetSkillEnum(key));
         }
-        public static List<SkillButtonType>.Enumerator GetButtons(SkillEnum btn)
+        public static IEnumerable<SkillButtonType> GetButtons(SkillEnum btn)
         {
-            return SkillButtonToSkillEnumMapping.Instance.GetButtons(btn);
+            var buttons = SkillButtonToSkillEnumMapping.Instance.GetButtons(btn);
+            while (buttons.MoveNext()) yield return buttons.Current;
         }
 
         void _InitLocaleTextReasons()

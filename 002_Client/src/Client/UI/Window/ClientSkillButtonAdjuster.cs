@@ -6,7 +6,7 @@ using Client.VirtualJoystickController;
 
 namespace Client.UI.Window
 {
-    public class ClientSkillButtonAdjuster : SkillButtonAdjuster, IIgnoreAxisRegionChecker
+    public class ClientSkillButtonAdjuster : Client.VirtualJoystickController.SkillButtonAdjuster, IIgnoreAxisRegionChecker
     {
         public ClientSkillButtonAdjuster(UIButton A, System.Collections.Generic.List<UIButton> BC, System.Collections.Generic.List<UIButton> XYZ) : base(A, BC, XYZ)
         {

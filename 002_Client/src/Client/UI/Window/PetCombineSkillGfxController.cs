@@ -198,6 +198,26 @@ namespace Client.UI.Window
         }
 
         /// <summary>
+        /// Career hues follow the career border sprites (XingHunLan blue, FuZhaoCheng orange);
+        /// Wild and unknown careers keep red.
+        /// </summary>
+        private static void _GetPetCareerColor(out Color guang, out Color xian, PetCareerEnum career)
+        {
+            switch (career)
+            {
+                case PetCareerEnum.Element:
+                    guang = xian = Color.blue;
+                    break;
+                case PetCareerEnum.Survive:
+                    guang = xian = new Color(1f, 0.5f, 0f);
+                    break;
+                default:
+                    guang = xian = Color.red;
+                    break;
+            }
+        }
+
+        /// <summary>
         /// Order: pet heads hide first, then the skill banner plays. When its scale tween ends, the
         /// root closes and onFinished is called.
         /// </summary>

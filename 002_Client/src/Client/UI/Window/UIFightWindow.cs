@@ -846,7 +846,7 @@ namespace Client.UI.Window
             // Only the OK button opens the shop.
             if (btn == UIMessageBoxButton.Ok)
             {
-                GameUIControllerManager.Instance.LoadOrShowController("shop", true);
+                GameUIControllerManager.Instance.LoadOrShowController("shop", true, null);
             }
         }
 

@@ -135,6 +135,12 @@ namespace Client.UI.Window
             AudioEngine.StopBGM2();
         }
 
+        /// <summary>Engine null: a destroyed player counts as missing.</summary>
+        private static bool IsNull(UnityEngine.Object obj)
+        {
+            return obj == null;
+        }
+
         public bool IsVideoFirstFrameReady
         {
             get { return _isVideoFirstFrameReady; }

@@ -45,6 +45,14 @@ namespace Client.UI.Window
         private float _titleHeight = 0f;
         private float _footHeight = 0f;
 
+        // Names of the children looked up below the cloned trigger button, guild war widgets and pet bar.
+        private const string LogicTBSprite = "LogicTBSprite";
+        private const string LogicTBLabel = "LogicTBLabel";
+        private const string LogicGuildWarCdSprite = "LogicGuildWarCdSprite";
+        private const string LogicGuildWarCdLabel = "LogicGuildWarCdLabel";
+        private const string LogicGuildWarNameLabel = "LogicGuildWarNameLabel";
+        private const string LogicPetSprite = "LogicPetSprite";
+
         private class LayoutArrange
         {
             public UIWidget widget;

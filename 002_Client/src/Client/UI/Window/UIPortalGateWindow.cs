@@ -88,6 +88,12 @@ namespace Client.UI.Window
 			get { return typeof(UIPortalGateWindow.Layout); }
 		}
 
+		// Names of the gate prefab and its children; PATH_FOR_EFFECT is the path the children sit under.
+		private const string SOURCE_20130719_PORTAL_PORTAL = "SOURCE_20130719_PORTAL_PORTAL";
+		private const string PATH_FOR_EFFECT = "PATH_FOR_EFFECT/";
+		private const string MOULD_NAME_MISC_MENG_1 = "MOULD_NAME_MISC_MENG_1";
+		private const string MOULD_NAME_MISC_MENG_2 = "MOULD_NAME_MISC_MENG_2";
+
 		[UILayout]
 		public static class Layout
 		{
