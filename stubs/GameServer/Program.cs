@@ -12,11 +12,11 @@ namespace GameServer
 
 	public static class Program
 	{
-		const string Usage = "usage: GameServer --port N [--http-port N] [--data folder] [--accounts file] [--account name:password]...";
+		const string Usage = "usage: GameServer --port N (0: any free one) [--http-port N] [--data folder] [--accounts file] [--account name:password]...";
 
 		public static int Main(string[] args)
 		{
-			int port = 0, httpPort = 0;
+			int port = -1, httpPort = 0;
 			string data = "002_Client/Data/Http";
 			string accountsFile = Path.Combine(AppContext.BaseDirectory, "accounts.txt");
 			List<string> accounts = new List<string>();
@@ -32,7 +32,7 @@ namespace GameServer
 					default: Console.Error.WriteLine(Usage); return 2;
 				}
 			}
-			if (port <= 0 || args.Length % 2 != 0) { Console.Error.WriteLine(Usage); return 2; }
+			if (port < 0 || args.Length % 2 != 0) { Console.Error.WriteLine(Usage); return 2; }
 
 			// Accounts given on the command line replace the file's.
 			Dictionary<string, string> passwords = new Dictionary<string, string>();
@@ -52,7 +52,7 @@ namespace GameServer
 			{
 				new Thread(new FileServer(httpPort, data).Run) { IsBackground = true }.Start();
 			}
-			Console.WriteLine("GameServer: game 127.0.0.1:{0}, http {1}, {2} account(s)", port,
+			Console.WriteLine("GameServer: game 127.0.0.1:{0}, http {1}, {2} account(s)", ((IPEndPoint)listener.LocalEndpoint).Port,
 				httpPort > 0 ? "127.0.0.1:" + httpPort + " from " + Path.GetFullPath(data) : "off", passwords.Count);
 			while (true)
 			{

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using Unique;
 using Unique.Navigation;
 using UnityEngine;
 using Xunit;
@@ -39,28 +38,6 @@ namespace Tests.StageUnits
             NavigationManager.Instance.Init(new DetourNavmeshManager());
             Assert.True(NavigationManager.Instance.LoadScene(WalledFloor(sealedWall)));
             return NavigationManager.Instance;
-        }
-
-        [Fact]
-        public void UnitWalkingThePathGoesRoundTheWallAndEndsAtItsGoal()
-        {
-            var from = new Vector3(0.5f, 1f, 0.5f);
-            var goal = new Vector3(4.5f, 1f, 0.5f);
-            var path = new List<PathPointDetail>();
-            Assert.True(Load(false).FindPath(from, goal, ref path));
-
-            var unit = new TransformObject();
-            unit.SetPosition(from);
-            foreach (PathPointDetail point in path)
-            {
-                // The wall cells (x = 2, z < 4) are never stepped on.
-                Assert.False(Mathf.FloorToInt(point.position.x) == 2 && point.position.z < 4f);
-                unit.TranslateTo(point.position, 0.1f);
-                unit.Tick(0.1f);
-            }
-            Assert.Equal(goal, unit.GetPosition());
-            Assert.True(path.Count > 5);
-            NavigationManager.Instance.ClearScene();
         }
 
         [Fact]

@@ -220,8 +220,8 @@ namespace Tests.UI
 			});
 		}
 
-		/// <summary>A fresh scene, web root and controller manager, as the loading state has them.</summary>
-		static void _WithUI(Action body)
+		/// <summary>A fresh scene, web root and the game's controller manager, as the loading state has them.</summary>
+		internal static void _WithUI(Action body)
 		{
 			var folder = Path.Combine(Path.GetTempPath(), "ui-test-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
@@ -229,21 +229,23 @@ namespace Tests.UI
 			{
 				UniqueMain.Instance.Init();
 				WebManager.SetBaseUrl(folder);
-				Manager.Install(new UIControllerManager());
+				var saved = UIControllerManager.Instance;
+				Manager.Install(new GameUIControllerManager());
 				try
 				{
 					body();
 				}
 				finally
 				{
-					Manager.Install(null);
+					UIControllerManager.Instance.Dispose();
+					Manager.Install(saved);
 					UniqueMain.Instance.Dispose();
 					Directory.Delete(folder, true);
 				}
 			}
 		}
 
-		static void _StepUntil(Func<bool> done)
+		internal static void _StepUntil(Func<bool> done)
 		{
 			var deadline = DateTime.UtcNow.AddSeconds(10);
 			while (!done())
@@ -256,21 +258,21 @@ namespace Tests.UI
 		}
 
 		/// <summary>The blank prefab, emptied of what an earlier test gave it.</summary>
-		static GameObject _Prefab(string path, Type type = null)
+		internal static GameObject _Prefab(string path, Type type = null)
 		{
 			var prefab = (GameObject)UnityEngine.Resources.Load(path, type ?? typeof(GameObject));
 			prefab.transform.DetachChildren();
 			return prefab;
 		}
 
-		static GameObject _Child(GameObject parent, string name)
+		internal static GameObject _Child(GameObject parent, string name)
 		{
 			var child = new GameObject(name);
 			child.transform.parent = parent.transform;
 			return child;
 		}
 
-		static string _Label(GameObject root, string path)
+		internal static string _Label(GameObject root, string path)
 		{
 			return root.transform.Find(path).GetComponent<UILabel>().text;
 		}

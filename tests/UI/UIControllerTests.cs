@@ -30,6 +30,7 @@ namespace Tests.UI
 			Directory.CreateDirectory(folder);
 			using (UnityEngine.PlayerLoop.Isolate())
 			{
+				_ForgetMask();
 				UniqueMain.Instance.Init();
 				WebManager.SetBaseUrl(folder);
 				Manager.Install(new UIControllerManager());
@@ -77,10 +78,19 @@ namespace Tests.UI
 				finally
 				{
 					Manager.Install(null);
+					_ForgetMask();
 					UniqueMain.Instance.Dispose();
 					Directory.Delete(folder, true);
 				}
 			}
+		}
+
+		/// <summary>UIMask keeps the first mask controller it finds for the process; a window of another manager drops it.</summary>
+		static void _ForgetMask()
+		{
+			var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+			typeof(UIMask).GetField("_controller", flags).SetValue(null, null);
+			typeof(UIMask).GetField("_count", flags).SetValue(null, 0);
 		}
 
 		/// <summary>
@@ -89,9 +99,7 @@ namespace Tests.UI
 		/// </summary>
 		static void _FillPrefab(string path)
 		{
-			var prefab = (UnityEngine.GameObject)UnityEngine.Resources.Load(path, typeof(UnityEngine.GameObject));
-			if (prefab.transform.childCount > 0)
-				return;
+			var prefab = MessageWindowTests._Prefab(path);
 			_Child(prefab, UIMaskWindow.Layout.PanelTrans).AddComponent<UIPanel>();
 			_Child(prefab, UIMaskWindow.Layout.PanelMask);
 			_Child(prefab, UIMaskWindow.Layout.LabelPosition1);

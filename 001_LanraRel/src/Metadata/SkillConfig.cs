@@ -170,7 +170,8 @@ namespace Metadata
         /// </summary>
         public static float GetSkillLevelFactor(int level)
         {
-            var self = MetadataManager.Instance.GetConfig<SkillConfig>(false);
+            // The skill editor runs without metadata: no factor then.
+            var self = MetadataManager.Instance?.GetConfig<SkillConfig>(false);
             if (self != null && level > 0 && level <= self.skill_level_factor.Length)
                 return self.skill_level_factor[level - 1];
             return 0;

@@ -1478,7 +1478,8 @@ namespace Client
 
         public static bool IsSkillEditorMode()
         {
-            return false;
+            // SkillEditorGame.Init sets this mode; nothing else read it.
+            return Unique.Skill.SkillEditorGame.Instance.SkillEditorGameMode;
         }
 
         public GameSimulator Simulator

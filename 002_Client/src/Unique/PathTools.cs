@@ -30,9 +30,13 @@ namespace Unique
 			get { return Application.dataPath; }
 		}
 
+		/// <summary>
+		/// The installed package (a zip) the unpack step reads: on a device Application.dataPath is
+		/// the apk itself; under the engine stand-in it is the data folder, which holds base.apk.
+		/// </summary>
 		public static string ApkPath
 		{
-			get { return Application.dataPath; }
+			get { return Path.Combine(Application.dataPath, "base.apk"); }
 		}
 
 		public static string ProjectPath

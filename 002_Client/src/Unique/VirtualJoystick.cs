@@ -681,7 +681,8 @@ namespace Unique
         /// </summary>
         public static void Tick(float deltaTime)
         {
-            var hostPlayerUnit = Client.GameStageUnitManager.Instance.HostPlayer;
+            // The skill editor ticks the joystick without a stage unit manager: no host unit then.
+            var hostPlayerUnit = Client.GameStageUnitManager.Instance?.HostPlayer;
 
             if (hostPlayerUnit != null)
             {

@@ -311,7 +311,7 @@ namespace Client.Character
                     if (Unique.VirtualJoystick.IsKeyHold(keyNormal)
                            || Unique.VirtualJoystick.IsKeyDown(keyNormal))
                     {
-                        UISkillButtonController skillController = Unique.UIEngine.UIControllerManager.Instance.GetController<UISkillButtonController>();
+                        UISkillButtonController skillController = Unique.UIEngine.UIControllerManager.Instance?.GetController<UISkillButtonController>();
 
                         if(skillController != null && skillController.CanJoystickPressBtn(SkillEnum.NormalAttack))
                         {
@@ -389,7 +389,7 @@ namespace Client.Character
                     {
                         // Without the skill button controller none of the weapon or profession
                         // skills run.
-                        UISkillButtonController skillController = Unique.UIEngine.UIControllerManager.Instance.GetController<UISkillButtonController>();
+                        UISkillButtonController skillController = Unique.UIEngine.UIControllerManager.Instance?.GetController<UISkillButtonController>();
 
                         if (skillController != null)
                         {

@@ -447,8 +447,8 @@ namespace Client.GameEvent
 			// Physics height is the fallback whenever no title height can be found for the owner
 			// type.
 			float titleHeight = owner.PhysicsHeight;
-			// An NPC always uses its template's title height, with no null check on the template.
-			if (owner is Character.NPC)
+			// An NPC uses its template's title height; the skill editor's test NPCs have no template.
+			if (owner is Character.NPC && (owner as Character.NPC).TemplateData != null)
 				titleHeight = (owner as Character.NPC).TemplateData.attribute.TitleHeight;
 			else if (owner is Character.Player)
 			{

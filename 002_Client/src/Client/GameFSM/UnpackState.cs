@@ -35,9 +35,10 @@ namespace Client.GameFSM
             string versionStored = GameUserConfigManager.Instance.LoadValue("ClientVersion", string.Empty);
             string verionNew = ServerFileTools.Instance.GetServerFile().ShowVersion;
 
-            // Versions are compared as strings, not numerically. An empty stored value, as on
-            // first launch, sorts before any non-empty version and so triggers unpacking.
-            _needUnpack = !(versionStored.CompareTo(verionNew) >= 0);
+            // Versions are compared part by part as numbers ("0.10.0.0" is after "0.9.0.0"). An
+            // empty stored value, as on first launch, is no version and so triggers unpacking.
+            Version stored;
+            _needUnpack = !(Version.TryParse(versionStored, out stored) && stored >= new Version(verionNew));
 
             if (_needUnpack)
             {

@@ -491,7 +491,7 @@ namespace Client.StageUnits
 
         public static bool CanMove(Character.Character actor)
         {
-            return actor.GetFSMState() == FSMStateType.Idle
+            return actor.GetFSMState() == FSMStateType.Stand
                 || actor.GetFSMState() == FSMStateType.Move
                 || actor.GetFSMState() == FSMStateType.CastSkill;
         }

@@ -101,9 +101,9 @@ namespace Client.StageUnits
                 }
             }
 
-            // Moves are sent only in Idle or Move, so skills and hit reactions are never cut off;
+            // Moves are sent only in Stand or Move, so skills and hit reactions are never cut off;
             // MoveEvent is disposed after each input.
-            if ( _actor.GetFSMState() == FSMStateType.Idle ||
+            if ( _actor.GetFSMState() == FSMStateType.Stand ||
                 _actor.GetFSMState() == FSMStateType.Move)
             {
                 dir.Normalize();

@@ -49,19 +49,19 @@ namespace Client.StageUnits
 		{
 			if (_time < _idleTime)
 			{
-				// Keeps sending StopMove every tick until the FSM reports Idle, since other input
+				// Keeps sending StopMove every tick until the FSM stands (Stand), since other input
 				// may have started a move.
-				if (_actor.GetFSMState() != FSMStateType.Idle)
+				if (_actor.GetFSMState() != FSMStateType.Stand)
 				{
 					_actor.InputFSMEvent(StopMoveEvent.Create());
 				}
-				if (_actor.GetFSMState() == FSMStateType.Idle && _faceToTarget)
+				if (_actor.GetFSMState() == FSMStateType.Stand && _faceToTarget)
 				{
 					var actor = AIHelper.GetSkillReceiver(_context.subFSM, _target);
 					if (actor != null)
 					{
 						// Facing is throttled to one turn request every 0.2 seconds; the cooldown
-						// starts at zero, so the first turn happens on the first Idle tick.
+						// starts at zero, so the first turn happens on the first standing tick.
 						_faceCooldown -= deltaTime;
 						if (_faceCooldown < 0)
 						{

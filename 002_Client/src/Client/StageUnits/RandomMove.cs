@@ -35,9 +35,9 @@ namespace Client.StageUnits
 				return;
 			}
 			
-			// Move input is sent only from Idle or Move, so attacks or other states are not
+			// Move input is sent only from Stand or Move, so attacks or other states are not
 			// overridden.
-			if (_actor.GetFSMState() == FSMStateType.Idle || _actor.GetFSMState() == FSMStateType.Move) {
+			if (_actor.GetFSMState() == FSMStateType.Stand || _actor.GetFSMState() == FSMStateType.Move) {
 				using(var ev = MoveEvent.Create(_targetDir, float.PositiveInfinity))
 				{
 					_actor.InputFSMEvent(ev);

@@ -579,9 +579,8 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(789420));
             }
             UICamera o = (UICamera)obj;
-            // Unlike the getter, the setter expects a boxed LayerMask object, not a number.
-            // Passing back the int from the getter fails this cast.
-            o.eventReceiverMask = (UnityEngine.LayerMask)LuaManager.GetNetObject(L, 3);
+            // Like the getter, the mask crosses as a plain int bitmask.
+            o.eventReceiverMask = (int)LuaManager.GetNumber(L, 3);
             return 0;
         }
 

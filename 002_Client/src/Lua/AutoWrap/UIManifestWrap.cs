@@ -279,7 +279,7 @@ namespace Lua.AutoWrap
 			}
 
 			UIManifest o = (UIManifest)obj;
-			LayerMask arg0 = (LayerMask)LuaManager.GetNetObject(L, 3);
+			LayerMask arg0 = (int)LuaManager.GetNumber(L, 3);
 			o.layers = arg0;
 			return 0;
 		}

@@ -113,7 +113,9 @@ namespace Unique.Skill {
           Console.Error.WriteLine("Error on loading gfx action database [{0}]", web);
           return;
         }
-        using (MemoryStream ms = new MemoryStream(web.bytes)) {
+        // Left open: the database reads each model's record from this stream on first use.
+        MemoryStream ms = new MemoryStream(web.bytes);
+        {
           _gfxActionDataManager.LoadGFXActionDatabaseBinary(ms);
           ReloadHostPlayerSkill();
         }

@@ -53,7 +53,11 @@ namespace Unique.StageUnits
         public override void Tick(float deltaTime)
         {
             base.Tick(deltaTime);
-            _root.Tick(deltaTime);
+            // A root handed over (a battle unit's character) is ticked by its own manager.
+            if (_ownsRoot)
+            {
+                _root.Tick(deltaTime);
+            }
             if (_isRotating)
             {
                 _rotateElapsed += deltaTime;
