@@ -51,6 +51,11 @@ namespace Tests.Anim
 			{
 				new GameMetadataManager().LoadRawStream(new MemoryStream(CameraCutScene(4001)), false);
 				Assert.NotNull(GameUIControllerManager.Instance);
+				// The manager is process-wide: cameras it made in another test's world are gone here.
+				var fields = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+				((System.Collections.IDictionary)typeof(UICameraManager).GetField("_uicameras", fields).GetValue(UICameraManager.Instance)).Clear();
+				((System.Collections.IDictionary)typeof(UICameraManager).GetField("_activitedCount", fields).GetValue(UICameraManager.Instance)).Clear();
+				typeof(UICameraManager).GetField("_uiCameraRoot", fields).SetValue(UICameraManager.Instance, null);
 				UICameraManager.Instance.Init();
 				AnimManager.Instance.SetFactory(new TLAnimResourceFactory());
 				Camera uiCamera = UICameraManager.Instance.GetUICamera(UILayer.UILayer_20);
