@@ -118,36 +118,10 @@ namespace Unique.StageUnits
         public void DetachChild(TransformObject child) { _root.DetachChild(child); }
         public void DetachChild(Transform child) { _root.DetachChild(child); }
 
-        /// <summary>
-        /// Attaches child and sets its local position (and rotation) under this unit.
-        /// </summary>
-        public void AttachChild(TransformObject child, Vector3 localPosition)
-        {
-            AttachChild(child, localPosition, Quaternion.identity);
-        }
-
-        public void AttachChild(TransformObject child, Vector3 localPosition, Quaternion localRotation)
-        {
-            if (child != null)
-            {
-                AttachChild(child.transform, localPosition, localRotation);
-            }
-        }
-
-        public void AttachChild(Transform child, Vector3 localPosition)
-        {
-            AttachChild(child, localPosition, Quaternion.identity);
-        }
-
-        public void AttachChild(Transform child, Vector3 localPosition, Quaternion localRotation)
-        {
-            if (child != null)
-            {
-                _root.AttachChild(child);
-                child.localPosition = localPosition;
-                child.localRotation = localRotation;
-            }
-        }
+        public void AttachChild(TransformObject child, Vector3 localPosition) { _root.AttachChild(child, localPosition); }
+        public void AttachChild(TransformObject child, Vector3 localPosition, Quaternion localRotation) { _root.AttachChild(child, localPosition, localRotation); }
+        public void AttachChild(Transform child, Vector3 localPosition) { _root.AttachChild(child, localPosition); }
+        public void AttachChild(Transform child, Vector3 localPosition, Quaternion localRotation) { _root.AttachChild(child, localPosition, localRotation); }
 
         /// <summary>
         /// Moves, turns or scales to the target over time seconds, advanced by Tick.
