@@ -30,6 +30,19 @@ function LuaSafeGet(name)
     return _G[name]
 end
 
+-- DotStatistics: the value at a dotted path of the globals ("UIEngine.Library.AnalyticsTable");
+-- nil when any part is absent.
+function GlobalTable(path)
+    local value = _G
+    for name in string.gmatch(path, "[^%.]+") do
+        if type(value) ~= "table" then
+            return nil
+        end
+        value = value[name]
+    end
+    return value
+end
+
 -- The back key is left to the C# quit dialog.
 SESceneManager = {
     HandleKeyDown = function() return false end,
