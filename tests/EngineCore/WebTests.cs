@@ -50,6 +50,35 @@ namespace Tests.EngineCore
 		}
 
 		[Fact]
+		public void LocalLoadCallsBackOnALaterFrame()
+		{
+			var folder = Path.Combine(Path.GetTempPath(), "engine-web-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, "notice.txt"), "local");
+			try
+			{
+				using (UnityEngine.PlayerLoop.Isolate())
+				{
+					UniqueMain.Instance.Init();
+					WebManager.SetBaseUrl(folder);
+					var items = new List<WebItem>();
+					var item = WebManager.LoadWebItem("notice.txt", items.Add);
+					Assert.Empty(items);
+					Thread.Sleep(50);   // the fetch ends meanwhile; its handler still waits for a frame
+					Assert.Empty(items);
+
+					_RunFrames(() => items.Count > 0);
+					Assert.Same(item, Assert.Single(items));
+					UniqueMain.Instance.Dispose();
+				}
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
 		public void LoadsTextAndPrefabOverHttp()
 		{
 			using (var server = new FileServer(Files))

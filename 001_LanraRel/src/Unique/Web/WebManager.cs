@@ -246,10 +246,11 @@ namespace Unique.Web
 			node._SetProgress( 0.1f );
 			var task = Task.Run( () => _Fetch( localPath, storedName, useBasePath ? fullPath : null, baseUrl, isHttp ) );
 			_fetching.Add( task );
-			while( !task.IsCompleted )
+			do
 			{
 				yield return null;
 			}
+			while( !task.IsCompleted );
 
 			node._Finish( task.Result );
 			if( node.isDone )
