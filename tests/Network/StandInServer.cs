@@ -10,7 +10,6 @@ using Client.Account;
 using Client.InGameFSM;
 using LanraRel;
 using Unique;
-using Unique.IO;
 using Unique.UIEngine;
 using UnityEngine;
 
@@ -74,10 +73,7 @@ namespace Tests.Network
 			}
 		}
 
-		/// <summary>
-		/// The data's metadata (NetworkConfig: reconnect timings) and what the role path reads
-		/// beyond it: PetConstantConfig (3 pet teams of 2) and UIConnectLocaleConfig (32 texts).
-		/// </summary>
+		/// <summary>The game's metadata file as it ships: network timings, the pet teams, the connect texts.</summary>
 		private static void _LoadMetadata()
 		{
 			GameMetadataManager metadata = new GameMetadataManager();
@@ -85,16 +81,6 @@ namespace Tests.Network
 			{
 				metadata.LoadRawStream(file, false);
 			}
-			MemoryStream extra = new MemoryStream();
-			using (OctetsWriter w = new OctetsWriter(extra, OctetsMode.LittleEndian))
-			{
-				w.Write(1); w.Write(2);
-				w.Write((ushort)10491);
-				for (int i = 0; i < 28; i++) w.Write(i == 3 ? 3 : i == 4 ? 2 : 0);
-				w.Write((ushort)10744);
-				for (int i = 0; i < 32; i++) w.Write("#" + i);
-			}
-			metadata.LoadRawStream(new MemoryStream(extra.ToArray()), false);
 			metadata.OnMetadataLoad();
 		}
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using Client.UI;
 using Client.UI.Controller;
 using Client.UI.Window;
@@ -16,7 +15,7 @@ namespace Tests.UI
 {
 	/// <summary>
 	/// Windows that check what the player typed: a wrong input shows the hint their code picks from
-	/// the locale config. Each config text is its own field name, so the test sees which one shows.
+	/// the shipped locale config.
 	/// </summary>
 	[Collection("EngineCore.Frames")]
 	public class InputHintTests
@@ -43,7 +42,7 @@ namespace Tests.UI
 				Assert.True(window.transform.Find("InputWindow/T_CdKeyWindow").gameObject.activeSelf);
 
 				window.transform.Find("InputWindow/T_CdKeyWindow/ButtonActive").gameObject.SendMessage("OnClick");
-				Assert.Equal(new[] { "reserve1" }, hints());
+				Assert.Equal(new[] { MetadataManager.Instance.GetConfig<CommonLocaleConfig>().reserve1.text }, hints());
 				Assert.False(Client.CdKey.CdKeyUtility.Instance.Verifying);
 			}));
 		}
@@ -83,12 +82,13 @@ namespace Tests.UI
 				GameObject create = window.transform.Find("Right/Button").gameObject;
 				UIInput input = window.transform.Find("Bottom/Input").GetComponent<UIInput>();
 
+				var locale = MetadataManager.Instance.GetConfig<UILoginLocaleConfig>();
 				input.value = "";
 				create.SendMessage("OnClick");
-				Assert.Equal(new[] { "hint_player_name_too_short" }, hints());
+				Assert.Equal(new[] { locale.hint_player_name_too_short.text }, hints());
 				input.value = new string('a', 35);
 				create.SendMessage("OnClick");
-				Assert.Equal(new[] { "hint_player_name_too_long" }, hints());
+				Assert.Equal(new[] { locale.hint_player_name_too_long.text }, hints());
 			})));
 		}
 
@@ -138,44 +138,14 @@ namespace Tests.UI
 			};
 		}
 
-		/// <summary>
-		/// The game's metadata file, with the locale configs the windows read written over it.
-		/// </summary>
+		/// <summary>The game's metadata file as it ships, as the windows read it.</summary>
 		internal static void _WithMetadata(Action body)
 		{
-			var stream = new MemoryStream();
-			using (var w = new Unique.IO.OctetsWriter(stream, Unique.IO.OctetsMode.LittleEndian))
-			{
-				var configs = new Config[] { new UILoginLocaleConfig(), new CommonLocaleConfig(), new ServerConfig(), new PetConstantConfig() };
-				w.Write(1); w.Write(configs.Length + 1);
-				// Role creation: four careers with no positions, icons or actions.
-				w.Write(new CreateRoleConfig().GetMetadataType());
-				w.Write(0f); w.Write(0f); w.Write(0); w.Write(0); w.Write(4);
-				for (int i = 0; i < 4; i++)
-				{
-					w.Write(true); w.Write(0); w.Write(0); w.Write(0f); w.Write(0f);
-					w.Write(false); w.Write(false); w.Write(0); w.Write(0);
-				}
-				foreach (Config config in configs)
-				{
-					w.Write(config.GetMetadataType());
-					foreach (FieldInfo field in config.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-					{
-						if (field.FieldType == typeof(LocaleText))
-							w.Write(field.Name);
-						else if (field.FieldType == typeof(int))
-							w.Write(field.Name == "area_server_num" ? 2 : (int)field.GetValue(config));
-						else
-							w.Write(0);
-					}
-				}
-			}
 			var saved = MetadataManager.Instance;
 			MetadataManager.Instance = new MetadataManager();
 			try
 			{
 				MetadataManager.Instance.Deserialize(Path.Combine(UnityEngine.Application.streamingAssetsPath, "Metadata"));
-				MetadataManager.Instance.LoadRawStream(new MemoryStream(stream.ToArray()), false);
 				body();
 			}
 			finally

@@ -141,51 +141,34 @@ namespace Tests.UI
 		[Fact]
 		public void LoginQueuingControllerFillsItsWindowFromTheQueueAndConfigAndHidesIt()
 		{
-			// UIConnectLocaleConfig: 32 strings, the queue texts are the 29th and 30th.
-			var stream = new MemoryStream();
-			using (var w = new Unique.IO.OctetsWriter(stream, Unique.IO.OctetsMode.LittleEndian))
+			InputHintTests._WithMetadata(() => _WithUI(() =>
 			{
-				w.Write(1); w.Write(1); w.Write((ushort)10744);
-				for (int i = 0; i < 32; i++)
-					w.Write(i == 28 ? "#q1 {0} {1}" : i == 29 ? "#q2 {0} {1} {2}" : "#" + i);
-			}
-			var metadata = global::Metadata.MetadataManager.Instance;
-			global::Metadata.MetadataManager.Instance = new global::Metadata.MetadataManager();
-			global::Metadata.MetadataManager.Instance.LoadRawStream(new MemoryStream(stream.ToArray()), false);
-			try
-			{
-				_WithUI(() =>
-				{
-					GameObject prefab = _Prefab("UILoginQueuingWindow");
-					if (prefab.GetComponent<UIRoot>() == null)
-						prefab.AddComponent<UIRoot>();
-					foreach (string name in new[] { "BackFormButton", "CloseButton1", "CloseButton2" })
-						_Child(prefab, name).AddComponent<UIButton>();
-					_Child(prefab, "target").AddComponent<UILabel>();
+				GameObject prefab = _Prefab("UILoginQueuingWindow");
+				if (prefab.GetComponent<UIRoot>() == null)
+					prefab.AddComponent<UIRoot>();
+				foreach (string name in new[] { "BackFormButton", "CloseButton1", "CloseButton2" })
+					_Child(prefab, name).AddComponent<UIButton>();
+				_Child(prefab, "target").AddComponent<UILabel>();
 
-					// The queuing task gets the controller and sets the queue before the window has loaded.
-					var controller = UIControllerManager.Instance.GetController<UILoginQueuingController>();
-					controller.SetContent(7, 125);
-					bool loaded = false;
-					UIControllerManager.Instance.LoadUI<UILoginQueuingController>(c => loaded = true);
-					_StepUntil(() => loaded);
+				var texts = global::Metadata.MetadataManager.Instance.GetConfig<global::Metadata.UIConnectLocaleConfig>();
+				// The queuing task gets the controller and sets the queue before the window has loaded.
+				var controller = UIControllerManager.Instance.GetController<UILoginQueuingController>();
+				controller.SetContent(7, 125);
+				bool loaded = false;
+				UIControllerManager.Instance.LoadUI<UILoginQueuingController>(c => loaded = true);
+				_StepUntil(() => loaded);
 
-					var window = UIWindowManager.Instance.GetUIWindow<UILoginQueuingWindow>();
-					Assert.True(controller.Visible);
-					Assert.True(window.gameObject.activeSelf);
-					// Over a minute left: rank, minutes and seconds.
-					Assert.Equal("#q2 7 2 5", _Label(window.gameObject, "target"));
-					controller.SetContent(3, 60);
-					Assert.Equal("#q1 3 60", _Label(window.gameObject, "target"));
+				var window = UIWindowManager.Instance.GetUIWindow<UILoginQueuingWindow>();
+				Assert.True(controller.Visible);
+				Assert.True(window.gameObject.activeSelf);
+				// Over a minute left: rank, minutes and seconds.
+				Assert.Equal(string.Format(texts.queuing_content2.text, 7, 2, 5), _Label(window.gameObject, "target"));
+				controller.SetContent(3, 60);
+				Assert.Equal(string.Format(texts.queuing_content1.text, 3, 60), _Label(window.gameObject, "target"));
 
-					controller.Visible = false;
-					Assert.False(window.gameObject.activeSelf);
-				});
-			}
-			finally
-			{
-				global::Metadata.MetadataManager.Instance = metadata;
-			}
+				controller.Visible = false;
+				Assert.False(window.gameObject.activeSelf);
+			}));
 		}
 
 		[Fact]

@@ -29,16 +29,20 @@ namespace Tests.UI
 			for (int i = 0; i < GameServerLoader.ServerMax; i++)
 				savedIds.Add(GameServerLoader.LoadServerId(i));
 			ServerListFileTools.Instance = new ServerListFileTools();
-			// Fields a server leaves out keep ServerInfo's defaults (recommended, new), as the list file has them all.
-			ServerListFileTools.Instance.CreateServerListFile(Encoding.UTF8.GetBytes("{\"servers\":[" +
-				"{\"show_id\":1,\"server_id\":90001,\"name\":\"s1\",\"is_show\":true,\"is_open\":true,\"is_recommend\":false}," +
-				"{\"show_id\":2,\"server_id\":90002,\"name\":\"s2\",\"is_show\":true,\"is_open\":true,\"is_recommend\":true}," +
-				"{\"show_id\":3,\"server_id\":90003,\"name\":\"s3\",\"is_show\":true,\"is_open\":true,\"is_recommend\":false}," +
-				"{\"show_id\":4,\"server_id\":90004,\"name\":\"hidden\",\"is_show\":false,\"is_recommend\":false}]}"));
 			try
 			{
 				InputHintTests._WithMetadata(() => _WithUI(() =>
 				{
+					// s3 opens the second area of the shipped server config; fields a server leaves
+					// out keep ServerInfo's defaults (recommended, new), as the list file has them all.
+					var config = global::Metadata.MetadataManager.Instance.GetConfig<global::Metadata.ServerConfig>();
+					int area = config.area_server_num;
+					ServerListFileTools.Instance.CreateServerListFile(Encoding.UTF8.GetBytes("{\"servers\":[" +
+						"{\"show_id\":1,\"server_id\":90001,\"name\":\"s1\",\"is_show\":true,\"is_open\":true,\"is_recommend\":false}," +
+						"{\"show_id\":2,\"server_id\":90002,\"name\":\"s2\",\"is_show\":true,\"is_open\":true,\"is_recommend\":true}," +
+						"{\"show_id\":" + (area + 1) + ",\"server_id\":90003,\"name\":\"s3\",\"is_show\":true,\"is_open\":true,\"is_recommend\":false}," +
+						"{\"show_id\":" + (area + 2) + ",\"server_id\":90004,\"name\":\"hidden\",\"is_show\":false,\"is_recommend\":false}]}"));
+
 					// The art is not in the build: the blank prefab gets the panels, grids and cells
 					// its code looks up, under the names the code asks for.
 					GameObject prefab = _Prefab(ResourcesPath.UIServerSelectWindow);
@@ -60,7 +64,7 @@ namespace Tests.UI
 					Transform groups = window.transform.Find(StaticProtectString(110520) + "/grid");
 					Transform servers = window.transform.Find(StaticProtectString(110564) + "/grid");
 
-					Assert.Equal(new[] { "server_recommend", "server_area", "server_area" }, _Labels(groups));
+					Assert.Equal(new[] { config.server_recommend.text, string.Format(config.server_area.text, area + 1, 2 * area), string.Format(config.server_area.text, 1, area) }, _Labels(groups));
 					Assert.Equal(new[] { "2 s2" }, _Labels(servers));
 					groups.GetChild(2).gameObject.SendMessage("OnClick");
 					Assert.Equal(new[] { "2 s2", "1 s1" }, _Labels(servers));
