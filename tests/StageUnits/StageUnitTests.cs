@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Client;
 using Client.Character;
@@ -7,6 +8,7 @@ using Client.StageUnits;
 using Metadata;
 using Unique;
 using Unique.IO;
+using Unique.Loot;
 using Unique.Navigation;
 using Unique.StageUnits;
 using UnityEngine;
@@ -66,14 +68,15 @@ namespace Tests.StageUnits
         }
 
         /// <summary>
-        /// Loads the data, makes the managers as Game does and stage 9 current, and runs test with
-        /// the stage proxy. The simulator's spawn checks read Game's sub-state, which a test has
-        /// not, so they are switched off as MonkeyTestState does.
+        /// Loads the shipped metadata and the stage's data over it, makes the managers as Game does
+        /// and stage 9 current, and runs test with the stage proxy. The simulator's spawn checks
+        /// read Game's sub-state, which a test has not, so they are switched off as MonkeyTestState does.
         /// </summary>
         static void OnStage(Action<StageProxy, GameStageUnitManager> test)
         {
             MetadataManager metadata = MetadataManager.Instance;
             MetadataManager.Instance = new MetadataManager();
+            MetadataManager.Instance.Deserialize(Path.Combine(Application.streamingAssetsPath, "Metadata"));
             MetadataManager.Instance.LoadRawStream(new MemoryStream(Data()), false);
             GameSimulator.Instance.CheckSpawnStageUnit = false;
             using (PlayerLoop.Isolate())
@@ -258,6 +261,47 @@ namespace Tests.StageUnits
                 Assert.False(achievements.IsCompletedWithVictory(KillAchievement, false));
                 achievements.ClearAllAchievementTasks();
             });
+        }
+
+        [Fact]
+        public void MonsterKilledInTheStageDropsItsGoldInTheHeapsTheClientConfigSays()
+        {
+            // The loot manager clears the scene texts of the game's UI as it resets.
+            Tests.UI.MessageWindowTests._WithUI(() => OnStage((proxy, units) =>
+            {
+                SpawnMonsters(proxy);
+                var loot = GameLootManager.Instance;
+                ClientConfig.GoldHeapConfig heap = MetadataManager.Instance.GetConfig<ClientConfig>().goldheapConfig[0];
+                long money = 2L * heap.moneyRange.min;
+                // What EnterStageRe carries for the stage: monster point 1 holds that much gold.
+                var entered = new EnterStageConverter { stageId = StageID, pointInfoKeys = new List<int> { StageID * GameLootManager.s_UnitIDRangeMask + 1 }, subStagePointKeys = new List<int>(), subStagePointValues = new List<int>() };
+                entered.pointInfoValues.Add(new BornPointInfoConverter(Npc, null, money));
+                loot.CacheAllLootData(entered);
+                loot.LoadLootData(StageID);
+                loot.Init();
+                try
+                {
+                    units.MonsterDead(units.GetStageUnit(StageUnitType.Monster, 1) as Monster);
+                    loot.Tick(1f / 30f);
+
+                    DroppedItemDescriptor[] dropped = ((LootMemento)loot.CreateMemento()).droppedItems;
+                    Assert.Equal(heap.heapCountMin, dropped.Length);
+                    long total = 0;
+                    foreach (DroppedItemDescriptor gold in dropped)
+                    {
+                        Assert.Equal(1, gold.dropID);
+                        Assert.True(gold.money >= heap.heapSize.min);
+                        var level = gold.money < heap.modelRange.min ? LootManager.GoldLevel.stiver : gold.money < heap.modelRange.max ? LootManager.GoldLevel.middling : LootManager.GoldLevel.lots;
+                        Assert.Equal((int)level, gold.moneyLevel);
+                        total += gold.money;
+                    }
+                    Assert.Equal(money, total);
+                }
+                finally
+                {
+                    loot.Clear();
+                }
+            }));
         }
     }
 }

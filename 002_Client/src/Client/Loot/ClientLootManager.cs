@@ -317,15 +317,15 @@ namespace Client.Loot
 
         private void _SetupLootOffset(string lootModelPath, ClientDroppedItem item)
         {
-            // Filled only once, the first time this runs; each entry is stored under the path of
-            // the item that triggered the fill.
+            // Filled only once, the first time this runs; each entry is stored under its own
+            // model path.
             if (_lootModelOffsetConfigs.Count == 0)
             {
                 ClientConfig clientConfig = MetadataManager.Instance.GetConfig<ClientConfig>();
                 ClientConfig.LootModelOffset[] configs = clientConfig.lootModelOffsetConfigs;
                 for (int i = 0; i < configs.Length; ++i)
                 {
-                    _lootModelOffsetConfigs[lootModelPath] = configs[i];
+                    _lootModelOffsetConfigs[configs[i].lootModelPath] = configs[i];
                 }
             }
 
