@@ -10,6 +10,8 @@ namespace UnityEngine
 		internal bool _activeSelf = true;
 		/// <summary>True for a loaded asset (prefab): not in the scene, its scripts do not run.</summary>
 		internal bool _isAsset;
+		/// <summary>True for blank missing art (a placeholder prefab, its copies, the children made in it): it holds what the code asks of it.</summary>
+		internal bool _isPlaceholder;
 		readonly Transform _transform;
 		string _tag = "Untagged";
 
@@ -83,7 +85,7 @@ namespace UnityEngine
 		{
 			foreach (Component c in _components)
 				if (!c._destroyed && type.IsInstanceOfType(c)) return c;
-			return null;
+			return _isPlaceholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !type.IsInterface ? AddComponent(type) : null;
 		}
 		public Component GetComponent(string type)
 		{
@@ -190,7 +192,7 @@ namespace UnityEngine
 				foreach (GameObject root in PlayerLoop.Roots)
 				{
 					if (root.name != rootName || !root.activeInHierarchy) continue;
-					Transform t = root.transform.Find(path.Substring(slash + 1));
+					Transform t = root.transform.Find(path.Substring(slash + 1), false);
 					if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
 				}
 				return null;

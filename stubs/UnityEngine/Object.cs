@@ -116,6 +116,7 @@ namespace UnityEngine
 		{
 			GameObject go = new GameObject(source.name, source._activeSelf, false);
 			map[source] = go;
+			go._isPlaceholder = source._isPlaceholder;
 			go.layer = source.layer;
 			go.tag = source.tag;
 			Transform st = source.transform, dt = go.transform;

@@ -53,7 +53,7 @@ namespace UnityEngine
 			if (file != null && s_textExtensions.Contains(Path.GetExtension(file)) && type.IsAssignableFrom(typeof(TextAsset)))
 				return new TextAsset(File.ReadAllBytes(file)) { name = name };
 			if (type == typeof(GameObject) || (type == typeof(Object) && file == null) || (type == typeof(Object) && Path.GetExtension(file) == ".prefab"))
-				return new GameObject(name, true, false);
+				return new GameObject(name, true, false) { _isPlaceholder = true };
 			if (file != null && type.IsAssignableFrom(typeof(TextAsset)))
 				return new TextAsset(File.ReadAllBytes(file)) { name = name };
 			if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(1, 1) { name = name };

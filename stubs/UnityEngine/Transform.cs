@@ -187,8 +187,13 @@ namespace UnityEngine
 			foreach (Transform child in _children.ToArray()) child.SetParent(null, true);
 		}
 
-		/// <summary>Finds a child by name, or by path "a/b/c" below this node (inactive ones too).</summary>
-		public Transform Find(string name)
+		/// <summary>
+		/// Finds a child by name, or by path "a/b/c" below this node (inactive ones too). Missing art makes the
+		/// blank children it lacks, unless code or a test has given it children of its own: then those are its layout.
+		/// </summary>
+		public Transform Find(string name) { return Find(name, true); }
+
+		internal Transform Find(string name, bool makeInPlaceholder)
 		{
 			Transform t = this;
 			foreach (string part in name.Split('/'))
@@ -197,6 +202,12 @@ namespace UnityEngine
 				Transform next = null;
 				foreach (Transform child in t._children)
 					if (child.name == part) { next = child; break; }
+				if (next == null && makeInPlaceholder && t._gameObject._isPlaceholder && t._children.TrueForAll(c => c._gameObject._isPlaceholder))
+				{
+					GameObject made = new GameObject(part, true, false) { _isAsset = t._gameObject._isAsset, _isPlaceholder = true };
+					next = made.transform;
+					next.SetParentRaw(t);
+				}
 				if (next == null) return null;
 				t = next;
 			}
