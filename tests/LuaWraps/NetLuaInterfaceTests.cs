@@ -99,6 +99,9 @@ namespace Tests.LuaWraps
                 listener.Stop();
                 NetManager.luaProcotolIds.Remove(5001);
                 Unique.UniqueMain.Instance.Dispose();
+                // NetLuaInterface keeps its functions in statics: leave it none of the state disposed below.
+                LuaManager.Instance.GetLuaState()?.DoString("lua_process_net = { manual_add_lua_protocol_func = function() end }");
+                NetLuaInterface.Init();
                 LuaManager.Instance.Dispose();
             }
         }

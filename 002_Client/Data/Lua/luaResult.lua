@@ -30,6 +30,9 @@ function LuaSafeGet(name)
     return _G[name]
 end
 
+-- Game.GetLuaI18NString: the Lua side's texts by key; none ship, so each key reads as empty.
+I18NManager = {}
+
 -- DotStatistics: the value at a dotted path of the globals ("UIEngine.Library.AnalyticsTable");
 -- nil when any part is absent.
 function GlobalTable(path)
