@@ -103,7 +103,7 @@ namespace Anim
 								AnimManager.Instance.API.SetLetterBoxVisible(true);
 							}
 							// Combat is paused only at runtime under the ticking mode. Resume
-							// below does not check the tick type, so the two calls may not match.
+							// below checks the same conditions, so the two calls match.
 							if (storyBoard.IsInRuntime && template.pause_fight &&
 							    storyBoard.Context.TickType == AnimTickType.AnimTicking) {
 								AnimManager.Instance.API.PauseFight();
@@ -132,7 +132,8 @@ namespace Anim
 								AnimManager.Instance.API.SetLetterBoxVisible(false);
 							}
 							AnimManager.Instance.API.HideOthers(false, template.hideOthersflag);
-							if (storyBoard.IsInRuntime && template.pause_fight) {
+							if (storyBoard.IsInRuntime && template.pause_fight &&
+							    storyBoard.Context.TickType == AnimTickType.AnimTicking) {
 								AnimManager.Instance.API.ResumeFight();
 								AnimManager.Instance.API.SetAnimAudio(false, template.setAudioflag);
 							}
@@ -444,13 +445,15 @@ namespace Anim
 		}
 
 		/// <summary>
-		/// Sets the parent and then resets the world pose. A null parent detaches the object and
-		/// puts it at the world origin.
+		/// Sets the parent and then resets the local pose, so the object sits on the parent. A null
+		/// parent detaches the object and leaves it where it is.
 		/// </summary>
 		private void _AttachToGameobject(Transform child, Transform parent) {
 			child.parent = parent;
-			child.position = Vector3.zero;
-			child.rotation = Quaternion.identity;
+			if (parent != null) {
+				child.localPosition = Vector3.zero;
+				child.localRotation = Quaternion.identity;
+			}
 			child.localScale = Vector3.one;
 		}
 
