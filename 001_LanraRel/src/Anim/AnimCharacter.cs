@@ -96,8 +96,10 @@ namespace Anim
 		
 		private void _AttachToGameobject(Transform child, Transform parent) {
 			child.parent = parent;
-			child.position = Vector3.zero;
-			child.rotation = Quaternion.identity;
+			if (parent != null) {
+				child.localPosition = Vector3.zero;
+				child.localRotation = Quaternion.identity;
+			}
 			child.localScale = Vector3.one;
 		}
 		
