@@ -22,9 +22,13 @@ namespace Anim
         /// </summary>
         void _CreateResources(StoryBoard storyBoard,Action onCreate)
         {
-            // With no units the callback never fires, because nothing ever calls IncLoadCount.
-            if(template.units == null)
+            // With no units there is nothing to load, so the callback fires at once.
+            if(template.units == null || template.units.Length == 0)
             {
+                if(onCreate != null)
+                {
+                    onCreate();
+                }
                 return;
             }
 
