@@ -220,11 +220,11 @@ namespace Anim
         /// <param name="parent">Parent.</param>
         void _AttachToGameobject(Transform child, Transform parent)
         {
-            // After reparenting, the world position and rotation are reset and the local scale set
+            // After reparenting, the local position and rotation are reset and the local scale set
             // to one, so the previous placement is dropped.
             child.parent = parent;
-            child.position = Vector3.zero;
-            child.rotation = Quaternion.identity;
+            child.localPosition = Vector3.zero;
+            child.localRotation = Quaternion.identity;
             child.localScale = Vector3.one;
         }
 
