@@ -168,9 +168,9 @@ namespace Anim
 		public AnimKeyFrame<T> Clone()
 		{
 			var copy = new AnimKeyFrame<T> ();
-			// Copying through Value passes through the offset logic of both getter and setter, so
-			// the copy's value can differ from the stored one.
-			copy.Value = Value;
+			// The stored value is copied to the field directly so the offset logic of the getter
+			// and setter is not applied.
+			copy.value = value;
 			copy.inTangent = inTangent;
 			copy.outTangent = outTangent;
 			copy.time = time;
