@@ -476,7 +476,9 @@ namespace Anim
             bool inTweenPos;
             Vector3 p = Vector3BezierEvaluator.Evaluator.Evaluate(curve, time, false, tmpLocalPos, out inTweenPos);
 
-            if(trans.parent != null)
+            if(trans.parent != null ||
+               Type == AnimUnitType.AnimUnitStage ||
+               Type == AnimUnitType.AnimUnitGadget)
             {
                 trans.localPosition = p0 + p;
             }
