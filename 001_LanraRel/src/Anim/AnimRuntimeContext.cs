@@ -24,6 +24,8 @@ namespace Anim
 
         private readonly List<AnimResource> inputResources = new List<AnimResource>();
 
+        private readonly List<AnimCharacter> hiddenDeadCharacters = new List<AnimCharacter>();
+
         /// <summary>
         /// A null storyboard returns early, so the finish callback is never stored and nothing is
         /// paused.
@@ -152,6 +154,14 @@ namespace Anim
                 }
             }
 
+            foreach (AnimCharacter c in hiddenDeadCharacters)
+            {
+                c.Visible = true;
+                c.ReleaseFromAnim();
+            }
+
+            hiddenDeadCharacters.Clear();
+
             // Clearing the map keeps a second Finish from touching released or destroyed
             // resources.
             resources.Clear();
@@ -237,6 +247,8 @@ namespace Anim
                                 chara.Visible = false;
                                 isDeadHero = true;
                                 r = null;
+                                resources.Remove(unit.guid);
+                                hiddenDeadCharacters.Add(chara);
 
                                 // 创建一个死亡模型
                                 CreateDeadHero(unit, units.Length);
