@@ -31,7 +31,7 @@ namespace Anim
         {
             // A zero duration makes the first tick jump straight to ReadyToPlay, so the divide by
             // zero is never reached.
-            if (cameraTransitionEnd >= Time.time)
+            if (cameraTransitionEnd > cameraTransitionStart && cameraTransitionEnd >= Time.time)
             {
                 _UpdateCamera((Time.time - cameraTransitionStart) / (cameraTransitionEnd - cameraTransitionStart));
             }
