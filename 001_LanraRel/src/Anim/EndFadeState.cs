@@ -39,7 +39,7 @@ namespace Anim
         {
             if (_fadeDone)
             {
-                AnimManager.Instance.API.ScreenFadeIn(0.3f);
+                AnimManager.Instance.API.ScreenFadeIn(0.3f, null);
                 _SetState(StoryBoardStateEnum.Finished);
             }
         }
