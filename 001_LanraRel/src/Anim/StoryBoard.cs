@@ -879,7 +879,7 @@ namespace Anim
                 // In the editor, status up to the start time is applied directly. The window is
                 // then moved just below playedTime, so Refresh fires only events exactly at the
                 // start.
-                lastEventTriggerTime = playedTime - float.Epsilon;
+                lastEventTriggerTime = _FloatBelow(playedTime);
             }
             else
             {
@@ -888,6 +888,17 @@ namespace Anim
             }
             
             Refresh();
+        }
+
+        private static float _FloatBelow(float value)
+        {
+            if (value == 0f)
+            {
+                return -float.Epsilon;
+            }
+            int bits = System.BitConverter.ToInt32(System.BitConverter.GetBytes(value), 0);
+            bits += value > 0f ? -1 : 1;
+            return System.BitConverter.ToSingle(System.BitConverter.GetBytes(bits), 0);
         }
 
         public void Pause()
