@@ -256,9 +256,10 @@ namespace Anim
         }
 
         /// <summary>
-        /// Finds the last key strictly before time that carries a speed feature, and remaps time
-        /// inside its span, which ends span keys later or at the last key. Example: keys at 2 s and
-        /// 4 s, time 3 gives ratio 0.5. If the speed curve maps that to 0.8, the result is 3.6 s.
+        /// Finds the last key strictly before time that carries a speed feature with a curve, and
+        /// remaps time inside its span, which ends span keys later or at the last key. Example: keys
+        /// at 2 s and 4 s, time 3 gives ratio 0.5. If the speed curve maps that to 0.8, the result
+        /// is 3.6 s.
         /// </summary>
         private float SpeedCurveTime(Array keys, float time)
         {
@@ -272,7 +273,7 @@ namespace Anim
                     break;
                 }
                 AnimCurveSpeedFeature tmp = GetSpeedFeature(KeyFeatures(keys, k));
-                if (tmp != null)
+                if (tmp != null && tmp.speed != null)
                 {
                     i = k;
                     fea = tmp;
@@ -491,7 +492,7 @@ namespace Anim
                 sum2 += BezierSpeed(2 * i * h, p);
             }
 
-            return (BezierSpeed(0.0f, p) + BezierSpeed(1.0f, p) + 2 * sum2 + 4 * sum1) * h / 3.0f;
+            return (BezierSpeed(0.0f, p) + BezierSpeed(ratio, p) + 2 * sum2 + 4 * sum1) * h / 3.0f;
         }
 
         public float BezierLength(float ratio, AnimKeyFrame<Vector3> start, AnimKeyFrame<Vector3> end)
