@@ -42,11 +42,10 @@ namespace Client
 							// Using material rather than sharedMaterial gives this renderer its
 							// own copy, so other objects sharing it keep their texture.
 							renderer.material.mainTexture = texture;
-							LuaManager.Push(L, webItem);
 						});
 					}
 				}
-				return 1;
+				return 0;
 			}
 			LuaDLL.luaL_error(L, "invalid arguments to method: MeshRendererTools.SetMainTexture, count = " + count);
 			return 0;
