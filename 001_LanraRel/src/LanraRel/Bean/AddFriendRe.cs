@@ -23,7 +23,7 @@ namespace LanraRel.Bean
 		{
 			this.name = (name != null) ? name : string.Empty;
 			this.rid = rid;
-			this.friendInfo = LanraRel.Bean.BasicFriendInfo.create();
+			this.friendInfo = (friendInfo != null) ? friendInfo : LanraRel.Bean.BasicFriendInfo.create();
 			this.friendVersion = friendVersion;
 			this.ret = ret;
 		}
