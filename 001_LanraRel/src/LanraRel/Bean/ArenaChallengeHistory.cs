@@ -11,8 +11,8 @@ namespace LanraRel.Bean
       public RoleInfo rivalInfo = null;
       public long rivalFC = 0;
       public ArenaChallengeHistory(RoleArenaFightHistory challengeInfo, RoleInfo rivalInfo, long rivalFC) {
-          this.challengeInfo = RoleArenaFightHistory.create();
-          this.rivalInfo = RoleInfo.create();
+          this.challengeInfo = challengeInfo;
+          this.rivalInfo = rivalInfo;
           this.rivalFC = rivalFC;
       }
       public ArenaChallengeHistory() {
