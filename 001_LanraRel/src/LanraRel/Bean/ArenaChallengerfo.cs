@@ -13,7 +13,7 @@ namespace LanraRel.Bean
       public ArenaChallengerfo(int rank, long rivalRid, RoleInfo rivalInfo, long fc) {
           this.rank = rank;
           this.rivalRid = rivalRid;
-          this.rivalInfo = RoleInfo.create();
+          this.rivalInfo = rivalInfo ?? RoleInfo.create();
           this.fc = fc;
       }
       public ArenaChallengerfo() {
