@@ -14,7 +14,7 @@ namespace LanraRel.Bean
           this.result = result;
           this.rivalRid = rivalRid;
           this.rivalRank = rivalRank;
-          this.fightDetails = FightTotalDetails.create();
+          this.fightDetails = fightDetails ?? FightTotalDetails.create();
       }
       public ArenaOverChallenge() {
           fightDetails = FightTotalDetails.create();
