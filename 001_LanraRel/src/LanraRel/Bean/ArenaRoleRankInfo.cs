@@ -22,9 +22,8 @@ namespace LanraRel.Bean
         
         public ArenaRoleRankInfo(RoleInfo rivalInfo, long rid, int successNum, int failNum, int equipedTitleId)
         {
-            // The rivalInfo argument is ignored; a fresh empty RoleInfo is always used, so callers
-            // must fill it afterwards.
-            this.rivalInfo = RoleInfo.create();
+            // The given rivalInfo is stored as passed.
+            this.rivalInfo = rivalInfo;
             this.rid = rid;
             this.successNum = successNum;
             this.failNum = failNum;
