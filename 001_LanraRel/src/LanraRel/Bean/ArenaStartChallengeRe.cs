@@ -20,8 +20,8 @@ namespace LanraRel.Bean
         public ArenaStartChallengeRe(int ret, GetOtherRoleAppearenceInfoRe rivalAppeareance, int mustFail)
         {
             this.ret = ret;
-            // The rivalAppeareance argument is ignored; a fresh empty object is stored instead.
-            this.rivalAppeareance = GetOtherRoleAppearenceInfoRe.create();
+            // The rivalAppeareance argument is stored as given.
+            this.rivalAppeareance = rivalAppeareance;
             this.mustFail = mustFail;
         }
         
