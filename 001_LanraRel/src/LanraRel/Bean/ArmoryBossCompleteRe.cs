@@ -19,9 +19,8 @@ namespace LanraRel.Bean
         public ArmoryBossCompleteRe(int ret, Award award)
         {
             this.ret = ret;
-            // The award argument is ignored; an empty Award is created and must be filled
-            // separately.
-            this.award = Award.create();
+            // The award argument is stored as given.
+            this.award = award;
         }
         
         public ArmoryBossCompleteRe() { this.award = Award.create(); }
