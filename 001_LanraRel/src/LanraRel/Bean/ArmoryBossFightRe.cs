@@ -23,8 +23,8 @@ namespace LanraRel.Bean
             this.armoryId = armoryId;
             this.armoryLevel = armoryLevel;
             this.bossId = bossId;
-            // The award argument is ignored; a new empty Award is stored.
-            this.award = Award.create();
+            // The award argument is stored as given.
+            this.award = award;
         }
         
         public ArmoryBossFightRe() { this.award = Award.create(); }
