@@ -17,7 +17,7 @@ namespace LanraRel.Bean
 		public BuySaleGoodsRe(int ret, SaleGoodsInfo saleGoodsInfo, int shopType)
 		{
 			this.ret = ret;
-			this.saleGoodsInfo = SaleGoodsInfo.create();
+			this.saleGoodsInfo = saleGoodsInfo ?? SaleGoodsInfo.create();
 			this.shopType = shopType;
 		}
 
