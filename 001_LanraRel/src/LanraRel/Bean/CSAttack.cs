@@ -22,12 +22,12 @@ namespace LanraRel.Bean
 
 		public CSAttack(CSRid attcker, CSRid rival, int result, bool mustFail, bool isEnd, CSAttackDetail detail, int aDeltaScore, int rDeltaScore, long endTimeMS)
 		{
-			this.attcker = CSRid.create();
-			this.rival = CSRid.create();
+			this.attcker = attcker;
+			this.rival = rival;
 			this.result = result;
 			this.mustFail = mustFail;
 			this.isEnd = isEnd;
-			this.detail = CSAttackDetail.create();
+			this.detail = detail;
 			this.aDeltaScore = aDeltaScore;
 			this.rDeltaScore = rDeltaScore;
 			this.endTimeMS = endTimeMS;
