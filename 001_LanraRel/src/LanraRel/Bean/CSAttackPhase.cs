@@ -81,6 +81,11 @@ namespace LanraRel.Bean
 		{
 			attackPetHps = new System.Collections.Generic.List<long>();
 			defendPetHps = new System.Collections.Generic.List<long>();
+			win = 0;
+			attackRoleHp = 0;
+			attackTeamId = 0;
+			defendRoleHp = 0;
+			defendTeamId = 0;
 		}
 
 		public static CSAttackPhase create()
@@ -126,8 +131,8 @@ namespace LanraRel.Bean
 
 		public OctetsStream unmarshal(OctetsStream s)
 		{
-			// init() rebuilds only the two lists. win, the role HPs and the team ids keep their
-			// old values if the stream leaves them out.
+			// init() rebuilds the two lists and clears win, the role HPs and the team ids, so
+			// any of them the stream leaves out read as zero.
 			init();
 			while (true)
 			{
