@@ -23,8 +23,8 @@ namespace LanraRel.Bean
 		{
 			this.rivalGsId=rivalGsId;
 			this.rivalRid=rivalRid;
-			// The rivalInfo argument is not stored; a fresh empty instance is created.
-			this.rivalInfo=RoleInfo.create();
+			// The rivalInfo argument is stored; a fresh empty instance is created only when it is null.
+			this.rivalInfo=rivalInfo!=null?rivalInfo:RoleInfo.create();
 			this.challengeTimeMs=challengeTimeMs;
 			this.oldScore=oldScore;
 			this.newScore=newScore;
