@@ -13,7 +13,7 @@ namespace LanraRel.Bean
 				this.groups.AddRange(groups);
 			}
 			
-			this.supportRival = LanraRel.Bean.CSRid.create();
+			this.supportRival = supportRival ?? LanraRel.Bean.CSRid.create();
 		}
 		
 		public CSKRoundInfo()
