@@ -8,7 +8,7 @@ namespace LanraRel.Bean
 		public CSKSupportRival(long rid, LanraRel.Bean.CSRid rival, int roundId)
 		{
 			this.rid = rid;
-			this.rival = LanraRel.Bean.CSRid.create();
+			this.rival = rival;
 			this.roundId = roundId;
 		}
 		
