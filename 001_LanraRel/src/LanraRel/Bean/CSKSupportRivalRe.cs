@@ -9,7 +9,7 @@ namespace LanraRel.Bean
 		public CSKSupportRivalRe(int ret, LanraRel.Bean.CSRid rival, int roundId, int num)
 		{
 			this.ret = ret;
-			this.rival = LanraRel.Bean.CSRid.create();
+			this.rival = rival;
 			this.roundId = roundId;
 			this.num = num;
 		}
