@@ -66,6 +66,7 @@ namespace LanraRel.Bean
 
         public void init()
         {
+            content = 0;
         }
 
         public static ChatInt create()
@@ -86,7 +87,7 @@ namespace LanraRel.Bean
 
         public OctetsStream unmarshal(OctetsStream s)
         {
-            // init is empty, so content keeps its previous value when the stream lacks field 1.
+            // init clears content, so it reads as zero when the stream lacks field 1.
             init();
             for (; ; )
             {
@@ -96,8 +97,7 @@ namespace LanraRel.Bean
                 {
                     case 0:
                         return s;
-                    // A zero value never arrives on the wire, so a missing field means zero only
-                    // on a fresh or reset instance.
+                    // A zero value never arrives on the wire, so a missing field means zero.
                     case 1:
                         content = s.unmarshalInt(c);
                         break;
