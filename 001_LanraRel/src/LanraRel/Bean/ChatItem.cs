@@ -13,13 +13,12 @@ namespace LanraRel.Bean
         public BagItem bagItem;
 
         /// <summary>
-        /// The arguments are ignored. Both members start as new empty beans, so callers must fill
-        /// them afterwards.
+        /// Both members take the given beans.
         /// </summary>
         public ChatItem(RoleInfo roleInfo, BagItem bagItem)
         {
-            this.roleInfo = RoleInfo.create();
-            this.bagItem = BagItem.create();
+            this.roleInfo = roleInfo;
+            this.bagItem = bagItem;
         }
         public ChatItem()
         {
