@@ -28,15 +28,15 @@ namespace LanraRel.Bean
         public ChatRoleInfo sender;
 
         /// <summary>
-        /// chatMessage and sender from the arguments are ignored. New empty beans are made, so they
-        /// must be filled afterwards.
+        /// chatMessage and sender from the arguments are kept. A null argument is replaced by a new
+        /// empty bean, which must be filled afterwards.
         /// </summary>
         public ChatRecord(int channel, long sendTimeMS, ChatMessage chatMessage, ChatRoleInfo sender)
         {
             this.channel = channel;
             this.sendTimeMS = sendTimeMS;
-            this.chatMessage = ChatMessage.create();
-            this.sender = ChatRoleInfo.create();
+            this.chatMessage = chatMessage ?? ChatMessage.create();
+            this.sender = sender ?? ChatRoleInfo.create();
         }
         public ChatRecord()
         {
