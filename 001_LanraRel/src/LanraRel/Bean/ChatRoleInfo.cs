@@ -37,9 +37,9 @@ namespace LanraRel.Bean
         public ChatRoleInfo(long rid, RoleInfo roleInfo, int vipLevel, long guildId, int guildPost, int gsId)
         {
             this.rid = rid;
-            // The roleInfo argument is ignored and a new empty RoleInfo is used, while the other
-            // arguments are stored.
-            this.roleInfo = RoleInfo.create();
+            // The roleInfo argument is stored along with the other
+            // arguments.
+            this.roleInfo = roleInfo;
             this.vipLevel = vipLevel;
             this.guildId = guildId;
             this.guildPost = guildPost;
