@@ -16,14 +16,13 @@ namespace LanraRel.Bean
         public BagItem bagItem;
 
         /// <summary>
-        /// The roleInfo and bagItem arguments are not stored here; both fields start as fresh
-        /// instances and only timeMs is taken.
+        /// The roleInfo, timeMs and bagItem arguments are stored as given.
         /// </summary>
         public ClientMysteryRecord(RoleInfo roleInfo, long timeMs, BagItem bagItem)
         {
-            this.roleInfo = RoleInfo.create();
+            this.roleInfo = roleInfo;
             this.timeMs = timeMs;
-            this.bagItem = BagItem.create();
+            this.bagItem = bagItem;
         }
 
         public ClientMysteryRecord()
