@@ -29,7 +29,7 @@ namespace LanraRel.Bean
 
         /// <summary>
         /// All collections are copied, and null collections become empty lists. The fightDetails
-        /// argument is not stored; a fresh instance is created instead.
+        /// argument is stored; a null argument is replaced by a fresh instance.
         /// </summary>
         public CompleteStage(ICollection<int> pointInfos, ICollection<int> achievements, int level, int fishPoolCount, ICollection<int> usedItemKeys, ICollection<int> usedItemValues, ICollection<int> buyedItemKeys, ICollection<int> buyedItemValues, int clockGet, int getRareMonster, int completeSecond, int score, ICollection<int> sendPoss, FightTotalDetails fightDetails)
         {
@@ -74,7 +74,7 @@ namespace LanraRel.Bean
             {
                 this.sendPoss.AddRange(sendPoss);
             }
-            this.fightDetails = FightTotalDetails.create();
+            this.fightDetails = fightDetails ?? FightTotalDetails.create();
         }
 
         public CompleteStage()
