@@ -34,7 +34,7 @@ public List<int> parms;
 public EnterRoomRe(int ret, RoomRoleInfo otherRoleInfo, ICollection<MapItem> mapItem, int roomType, ICollection<int> parms)
 {
 this.ret = ret;
-this.otherRoleInfo = RoomRoleInfo.create();
+this.otherRoleInfo = otherRoleInfo != null ? otherRoleInfo : RoomRoleInfo.create();
 this.mapItem = new List<MapItem>();
 if(mapItem != null)
 {
