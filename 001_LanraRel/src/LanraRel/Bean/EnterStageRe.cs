@@ -49,9 +49,13 @@ namespace LanraRel.Bean
 			}
 			this.stageId = stageId;
 			this.exp = exp;
-			// The fishPoolLoot and mapItem arguments are not used; both fields start as fresh
-			// instances from create().
+			// The fishPoolLoot and mapItem fields start as fresh instances from create() and receive
+			// a copy of the non-null arguments.
 			this.fishPoolLoot = FishPoolLootInfo.create();
+			if (null != fishPoolLoot)
+			{
+				this.fishPoolLoot.assign(ref fishPoolLoot);
+			}
 			this.difficulty = difficulty;
 			this.clockGet = clockGet;
 			this.firstSuccessDropItems = new List<DropItemInfo>();
@@ -80,6 +84,10 @@ namespace LanraRel.Bean
 				this.otherRoleAppearences.AddRange(otherRoleAppearences);
 			}
 			this.mapItem = MapItem.create();
+			if (null != mapItem)
+			{
+				this.mapItem.assign(ref mapItem);
+			}
 			this.famNum = famNum;
 			this.canTrade = canTrade;
 			this.mapWorkFamNum = mapWorkFamNum;
@@ -222,6 +230,15 @@ namespace LanraRel.Bean
 		/// </summary>
 		public void init()
 		{
+			retcode = 0;
+			stageId = 0;
+			exp = 0;
+			difficulty = 0;
+			clockGet = 0;
+			famNum = 0;
+			canTrade = 0;
+			mapWorkFamNum = 0;
+			teamFamNum = 0;
 			pointInfoKeys = new List<int>();
 			pointInfoValues = new List<BornPointInfo>();
 			fishPoolLoot = FishPoolLootInfo.create();
