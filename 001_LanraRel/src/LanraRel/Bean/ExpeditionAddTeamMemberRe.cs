@@ -23,6 +23,7 @@ namespace LanraRel.Bean
 		{
 			this.ret = ret;
 			this.teamMember = LanraRel.Bean.ExpeditionRoleDetails.create();
+			if (null != teamMember) this.teamMember.assign(ref teamMember);
 		}
 
 		public ExpeditionAddTeamMemberRe()
