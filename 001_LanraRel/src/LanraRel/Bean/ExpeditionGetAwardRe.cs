@@ -27,8 +27,10 @@ namespace LanraRel.Bean
 		{
 			this.ret = ret;
 			this.award = Award.create();
+			if (null != award) this.award.assign(ref award);
 			this.aidKit = aidKit;
 			this.noAidAward = Award.create();
+			if (null != noAidAward) this.noAidAward.assign(ref noAidAward);
 		}
 
 		public ExpeditionGetAwardRe()
