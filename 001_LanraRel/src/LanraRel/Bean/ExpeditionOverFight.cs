@@ -25,9 +25,9 @@ public class ExpeditionOverFight : IBean
 		}
 		this.aidKit = aidKit;
 		this.fightSec = fightSec;
-		// fightDetails is always a fresh FightTotalDetails here; the argument passed in is not
-		// stored.
-		this.fightDetails = FightTotalDetails.create();
+		// fightDetails is stored as passed in; a fresh FightTotalDetails is used when none is
+		// given.
+		this.fightDetails = fightDetails ?? FightTotalDetails.create();
 	}
 	
 	public ExpeditionOverFight()
