@@ -15,9 +15,8 @@ namespace LanraRel.Bean
 
     public ExpeditionRoleDetails(GetOtherRoleAppearenceInfoRe appearenceInfo, int hp, int mp)
     {
-      // The appearenceInfo argument is ignored; a fresh empty instance is created, so callers must
-      // fill it afterwards.
-      this.appearenceInfo = GetOtherRoleAppearenceInfoRe.create();
+      // The appearenceInfo argument is stored as given, so callers may pass it already filled.
+      this.appearenceInfo = appearenceInfo;
       this.hp = hp;
       this.mp = mp;
     }
