@@ -20,7 +20,7 @@ namespace LanraRel.Bean
     public EnterStageRe enterStageRe;
 
     /// <summary>
-    /// The enterStageRe argument is ignored; a new empty instance is used. The two collections are
+    /// The enterStageRe argument is kept; null gives a new empty instance. The two collections are
     /// copied, and null gives an empty list.
     /// </summary>
     public ExpeditionStartFightRe(int ret, int aidKit, int mustFail, ICollection<ExpeditionRoleDetails> fightMembers, ICollection<int> noFightValues, EnterStageRe enterStageRe)
@@ -40,7 +40,7 @@ namespace LanraRel.Bean
         this.noFightValues.AddRange(noFightValues);
       }
 
-      this.enterStageRe = EnterStageRe.create();
+      this.enterStageRe = enterStageRe ?? EnterStageRe.create();
     }
 
     public ExpeditionStartFightRe()
