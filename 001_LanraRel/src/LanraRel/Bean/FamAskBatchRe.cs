@@ -13,13 +13,13 @@ namespace LanraRel.Bean
     public Award awards;
 
     /// <summary>
-    /// The awards argument is ignored and an empty Award is created instead.
+    /// Creates a reply with the given result, current stage and awards.
     /// </summary>
     public FamAskBatchRe(int ret, int curStage, Award awards)
     {
       this.ret = ret;
       this.curStage = curStage;
-      this.awards = Award.create();
+      this.awards = awards;
     }
 
     public FamAskBatchRe()
