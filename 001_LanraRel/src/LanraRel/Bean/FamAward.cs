@@ -11,11 +11,11 @@ namespace LanraRel.Bean
     public Award award;
 
     /// <summary>
-    /// The award argument is ignored; the new instance holds an empty Award.
+    /// The new instance holds the given Award.
     /// </summary>
     public FamAward(Award award)
     {
-      this.award = Award.create();
+      this.award = award;
     }
 
     public FamAward()
