@@ -13,12 +13,12 @@ namespace LanraRel.Bean
     public int curStage;
 
     /// <summary>
-    /// The award argument is ignored; an empty Award is created instead.
+    /// Builds a reply with the given result, award and current stage.
     /// </summary>
     public FamCheckFightPowerRe(int ret, Award award, int curStage)
     {
       this.ret = ret;
-      this.award = Award.create();
+      this.award = award;
       this.curStage = curStage;
     }
 
