@@ -16,11 +16,11 @@ namespace LanraRel.Bean
 		public int friendVersion;
 
 		/// <summary>
-		/// The _friendInfo_ argument is not used. friendInfo always starts as a fresh empty bean.
+		/// friendInfo is set from the _friendInfo_ argument.
 		/// </summary>
 		public FriendOtherAddFriendRe(BasicFriendInfo _friendInfo_, int _friendVersion_)
 		{
-			this.friendInfo = LanraRel.Bean.BasicFriendInfo.create();
+			this.friendInfo = _friendInfo_;
 			this.friendVersion = _friendVersion_;
 		}
 
