@@ -16,12 +16,11 @@ namespace LanraRel.Bean
 		public int friendVersion;
 
 		/// <summary>
-		/// The _friendInfo_ argument is ignored. friendInfo starts empty and is filled only by
-		/// assign or unmarshal.
+		/// friendInfo is set from the _friendInfo_ argument.
 		/// </summary>
 		public FriendOtherRemoveFriendRe(BasicFriendInfo _friendInfo_, int _friendVersion_)
 		{
-			this.friendInfo = LanraRel.Bean.BasicFriendInfo.create();
+			this.friendInfo = _friendInfo_;
 			this.friendVersion = _friendVersion_;
 		}
 
