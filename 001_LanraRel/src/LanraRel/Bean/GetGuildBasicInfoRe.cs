@@ -76,12 +76,12 @@ namespace LanraRel.Bean
 			this.score = score;
 			this.logo1 = logo1;
 			this.logo2 = logo2;
-			// The incoming sub-beans are not given as parameters. tech, shop, vault and fam always
-			// start as fresh empty instances and must be filled afterwards.
-			this.tech = GuildTech.create();
-			this.shop = GuildShop.create();
-			this.vault = GuildVault.create();
-			this.fam = GuildFamC.create();
+			// The incoming sub-beans are stored as given. A null tech, shop, vault or fam
+			// becomes a fresh empty instance.
+			this.tech = tech ?? GuildTech.create();
+			this.shop = shop ?? GuildShop.create();
+			this.vault = vault ?? GuildVault.create();
+			this.fam = fam ?? GuildFamC.create();
 			this.lastGuildWelfareTime = lastGuildWelfareTime;
 			this.elites = new List<long>();
 			if (elites != null)
