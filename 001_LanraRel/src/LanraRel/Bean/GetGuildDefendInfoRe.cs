@@ -21,8 +21,8 @@ namespace LanraRel.Bean
 			{
 				this.vaultDefendRoles.AddRange(vaultDefendRoles);
 			}
-			// The guildInfo argument is ignored; a fresh empty instance is always used.
-			this.guildInfo = GuildBattleShowInfo.create();
+			// The guildInfo argument is stored; an empty instance is used when none is given.
+			this.guildInfo = guildInfo ?? GuildBattleShowInfo.create();
 		}
 		public GetGuildDefendInfoRe()
 		{
