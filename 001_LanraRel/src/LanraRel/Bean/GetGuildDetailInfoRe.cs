@@ -10,8 +10,8 @@ namespace LanraRel.Bean
 		public GetGuildDetailInfoRe(int ret, GuildClientDetailInfo info)
 		{
 			this.ret = ret;
-			// The info argument is ignored; info always starts as a fresh empty instance.
-			this.info = GuildClientDetailInfo.create();
+			// The info argument is stored as given.
+			this.info = info;
 		}
 		public GetGuildDetailInfoRe()
 		{
