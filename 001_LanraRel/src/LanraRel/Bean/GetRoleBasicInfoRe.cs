@@ -19,9 +19,8 @@ public class GetRoleBasicInfoRe : IBean
     public GetRoleBasicInfoRe(int ret, BasicFriendInfo friendInfo)
     {
         this.ret = ret;
-        // The friendInfo argument is not copied. The field always starts as a fresh empty
-        // BasicFriendInfo.
-        this.friendInfo = BasicFriendInfo.create();
+        // The field holds the given friendInfo instance.
+        this.friendInfo = friendInfo;
     }
 
     public GetRoleBasicInfoRe()
