@@ -71,9 +71,9 @@ public class GuildBattleDetailInfo:IBean
 	public long cellarFund;
 	public GuildBattleDetailInfo(GuildBattleShowInfo guildInfo,System.Collections.Generic.ICollection<long>winRids,long battleStartTime,int battleStatus,bool isFight,System.Collections.Generic.ICollection<GetOtherRoleAppearenceInfoRe>defendRoles,long robFund,System.Collections.Generic.ICollection<string>winRnames,int buff,int attackLevel,System.Collections.Generic.ICollection<long>fightStartTime,long battleEndTime,string winCellarRname,System.Collections.Generic.ICollection<GetOtherRoleAppearenceInfoRe>defendCellarRoles,long cellarFund)
 	{
-		// The guildInfo argument is not stored; a fresh default GuildBattleShowInfo is created
-		// here instead.
-		this.guildInfo = GuildBattleShowInfo.create();
+		// The guildInfo argument is stored; a null argument is replaced by a fresh default
+		// GuildBattleShowInfo.
+		this.guildInfo = guildInfo == null ? GuildBattleShowInfo.create() : guildInfo;
 		// Every list is copied into a new List, so later changes to the caller's collections do
 		// not reach this object. A null argument leaves the list empty.
 		this.winRids = new List<long>();
