@@ -19,13 +19,13 @@ namespace LanraRel.Bean
 		public int guildContribution;
 
 		/// <summary>
-		/// The award argument is not stored; award starts as a new empty Award.
+		/// The award argument is stored; a null award is replaced by a new empty Award.
 		/// </summary>
 		public GuildFamGateComplete(int ret, int rank, Award award, int guildContribution)
 		{
 			this.ret = ret;
 			this.rank = rank;
-			this.award = Award.create();
+			this.award = award ?? Award.create();
 			this.guildContribution = guildContribution;
 		}
 
