@@ -17,9 +17,9 @@ namespace LanraRel.Bean
 
         public GuildInviteInfo(RankGuildInfo rankGuildInfo, long inviteMS)
         {
-            // The nested record is always created fresh here, so rankGuildInfo is never null for
+            // A null record is replaced with a fresh one here, so rankGuildInfo is never null for
             // marshal, reset or assign.
-            this.rankGuildInfo = RankGuildInfo.create();
+            this.rankGuildInfo = rankGuildInfo ?? RankGuildInfo.create();
             this.inviteMS = inviteMS;
         }
 
