@@ -33,6 +33,7 @@ namespace LanraRel.Bean
         {
             // Always a new nested object, so info is never null for reset and assign.
             this.info = RoleInfoWithFC.create();
+            if (null != info) this.info.assign(ref info);
             this.contribution = contribution;
             // Each list gets its own copy of the incoming collection. A null collection leaves an
             // empty list.
