@@ -27,6 +27,8 @@ namespace LanraRel.Bean
             // Always creates a new nested role object, so roleInfo is never null for reset, assign
             // or marshal.
             this.roleInfo = RoleInfo.create();
+            if (roleInfo != null)
+                this.roleInfo.assign(ref roleInfo);
             this.damage = damage;
             this.equipedTitleId = equipedTitleId;
             this.rid = rid;
