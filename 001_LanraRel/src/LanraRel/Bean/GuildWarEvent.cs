@@ -128,9 +128,12 @@ namespace LanraRel.Bean
 
         public OctetsStream unmarshal(OctetsStream os)
         {
-            // Recreates parms. messageId and timeMs keep their old values if they are absent from
+            // Recreates parms. messageId, timeMs and pIndex are zero if they are absent from
             // the stream.
             this.init();
+            this.messageId = 0;
+            this.timeMs = 0;
+            this.pIndex = 0;
             while (true)
             {
                 int temp = os.unmarshalUInt1();
