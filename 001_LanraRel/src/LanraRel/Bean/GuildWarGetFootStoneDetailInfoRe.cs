@@ -20,9 +20,8 @@ namespace LanraRel.Bean
 		{
 			this.territoryId = territoryId;
 			this.footStoneId = footStoneId;
-			// A fresh empty FootStoneInfo is made here; the passed-in footStoneInfo argument is
-			// not stored.
-			this.footStoneInfo = FootStoneInfo.create();
+			// The passed-in footStoneInfo argument is stored as the nested object.
+			this.footStoneInfo = footStoneInfo;
 			this.ret = ret;
 		}
 
