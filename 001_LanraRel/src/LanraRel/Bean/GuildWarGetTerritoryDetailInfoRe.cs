@@ -21,9 +21,8 @@ namespace LanraRel.Bean
 		{
 			this.territoryId = territoryId;
 			this.footStoneId = footStoneId;
-			// The footStoneInfo argument is ignored and an empty nested object is created in its
-			// place.
-			this.footStoneInfo = FootStoneInfo.create();
+			// The footStoneInfo argument is stored as the nested object.
+			this.footStoneInfo = footStoneInfo;
 			this.ret = ret;
 		}
 
