@@ -18,7 +18,7 @@ namespace LanraRel.Bean
         public InformRechargeBackInfo(int ret, RechargeBackInfo rechargeBackInfo)
         {
             this.ret = ret;
-            this.rechargeBackInfo = RechargeBackInfo.create();
+            this.rechargeBackInfo = rechargeBackInfo;
         }
 
         public InformRechargeBackInfo()
