@@ -920,8 +920,9 @@ public class FightTotalDetails : IBean {
   public List<long> hostBasicAttrValues; // 与hostBasicAttrIds一一对应
 
   public FightTotalDetails(HostPlayerFight hostPlayerFight, ICollection<int> hostBasicAttrIds, ICollection<long> hostBasicAttrValues) {
-    // The hostPlayerFight argument is not used. The field always starts as a fresh empty instance.
+    // The hostPlayerFight argument is copied into a fresh instance. A null argument leaves it empty.
     this.hostPlayerFight = HostPlayerFight.create();
+    if (null != hostPlayerFight) this.hostPlayerFight.assign(ref hostPlayerFight);
     this.hostBasicAttrIds = new List<int>();
     if (null != hostBasicAttrIds) this.hostBasicAttrIds.AddRange(hostBasicAttrIds);
     this.hostBasicAttrValues = new List<long>();
