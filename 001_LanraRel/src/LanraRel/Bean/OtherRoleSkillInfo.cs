@@ -132,11 +132,13 @@ public class OtherRoleSkillInfo : IBean
     public int maxSize() { return 1024; }
 
     /// <summary>
-    /// This gives fresh lists before a read. usedIndex and pIndex keep their values unless the
+    /// This gives fresh lists before a read. usedIndex and pIndex read back as 0 unless the
     /// stream carries them.
     /// </summary>
     public void init()
     {
+        usedIndex = 0;
+        pIndex = 0;
         skillIds = new List<int>();
         skillLevels = new List<int>();
         selfSpellsId = new List<int>();
