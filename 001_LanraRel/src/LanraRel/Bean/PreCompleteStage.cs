@@ -14,7 +14,7 @@ namespace LanraRel.Bean
 		//挑战完成通知 
 		public CompleteStage completeStage;
 		/// <summary>
-		/// The passed completeStage is not copied; a fresh empty one is created instead.
+		/// The passed completeStage is copied into a fresh one; a null leaves it empty.
 		/// </summary>
 		public PreCompleteStage(ICollection<int> pointInfos, CompleteStage completeStage)
 		{
@@ -22,6 +22,8 @@ namespace LanraRel.Bean
 			if (pointInfos != null)
 				this.pointInfos.AddRange(pointInfos);
 			this.completeStage = CompleteStage.create();
+			if (completeStage != null)
+				this.completeStage.assign(ref completeStage);
 		}
 		
 		public PreCompleteStage()
