@@ -1188,7 +1188,7 @@ namespace LanraRel.Bean
 		{
 			this.ret = ret;
 			this.isCrit = isCrit;
-			this.mapItem = MapItem.create();
+			this.mapItem = mapItem ?? MapItem.create();
 		}
 
 		public MergeMapRe()
@@ -1500,8 +1500,8 @@ namespace LanraRel.Bean
 		{
 			this.ret = ret;
 			this.blankId = blankId;
-			// newItem always starts as a fresh empty MysteryShopItem.
-			this.newItem = MysteryShopItem.create();
+			// A null newItem is replaced by a fresh empty MysteryShopItem.
+			this.newItem = newItem ?? MysteryShopItem.create();
 			this.returnDiamondCount = returnDiamondCount;
 			this.isReturnDiamond = isReturnDiamond;
 			this.itemInstance = new System.Collections.Generic.List<BagItem>();
