@@ -14,12 +14,14 @@ namespace LanraRel.Bean
 		//道具栏位版本号 
 		public int stashVersion;
 		/// <summary>
-		/// The passed item is not copied; a fresh empty BagItem is created instead.
+		/// The passed item is copied into a fresh BagItem; a null item leaves it empty.
 		/// </summary>
 		public PutStashItemRe(int pos, BagItem item, int stashVersion)
 		{
 			this.pos = pos;
 			this.item = BagItem.create();
+			if (item != null)
+				this.item.assign(ref item);
 			this.stashVersion = stashVersion;
 		}
 		
