@@ -22,15 +22,15 @@ namespace LanraRel.Bean
 		//上一次属性信息 
 		public RecastingAttrInfo lastRecastingAttr;
 		/// <summary>
-		/// The passed recasting infos are not copied; fresh empty ones are created instead.
+		/// The passed recasting infos are used as given; fresh empty ones are created when null.
 		/// </summary>
 		public RandomAttrInfo(int quality, int statBonus, float statBonusFloat, RecastingAttrInfo recastingAttr, RecastingAttrInfo lastRecastingAttr)
 		{
 			this.quality = quality;
 			this.statBonus = statBonus;
 			this.statBonusFloat = statBonusFloat;
-			this.recastingAttr = RecastingAttrInfo.create();
-			this.lastRecastingAttr = RecastingAttrInfo.create();
+			this.recastingAttr = recastingAttr ?? RecastingAttrInfo.create();
+			this.lastRecastingAttr = lastRecastingAttr ?? RecastingAttrInfo.create();
 		}
 		
 		public RandomAttrInfo()
