@@ -30,7 +30,7 @@ public class RankRoleLevelInfo : IBean
 	
 	public RankRoleLevelInfo(RoleInfo roleInfo, int leve, long rid)
 	{
-	    this.roleInfo = RoleInfo.create();
+	    this.roleInfo = roleInfo;
 		this.leve = leve;
 		this.rid = rid;
 	}		
