@@ -30,7 +30,7 @@ public class RankWipeOutPetsInfo : IBean
 	
 	public RankWipeOutPetsInfo(RoleInfo roleInfo, ICollection<RankOnePet> pets, long rid, int petFC)
 	{
-	    this.roleInfo = RoleInfo.create();
+	    this.roleInfo = roleInfo ?? RoleInfo.create();
 		this.pets = new List<RankOnePet>();
         if (null != pets)
         {
