@@ -18,12 +18,13 @@ namespace LanraRel.Bean
 		public long loginMS;
 
 		/// <summary>
-		/// The roleInfo argument is not read here. The instance always starts with a fresh
-		/// RoleInfo.
+		/// The roleInfo argument is copied into a fresh RoleInfo owned by this instance; a null
+		/// argument leaves it empty.
 		/// </summary>
 		public RoleInfoWithFC(RoleInfo roleInfo, long rid, long fc, long loginMS)
 		{
 			this.roleInfo = global::LanraRel.Bean.RoleInfo.create();
+			if (null != roleInfo) this.roleInfo.assign(ref roleInfo);
 			this.rid = rid;
 			this.fc = fc;
 			this.loginMS = loginMS;
