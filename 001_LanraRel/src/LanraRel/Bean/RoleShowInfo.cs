@@ -53,8 +53,8 @@ namespace LanraRel.Bean
 		public string guildName;
 
 		/// <summary>
-		/// The skillInfo argument is not read here. skillInfo always starts as a fresh
-		/// OtherRoleSkillInfo.
+		/// skillInfo starts as a fresh OtherRoleSkillInfo and is filled from the skillInfo
+		/// argument when one is given.
 		/// </summary>
 		public RoleShowInfo(long rid, ICollection<int> equip_positions, ICollection<BagItem> equips, int level, int career, int gender, string name, int petId, int fishId, int look, long fc, long createMS, OtherRoleSkillInfo skillInfo, int gsId, int equipedTitleId, long guildId, ICollection<int> equipedCostumeIds, ICollection<int> isShowCostumeGrids, bool isShowCostumeAll, string guildName)
 		{
@@ -77,6 +77,8 @@ namespace LanraRel.Bean
 			this.fc = fc;
 			this.createMS = createMS;
 			this.skillInfo = global::LanraRel.Bean.OtherRoleSkillInfo.create();
+			if (null != skillInfo)
+				this.skillInfo.assign(ref skillInfo);
 			this.gsId = gsId;
 			this.equipedTitleId = equipedTitleId;
 			this.guildId = guildId;
