@@ -16,9 +16,7 @@ namespace LanraRel.Bean
 		public RoomCompleteFight(int ret, FightTotalDetails fightDetails)
 		{
 			this.ret = ret;
-			// The fightDetails argument is not used; a fresh empty details bean is created
-			// instead.
-			this.fightDetails = FightTotalDetails.create();
+			this.fightDetails = fightDetails;
 		}
 		
 		public RoomCompleteFight()
