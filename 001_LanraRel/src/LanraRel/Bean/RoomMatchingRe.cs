@@ -19,13 +19,13 @@ namespace LanraRel.Bean
         public long roomId;  // var, 
 
         /// <summary>
-        /// The enterRoomRe argument is not used. A fresh empty EnterRoomRe is created instead, so
-        /// callers must fill this.enterRoomRe after construction.
+        /// The enterRoomRe argument is stored as given. When it is null a fresh empty EnterRoomRe
+        /// is created instead.
         /// </summary>
         public RoomMatchingRe(int ret, EnterRoomRe enterRoomRe, int isMaster, long roomId)
         {
             this.ret = ret;
-            this.enterRoomRe = EnterRoomRe.create();
+            this.enterRoomRe = enterRoomRe ?? EnterRoomRe.create();
             this.isMaster = isMaster;
             this.roomId = roomId;
         }
