@@ -18,13 +18,13 @@ namespace LanraRel.Bean
         public int teamFamLayer;  // var, 角色田 之前收获层数
 
         /// <summary>
-        /// The apprearanceInfo argument is not used. A new empty instance is created, so callers
-        /// must fill it afterwards.
+        /// The apprearanceInfo argument is stored as given; a new empty instance is created only
+        /// when it is null.
         /// </summary>
         public RoomRoleInfo(int gsId, GetOtherRoleAppearenceInfoRe apprearanceInfo, int mapWorkMaxLayer, int teamFamLayer)
         {
             this.gsId = gsId;
-            this.apprearanceInfo = GetOtherRoleAppearenceInfoRe.create();
+            this.apprearanceInfo = apprearanceInfo ?? GetOtherRoleAppearenceInfoRe.create();
             this.mapWorkMaxLayer = mapWorkMaxLayer;
             this.teamFamLayer = teamFamLayer;
         }
