@@ -16,7 +16,7 @@ public class SelfInterGetOtherRoleInfoRe : IBean
 	// Full arguments constructor.
 	public SelfInterGetOtherRoleInfoRe(GetOtherRoleAppearenceInfoRe roleDetailInfo)
 	{
-		this.roleDetailInfo = GetOtherRoleAppearenceInfoRe.create();
+		this.roleDetailInfo = roleDetailInfo;
 	}
 
 	// Empty constructor.
