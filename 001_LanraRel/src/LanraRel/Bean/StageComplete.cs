@@ -509,7 +509,7 @@ namespace LanraRel.Bean
 		public StageStarAwardRe(int ret, Bean.Award award)
 		{
 			this.ret = ret;
-			this.award = Bean.Award.create();
+			this.award = null != award ? award : Bean.Award.create();
 		}
 
 		public StageStarAwardRe()
