@@ -227,8 +227,8 @@ namespace LanraRel.Bean
 			this.score = score;
 			this.rivalRid = rivalRid;
 			this.isRobot = isRobot;
-			// The rivalInfo argument is not used here; a fresh RoleInfo is created instead.
-			this.rivalInfo = Bean.RoleInfo.create();
+			// A null rivalInfo argument is replaced by a fresh RoleInfo.
+			this.rivalInfo = rivalInfo ?? Bean.RoleInfo.create();
 			this.fc = fc;
 			// guildName is never null. marshal reads guildName.Length without a null check, so
 			// every assignment keeps a string.
@@ -458,8 +458,8 @@ namespace LanraRel.Bean
 		{
 			this.result = result;
 			this.rivalRid = rivalRid;
-			// The fightDetails argument is not stored; a new empty FightTotalDetails is created.
-			this.fightDetails = Bean.FightTotalDetails.create();
+			// A null fightDetails argument is replaced by a new empty FightTotalDetails.
+			this.fightDetails = fightDetails ?? Bean.FightTotalDetails.create();
 		}
 
 		public StairCompleteFight()
@@ -814,8 +814,8 @@ namespace LanraRel.Bean
 		public int robHonor; //荣耀强占
 		public StairFightHistory(Bean.RoleInfo rivalInfo, string guildName, long challengeTimeMs, int oldScore, int newScore, int challengeResult, int revengeState, long fc, long rivalRid, int robHonor)
 		{
-			// The rivalInfo argument is ignored; a fresh RoleInfo is created.
-			this.rivalInfo = Bean.RoleInfo.create();
+			// A null rivalInfo argument is replaced by a fresh RoleInfo.
+			this.rivalInfo = rivalInfo ?? Bean.RoleInfo.create();
 			this.guildName = guildName ?? string.Empty;
 			this.challengeTimeMs = challengeTimeMs;
 			this.oldScore = oldScore;
