@@ -17,7 +17,7 @@ public class StairRevengeCompleteRe : IBean
 	 public StairCompleteFightRe completeFightRe;
 	public StairRevengeCompleteRe(StairCompleteFightRe completeFightRe)
 	{
-		this.completeFightRe = StairCompleteFightRe.create();
+		this.completeFightRe = completeFightRe;
 	}
 	
 	public StairRevengeCompleteRe()
