@@ -17,7 +17,7 @@ public class StairRevengeRe : IBean
 	 public StairStartFightRe startFightRe;
 	public StairRevengeRe(StairStartFightRe startFightRe)
 	{
-		this.startFightRe = StairStartFightRe.create();
+		this.startFightRe = startFightRe;
 	}
 	
 	public StairRevengeRe()
