@@ -14,12 +14,12 @@ namespace LanraRel.Bean
         public CArmory armory;
 
         /// <summary>
-        /// The armory argument is not used; the field always starts as a fresh CArmory.
+        /// The armory argument is stored; a null argument leaves a fresh CArmory.
         /// </summary>
         public SyncArmory(int id, CArmory armory)
         {
             this.id = id;
-            this.armory = CArmory.create();
+            this.armory = armory ?? CArmory.create();
         }
 
         public SyncArmory()
