@@ -133,9 +133,12 @@ namespace LanraRel.Bean
 
         public OctetsStream unmarshal(OctetsStream s)
         {
-            // init() recreates only awards. The int fields keep any earlier values unless they
-            // appear in the stream.
+            // init() recreates only awards. The flag fields are cleared here, since zero values
+            // are omitted from the stream.
             this.init();
+            this.isClosed = 0;
+            this.numRcvd = 0;
+            this.isRcvdToday = 0;
             for (;;)
             {
                 int pos = s.unmarshalUInt1();
