@@ -11,12 +11,11 @@ namespace LanraRel.Bean
 		public ClientMysteryRecord newRecord;
 		
 		/// <summary>
-		/// The argument is never stored; this constructor always starts from a fresh record, the
-		/// same as the parameterless one.
+		/// The argument is stored as the record this message carries.
 		/// </summary>
 		public SyncMysteryRecord(ClientMysteryRecord newRecord)
 		{
-		    this.newRecord = ClientMysteryRecord.create();
+		    this.newRecord = newRecord;
 		}
 		public SyncMysteryRecord()
 		{
