@@ -14,14 +14,14 @@ namespace LanraRel.Bean
 
 
         /// <summary>
-        /// The masterRoleInfo argument is never read: this always starts from a fresh
+        /// The masterRoleInfo argument is kept as given; a null argument gives a fresh
         /// RoomRoleInfo.create(). The collections are copied into new lists, so later changes to
         /// the caller's collections are not seen here. A null argument gives an empty list.
         /// </summary>
         public  SyncRoomInfo(int roomType,LanraRel.Bean.RoomRoleInfo masterRoleInfo,System.Collections.Generic.ICollection<LanraRel.Bean.RoomRoleInfo> otherRoleInfos,System.Collections.Generic.ICollection<int> readyStates,System.Collections.Generic.ICollection<int> parms,System.Collections.Generic.ICollection<LanraRel.Bean.MapItem> mapItem)
         {
             this.roomType = roomType;
-            this.masterRoleInfo = LanraRel.Bean.RoomRoleInfo.create();
+            this.masterRoleInfo = masterRoleInfo != null ? masterRoleInfo : LanraRel.Bean.RoomRoleInfo.create();
 
             this.otherRoleInfos = new System.Collections.Generic.List<LanraRel.Bean.RoomRoleInfo>();
             if (otherRoleInfos != null) this.otherRoleInfos.AddRange(otherRoleInfos);
@@ -87,10 +87,12 @@ namespace LanraRel.Bean
 
         /// <summary>
         /// Called at the start of unmarshal. It swaps in new lists rather than clearing the old
-        /// ones, so a list handed out earlier keeps its contents. roomType and pIndex are not
-        /// touched, so a field missing from the stream keeps its previous value.
+        /// ones, so a list handed out earlier keeps its contents. roomType and pIndex are set
+        /// to zero, so a field missing from the stream reads as zero.
         /// </summary>
         public void init() {
+            this.roomType = 0;
+            this.pIndex = 0;
             this.masterRoleInfo = LanraRel.Bean.RoomRoleInfo.create();
             this.otherRoleInfos = new System.Collections.Generic.List<LanraRel.Bean.RoomRoleInfo>();
             this.readyStates = new System.Collections.Generic.List<int>();
