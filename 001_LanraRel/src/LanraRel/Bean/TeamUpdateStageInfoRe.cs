@@ -14,7 +14,7 @@ namespace LanraRel.Bean
 
 		public TeamUpdateStageInfoRe(TeamUpdateStageInfo teamUpdateStageInfo, long roleId, int gsId)
 		{
-			this.teamUpdateStageInfo = TeamUpdateStageInfo.create();
+			this.teamUpdateStageInfo = teamUpdateStageInfo;
 			this.roleId = roleId;
 			this.gsId = gsId;
 		}
