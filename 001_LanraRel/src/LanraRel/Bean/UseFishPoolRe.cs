@@ -11,7 +11,7 @@ namespace LanraRel.Bean
 		public FishPoolOnceLoot loot;
 		public UseFishPoolRe(FishPoolOnceLoot loot)
 		{
-			this.loot = FishPoolOnceLoot.create();
+			this.loot = loot;
 		}
 		public UseFishPoolRe()
 		{
