@@ -22,7 +22,7 @@ namespace LanraRel.Bean
 		{
 			this.retcode = retcode;
 			this.stageVersion = stageVersion;
-			this.guildFamAward = LanraRel.Bean.Award.create();
+			this.guildFamAward = guildFamAward ?? LanraRel.Bean.Award.create();
 			this.getItems = new System.Collections.Generic.List<BagItem>();
 			if(null != getItems)
 			{
@@ -715,8 +715,8 @@ namespace LanraRel.Bean
 		public ConfirmUseGiftRe(int ret, GiftCodeInfo giftInfo, LanraRel.Bean.Award award)
 		{
 			this.ret = ret;
-            this.giftInfo = LanraRel.Bean.GiftCodeInfo.create();
-			this.award = LanraRel.Bean.Award.create();
+            this.giftInfo = giftInfo ?? LanraRel.Bean.GiftCodeInfo.create();
+			this.award = award ?? LanraRel.Bean.Award.create();
 		}
 		public ConfirmUseGiftRe()
 		{
