@@ -19,7 +19,7 @@ public class TeamFamEncourageRe : IBean
 	public TeamFamEncourageRe(int ret, GetOtherRoleAppearenceInfoRe otherRoleDetailInfo)
 	{
 		this.ret = ret;
-		this.otherRoleDetailInfo = GetOtherRoleAppearenceInfoRe.create();
+		this.otherRoleDetailInfo = otherRoleDetailInfo;
 	}
 
 	public TeamFamEncourageRe()
