@@ -271,13 +271,14 @@ namespace LuaInterface {
                 LuaTypes type = LuaDLL.lua_type(s, t);
                 success = (type == LuaTypes.LUA_TTABLE);
                 if (success) {
-                    // Reads indices 1..len in order. Each lua_gettable leaves its value on the
-                    // stack, and SetOldTop at the end removes them all.
+                    // Reads indices 1..len in order. Each value is popped right after it is read,
+                    // and SetOldTop at the end resets the stack.
                     int len = LuaDLL.luaL_getn(s, t);
                     for(int i = 1; i <= len; ++i) {
                         LuaDLL.lua_pushnumber(s, i);
                         LuaDLL.lua_gettable(s, t);
                         T value = getter(s, -1);
+                        LuaDLL.lua_settop(s, -2);
                         list.Add(value);
                     }
                 }
