@@ -29,8 +29,9 @@ namespace Metadata
 		public void CopyValueToAnimData(Anim.AnimCurveSpeedFeature animData)
 		{
             base.CopyValueToAnimData(animData);
-            // Throws when the speed curve was absent in the data, because speed stays null.
-            animData.speed = this.speed.ConvertToAnimData() as Anim.AnimFloatCurve;
+            // The speed curve may be absent in the data, in which case speed stays null.
+            if (this.speed != null)
+                animData.speed = this.speed.ConvertToAnimData() as Anim.AnimFloatCurve;
 		}		
 
 		/// <summary>
