@@ -147,7 +147,7 @@ namespace Metadata
             // preserved.
             animData.units = new Anim.AnimUnit[units.Length];
             for (int i = 0; i < animData.units.Length; ++i)
-                animData.units[i] = units[i].ConvertToAnimData();
+                animData.units[i] = units[i] != null ? units[i].ConvertToAnimData() : null;
 
             return animData;
         }
