@@ -119,6 +119,10 @@ namespace Metadata
             float f;
             float stat_value_max;
             _GetF(stat_type, career, level, out f, out stat_value_max);
+            if (f == 0)
+            {
+                return eval_value;
+            }
             if (stat_type == (int)COMBAT_RATING_TYPE.COMBAT_RATING_TYPE_CRITICAL_LEVEL)
             {
                 var config = MetadataManager.Instance.GetConfig<CombatRatingConfig>(false);
