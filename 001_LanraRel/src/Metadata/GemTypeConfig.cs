@@ -69,8 +69,8 @@ namespace Metadata
             // combined mask such as 3 only matches an entry storing 3; 0 means no match.
             for(int i=0; i<_configInstance.gemTypes.Length; ++i)
             {
-                // Throws if any gemTypes element was left null by its presence flag.
-                if(_configInstance.gemTypes[i].slot_mask == slot_mask)
+                // Skips any gemTypes element left null by its presence flag.
+                if(_configInstance.gemTypes[i] != null && _configInstance.gemTypes[i].slot_mask == slot_mask)
                     return _configInstance.gemTypes[i].base_gem_id;
             }
             return 0;
