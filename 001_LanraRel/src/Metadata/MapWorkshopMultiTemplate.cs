@@ -81,9 +81,9 @@ public sealed class MapWorkshopMultiTemplate : Template, ILoadable
 				MapWorkshopMultiTemplate t = pair.Value as MapWorkshopMultiTemplate;
 				if(t != null)
 				{
-					if(t.id == level)
+					if(t.id == level && t.mapWorkshopMultiItem != null)
 					{
-						// Throws if the template had no item, since mapWorkshopMultiItem stays
+						// Skipped if the template had no item, since mapWorkshopMultiItem stays
 						// null when its flag was false.
 						foreach(Difficulty d in t.mapWorkshopMultiItem.Difficulties)
 						{
