@@ -124,7 +124,7 @@ namespace Metadata
 			// cost of 10.
 			if (value < 0)
 			{
-				global::Console.Error.WriteLine("Invalid WorldBossReviveDiamondConfig, ReviveCount = {1}", reviveCount);
+				global::Console.Error.WriteLine("Invalid WorldBossReviveDiamondConfig, ReviveCount = {0}", reviveCount);
 				value = 10;
 			}
 			return value;
