@@ -27,6 +27,7 @@ namespace Metadata
         /// any group misses.
         /// </summary>
         private static Dictionary<int, List<RecipeTemplate>> _templates = new Dictionary<int, List<RecipeTemplate>>(); 
+        private static bool _templatesFilled = false;
 
 		/// <summary>
 		/// Returns null for group 0. Otherwise returns a cached list, possibly empty, which stays
@@ -49,12 +50,12 @@ namespace Metadata
                     list = new List<RecipeTemplate>(0);
                     _templates[groupId] = list;
                 }
-                // One scan sorts every recipe into its group. A group still empty afterwards is
-                // scanned again on each later call, and each rescan appends recipes to every group
-                // again, so lists can hold duplicates.
+                // One scan sorts every recipe into its group. A group still empty afterwards stays
+                // empty until the cache is cleared.
                 TemplateTable templateTable = MetadataManager.Instance.GetTemplateTable<RecipeTemplate>(false);
-                if (null != templateTable)
+                if (null != templateTable && !_templatesFilled)
                 {
+                    _templatesFilled = true;
 					foreach (var i in templateTable.Values) 
                     {
                         RecipeTemplate recipe = i as RecipeTemplate;
@@ -94,6 +95,7 @@ namespace Metadata
             }
 
             _templates.Clear();
+            _templatesFilled = false;
         }
 
 		//判断配方物品是不是为空
