@@ -99,7 +99,7 @@ namespace Metadata
             if (tmpl != null)
             {
                 SkillCombineItems[] all_items = tmpl.items;
-                for (int i = 1; i < all_items.Length; ++i)
+                for (int i = 0; i < all_items.Length; ++i)
                 {
                     SkillCombineItems items = all_items[i];
                     if (items != null)
