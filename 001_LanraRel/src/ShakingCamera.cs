@@ -15,7 +15,7 @@ public class ShakingCamera : MonoBehaviour
 		if( camera )
 		{
 			_cameraTransform = camera.transform;
-			_origin = this.transform.localRotation.eulerAngles;
+			_origin = _cameraTransform.localRotation.eulerAngles;
 		}
 	}
 	
