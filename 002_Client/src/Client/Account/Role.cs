@@ -230,6 +230,7 @@ namespace Client.Account
         {
             if(SelectedRoleId >= 0)
             {
+                _deletingRoleId = SelectedRoleId;
                 Game.Instance.NetSend.Send_DeleteRole(SelectedRoleId);
             }
         }
@@ -238,6 +239,7 @@ namespace Client.Account
         {
             if (roleid >= 0)
             {
+                _deletingRoleId = roleid;
                 Game.Instance.NetSend.Send_DeleteRole(roleid);
             }
         }
@@ -255,12 +257,14 @@ namespace Client.Account
             }
             else if(arg.ret == 1)
             {
-                // Removes the selected character, not the one passed to AskDeleteRole(long), so
-                // deleting an unselected id clears the wrong entry.
-                PlayerInfoManager.Instance.RemovePlayerInfo(_selectedRoleId);
+                // Removes the character most recently asked to be deleted; the selection is only
+                // cleared when that character was the selected one.
+                PlayerInfoManager.Instance.RemovePlayerInfo(_deletingRoleId);
 
-                _roleShowInfoDic.Remove(_selectedRoleId);
-                _selectedRoleId = -1;
+                _roleShowInfoDic.Remove(_deletingRoleId);
+                if (_deletingRoleId == _selectedRoleId)
+                    _selectedRoleId = -1;
+                _deletingRoleId = -1;
 
                 IsLogin = false; // 切换角色登录
 
@@ -357,6 +361,8 @@ namespace Client.Account
         int _wantLook;
 
         long _selectedRoleId;
+
+        long _deletingRoleId = -1;
 
         private readonly Dictionary<long, LanraRel.Bean.RoleShowInfo> _roleShowInfoDic;
     }
