@@ -116,12 +116,12 @@ namespace Client.Achievement
 
         private void _OnHandler(GameEventArgs args)
         {
-            // Each non-blocked HpChanged event on the host adds one, whatever its amount. Blocked
+            // Each non-blocked damage event on the host adds one, whatever its amount. Blocked
             // hits and changes to other units are ignored.
             HpChangedEvent data = args as HpChangedEvent;
 
             //所有非格挡的伤害。
-            if(data.ReceiverID == _host.ID && data.Block == false)
+            if(data.IsDamage && data.ReceiverID == _host.ID && data.Block == false)
             {
                 _current++;
             }
