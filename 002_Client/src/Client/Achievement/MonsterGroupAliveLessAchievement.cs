@@ -25,12 +25,13 @@ namespace Client.Achievement
         public override void SyncCurrent()
         {
             List<StageUnitMetadata> list = new List<StageUnitMetadata>();
-            // Fills the set with every unit in the group. Adding to the HashSet ignores
-            // duplicates, so syncing again re-adds only the units killed since.
+            // Fills the set with every unit in the group that has not died yet, so units killed
+            // before the achievement became active, or since the last sync, are left out.
             StageManager.Instance.CurrentStage.template.GetStageUnitMetadataList(_groupID,ref list);
             for (int index = 0; index < list.Count; ++index)
             {
-                _targets.Add(list[index].id);
+                if (!GameStageUnitManager.Instance.IsDeadMonster(list[index].id))
+                    _targets.Add(list[index].id);
             }
         }
 
