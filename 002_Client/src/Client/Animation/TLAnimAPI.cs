@@ -376,8 +376,11 @@ namespace Client.Animation
             {
                 stageData.PauseTimer = false;
             }
-            GameLootManager.Instance.Active = true;
-            GameLootManager.Instance.AutoPickSwitch = true;
+            if (GameLootManager.Instance != null)
+            {
+                GameLootManager.Instance.Active = true;
+                GameLootManager.Instance.AutoPickSwitch = true;
+            }
 
             AudioEngine.SetInAnimationRTPC(false);         
         }
@@ -587,7 +590,7 @@ namespace Client.Animation
                         {
                             id = monsterMeta.monsterTemplateID,
                             InstanceId = monsterMeta.id,
-                            Name = monsterTemplate.present.Name
+                            Name = monsterTemplate != null ? monsterTemplate.present.Name : string.Empty
                         };
 
                         yield return animDisplayInfo;
@@ -622,7 +625,7 @@ namespace Client.Animation
                             {
                                 id = monsterMeta.monsterTemplateID,
                                 InstanceId = monsterMeta.id,
-                                Name = monsterTemplate.present.Name
+                                Name = monsterTemplate != null ? monsterTemplate.present.Name : string.Empty
                             };
 
                             yield return animDisplayInfo;
