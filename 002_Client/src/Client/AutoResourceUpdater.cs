@@ -74,7 +74,11 @@ namespace Client {
 
         private void _OnMappingFileDownload(HttpClient client) {
             var bytes = client.bytes;
-            if (bytes.Length == 0) {
+            if (bytes.IsNullOrEmptyEx()) {
+                Status = State.UpdateError;
+                Console.Error.WriteLine("Download Mapping File Failed: {0}", client.url);
+                DebugInfo = "Download Mapping File Failed";
+                DebugType = Client.UI.Controller.DebugInfoType.Info;
                 return;
             }
             var mappingDB   = WebManager.GetMappingDB();
