@@ -40,7 +40,7 @@ namespace Client
 		public static void SetServerPath()
 		{
 			string platform = string.Empty;
-			platform = "version/android/";
+			platform = Application.platform == RuntimePlatform.IPhonePlayer ? "version/ios/" : "version/android/";
 			ServerRoot = ServerFileTools.Instance.GetServer(ServerGroupType.First).server_http;
 			ServerPath = ServerFileTools.Instance.GetServer(ServerGroupType.First).server_http + platform;
 		}
