@@ -34,7 +34,7 @@ namespace Client.BattleFSM
     public static class BattleFSMUtility
     {
         #region Private Variable
-        private const int LADDER_PLAYER_TRIGGER_INDICATOR = 2;
+        private const int LADDER_PLAYER_TRIGGER_INDICATOR = 3;
         private static GameEventOneshot _oneshotEvent = null;
         private static HostPlayer _host = null;
         private static Counter _skillDelay = new Counter(float.PositiveInfinity);
@@ -859,27 +859,28 @@ namespace Client.BattleFSM
 
 
         /// <summary>
-        /// Weights are collected only for units of the current pool type, but the chosen index is
-        /// applied to the full fish pond list. This lines up only when every unit matches the pool
-        /// type, or when the matches come first.
+        /// Weights are collected only for units of the current pool type, and the chosen index is
+        /// applied to the list of those matching units.
         /// </summary>
         private static void _spawnFishPond(GameSimulator simulator, ClientStage stage)
         {
             int ID = FishManager.Instance.getFishPoolType();
             List<StageUnitMetadata> fishPondUnits = stage.template.GetList(StageUnitMetadataType.FishPondUnit);
             List<int> weights = new List<int>();
+            List<StageUnitMetadata> matchedUnits = new List<StageUnitMetadata>();
             for (int i = 0; i < fishPondUnits.Count; i++)
             {
                 FishPondUnitMetadata data = fishPondUnits[i] as FishPondUnitMetadata;
                 if (data.fishPondUnitTemplateID == ID)
                 {
                     weights.Add(data.weight);
+                    matchedUnits.Add(fishPondUnits[i]);
                 }
             }
             int index = RandomUtility.Random(weights);
-            if ((index < fishPondUnits.Count) && (index >= 0))
+            if ((index < matchedUnits.Count) && (index >= 0))
             {
-                simulator.SpawnStageUnit(fishPondUnits[index]);
+                simulator.SpawnStageUnit(matchedUnits[index]);
             }
         }
 
@@ -2658,7 +2659,7 @@ namespace Client.BattleFSM
 
             if (AIHelper.GetCharacter(pu).IsActive())
             {
-                // This value is 2, the same number as the last pet row, so callers cannot tell
+                // This value is 3, one past the last pet row, so callers can tell
                 // "row 2 is fighting" apart from "the player is fighting" from this value alone.
                 return LADDER_PLAYER_TRIGGER_INDICATOR;
             }
