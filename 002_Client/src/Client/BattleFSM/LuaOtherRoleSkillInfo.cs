@@ -66,7 +66,7 @@ namespace Client.BattleFSM
 						}
 					}
 
-					playerInfo.SkillSynthesizer.SetSkillCoreCombine(dictsIndex[i], skill.ToArray(), luaTotal.deployName);
+					playerInfo.SkillSynthesizer.SetSkillCoreCombine(dictsIndex[i], skill.ToArray(), luaTotal != null ? luaTotal.deployName : null);
 				}
 
 				// If no group index matches usedIndex, the first group is equipped.
