@@ -41,8 +41,10 @@ namespace Client.BattleSync {
 				if (count > 0) {
 					this._nextOrder %= count;
 					PlayerUnit player = values[this._nextOrder].player;
-					Client.Character.Character player2 = player.player;
-					smartCamera.FollowTarget = player2;
+					if (player != null) {
+						Client.Character.Character player2 = player.player;
+						smartCamera.FollowTarget = player2;
+					}
 					this._nextOrder++;
 				}
 			}
@@ -466,7 +468,9 @@ namespace Client.BattleSync {
 					if (this.GetEnable()) {
 						switch (data.playerEvent) {
 							case PlayerEventType.dying: {
-								remaining.player.GoDie();
+								if (remaining.player != null) {
+									remaining.player.GoDie();
+								}
 								remaining.playerHP = 0f;
 								remaining.playerHPCost = 0f;
 								this._OnPlayerUnitDead(remaining.player);
