@@ -24,7 +24,7 @@ namespace Client.BattleSync
         public SkillOP skill_8;
         public SkillOP skill_9;
 
-        public SyncCastSkill(SyncRoleID roleID)
+        public SyncCastSkill(SyncRoleID roleID) : this()
         {
             this.roleID = roleID;
         }
