@@ -216,6 +216,10 @@ namespace Client.Character
             {
                 // A successful soft interrupt of the current section moves the chain on before the
                 // next skill is looked up.
+                if (!_skill.IsDetectCollisions)
+                {
+                    Content.HitWithOthers = true;
+                }
                 ++Content.AttackSection;
 
                 nextSection = true;
