@@ -952,7 +952,7 @@ namespace Client.Character
                 case "ATTACK_POINT":
                     return GetCharacterData().AttackPoint.Value;
                 case "WEAPON_ATTACK_POINT":
-                    return GetCharacterData().ArmorPoint.Value;
+                    return GetCharacterData().WeaponAttackPoint.Value;
                 case "CRITICAL_HIT_CHANCE":
                     return GetCharacterData().CriticalHitChance.Value;
                 case "CRITICAL_HIT_DAMAGE":
@@ -1736,9 +1736,10 @@ namespace Client.Character
 
         public void UnloadCampIndicatorModel()
         {            
-            // The reference is kept after destroying, so calling again passes the same object.
+            // The reference is cleared after destroying, so calling again does not pass the same object.
             DetachChild(_campIndicatorModel);
             ModelManager.Instance.DestroyModel(_campIndicatorModel);            
+            _campIndicatorModel = null;
         }
 
         public CampIndicator CampIndicatorType
@@ -3043,8 +3044,8 @@ namespace Client.Character
                             ISkillParticipant requireObj;
                             if (subCasterEffectData.RequireReceiverSkill)
                             {
-                                // With a null receiver this selects null, and
-                                // requireObj.GetSkillProcessor() would throw.
+                                // With a null receiver this selects null, and the requirement
+                                // is then treated as not satisfied.
                                 requireObj = receiver;
                             }
                             else
@@ -3053,12 +3054,12 @@ namespace Client.Character
                             }
                             if (subCasterEffectData.ExceptRequire)
                             {
-                                if (IsPassiveSkillSatisfy(subCasterEffectData.RequirePassiveSkill, requireObj.GetSkillProcessor()))
+                                if (IsPassiveSkillSatisfy(subCasterEffectData.RequirePassiveSkill, requireObj != null ? requireObj.GetSkillProcessor() : null))
                                 {
                                     break;
                                 }
                             }
-                            else if (!IsPassiveSkillSatisfy(subCasterEffectData.RequirePassiveSkill, requireObj.GetSkillProcessor()))
+                            else if (!IsPassiveSkillSatisfy(subCasterEffectData.RequirePassiveSkill, requireObj != null ? requireObj.GetSkillProcessor() : null))
                             {
                                 break;
                             }
@@ -3419,12 +3420,12 @@ namespace Client.Character
                             }
                             if (subCasterEffectData.ExceptRequire)
                             {
-                                if (IsPassiveSkillSatisfy(subCasterEffectData.RequirePassiveSkill, requireObj.GetSkillProcessor()))
+                                if (IsPassiveSkillSatisfy(subCasterEffectData.RequirePassiveSkill, requireObj != null ? requireObj.GetSkillProcessor() : null))
                                 {
                                     break;
                                 }
                             }
-                            else if (!IsPassiveSkillSatisfy(subCasterEffectData.RequirePassiveSkill, requireObj.GetSkillProcessor()))
+                            else if (!IsPassiveSkillSatisfy(subCasterEffectData.RequirePassiveSkill, requireObj != null ? requireObj.GetSkillProcessor() : null))
                             {
                                 break;
                             }
