@@ -561,9 +561,13 @@ namespace Client.Character
             // prepare lastly
             Vector3 nextDir = moveVec.normalized;
             // Divides by this frame's step length so the result is in units of one step, which
-            // StartManuallyMove then scales by speed; a zero deltaTime or MoveSpeed divides by
-            // zero.
-            nextDir = moveVec / (Content.MoveSpeed * deltaTime);
+            // StartManuallyMove then scales by speed; a zero step keeps the normalized
+            // direction.
+            float step = Content.MoveSpeed * deltaTime;
+            if (step != 0.0f)
+            {
+                nextDir = moveVec / step;
+            }
             return nextDir;
         }
     }
