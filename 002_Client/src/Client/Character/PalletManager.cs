@@ -222,9 +222,12 @@ namespace Client.Character
 
         private void _AddOrPendingPallet(Pallet pallet)
         {
-            // Cancels any pending removal of this id, so removing and then re-adding within a tick
-            // keeps the new pallet.
-            _pendingRemoveList.Remove(pallet.ID);
+            // Outside a tick, a pending removal of this id is applied now, so re-adding keeps the
+            // new pallet; during a tick it stays queued and Tick applies it before the addition.
+            if (!_ticking && _pendingRemoveList.Remove(pallet.ID))
+            {
+                pallets.Remove(pallet.ID);
+            }
             if (_ticking)
             {
                 _pendingCreateList.Add(pallet.ID, pallet);
@@ -274,7 +277,7 @@ namespace Client.Character
 
         private Pallet _GetPallet(int id)
         {
-            if (pallets.ContainsKey(id))
+            if (pallets.ContainsKey(id) && !_pendingRemoveList.Contains(id))
             {
                 return pallets[id];
             }
