@@ -375,8 +375,8 @@ namespace Client.Character
             }
 
             int star = _singlePetinfo.Detail.star;
-            // star == stars.Count passes this check, and then indexes one past the end.
-            if(star > starTemplate.stars.Count || star < 0)
+            // star == stars.Count fails this check too, so the index stays inside the list.
+            if(star >= starTemplate.stars.Count || star < 0)
             {
                 Console.Error.WriteLine(string.Format(LocalizationService.Instance.GetString(7884), _singlePetinfo.PetId, star));
                 return;
@@ -860,7 +860,7 @@ namespace Client.Character
 			// Uses this pet's own star for the form's template, so both pets share the same star
 			// index.
 			int star = _singlePetinfo.Detail.star;
-			if(star > starTemplate.stars.Count || star < 0)
+			if(star >= starTemplate.stars.Count || star < 0)
 			{
 				Console.Error.WriteLine(string.Format(LocalizationService.Instance.GetString(7884), _transformPetId, star));
 				return;
