@@ -950,10 +950,11 @@ namespace Client.Character
             Metadata.WeaponItemTemplate.ModelInfo leftHandWeaponModelInfo = null;
             Metadata.WeaponItemTemplate.ModelInfo rightHandWeaponModelInfo = null;
             Metadata.WeaponItemTemplate equippedWeapon = _playerData.PlayerInfo.GetEquip(EquipLocation.Weapon).GetTemplate() as Metadata.WeaponItemTemplate;
-            // A visible fashion weapon wins. The template models are used only when a weapon item
-            // is actually equipped. With nothing equipped, both sides stay null and empty models
-            // are loaded, even if a default weapon was passed in.
-            if (equippedWeapon != null && !_GetFashionWeaponModelInfo(equippedWeapon.weapon_type, out leftHandWeaponModelInfo, out rightHandWeaponModelInfo) && weapon != null)
+            // A visible fashion weapon wins. Otherwise the passed weapon's template models are
+            // used, whether it is the equipped item or a default weapon. With neither, both sides
+            // stay null and empty models are loaded.
+            Metadata.WeaponItemTemplate typeWeapon = equippedWeapon != null ? equippedWeapon : weapon;
+            if (typeWeapon != null && !_GetFashionWeaponModelInfo(typeWeapon.weapon_type, out leftHandWeaponModelInfo, out rightHandWeaponModelInfo) && weapon != null)
             {
                 if (Gender == GenderType.Male)
                 {
@@ -2232,7 +2233,7 @@ namespace Client.Character
                         data.AttackSpeedRatingPercent.Basic += (float)stat.value;
                         break;
                     }
-                case EquipStatType.MaxPetCombatPower:
+                case EquipStatType.AttackPointRatingPercent:
                     {
                         data.AttackPointRatingPercent.Basic += (float)stat.value;
                         break;
@@ -2288,6 +2289,11 @@ namespace Client.Character
 
                 data.AttackPointPercent.Redefine(0f, 1f, 0f);
                 data.MaxHealthPointPercent.Redefine(0f, 1f, 0f);
+                data.ArmorPointPercent.Redefine(0f, 1f, 0f);
+                data.CriticalHitChanceRatingPercent.Redefine(0f, 1f, 0f);
+                data.CriticalHitDamageRatingPercent.Redefine(0f, 1f, 0f);
+                data.AttackSpeedRatingPercent.Redefine(0f, 1f, 0f);
+                data.AttackPointRatingPercent.Redefine(0f, 1f, 0f);
                 data.AttackRestoreHealthRate.Redefine(stat.attack_restore_health_rate, 1f, 0f);
 
                 data.FireElement.Redefine(stat.element_fire, 1f, 0f);
