@@ -328,9 +328,9 @@ namespace Client.Character
 
         public void EquipTransPassiveSkills(int[] passiveSkills)
         {
-            // Stores the caller's array itself, replacing the 3-slot array, so later writes by the
-            // caller and ClearTransSkills act on that shared array.
-            this._transPassiveSkills = passiveSkills;
+            // Stores a copy of the caller's array, replacing the 3-slot array, so later writes by the
+            // caller and ClearTransSkills do not affect each other.
+            this._transPassiveSkills = passiveSkills != null ? (int[])passiveSkills.Clone() : null;
         }
 
         public int[] GetTransSkills()
@@ -392,11 +392,7 @@ namespace Client.Character
             _transSkillsLevel[0] = 0;
             _transSkillsLevel[1] = 0;
             _transSkillsLevel[2] = 0;
-            _transPassiveSkills[0] = 0;
-            _transPassiveSkills[1] = 0;
-            // Writes indices 0..2 directly, which assumes the passive array still holds at least 3
-            // entries after EquipTransPassiveSkills.
-            _transPassiveSkills[2] = 0;
+            Array.Clear(_transPassiveSkills, 0, _transPassiveSkills.Length);
         }
 
         #endregion
