@@ -268,6 +268,10 @@ namespace Client.Chat
                         {
                             list.Add(new ChatItem(str, ChatItemType.VoiceBtn));
                         }
+                        else
+                        {
+                            list.Add(new ChatItem(str, ChatItemType.Text));
+                        }
                     }
                     tmp = tmp.Substring(endIndex);
                 }
@@ -363,8 +367,8 @@ namespace Client.Chat
                             startPos = new Vector3(0, -_lineHeight * (lineNumber - 1));
                             // When the newline was what cut the piece, one more character is
                             // removed so the newline itself is dropped. A newline at index 0
-                            // removes nothing extra.
-                            if(returnIndex > 0) 
+                            // is dropped the same way.
+                            if(returnIndex > -1 && needTest.Length == returnIndex) 
                             {
                                 item.content = item.content.Remove(0, needTest.Length + 1);
                             }
@@ -440,7 +444,7 @@ namespace Client.Chat
         // 获取未闭合的url
         private string _GetLeftUrlStr(string input) 
         {
-            return _GetLeftStr(input, @"url=[^]]*", @"\[-\]");
+            return _GetLeftStr(input, @"\[url=[^\]]*\]", @"\[-\]");
         }
 
         // 获取未闭合的颜色
