@@ -168,6 +168,8 @@ namespace Client.Chat
                 }
             }
             this._itemList.Clear();
+            this._lastStartIdx = -1;
+            this._lastEndIdx = -1;
             this.Reposition();
         }
 
