@@ -56,7 +56,7 @@ namespace Client
                 _result = target != null && target.ClientCharacter != null && target.ClientCharacter.IsActive();
             }
 
-            if (!_result)
+            if (!_result && _actor != null)
             {
                 // The iteration goes on while the checker returns true, so returning !_result
                 // stops it at the first match.
@@ -84,8 +84,8 @@ namespace Client
         }
 
         /// <summary>
-        /// Safe to call again: it returns early once both target and actor are known, but still
-        /// marks itself initialised even when the lookup failed.
+        /// Safe to call again: it returns early once both target and actor are known, and only
+        /// marks itself initialised once the target has been found.
         /// </summary>
         private void _TryInitialise()
         {
@@ -120,7 +120,7 @@ namespace Client
                 _angle_0_1 = _descriptor.specifyAngle_0_1;
             }
 
-            _initialised = true;
+            _initialised = _target != null;
         }
 
         void _InitTargetChecker() 
