@@ -230,6 +230,7 @@ namespace Client
         public override void OnPreRecycle()
         {
             _categoriedSkillContainer = null;
+            _checker = null;
             base.OnPreRecycle();
         }
     }
