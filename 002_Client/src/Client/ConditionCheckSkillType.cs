@@ -33,6 +33,10 @@ namespace Client
             // Reads the skill chosen earlier in this tree's context; an id that does not resolve
             // to a skill makes skill null here.
             Unique.Skill.Skill skill = _owner.ClientCharacter.GetSkill(_state.BehaviourContext.selectedSkillID);
+            if (skill == null)
+            {
+                return _ResultWhenError();
+            }
 
             if (!skill.IsManuallyMove && _descriptor.castType == 0)
             {
