@@ -35,7 +35,7 @@ namespace Client
                 _mainTarget = AIHelper.GetStageUnit(_state.Finder, _state.BehaviourContext.targetObject);
             }
 
-            return (_mainTarget != null || _actor != null) &&
+            return (_mainTarget != null && _actor != null) &&
                 AIHelper.CalcDistanceWithRadius(_mainTarget, _actor) > _stopDistance;
         }
 
