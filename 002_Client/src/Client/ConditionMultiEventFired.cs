@@ -69,11 +69,11 @@ namespace Client
                 return true;
             }
 
-            // With completeWhenError set, a destroyed subject leaves the result as it was instead
-            // of forcing it to false.
-            if (!_descriptor.completeWhenError)
+            // With completeWhenError set, a destroyed subject completes the condition instead
+            // of leaving it false.
+            if (_descriptor.completeWhenError)
             {
-                _result = false;
+                _result = true;
             }
             return true;
         }
