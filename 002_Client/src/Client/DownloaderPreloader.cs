@@ -322,8 +322,7 @@ namespace Client
         /// <summary>
         /// Unlike the other handlers, a body that downloads but holds no servers (null list or
         /// count zero) is also retried on the next server instead of being accepted. Such retries
-        /// go through the error path's circle limit only when a later request fails at the network
-        /// level.
+        /// are bounded by the same circle limit as the error path.
         /// </summary>
         protected void _HandleOnServerListFileDownloaded(HttpClient httpclient)
         {
@@ -358,7 +357,15 @@ namespace Client
                         else
                         {
                             Console.WriteLine("ServerListFile 文件错误");
-                            _RetryToDownloadServerListFile(httpclient);
+                            if (ServerFileTools.Instance.GetCircle(_secondServerGroup) > _recircleTimes)
+                            {
+                                this.Phases = DownloadPhase.Error;
+                                DownloadUtility.ShowNetworkError();
+                            }
+                            else
+                            {
+                                _RetryToDownloadServerListFile(httpclient);
+                            }
                         }
                     }
                 }
