@@ -25,6 +25,7 @@ namespace Client
 		Unique.Collections.SortedTable<string, MappingInfo> _downFailedResource = new Unique.Collections.SortedTable<string, MappingInfo>();
 		IList<MappingInfo> _mappingInfos;
 		bool _lock = false;
+		bool _promptShown = false;
 		long _totalsize = 0;
 		long _downsize = 0;
 		/// <summary>
@@ -83,6 +84,9 @@ namespace Client
 
 		protected void _WaitForResourceStartDownload ()
 		{
+			if (_promptShown) {
+				return;
+			}
 			Phases = DownloadPhase.WaitForResourceStartDownload;
 
 			// Only long-load packs that pass _CanDownload are counted; the same filter is repeated
@@ -158,6 +162,7 @@ namespace Client
 				// The confirmation prompt appears only on a fresh start with nothing downloaded
 				// yet; resumed runs continue without asking.
 				if (_downsize == 0) {
+					_promptShown = true;
 					var localFile = LocalFileTools.Instance.LocalFile;
 					// Integer division, so the size shown in the prompt is rounded down.
 					var message = string.Format (localFile.MessageDownloadSize, _totalsize / _emeoryunit + _emoryunitstr);
