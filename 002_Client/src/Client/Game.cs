@@ -280,10 +280,10 @@ namespace Client
         public void LoadLuaDiffBundle(WebItem web)
         {
             byte[] buffer = web.bytes;
-            // An empty download returns without calling _InitLuaJobs, so in that case
-            // IsInitialLuaDone stays false.
+            // An empty download skips the diff and goes straight to initialising the Lua jobs.
             if (buffer.Length == 0)
             {
+                _InitLuaJobs();
                 return;
             }
 
