@@ -55,7 +55,7 @@ namespace Client
         }
 
         /// <summary>
-        /// Characters that encode to two bytes count 2, the rest count 1; the total must lie in
+        /// Characters that encode to two or more bytes count 2, the rest count 1; the total must lie in
         /// 3..34. The returned prefix holds the characters that fit within 34, e.g. 17 two-byte
         /// characters fill the limit and an 18th is cut off.
         /// </summary>
@@ -71,7 +71,7 @@ namespace Client
                 // Each character is measured on its own with the platform default encoding, so the
                 // weighting follows that encoding, not the UTF-16 length.
                 int byteCount = System.Text.Encoding.Default.GetByteCount(value);
-                if (byteCount == 2)
+                if (byteCount >= 2)
                 {
                     num += 2;
                 }
