@@ -58,7 +58,13 @@ namespace Client.GameFSM
             {
                 // Stays here until the version check finishes; with auto update on, an unfinished
                 // updater keeps the state returning itself.
-                if (AutoUpdaterSettings.AutoUpdate && _updater.Status == AutoUpdater.State.UpdateDone)
+                if (AutoUpdaterSettings.AutoUpdate && _updater.Status != AutoUpdater.State.UpdateDone
+                    && _updater.Status != AutoUpdater.State.UpdateError)
+                {
+                    return this;
+                }
+
+                if (AutoUpdaterSettings.AutoUpdate)
                 {
                     // An app version increase takes priority over resource updates.
                     if (AutoUpdaterSettings.AutoAppUpdate && _updater.IsGameVersionIncreased)
