@@ -329,7 +329,7 @@ namespace Client
             int length = 0;
             // First pass: sums the lengths so the result can be allocated once. Null entries are
             // skipped in both passes.
-            foreach (var info in _multiStageDroppedLoots)
+            foreach (var info in _multiStagePickedLoots)
             {
                 var array = info.Value;
                 if (array != null)
@@ -340,10 +340,10 @@ namespace Client
             var picked = new int[length];
 
             int start = 0;
-            foreach (var stagePair in _multiStageDroppedLoots)
+            foreach (var stagePair in _multiStagePickedLoots)
             {
                 int stageID = stagePair.Key;
-                var array = _multiStageDroppedLoots[stageID];
+                var array = _multiStagePickedLoots[stageID];
                 if (array != null)
                 {
                     for (int i = 0; i < array.Length; i++)
@@ -449,7 +449,7 @@ namespace Client
                 return rawData.removedGroupIDs.GetEnumerator();
             }
             // Returned when the stage is not cached.
-            return default(List<int>.Enumerator);
+            return new List<int>().GetEnumerator();
         }
 
         public int GetPortalGateStageID(int stageID, int stageUnitID)
