@@ -242,6 +242,8 @@ namespace Client
                     return _championBadge;
                 case Client.Stock.MoneyType.GoldEquipPiece2:
                     return _goldEquipPiece2;
+                case Client.Stock.MoneyType.OrangeEquipPiece2:
+                    return _orangeEquipPiece2;
                 case Client.Stock.MoneyType.EquipEnhanceLevelUpMaterial:
                     return _equipEnhanceLevelUpMaterial;
                 case Client.Stock.MoneyType.EquipEnhanceGradeUpMaterial:
