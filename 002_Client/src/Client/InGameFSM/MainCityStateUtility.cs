@@ -196,7 +196,7 @@ namespace Client.InGameFSM
                     if(IsEnterMonument(player))
                         monumentPlayerManager.CreatePlayers();
                 }
-            }else{
+            }else if(!Unique.os.isBigMemoryMode){
                 if(player != null)
                 {
                     if(!IsEnterMonument(player))
