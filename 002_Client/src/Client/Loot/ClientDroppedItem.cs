@@ -48,7 +48,9 @@ namespace Client.Loot
         {
             if (_qualityModel != null)
             {
+                _qualityModelOffset.DetachChild(_qualityModel as TransformObject);
                 _qualityModel.Destroy();
+                _qualityModel = null;
             }
 
             if (!ExtendedString.IsNullOrEmptyEx(path))
