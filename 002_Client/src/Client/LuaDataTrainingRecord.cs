@@ -30,7 +30,7 @@ namespace Client
             {
                 if (right.IsPet)
                 {
-                    return ((left.DPS > right.DPS) ? 1 : -1);
+                    return left.DPS.CompareTo(right.DPS);
                 }
                 return 1;
             }
