@@ -31,7 +31,7 @@ namespace Client
         private bool _isFirstError;
         private bool _isPause;
         private Vector2 _recentLogPos = Vector2.zero;
-        private string[] _logTypeStr = new string[] { "[Asset]", "[Error]", "[Assert]", "[Warnnig]", "[Exception]" };
+        private string[] _logTypeStr = new string[] { "[Error]", "[Assert]", "[Warnnig]", "[Log]", "[Exception]" };
         private StringBuilder _strBuilder = new StringBuilder(256 * 4);
         private string _firstErrorStr = string.Empty;
         private LinkedList<string> _logList = new LinkedList<string>();
