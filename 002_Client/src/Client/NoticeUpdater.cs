@@ -48,7 +48,7 @@ namespace Client
         /// </summary>
         static void _HandleOnFileDownloaded(Unique.HttpClient httpclient)
         {
-            if (httpclient.bytes.Length > 0)
+            if (null != httpclient.error || (null != httpclient.bytes && httpclient.bytes.Length > 0))
             {
                 try
                 {
