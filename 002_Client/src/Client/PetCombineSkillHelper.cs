@@ -27,8 +27,9 @@ namespace Client
         public static int GetPlayerPetCombineSkillId(PlayerPetsInfo petsinfo, int masterPetId, int slavePetId)
         {
             // Returns null when either pet is missing, not owned, has no template or detail, or no
-            // table row matches; the caller must check before reading the id.
+            // table row matches; it is checked before reading the id.
             ConstellationCombineSkill combineSkill = _GetConstellationCombineSkill(petsinfo, masterPetId, slavePetId);
+            if (combineSkill == null) return 0;
             return combineSkill.combine_skill_id;
         }
 
