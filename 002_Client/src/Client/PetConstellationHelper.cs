@@ -794,8 +794,9 @@ namespace Client
         public static int GetCombineSkillIdAdd(int sumViceStarLevel)
         {
             // The null case is when no tier is reached, such as a sum below the first threshold or
-            // a missing config; the next line would then throw.
+            // a missing config; the bonus is then zero.
             ViceStarCombineSkillAdd skillAdd = _GetCombineSkillAdd(sumViceStarLevel);
+            if (skillAdd == null) return 0;
             return skillAdd.combine_skill_id_add;
         }
 
@@ -805,6 +806,7 @@ namespace Client
         public static int GetCombinePassiveSkillIdAdd(int sumViceStarLevel)
         {
             ViceStarCombineSkillAdd skillAdd = _GetCombineSkillAdd(sumViceStarLevel);
+            if (skillAdd == null) return 0;
             return skillAdd.combine_passive_skill_id_add;
         }
 
