@@ -49,9 +49,8 @@ namespace Client
         }
 
         /// <summary>
-        /// The loop reads PetUpgradeFishNum entries from this pet, so the source must already have
-        /// that many slots. A pet built with the parameterless constructor has none, so cloning it
-        /// would go out of range. The grade template is not copied and loads again on first use.
+        /// The loop copies every slot this pet has, so a pet built with the parameterless
+        /// constructor clones with no slots. The grade template is not copied and loads again on first use.
         /// </summary>
         public PetDetail DeepClone()
         {
@@ -62,7 +61,7 @@ namespace Client
             petDetail._star = this._star;
             petDetail._gradation = this._gradation;
             petDetail._combatPower = this._combatPower;
-            for (int i = 0; i < PetCfg.PetUpgradeFishNum; i++)
+            for (int i = 0; i < this.gradeFishStates.Count; i++)
             {
                 GradeFishState gfState = this.gradeFishStates[i].DeepClone();
                 petDetail.gradeFishStates.Add(gfState);
@@ -107,8 +106,8 @@ namespace Client
         /// <summary>
         /// RefreshFishItem runs before Feeded is marked, because it clears Feeded on any slot whose
         /// item changed for the new grade. If the order were swapped, fed flags from the server
-        /// would be lost. Feeded is only ever set to true here, so a slot already marked stays fed
-        /// even when the server list no longer names its item.
+        /// would be lost. Feeded is cleared first, so only slots whose item the server list names
+        /// end up fed.
         /// </summary>
         public void SyncData(LuaPetInfo petinfo)
         {
@@ -119,6 +118,10 @@ namespace Client
             _gradation = petinfo.gradation;
             _combatPower = petinfo.petFightingCapacity;
             // Setting the fields directly skips the change events on the public properties.
+            for (int i = 0; i < this.gradeFishStates.Count; i++)
+            {
+                this.gradeFishStates[i].Feeded = false;
+            }
             this.RefreshFishItem();
             
             for (int i = 0; i < this.gradeFishStates.Count; i++)
@@ -145,6 +148,10 @@ namespace Client
         	_star          = petinfo.star;
         	_gradation     = petinfo.gradation;
         	_combatPower   = petinfo.petFightingCapacity;
+            for (int i = 0; i < this.gradeFishStates.Count; i++)
+            {
+                this.gradeFishStates[i].Feeded = false;
+            }
         	this.RefreshFishItem();
 
             for (int i = 0; i < this.gradeFishStates.Count; i++)
@@ -292,9 +299,9 @@ namespace Client
 
         /// <summary>
         /// For each slot, takes the fish item and count needed for the next grade. Slots whose item
-        /// id or count is 0 are skipped and keep their old state. The fed flag, level and count
-        /// reset only when the required item changes; stock count and CanFeed always update from
-        /// the bag.
+        /// id or count is 0 are skipped and keep their old state. The fed flag and level reset only
+        /// when the required item changes; the required count always updates, and stock count and
+        /// CanFeed always update from the bag.
         /// </summary>
         public void RefreshFishItem()
         {
@@ -309,8 +316,8 @@ namespace Client
                     this.gradeFishStates[i].ItemId = fishItemId;
                     this.gradeFishStates[i].Feeded = false;
                     this.gradeFishStates[i].FeedLevel = this._GetFishItemFeededLevel(fishItemId);
-                    this.gradeFishStates[i].FeedCount = feedNum;
                 }
+                this.gradeFishStates[i].FeedCount = feedNum;
                 this.gradeFishStates[i].ItemNum = this._GetStockItemCount(fishItemId, out this.gradeFishStates[i].StockItem);
                 this.gradeFishStates[i].CanFeed = this._IsFishItemCanFeed(this.gradeFishStates[i]);
             }
