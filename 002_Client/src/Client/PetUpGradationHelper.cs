@@ -99,7 +99,7 @@ namespace Client
             }else {
 							// 天赋鱼都已经吃完, 可升阶, 判断剩余资源是否足够
 							PetDetail detail = _GetPetDetail(petId);
-							var isEaten = _AllGradationFishCanEatOrEaten(detail);
+							var isEaten = detail != null && _AllGradationFishCanEatOrEaten(detail);
 							if (isEaten) {
 								// The currency out-values from the failed one-key check are reset
 								// before the second money lookup.
