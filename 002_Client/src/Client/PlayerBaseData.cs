@@ -143,6 +143,9 @@ namespace Client
             damage_bonus = stat.damage_bonus;
             damage_reduction = stat.damage_reduction;
             attack_restore_health_rate = stat.attack_restore_health_rate;
+            ice_element = 0;
+            fire_element = 0;
+            thunder_element = 0;
         }
 
         private void _AddEquipStat(PlayerInfo playerInfo)
