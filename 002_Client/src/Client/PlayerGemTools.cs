@@ -271,9 +271,10 @@ namespace Client
                         for (int j = 0; j < holeCount; j++)
                         {
                             var gemID = equip.GetGemID(j);
-                            // Compares the gem ID itself against the level argument, not the gem
-                            // template's item level.
-                            if (gemID >= level)
+                            // Compares the gem template's item level against the level argument;
+                            // empty holes are skipped.
+                            var gem = gemID > 0 ? ItemBaseTemplate.GetTemplate(gemID) as PropsItemTemplate : null;
+                            if (gem != null && gem.item_level >= level)
                             {
                                 totalCount++;
                             }
