@@ -788,6 +788,7 @@ namespace Client
 			cloned.ItemId = ItemId;
 			cloned.FeedLevel = FeedLevel;
 			cloned.Feeded = Feeded;
+			cloned.FeedCount = FeedCount;
 			// StockItem is a reference, so the clone shares the same object.
 			cloned.StockItem = StockItem;
 			cloned.ItemNum = ItemNum;
