@@ -93,7 +93,7 @@ namespace Client
             // The highest-level potion is re-picked on every drink, because a pickup or the
             // previous drink may have changed which one is best.
             _ResetNextPotionID();
-            if (_remainPotions.ContainsKey(_nextPotionID))
+            if (_remainDrinkCount > 0 && _remainPotions.ContainsKey(_nextPotionID))
             {
                 // When a stack reaches zero it is removed, so the map never holds a zero count and
                 // the next pick skips that potion.
