@@ -87,7 +87,25 @@ namespace Client
 
 		public bool HasSubscriber (SkillEventType type)
 		{
+			_RefreshEvents ();
 			return this._events [(int)type] != null;
+		}
+
+		private void _RefreshEvents ()
+		{
+			_events [0] = OnSkillCast;
+			_events [1] = DoCastSkillEffecting;
+			_events [2] = DoHitSkillEffecting;
+			_events [3] = OnSkillFinished;
+			_events [4] = OnPassiveSkillStarted;
+			_events [5] = DoPassiveSkillEffecting;
+			_events [6] = DoCastPassiveSkillEffecting;
+			_events [7] = OnPassiveSkillFinished;
+			_events [8] = DoReceiveSkillEffecting;
+			_events [9] = DoReceivePassiveSkillEffecting;
+			_events [10] = OnStatusStarted;
+			_events [11] = DoStatusEffecting;
+			_events [12] = OnStatusFinished;
 		}
 
 		/// <summary>
