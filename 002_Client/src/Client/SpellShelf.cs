@@ -246,7 +246,7 @@ namespace Client
             {
                 var srcSlot = spell.Slot;
 
-                if (srcSlot == dstSlot)
+                if (srcSlot == dstSlot && spell.EquipType == SpellEquipType.Player)
                     return true;
 
                 if (dstSlot > SpellSlotType.None && (int)dstSlot < _playerSlots.Length)
@@ -272,11 +272,19 @@ namespace Client
 
         /// <summary>
         /// List position i goes to slot i + 1, so the first ID lands in slot 1. IDs past the slot
-        /// count, or unknown IDs, are skipped without notice. Spells that were equipped before keep
-        /// their Slot unless they are displaced.
+        /// count, or unknown IDs, are skipped without notice. Spells that were player-equipped
+        /// before are unequipped first, so the list alone decides the player slots.
         /// </summary>
         public void EquipPlayerSpells(List<int> spells)
         {
+            foreach (var kv in _spells)
+            {
+                if (kv.Value.EquipType == SpellEquipType.Player)
+                {
+                    kv.Value.Slot = SpellSlotType.None;
+                    kv.Value.EquipType = SpellEquipType.None;
+                }
+            }
             ClearPlayerSlots();
 
             if (spells != null && spells.Count > 0)
@@ -298,7 +306,7 @@ namespace Client
             {
                 var srcSlot = spell.Slot;
 
-                if (srcSlot == dstSlot)
+                if (srcSlot == dstSlot && spell.EquipType == SpellEquipType.Pet)
                     return true;
 
                 if (dstSlot > SpellSlotType.None && (int)dstSlot < _petSlots.Length)
