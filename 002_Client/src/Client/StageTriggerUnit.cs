@@ -203,6 +203,7 @@ namespace Client {
                 LuaDLL.lua_pushnumber(L, (int)value);
             }
             LuaDLL.lua_settable(L, -3);
+            LuaDLL.lua_pop(L, 1);
         }
 
         /// <summary>
@@ -232,6 +233,7 @@ namespace Client {
             LuaDLL.lua_pushnumber(L, key);
             LuaDLL.lua_pushnumber(L, value);
             LuaDLL.lua_settable(L, -3);
+            LuaDLL.lua_pop(L, 1);
         }
 
         /// <summary>
