@@ -171,8 +171,9 @@ namespace Client.StageUnits
 			_status = AIHelper.StartSkill(caster.ClientCharacter, _currentSkillID, _currentSkillLevel, force: true, temporarySkillID: ref _temporarySkillID);
 			// The skill is looked up again because StartSkill may have created a temporary one,
 			// and its ID replaces the requested one.
-			skill = caster.ClientCharacter.GetSkill(parameter);
-			_currentSkillID = skill.ID;	// 继续设定为temporary的ID
+			skill = caster.ClientCharacter.GetSkill(_temporarySkillID != -1 ? _temporarySkillID : _currentSkillID);
+			if (skill != null)
+				_currentSkillID = skill.ID;	// 继续设定为temporary的ID
 
 			// 施法前摇的持续时间
 			if (_status == StartSkillStatus.Charging)
