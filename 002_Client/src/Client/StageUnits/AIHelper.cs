@@ -429,9 +429,9 @@ namespace Client.StageUnits
 
         public static void UpdateAggressiveIntention(IActorFinder finder, BattleStageUnit attacker, ObjectData current = null)
         {
-            // The distance limit is the squared audio distance, and 1f passes the full angle
+            // The distance limit is the audio distance, and 1f passes the full angle
             // factor (angle/180), so the view-field check covers every direction.
-            var player = AnyPlayerInViewField(attacker.ClientCharacter, kSqrAggressiveAudioDistance, 1f) as HostPlayer;
+            var player = AnyPlayerInViewField(attacker.ClientCharacter, Mathf.Sqrt(kSqrAggressiveAudioDistance), 1f) as HostPlayer;
             // The unit turns aggressive only when its current target is an enemy character and
             // some player is in range. With no target and no player, aggression is cleared. In
             // every other case the flag is left as it is.
