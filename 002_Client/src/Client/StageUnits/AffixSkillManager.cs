@@ -135,7 +135,7 @@ namespace Client.StageUnits
             public int Compare(Metadata.AffixTemplate x, Metadata.AffixTemplate y)
             {
                 // Null entries compare as smaller than any template, so they sort to the front.
-                if ((object)x == (object)y) return -1;
+                if ((object)x == (object)y) return 0;
                 if ((object)x == null) return -1;
                 if ((object)y == null) return 1;
                 return x.id.CompareTo(y.id);
