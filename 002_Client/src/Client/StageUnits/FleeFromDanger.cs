@@ -56,10 +56,11 @@ namespace Client.StageUnits
 			// Searches again only when there is no destination or the current one is no longer
 			// safe.
 			if (!_destination.HasValue || !_IsSafePosition (_destination.Value)) {
+				_influence = float.NegativeInfinity;
 				Vector3 dest;
 				float infl = InfluenceManager.Instance.FindSafestPosition(out dest, _moveHelper.Actor.Camp, _moveHelper.Actor.GetPosition(), _descriptor.dangerThreshold);
-				// A new spot replaces the old one only if it has strictly higher influence, so the
-				// destination never moves to a less safe spot during one run.
+				// A new spot replaces the old one only if it has strictly higher influence than the
+				// reset value, since the old destination is no longer safe.
 				if (!float.IsNaN(infl) && infl > _influence)
 				{
 					_destination = dest;
