@@ -167,8 +167,8 @@ namespace Client.StageUnits
             }
             else
             {
-                // Without fade support, hiding only resets to the start state; the model's Visible
-                // flag is not cleared.
+                // Without fade support the model is hidden at once and set back to the start state.
+                _model.Visible = false;
                 _ResetCurrentState();
                 _PlayCurrentStateAnimation();
             }
