@@ -346,9 +346,9 @@ namespace Client.StageUnits
             var decayValue = Mathf.Abs(srcInfl);
             // Distance counts in rows and columns of truncated world coordinates, Chebyshev style,
             // so the fall-off is square rather than round. With kDecay 0.25 and a source of -4, a
-            // cell two units away gets -4 × 0.0625 = -0.25.
+            // cell two units away (one cell step) gets -4 × 0.25 = -1.
             var gridDist = Mathf.Max(Mathf.Abs(srcX - x), Mathf.Abs(srcY - y));
-            decayValue *= Mathf.Pow(this.kDecay, gridDist);
+            decayValue *= Mathf.Pow(this.kDecay, gridDist / this._gridSize);
             // Tiny contributions are clamped to zero to avoid spreading noise everywhere.
             if (decayValue <= 0.0001f)
             {
@@ -385,8 +385,13 @@ namespace Client.StageUnits
                 // This throws if position lies in no cell; source must be inside the grid.
                 foreach (var e in p.adjacencyElements)
                 {
-                    // Neighbours are not checked against _hashset, so a cell can be queued and
-                    // visited more than once, and func must tolerate repeats.
+                    // Neighbours are checked against _hashset, so each cell is queued and
+                    // visited once.
+                    if (this._hashset[e])
+                    {
+                        continue;
+                    }
+                    this._hashset[e] = true;
                     this._bfsQueue.Enqueue(e);
                     if (searchRadius > 0)
                     {
