@@ -19,14 +19,13 @@ namespace LanraRel.Bean
         public int winScore = 0;
         public int loseScore = 0;
         /// <summary>
-        /// The rivalInfo argument is ignored. A fresh empty RoleInfo is always stored, so callers
-        /// must fill it in afterwards.
+        /// The rivalInfo argument is stored; null gives a fresh empty RoleInfo.
         /// </summary>
         public CSRivalInfo(int score,long rivalRid,int rivalGsId,RoleInfo rivalInfo,long fc,string guildName,int winScore,int loseScore){
             this.score=score;
             this.rivalRid=rivalRid;
             this.rivalGsId=rivalGsId;
-            this.rivalInfo=RoleInfo.create();
+            this.rivalInfo=rivalInfo??RoleInfo.create();
             this.fc=fc;
             this.guildName=guildName??String.Empty;
             this.winScore=winScore;
