@@ -18,15 +18,15 @@ namespace LanraRel.Bean
         public CSAttack attack = null;
         public List<int> scores = null;
         /// <summary>
-        /// The attack argument is ignored and an empty CSAttack is stored instead. The lists copy
-        /// their inputs, and null gives an empty list.
+        /// The attack argument is stored; null gives an empty CSAttack. The lists copy their
+        /// inputs, and null gives an empty list.
         /// </summary>
         public CSRivalInfoChanged(ICollection<CSRid> csRids,int roundId,int groupId,CSAttack attack,ICollection<int> scores){
             this.csRids=new List<CSRid>();
             if(csRids!=null) this.csRids.AddRange(csRids);
             this.roundId=roundId;
             this.groupId=groupId;
-            this.attack=CSAttack.create();
+            this.attack=attack??CSAttack.create();
             this.scores=new List<int>();
             if(scores!=null) this.scores.AddRange(scores);
         }
