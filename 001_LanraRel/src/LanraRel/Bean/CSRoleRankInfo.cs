@@ -15,13 +15,12 @@ namespace LanraRel.Bean
         public long count = 0L;
         public int titleId = 0;
         /// <summary>
-        /// The roleInfo argument is ignored and an empty RoleInfo is stored. Fill it in after
-        /// construction or by using assign.
+        /// The roleInfo argument is stored; null gives an empty RoleInfo.
         /// </summary>
         public CSRoleRankInfo(long rid,int serverId,RoleInfo roleInfo,long count,int titleId){
             this.rid=rid;
             this.serverId=serverId;
-            this.roleInfo=RoleInfo.create();
+            this.roleInfo=roleInfo??RoleInfo.create();
             this.count=count;
             this.titleId=titleId;
         }
