@@ -14,12 +14,12 @@ namespace LanraRel.Bean
         public bool mustFail = false;
         public GetOtherRoleAppearenceInfoRe rivalAppeareance = null;
         /// <summary>
-        /// The rivalAppeareance argument is ignored and an empty object is stored instead.
+        /// The rivalAppeareance argument is stored as given.
         /// </summary>
         public CSStartFightRe(int ret,bool mustFail,GetOtherRoleAppearenceInfoRe rivalAppeareance){
             this.ret=ret;
             this.mustFail=mustFail;
-            this.rivalAppeareance=GetOtherRoleAppearenceInfoRe.create();
+            this.rivalAppeareance=rivalAppeareance;
         }
         public CSStartFightRe(){
             this.rivalAppeareance=GetOtherRoleAppearenceInfoRe.create();
