@@ -39,8 +39,7 @@ namespace LanraRel.Bean
 		public int maxTeamFamStage;
 		
 		/// <summary>
-		/// The nested info parameters are not stored. Fresh empty beans are created instead, and
-		/// the caller must fill them or use assign.
+		/// The nested info parameters are stored as given; a null one gives a fresh empty bean.
 		/// </summary>
 		public GetOtherRoleAppearenceInfoRe(long rid, ICollection<int> equip_positions, ICollection<BagItem> equips, long combatPower, RoleInfo roleInfo, OtherRolePetInfo petInfo, OtherRoleSkillInfo skillInfo, GuildSimpleInfo guildInfo, OtherRoleGodStoneInfo godStoneInfo, OtherRoleArsenalInfo arsenalInfo, ICollection<int> attrIds, ICollection<long> attrValues, int gsId, int mapLayer, int equipedTitleId, ICollection<int> equipedCostumeIds, ICollection<int> isShowCostumeGrids, bool isShowCostumeAll, int maxTeamFamStage)
 		{
@@ -54,12 +53,12 @@ namespace LanraRel.Bean
 				this.equips.AddRange(equips);
 			}
 			this.combatPower = combatPower;
-			this.roleInfo = RoleInfo.create();
-			this.petInfo = OtherRolePetInfo.create();
-			this.skillInfo = OtherRoleSkillInfo.create();
-			this.guildInfo = GuildSimpleInfo.create();
-			this.godStoneInfo = OtherRoleGodStoneInfo.create();
-			this.arsenalInfo = OtherRoleArsenalInfo.create();
+			this.roleInfo = roleInfo ?? RoleInfo.create();
+			this.petInfo = petInfo ?? OtherRolePetInfo.create();
+			this.skillInfo = skillInfo ?? OtherRoleSkillInfo.create();
+			this.guildInfo = guildInfo ?? GuildSimpleInfo.create();
+			this.godStoneInfo = godStoneInfo ?? OtherRoleGodStoneInfo.create();
+			this.arsenalInfo = arsenalInfo ?? OtherRoleArsenalInfo.create();
 			this.attrIds = new List<int>();
 			if (attrIds != null) {
 				this.attrIds.AddRange(attrIds);
