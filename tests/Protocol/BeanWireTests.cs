@@ -117,6 +117,20 @@ namespace Tests.Protocol
 		}
 
 		[Fact]
+		public void ArenaOverChallengeSendsTheFightDetailsItIsBuiltWith()
+		{
+			// ArenaUtility.SendArenaOverChallenge passes the stage's fight details to the constructor.
+			FightTotalDetails details = new FightTotalDetails();
+			details.hostPlayerFight.TotalDamage = 1234;
+			details.hostBasicAttrIds.Add(7);
+			ArenaOverChallenge back = new ArenaOverChallenge();
+			back.unmarshal(_bytes(new ArenaOverChallenge(1, 99L, 3, details)));
+
+			Assert.Equal(1234, back.fightDetails.hostPlayerFight.TotalDamage);
+			Assert.Equal(new List<int> { 7 }, back.fightDetails.hostBasicAttrIds);
+		}
+
+		[Fact]
 		public void FrameHeaderWrittenBackwardsReadsForwards()
 		{
 			// The send path reserves 10 bytes, marshals the body after them, then back-fills
