@@ -35,7 +35,7 @@ namespace LanraRel.Bean
 		public int logo2;
 
 		/// <summary>
-		/// The leader argument is not stored; leader starts as a fresh empty instance.
+		/// The leader argument is stored as given.
 		/// </summary>
 		public GuildClientDetailInfo(long id, string name, int level, int prosperity, int rank, int maxMemberNum, int curMemberNum, string declaration, RoleInfoWithFC leader, int state, int logo1, int logo2)
 		{
@@ -47,7 +47,7 @@ namespace LanraRel.Bean
 			this.maxMemberNum = maxMemberNum;
 			this.curMemberNum = curMemberNum;
 			this.declaration = declaration ?? string.Empty;
-			this.leader = RoleInfoWithFC.create();
+			this.leader = leader;
 			this.state = state;
 			this.logo1 = logo1;
 			this.logo2 = logo2;
