@@ -21,11 +21,11 @@ namespace LanraRel.Bean
 		public List<int> unlockLogo2;
 
 		/// <summary>
-		/// The leader argument is ignored; leader is always a new empty instance.
+		/// The leader argument is stored as given.
 		/// </summary>
 		public GuildClientExtraInfo(RoleInfoWithFC leader, string declaration, ICollection<int> unlockLogo1, ICollection<int> unlockLogo2)
 		{
-			this.leader = RoleInfoWithFC.create();
+			this.leader = leader;
 			this.declaration = declaration ?? string.Empty;
 			this.unlockLogo1 = new List<int>();
 			if (unlockLogo1 != null)
