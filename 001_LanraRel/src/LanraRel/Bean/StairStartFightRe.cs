@@ -39,15 +39,14 @@ public class StairStartFightRe : IBean
 	 public int rivalScore;
 	
 	/// <summary>
-	/// rivalAppeareance is always a new empty object here. freeChallenger is copied, and null
-	/// becomes empty.
+	/// rivalAppeareance is stored as given. freeChallenger is copied, and null becomes empty.
 	/// </summary>
 	public StairStartFightRe(int ret, long rivalRid, int failReason, GetOtherRoleAppearenceInfoRe rivalAppeareance, ICollection<StairChallengerInfo> freeChallenger, bool mustFail, int rivalScore)
 	{
 		this.ret = ret;
 		this.rivalRid = rivalRid;
 		this.failReason = failReason;
-		this.rivalAppeareance = GetOtherRoleAppearenceInfoRe.create();
+		this.rivalAppeareance = rivalAppeareance;
 		this.freeChallenger = new List<StairChallengerInfo>();
 		if(freeChallenger!=null)
 		{
