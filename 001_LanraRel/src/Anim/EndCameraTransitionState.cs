@@ -30,7 +30,7 @@ namespace Anim
 
         public void Tick(float deltaTime)
         {
-            if (cameraTransitionEnd >= Time.time)
+            if (cameraTransitionEnd > cameraTransitionStart && cameraTransitionEnd >= Time.time)
             {
                 _UpdateCamera((Time.time - cameraTransitionStart) / (cameraTransitionEnd - cameraTransitionStart));
             }
