@@ -107,6 +107,28 @@ namespace Tests.Metadata
 		}
 
 		[Fact]
+		public void CombatRatingWithoutDataRatesZero()
+		{
+			Load(File(1));
+			Assert.Equal(0f, CombatRatingTemplate2.ConvertCombatRatingStat((int)COMBAT_RATING_TYPE.COMBAT_RATING_TYPE_AVOID, 50f, 1, 1));
+		}
+
+		static Action<OctetsWriter> Recipe(int id, int group)
+		{
+			return w => { w.Write((ushort)10590); w.Write(group); w.Write(0); w.Write(0); w.Write(0); w.Write(0); w.Write(0); w.Write(0); w.Write(id); };
+		}
+
+		[Fact]
+		public void AskingAnEmptyRecipeGroupTwiceRepeatsNoRecipe()
+		{
+			Load(File(1, Recipe(1, 5), Recipe(2, 5)));
+			new RecipeTemplate().ClearRecipeTemplateBuffer();
+			Assert.Empty(RecipeTemplate.GetRecipesOfGroup(6));
+			Assert.Empty(RecipeTemplate.GetRecipesOfGroup(6));
+			Assert.Equal(2, RecipeTemplate.GetRecipesOfGroup(5).Count);
+		}
+
+		[Fact]
 		public void UnknownTypeNumberFailsTheLoad()
 		{
 			MemoryStream stream = File(1, w => w.Write((ushort)9));
