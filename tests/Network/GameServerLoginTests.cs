@@ -90,6 +90,45 @@ namespace Tests.Network
 			}
 		}
 
+		// Deleting a role other than the selected one: the success reply removes that role, and the
+		// selection stays.
+		[Fact]
+		public void DeletingAnUnselectedRoleRemovesItAndKeepsTheSelection()
+		{
+			using (StandInServer server = new StandInServer())
+			{
+				Dictionary<long, RoleShowInfo> roles = null;
+				bool? deleted = null;
+				AccountManager.Instance.OnAccountRolesChanged = r => roles = r;
+				AccountManager.Instance.OnRoleDeleted = (ok, code) => deleted = ok;
+				try
+				{
+					server.LoginUser();
+					long alice = StandInServer.CreateRole("Alice");
+					long bob = StandInServer.CreateRole("Bob");
+					GameLanraRelManager.Instance.ApplyLogout();
+					roles = null;
+					server.LoginUser();
+					StandInServer.Pump(() => roles != null && roles.Count == 2);
+
+					Role role = AccountManager.Instance.CurrentRole;
+					role.OnSelectRole(alice);
+					role.AskDeleteRole(bob);
+					StandInServer.Pump(() => deleted != null);
+
+					Assert.True(deleted);
+					Assert.Equal(alice, role.SelectedRoleId);
+					Assert.False(role.RoleShowInfoDic.ContainsKey(bob));
+					Assert.True(role.RoleShowInfoDic.ContainsKey(alice));
+				}
+				finally
+				{
+					AccountManager.Instance.OnAccountRolesChanged = null;
+					AccountManager.Instance.OnRoleDeleted = null;
+				}
+			}
+		}
+
 		// Reconnecting -> Reconnected -> (challenge, login with the first password again, role
 		// login) -> Connected; ReconnectTask puts back the health the host had when it started.
 		[Fact]

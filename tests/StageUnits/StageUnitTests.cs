@@ -264,6 +264,26 @@ namespace Tests.StageUnits
         }
 
         [Fact]
+        public void GroupSurvivorGoalActivatedAfterADeathLeavesTheDeadMonsterOut()
+        {
+            OnStage((proxy, units) =>
+            {
+                SpawnMonsters(proxy);
+                var group = new List<StageUnitMetadata>();
+                proxy.Stage.template.GetStageUnitMetadataList(0, ref group);
+                units.MonsterDead(units.GetStageUnit(StageUnitType.Monster, 1) as Monster);
+
+                // Type 15: fewer survivors of group 0 than it lists, so one death meets it.
+                var goal = new Unique.Achievement.StageSubAchievementDescriptor(0, 15, 0, group.Count, 0);
+                var achievement = new Unique.Achievement.StageAchievement(new Unique.Achievement.StageAchievementDescriptor(
+                    31, 0, "", false, false, false, true, true, new[] { goal }));
+                Assert.Equal(1f, achievement.Total);
+                Assert.True(achievement.IsCompleted);
+                achievement.Destroy();
+            });
+        }
+
+        [Fact]
         public void MonsterKilledInTheStageDropsItsGoldInTheHeapsTheClientConfigSays()
         {
             // The loot manager clears the scene texts of the game's UI as it resets.
