@@ -1,5 +1,7 @@
 using Client.Chat;
+using System.Collections.Generic;
 using LanraRel.Bean;
+using UnityEngine;
 using Xunit;
 
 namespace Tests.DataSide
@@ -57,6 +59,26 @@ namespace Tests.DataSide
 			finally
 			{
 				ChatManager.Instance.ClearAll();
+			}
+		}
+
+		// A message with an empty line in it shows its three lines, the one after the empty line
+		// included (the newline at the start of a piece was never taken off, so the lines after
+		// it stayed empty; with no line limit the loop never ended).
+		[Fact]
+		public void MessageWithAnEmptyLineShowsTheLineAfterIt()
+		{
+			using (UnityEngine.PlayerLoop.Isolate())
+			{
+				MsgHelper helper = new MsgHelper();
+				helper.Init(new GameObject("Label").AddComponent<UILabel>(), new GameObject("Sprite").AddComponent<UISprite>(), 100, 30);
+				GameObject chat = new GameObject("Chat");
+				helper.CreateChatObj("a\n\nb", chat, 3);
+				var shown = new List<string>();
+				foreach (Transform child in chat.transform)
+					if (child.gameObject.activeSelf)
+						shown.Add(child.GetComponent<UILabel>().text);
+				Assert.Equal(new[] { "a", "", "b" }, shown);
 			}
 		}
 	}

@@ -316,6 +316,8 @@ namespace Tests.StageUnits
                         total += gold.money;
                     }
                     Assert.Equal(money, total);
+                    // Nobody picked it up, so none is reported as picked (stage completion sends that list).
+                    Assert.Empty(loot.GetAllPickedLoot());
                 }
                 finally
                 {

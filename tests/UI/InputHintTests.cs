@@ -92,6 +92,15 @@ namespace Tests.UI
 			})));
 		}
 
+		// A Chinese character counts two towards a role name's length whatever the platform's
+		// encoding, so a two-character Chinese name is long enough.
+		[Fact]
+		public void TwoChineseCharactersAreARoleNameLongEnough()
+		{
+			Client.GameCheckRoleName.GetLimitedString("\u5f20\u4e09", out bool tooShort, out bool tooLong);
+			Assert.False(tooShort || tooLong);
+		}
+
 		/// <summary>The game as MBGame starts it, before its states run; one per process, as the other parts' tests keep it.</summary>
 		internal static void _WithGame(Action body)
 		{
