@@ -122,7 +122,7 @@ namespace Client
                 {
                     if (record.MasterID == record2.MasterID)
                     {
-                        return ((record.CastDamage > record2.CastDamage) ? -1 : 1);
+                        return record2.CastDamage.CompareTo(record.CastDamage);
                     }
                     return (record.MasterID - record2.MasterID);
                 }
