@@ -1150,6 +1150,10 @@ namespace Client
                 {
                     petDetail.gradation = arg.newGradation;
                     {
+                        for (int i = 0; i < petDetail.gradeFishStates.Count; i++)
+                        {
+                            petDetail.gradeFishStates[i].Feeded = false;
+                        }
                         petDetail.RefreshFishItem();
                     }
                 }
