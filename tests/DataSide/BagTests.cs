@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Client;
@@ -88,6 +89,45 @@ namespace Tests.DataSide
 				BagManager.Instance.ClearAll();
 				MetadataManager.Instance = metadata;
 				_ResetItemTable();
+			}
+		}
+
+		// A spell deployment the server sends replaces the player's slots: two spells that swap
+		// slots keep both, and a slot the new list leaves out is emptied.
+		[Fact]
+		public void SpellDeploymentReplacesThePlayerSlots()
+		{
+			MemoryStream data = new MemoryStream();
+			using (OctetsWriter w = new OctetsWriter(data, OctetsMode.LittleEndian))
+			{
+				w.Write(1);
+				w.Write(3);
+				for (int id = 1; id <= 3; id++)
+				{
+					w.Write((ushort)10667);
+					w.Write(0); w.Write(""); w.Write(""); w.Write(0); w.Write(0); w.Write(0); w.Write(""); w.Write("");
+					w.Write(0f); w.Write(0f); w.Write(0); w.Write(id);
+				}
+			}
+			MetadataManager metadata = MetadataManager.Instance;
+			MetadataManager.Instance = new MetadataManager();
+			try
+			{
+				MetadataManager.Instance.LoadRawStream(new MemoryStream(data.ToArray()), false);
+				SpellShelf shelf = new SpellShelf();
+				for (int id = 1; id <= 3; id++)
+				{
+					shelf.SetSpell(id, 1, 1);
+				}
+				shelf.EquipPlayerSpells(new List<int> { 1, 2, 3 });
+				shelf.EquipPlayerSpells(new List<int> { 2, 1 });
+				Assert.Equal(2, shelf.GetPlayerSpellBySlot(SpellSlotType.Slot1).ID);
+				Assert.Equal(1, shelf.GetPlayerSpellBySlot(SpellSlotType.Slot2).ID);
+				Assert.Null(shelf.GetPlayerSpellBySlot(SpellSlotType.Slot3));
+			}
+			finally
+			{
+				MetadataManager.Instance = metadata;
 			}
 		}
 	}

@@ -284,6 +284,27 @@ namespace Tests.StageUnits
         }
 
         [Fact]
+        public void AggressiveMonsterCalmsOnceNoPlayerIsWithinTheAudioDistance()
+        {
+            OnStage((proxy, units) =>
+            {
+                SpawnMonsters(proxy);
+                PlayerManager.Instance.Init();
+                var monster = units.GetStageUnit(StageUnitType.Monster, 1) as Monster;
+                float audio = MetadataManager.Instance.GetConfig<ClientConfig>().gameAudioDistConfig.monsterAggressiveAudioDistance;
+                HostPlayer host = PlayerManager.Instance.GetHostPlayer();
+                monster.IsAggressive = true;
+                host.SetPosition(monster.GetPosition() + new Vector3(audio / 2f, 0f, 0f));
+                units.Tick(1f / 30f);
+                Assert.True(monster.IsAggressive);
+                // Twice the audio distance away: beyond it, though well within its square.
+                host.SetPosition(monster.GetPosition() + new Vector3(2f * audio, 0f, 0f));
+                units.Tick(1f / 30f);
+                Assert.False(monster.IsAggressive);
+            });
+        }
+
+        [Fact]
         public void MonsterKilledInTheStageDropsItsGoldInTheHeapsTheClientConfigSays()
         {
             // The loot manager clears the scene texts of the game's UI as it resets.
