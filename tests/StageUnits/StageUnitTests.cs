@@ -264,6 +264,47 @@ namespace Tests.StageUnits
         }
 
         [Fact]
+        public void GroupSurvivorGoalActivatedAfterADeathLeavesTheDeadMonsterOut()
+        {
+            OnStage((proxy, units) =>
+            {
+                SpawnMonsters(proxy);
+                var group = new List<StageUnitMetadata>();
+                proxy.Stage.template.GetStageUnitMetadataList(0, ref group);
+                units.MonsterDead(units.GetStageUnit(StageUnitType.Monster, 1) as Monster);
+
+                // Type 15: fewer survivors of group 0 than it lists, so one death meets it.
+                var goal = new Unique.Achievement.StageSubAchievementDescriptor(0, 15, 0, group.Count, 0);
+                var achievement = new Unique.Achievement.StageAchievement(new Unique.Achievement.StageAchievementDescriptor(
+                    31, 0, "", false, false, false, true, true, new[] { goal }));
+                Assert.Equal(1f, achievement.Total);
+                Assert.True(achievement.IsCompleted);
+                achievement.Destroy();
+            });
+        }
+
+        [Fact]
+        public void AggressiveMonsterCalmsOnceNoPlayerIsWithinTheAudioDistance()
+        {
+            OnStage((proxy, units) =>
+            {
+                SpawnMonsters(proxy);
+                PlayerManager.Instance.Init();
+                var monster = units.GetStageUnit(StageUnitType.Monster, 1) as Monster;
+                float audio = MetadataManager.Instance.GetConfig<ClientConfig>().gameAudioDistConfig.monsterAggressiveAudioDistance;
+                HostPlayer host = PlayerManager.Instance.GetHostPlayer();
+                monster.IsAggressive = true;
+                host.SetPosition(monster.GetPosition() + new Vector3(audio / 2f, 0f, 0f));
+                units.Tick(1f / 30f);
+                Assert.True(monster.IsAggressive);
+                // Twice the audio distance away: beyond it, though well within its square.
+                host.SetPosition(monster.GetPosition() + new Vector3(2f * audio, 0f, 0f));
+                units.Tick(1f / 30f);
+                Assert.False(monster.IsAggressive);
+            });
+        }
+
+        [Fact]
         public void MonsterKilledInTheStageDropsItsGoldInTheHeapsTheClientConfigSays()
         {
             // The loot manager clears the scene texts of the game's UI as it resets.
@@ -296,6 +337,8 @@ namespace Tests.StageUnits
                         total += gold.money;
                     }
                     Assert.Equal(money, total);
+                    // Nobody picked it up, so none is reported as picked (stage completion sends that list).
+                    Assert.Empty(loot.GetAllPickedLoot());
                 }
                 finally
                 {
