@@ -58,12 +58,12 @@ namespace Anim
             bool hasCamera = false;
             foreach (var unit in template.units)
             {
-                if (unit.move_to_start)
+                if (unit != null && unit.move_to_start)
                 {
                     return;
                 }
 
-                if (unit.type == AnimUnitType.AnimUnitCamera && !unit.disable_in_runtime)
+                if (unit != null && unit.type == AnimUnitType.AnimUnitCamera && !unit.disable_in_runtime)
                 {
                     hasCamera = true;
                 }
@@ -218,7 +218,7 @@ namespace Anim
                 AnimUnit unit = units[i];
 
                 // UI和程控单元暂不创建资源
-                if (unit.type == AnimUnitType.AnimUnitUI || unit.type == AnimUnitType.AnimUnitPlayControl)
+                if (unit == null || unit.type == AnimUnitType.AnimUnitUI || unit.type == AnimUnitType.AnimUnitPlayControl)
                 {
                     // 忽略掉资源
                     OnResourceLoaded(null, unit, units.Length);
