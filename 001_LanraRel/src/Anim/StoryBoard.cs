@@ -342,7 +342,7 @@ namespace Anim
             {
                 for (int i = 0; i < items.Length; ++i)
                 {
-                    if (items[i].type == unitType)
+                    if (items[i] != null && items[i].type == unitType)
                     {
                         TimelineEventMetadata[] events = items[i].events;
                         ApplyStatusEvent(null, events, pause, allstatus);
@@ -807,7 +807,7 @@ namespace Anim
                 for (int i = 0; i < Context.Template.units.Length; ++i)
                 {
                     AnimUnit item = Context.Template.units[i];
-                    if ( IsInRuntime && item.disable_in_runtime )
+                    if ( item == null || IsInRuntime && item.disable_in_runtime )
                     {
                         continue;
                     }
@@ -843,7 +843,7 @@ namespace Anim
                 for (int i = 0; i < Context.Template.units.Length; ++i)
                 {
                     AnimUnit item = Context.Template.units[i];
-                    if (IsInRuntime && item.disable_in_runtime)
+                    if (item == null || IsInRuntime && item.disable_in_runtime)
                     {
                         continue;
                     }
