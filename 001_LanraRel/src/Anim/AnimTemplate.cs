@@ -362,7 +362,7 @@ namespace Anim
 			metadata.units = new Metadata.AnimUnitMetadata[units.Length];
 			for (var i = 0; i < metadata.units.Length; ++i)
 			{
-				metadata.units [i] = units [i].ConvertToMetadata ();
+				metadata.units [i] = units [i] != null ? units [i].ConvertToMetadata () : null;
 			}
 			return metadata;
 		}
