@@ -49,9 +49,10 @@ namespace Anim
         protected void CopyValueToMetadata(AnimCurveSpeedFeatureMetadata metadata)
         {
             base.CopyValueToMetadata(metadata);
-            // This throws if speed is null. The converted curve is cast, and a mismatched type
-            // gives null.
-            metadata.speed = speed.ConvertToMetadata() as AnimFloatCurveMetadata;
+            // A null speed (the curve was absent in the data) stays null. The converted curve is
+            // cast, and a mismatched type gives null.
+            if (speed != null)
+                metadata.speed = speed.ConvertToMetadata() as AnimFloatCurveMetadata;
         }
     }
 
