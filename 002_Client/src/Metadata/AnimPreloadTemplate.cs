@@ -159,6 +159,10 @@ namespace Metadata
 				for (int i = 0; i < num; i++)
 				{
 					AnimUnitMetadata animUnitMetadata = template.units[i];
+					if (animUnitMetadata == null)
+					{
+						continue;
+					}
 					switch (animUnitMetadata.type)
 					{
 					// Only unit types 3 and 4 add NPC ids; all other unit types are ignored.
