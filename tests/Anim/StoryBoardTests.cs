@@ -32,7 +32,7 @@ namespace Tests.Anim
 
 	public class StoryBoardTests
 	{
-		static AnimTemplate BuildTemplate()
+		static AnimTemplate BuildTemplate(bool absentSlot = false)
 		{
 			var sound = new TimelineGlobalControlEventMetadata
 			{
@@ -49,7 +49,7 @@ namespace Tests.Anim
 			};
 			var metadata = new AnimTemplateMetadata { name = "intro", time_span = 0.5f, pause_fight = false };
 			metadata.id = 4001;
-			metadata.units = new[] { unit };
+			metadata.units = absentSlot ? new[] { null, unit } : new[] { unit };
 			return metadata.ConvertToAnimData();
 		}
 
@@ -84,6 +84,29 @@ namespace Tests.Anim
 				Assert.Single(api.Calls, "Play2DSound:intro");
 				Assert.Equal("ScreenEffectPushAll", api.Calls.Find(c => c.StartsWith("Screen")));
 				Assert.Equal(new[] { "AnimFinish", "ShowIrrelevantUI", "ScreenEffectPopAll" }, api.Calls.GetRange(api.Calls.Count - 3, 3));
+			}
+		}
+
+		[Fact]
+		public void TemplateWithAnAbsentUnitSlotPlaysToItsEnd()
+		{
+			using (PlayerLoop.Isolate())
+			{
+				Recorder api = (Recorder)(object)DispatchProxy.Create<IAnimAPI, Recorder>();
+				api.Answers["CanPlayAnim"] = true;
+				Recorder factory = (Recorder)(object)DispatchProxy.Create<IAnimResourceFactory, Recorder>();
+				factory.Answers["get_API"] = api;
+				AnimManager.Instance.SetFactory((IAnimResourceFactory)(object)factory);
+
+				bool finished = false;
+				AnimController.Play(BuildTemplate(true), null, () => finished = true);
+				for (int frame = 0; frame < 30 && !finished; frame++)
+				{
+					PlayerLoop.Step(0.05f);
+				}
+
+				Assert.True(finished);
+				Assert.Single(api.Calls, "Play2DSound:intro");
 			}
 		}
 	}
