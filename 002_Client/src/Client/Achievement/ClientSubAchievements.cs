@@ -30,17 +30,22 @@ namespace Client.Achievement
 
         /// <summary>
         /// Fills the target set with the unit ids that the current stage template lists for the
-        /// group. Being a HashSet, an id listed twice is held once. This must run before any death
-        /// events arrive, or no deaths will match.
+        /// group that are still alive, and counts the ones already dead. Being a HashSet, an id
+        /// listed twice is held once.
         /// </summary>
         public override void SyncCurrent()
         {
             List<StageUnitMetadata> metaDatas = new List<StageUnitMetadata>();
+            HashSet<int> dead = new HashSet<int>();
             StageManager.Instance.CurrentStage.template.GetStageUnitMetadataList(_groupID, ref metaDatas);
             for(int i=0; i<metaDatas.Count; i++)
             {
-                _targets.Add(metaDatas[i].id);
+                if (GameStageUnitManager.Instance.IsDeadMonster(metaDatas[i].id))
+                    dead.Add(metaDatas[i].id);
+                else
+                    _targets.Add(metaDatas[i].id);
             }
+            _current = dead.Count;
         }
 
 
