@@ -196,11 +196,11 @@ namespace Client.Achievement
         {
             HpChangedEvent data = args as HpChangedEvent;
 
-            // Only events flagged as damage on the host add their Value. Healing or other
-            // HpChanged events leave the sum unchanged.
+            // Only events flagged as damage on the host add their amount; a damage event's Value
+            // is the negative HP change. Healing or other HpChanged events leave the sum unchanged.
             if(data.IsDamage && data.ReceiverID == _host.ID)
             {
-                _current += data.Value;
+                _current -= data.Value;
             }
         }
 
@@ -326,10 +326,10 @@ namespace Client.Achievement
         {
             HpChangedEvent data = args as HpChangedEvent;
 
-            // Sums Value only for damage from the chosen skill on the host.
+            // Sums the damage (the negated Value) only for damage from the chosen skill on the host.
             if(data.IsDamage && data.ReceiverID == _host.ID && data.SkillID == _skillID)
             {
-                _current += data.Value;
+                _current -= data.Value;
             }
         }
 
