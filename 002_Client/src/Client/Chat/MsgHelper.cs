@@ -631,10 +631,10 @@ namespace Client.Chat
             UILabel label = go.GetComponent(typeof(UILabel)) as UILabel;
             if (label)
             {
-                // The payload is read from five characters after the start of "url=" up to the
-                // next "]". It must look like "Type,value".
+                // The payload is read from just after "url=" up to the next "]". It must look
+                // like "Type,value".
                 int index = label.text.IndexOf(@"url=");
-                index += 5;
+                index += 4;
                 int end = label.text.IndexOf("]", index);
                 string content = label.text.Substring(index, end - index);
                 if (Unique.ExtendedString.IsNullOrEmptyEx(content))
