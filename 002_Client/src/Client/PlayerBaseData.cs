@@ -146,6 +146,22 @@ namespace Client
             ice_element = 0;
             fire_element = 0;
             thunder_element = 0;
+            critical_hit_chance_rating = 0;
+            critical_hit_damage_rating = 0;
+            block_chance_rating = 0;
+            block_damage_rating = 0;
+            attack_speed_rating = 0;
+            skill_cost_rate_rating = 0;
+            skill_cool_speed_rating = 0;
+            attack_point_rating = 0;
+            attack_restore_health_rating = 0;
+            maxhealth_point_addition = 0;
+            attack_point_addition = 0;
+            armor_point_addition = 0;
+            critical_hit_chance_rating_addition = 0;
+            critical_hit_damage_rating_addition = 0;
+            attack_speed_rating_addition = 0;
+            attack_point_rating_addition = 0;
         }
 
         private void _AddEquipStat(PlayerInfo playerInfo)
