@@ -477,7 +477,9 @@ namespace Client.BattleSync {
 								break;
 							}
 							case PlayerEventType.revive: {
-								this.RevivePlayerUnit(remaining.player);
+								if (remaining.player != null) {
+									this.RevivePlayerUnit(remaining.player);
+								}
 								break;
 							}
 						}
@@ -650,7 +652,7 @@ namespace Client.BattleSync {
 				AIPlayerRemainingData remaining = this.GetRemaining(data.roleID);
 				if (remaining != null) {
 					remaining.deadPetID = data.deadPetID;
-					if (this.GetEnable()) {
+					if (this.GetEnable() && remaining.player != null) {
 						PetUnit petUnitByPetID = remaining.player.pit.GetPetUnitByPetID(data.deadPetID);
 						if (petUnitByPetID != null) {
 							petUnitByPetID.GoDie();
@@ -680,7 +682,7 @@ namespace Client.BattleSync {
 				AIPlayerRemainingData remaining = this.GetRemaining(data.roleID);
 				if (remaining != null) {
 					remaining.pitEvent = data.pitEvent;
-					if (this.GetEnable()) {
+					if (this.GetEnable() && remaining.player != null) {
 						Pit pit = remaining.player.pit;
 						switch (remaining.pitEvent) {
 							case PitEventType.allDead: {
