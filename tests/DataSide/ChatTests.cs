@@ -81,5 +81,25 @@ namespace Tests.DataSide
 				Assert.Equal(new[] { "a", "", "b" }, shown);
 			}
 		}
+
+		// A click on an item link in a chat line names the item of the link (the payload was read
+		// one character late, so its type did not parse).
+		[Fact]
+		public void ClickOnAnItemLinkNamesItsItem()
+		{
+			using (UnityEngine.PlayerLoop.Isolate())
+			{
+				MsgHelper helper = new MsgHelper();
+				helper.Init(new GameObject("Label").AddComponent<UILabel>(), new GameObject("Sprite").AddComponent<UISprite>(), 100, 30);
+				int clicked = -1;
+				helper.urlClickItemHandler += index => clicked = index;
+				GameObject chat = new GameObject("Chat");
+				helper.CreateChatObj("see [url=ItemLink,3]", chat);
+				foreach (Transform child in chat.transform)
+					if (child.gameObject.activeSelf && child.GetComponent<Collider>() != null)
+						child.gameObject.SendMessage("OnClick");
+				Assert.Equal(3, clicked);
+			}
+		}
 	}
 }

@@ -284,6 +284,41 @@ namespace Tests.StageUnits
         }
 
         [Fact]
+        public void GroupDeathLimitActivatedAfterADeathCountsTheDeadMonster()
+        {
+            OnStage((proxy, units) =>
+            {
+                SpawnMonsters(proxy);
+                units.MonsterDead(units.GetStageUnit(StageUnitType.Monster, 1) as Monster);
+
+                // Type 16: fewer than one death in group 0, which the death before activation breaks.
+                var goal = new Unique.Achievement.StageSubAchievementDescriptor(0, 16, 0, 1, 0);
+                var achievement = new Unique.Achievement.StageAchievement(new Unique.Achievement.StageAchievementDescriptor(
+                    32, 0, "", false, false, false, true, true, new[] { goal }));
+                Assert.False(achievement.IsCompleted);
+                achievement.Destroy();
+            });
+        }
+
+        [Fact]
+        public void DamageLimitGoalFailsOnceTheHostTakesMoreDamage()
+        {
+            OnStage((proxy, units) =>
+            {
+                PlayerManager.Instance.Init();
+                HostPlayer host = PlayerManager.Instance.GetHostPlayer();
+                // Type 7: the host loses less than 10 HP.
+                var goal = new Unique.Achievement.StageSubAchievementDescriptor(0, 7, 10, 0, 0);
+                var achievement = new Unique.Achievement.StageAchievement(new Unique.Achievement.StageAchievementDescriptor(
+                    33, 0, "", false, false, false, true, true, new[] { goal }));
+                Assert.True(achievement.IsCompleted);
+                host.Damage(new Unique.Skill.DamageInfo { ReceiverID = host.ID, Damage = 20f });
+                Assert.False(achievement.IsCompleted);
+                achievement.Destroy();
+            });
+        }
+
+        [Fact]
         public void AggressiveMonsterCalmsOnceNoPlayerIsWithinTheAudioDistance()
         {
             OnStage((proxy, units) =>
