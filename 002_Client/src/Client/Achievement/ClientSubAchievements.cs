@@ -30,17 +30,22 @@ namespace Client.Achievement
 
         /// <summary>
         /// Fills the target set with the unit ids that the current stage template lists for the
-        /// group. Being a HashSet, an id listed twice is held once. This must run before any death
-        /// events arrive, or no deaths will match.
+        /// group that are still alive, and counts the ones already dead. Being a HashSet, an id
+        /// listed twice is held once.
         /// </summary>
         public override void SyncCurrent()
         {
             List<StageUnitMetadata> metaDatas = new List<StageUnitMetadata>();
+            HashSet<int> dead = new HashSet<int>();
             StageManager.Instance.CurrentStage.template.GetStageUnitMetadataList(_groupID, ref metaDatas);
             for(int i=0; i<metaDatas.Count; i++)
             {
-                _targets.Add(metaDatas[i].id);
+                if (GameStageUnitManager.Instance.IsDeadMonster(metaDatas[i].id))
+                    dead.Add(metaDatas[i].id);
+                else
+                    _targets.Add(metaDatas[i].id);
             }
+            _current = dead.Count;
         }
 
 
@@ -191,11 +196,11 @@ namespace Client.Achievement
         {
             HpChangedEvent data = args as HpChangedEvent;
 
-            // Only events flagged as damage on the host add their Value. Healing or other
-            // HpChanged events leave the sum unchanged.
+            // Only events flagged as damage on the host add their amount; a damage event's Value
+            // is the negative HP change. Healing or other HpChanged events leave the sum unchanged.
             if(data.IsDamage && data.ReceiverID == _host.ID)
             {
-                _current += data.Value;
+                _current -= data.Value;
             }
         }
 
@@ -321,10 +326,10 @@ namespace Client.Achievement
         {
             HpChangedEvent data = args as HpChangedEvent;
 
-            // Sums Value only for damage from the chosen skill on the host.
+            // Sums the damage (the negated Value) only for damage from the chosen skill on the host.
             if(data.IsDamage && data.ReceiverID == _host.ID && data.SkillID == _skillID)
             {
-                _current += data.Value;
+                _current -= data.Value;
             }
         }
 
