@@ -36,22 +36,8 @@ namespace Client
 
 		public SkillEventSource ()
 		{
-			_events = new OnSkillEvent[]
-			{
-				OnSkillCast,
-				DoCastSkillEffecting,
-				DoHitSkillEffecting,
-				OnSkillFinished,
-				OnPassiveSkillStarted,
-				DoPassiveSkillEffecting,
-				DoCastPassiveSkillEffecting,
-				OnPassiveSkillFinished,
-				DoReceiveSkillEffecting,
-				DoReceivePassiveSkillEffecting,
-				OnStatusStarted,
-				DoStatusEffecting,
-				OnStatusFinished
-			};
+			// Filled from the events by _RefreshEvents each time HasSubscriber reads it.
+			_events = new OnSkillEvent[(int)SkillEventType.Count];
 		}
 
 		public void FireEvent (SkillEvent eventdata)

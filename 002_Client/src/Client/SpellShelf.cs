@@ -277,14 +277,7 @@ namespace Client
         /// </summary>
         public void EquipPlayerSpells(List<int> spells)
         {
-            foreach (var kv in _spells)
-            {
-                if (kv.Value.EquipType == SpellEquipType.Player)
-                {
-                    kv.Value.Slot = SpellSlotType.None;
-                    kv.Value.EquipType = SpellEquipType.None;
-                }
-            }
+            _UnequipAll(SpellEquipType.Player);
             ClearPlayerSlots();
 
             if (spells != null && spells.Count > 0)
@@ -298,6 +291,36 @@ namespace Client
             RebuildPlayerSlots();
         }
 
+        /// <summary>
+        /// The pet side of EquipPlayerSpells: the list alone decides the pet slots.
+        /// </summary>
+        public void EquipPetSpells(List<int> spells)
+        {
+            _UnequipAll(SpellEquipType.Pet);
+            ClearPetSlots();
+
+            if (spells != null && spells.Count > 0)
+            {
+                for (int i = 0; i < spells.Count; i++)
+                {
+                    EquipPetSpell(spells[i], (SpellSlotType)(i + 1));
+                }
+            }
+
+            RebuildPetSlots();
+        }
+
+        private void _UnequipAll(SpellEquipType type)
+        {
+            foreach (var kv in _spells)
+            {
+                if (kv.Value.EquipType == type)
+                {
+                    kv.Value.Slot = SpellSlotType.None;
+                    kv.Value.EquipType = SpellEquipType.None;
+                }
+            }
+        }
         public bool EquipPetSpell(int id, SpellSlotType dstSlot)
         {
             var spell = GetSpellByID(id);

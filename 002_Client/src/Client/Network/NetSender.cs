@@ -679,25 +679,9 @@ namespace Client.Network
                 List<int> petSpells = arg.petSpells;
                 if (petSpells != null && petSpells.Count > 0)
                 {
-                    // Pet-equipped spells are unequipped and the slot cache cleared first, so the
-                    // list alone decides the pet slots.
-                    foreach (int id in hostPlayerInfo.SpellShelf.GetSpellIDs())
-                    {
-                        Spell spell = hostPlayerInfo.SpellShelf.GetSpellByID(id);
-                        if (spell.EquipType == SpellEquipType.Pet)
-                        {
-                            spell.Slot = SpellSlotType.None;
-                            spell.EquipType = SpellEquipType.None;
-                        }
-                    }
-                    hostPlayerInfo.SpellShelf.ClearPetSlots();
-                    for (int i = 0; i < petSpells.Count; ++i)
-                    {
-                        // Pet spell i goes into SpellSlotType i + 1, so the first pet spell uses
-                        // slot value 1.
-                        hostPlayerInfo.SpellShelf.EquipPetSpell(petSpells[i], (SpellSlotType)(i + 1));
-                    }
-                    hostPlayerInfo.SpellShelf.RebuildPetSlots();
+                    // Pet spell i goes into SpellSlotType i + 1, so the first pet spell uses slot
+                    // value 1.
+                    hostPlayerInfo.SpellShelf.EquipPetSpells(petSpells);
                 }
             }
             else
