@@ -53,16 +53,23 @@ namespace Tests.Anim
 			return metadata.ConvertToAnimData();
 		}
 
+		// The cut-scene manager gets a factory whose API records each call and lets anims play.
+		static Recorder _RecordingApi()
+		{
+			Recorder api = (Recorder)(object)DispatchProxy.Create<IAnimAPI, Recorder>();
+			api.Answers["CanPlayAnim"] = true;
+			Recorder factory = (Recorder)(object)DispatchProxy.Create<IAnimResourceFactory, Recorder>();
+			factory.Answers["get_API"] = api;
+			AnimManager.Instance.SetFactory((IAnimResourceFactory)(object)factory);
+			return api;
+		}
+
 		[Fact]
 		public void StoryBoardFromMetadataStepsThroughItsStates()
 		{
 			using (PlayerLoop.Isolate())
 			{
-				Recorder api = (Recorder)(object)DispatchProxy.Create<IAnimAPI, Recorder>();
-				api.Answers["CanPlayAnim"] = true;
-				Recorder factory = (Recorder)(object)DispatchProxy.Create<IAnimResourceFactory, Recorder>();
-				factory.Answers["get_API"] = api;
-				AnimManager.Instance.SetFactory((IAnimResourceFactory)(object)factory);
+				Recorder api = _RecordingApi();
 
 				bool finished = false;
 				AnimController controller = AnimController.Play(BuildTemplate(), null, () => finished = true);
@@ -92,11 +99,7 @@ namespace Tests.Anim
 		{
 			using (PlayerLoop.Isolate())
 			{
-				Recorder api = (Recorder)(object)DispatchProxy.Create<IAnimAPI, Recorder>();
-				api.Answers["CanPlayAnim"] = true;
-				Recorder factory = (Recorder)(object)DispatchProxy.Create<IAnimResourceFactory, Recorder>();
-				factory.Answers["get_API"] = api;
-				AnimManager.Instance.SetFactory((IAnimResourceFactory)(object)factory);
+				Recorder api = _RecordingApi();
 
 				bool finished = false;
 				AnimController.Play(BuildTemplate(true), null, () => finished = true);
