@@ -39,9 +39,9 @@ namespace Client.StageUnits
         private void _SetMetadata(Metadata.InteractMetadata interactMetadata_)
         {
             IsInteractive = interactMetadata_.isInteractive;
-            // The stored value is the square root of the configured radius, and CheckInteractive
+            // The stored value is the square of the configured radius, and CheckInteractive
             // compares it to a squared distance.
-            sqrtRange = Mathf.Sqrt(interactMetadata_.InteractiveRadius);
+            sqrtRange = interactMetadata_.InteractiveRadius * interactMetadata_.InteractiveRadius;
             interactText = interactMetadata_.interactHint.text;
             interactSpriteAtlas = interactMetadata_.interactSpriteAtlas;
             interactSpriteName = interactMetadata_.interactSpriteName;
