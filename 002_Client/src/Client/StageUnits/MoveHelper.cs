@@ -294,6 +294,7 @@ namespace Client.StageUnits
 			// step不匹配的时候重寻路
 			if (repath)
 			{
+				bool targetChanged = _arriveChecker.destination != targetPosition;
 				_arriveChecker.destination = targetPosition;
 
 				var actorPosition = Actor.GetPosition();
@@ -302,8 +303,8 @@ namespace Client.StageUnits
 				if (_arriveChecker.Update(actorPosition, 0.01f))
 					return true;
 
-				// 如果位置没变化就不用寻路了
-				if (_lastRepathActorPos != actorPosition)
+				// 如果位置和目标都没变化就不用寻路了
+				if (targetChanged || _lastRepathActorPos != actorPosition)
 				{
 					// 重新寻路，寻路出的答案集合赋值到_path中
 					_index = _Repath(_path, actorPosition, targetPosition);
