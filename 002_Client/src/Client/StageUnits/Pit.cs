@@ -841,9 +841,9 @@ namespace Client.StageUnits
             bool ret = false;
             if (comePetCharacterId > 0)
             {
-                // With no live pets there is nothing to send away, so the switch counts as
-                // successful without calling _petDisappear.
-                ret = LivePetCount == 0 ? true : _petDisappear();
+                // With no live pets, or while an earlier switch is still waiting to appear, there is
+                // nothing to send away, so the switch counts as successful without calling _petDisappear.
+                ret = (LivePetCount == 0 || _switchPet) ? true : _petDisappear();
                 // The incoming pet is recorded and the switch timer started even when the outgoing
                 // pet could not be moved away, so a false return here does not cancel the switch;
                 // the pet still appears once the timer runs out in Tick.
