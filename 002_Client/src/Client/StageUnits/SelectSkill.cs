@@ -61,9 +61,9 @@ namespace Client.StageUnits
 					_Interrupt();
 					return;
 				}
-				// The index comes from the filtered list but is used on the full array, so the two
-				// only agree while no skill was filtered out.
-				num = _descriptor.skillIDs[num3].skillID;
+				// The index comes from the filtered list and is used on that same list, so the
+				// chosen skill is always one that can be cast.
+				num = list[num3].skillID;
 			}
 			_context.selectedSkillID = num;
 			base._OnStart();
