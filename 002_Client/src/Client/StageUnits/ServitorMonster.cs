@@ -93,7 +93,7 @@ namespace Client.StageUnits
                 for (int i = 0; i < count; ++i)
                 {
                     int id = srcIDs[i];
-                    if (!config.IsSkillInBlacklist(id)) { list.Add(id); }
+                    if (config == null || !config.IsSkillInBlacklist(id)) { list.Add(id); }
                 }
                 return list.ToArray();
             }
@@ -140,7 +140,7 @@ namespace Client.StageUnits
                                 // must be added to the level list in the same step to keep both
                                 // lists aligned.
                                 int id = skillList.GetEquippedWeaponPowerSkill(0);
-                                if (!skillInheritBlacklistConfig.IsSkillInBlacklist(id))
+                                if (skillInheritBlacklistConfig == null || !skillInheritBlacklistConfig.IsSkillInBlacklist(id))
                                 {
                                     inheritList.Add(id);
                                     inheritLevelList.Add(skillList.GetEquippedWeaponPowerSkillLevel());
@@ -164,7 +164,7 @@ namespace Client.StageUnits
                         inheritLevelList.Clear();
                         foreach (int id in battleStageUnit.NormalSkillList)
                         {
-                            if (!skillInheritBlacklistConfig.IsSkillInBlacklist(id))
+                            if (skillInheritBlacklistConfig == null || !skillInheritBlacklistConfig.IsSkillInBlacklist(id))
                             {
                                 inheritList.Add(id);
                             }
@@ -373,7 +373,7 @@ namespace Client.StageUnits
                 this.npc.ReceiveSkillEffect = _masterInheritAttr.ReceiveSkillEffect;
 
                 // 召唤物的武器继承
-                if (tpl.InheritWeapon)
+                if (tpl.InheritWeapon && _master != null)
                 {
                     // Slot 0 is the left weapon and slot 1 the right; copies are made so the
                     // servitor's models are independent of the master's objects.
