@@ -352,6 +352,11 @@ namespace Client.StageUnits
             }
             _moveHelper = MoveHelper.Create(actor);
             _target = AIHelper.GetSkillReceiver(_context.subFSM, _context.targetObject);
+            if (_target == null)
+            {
+                _Interrupt();
+                return;
+            }
 
             // Computed once at start; later changes to either radius do not move the stop
             // distance.
