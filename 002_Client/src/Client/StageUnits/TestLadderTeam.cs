@@ -84,9 +84,9 @@ namespace Client.StageUnits
                 _SelectFighter( _pets[ i ], fighters );
             }
             
-            // i equals the pet count only when the loop did not stop at the two-fighter limit;
-            // with no pets the player is tried at once.
-            if(i == _pets.Count)
+            // The player is tried only when every pet was visited and the list still holds fewer
+            // than two fighters; with no pets the player is tried at once.
+            if(i == _pets.Count && fighters.Count < 2)
             {
                 _SelectFighter( _player, fighters );
             }
