@@ -45,11 +45,15 @@ namespace  Client.Stages
 		/// </summary>
 		private void _SetInteracter()
 		{
-			// Retried on every tick until the Lua controller is available. If it is still null
-			// below, indexing it will throw.
+			// Retried on every tick until the Lua controller is available. Until then the tick
+			// does nothing.
 			if(_luaUIController == null)
 			{
 				_GetLuaUIController();
+				if(_luaUIController == null)
+				{
+					return;
+				}
 			}
 			foreach(var interacter in _interacterList)
 			{
