@@ -175,7 +175,7 @@ namespace Client.Stages
                     {
                         CharacterPreloader.PreloadSkillGFX(modelPath, skillID, preloader, callDepth);
                     }
-                    PreLoadSkillSubsidiary(skillID, preloader, loadSkill);
+                    PreLoadSkillSubsidiary(skillID, preloader, loadSkill, callDepth + 1);
                 }
                 // Attack sections are skill IDs as well and are treated exactly like the special
                 // skills.
@@ -186,13 +186,13 @@ namespace Client.Stages
                     {
                         CharacterPreloader.PreloadSkillGFX(modelPath, skillID, preloader, callDepth);
                     }
-                    PreLoadSkillSubsidiary(skillID, preloader, loadSkill);
+                    PreLoadSkillSubsidiary(skillID, preloader, loadSkill, callDepth + 1);
                 }
             }
         }
         /// <summary>
-        /// Servitor NPCs restart at call depth 0. The depth guard therefore does not bound a chain
-        /// of skills that keep summoning other servitors.
+        /// Servitor NPCs requested here start at call depth 0. Servitors reached from an NPC
+        /// template take the next depth, so the depth guard bounds chains of summoning skills.
         /// </summary>
         public static void PreLoadSkillSubsidiary(int skillID, WebNodePreloader preloader, bool loadSkill)
         {
@@ -200,6 +200,14 @@ namespace Client.Stages
             if (npcID > 0)
             {
                 PreLoadNPCTemplate(npcID, preloader, 0, loadSkill);
+            }
+        }
+        private static void PreLoadSkillSubsidiary(int skillID, WebNodePreloader preloader, bool loadSkill, int callDepth)
+        {
+            int npcID = GetSkillSubsidiaryID(skillID);
+            if (npcID > 0)
+            {
+                PreLoadNPCTemplate(npcID, preloader, callDepth, loadSkill);
             }
         }
         /// <summary>
