@@ -583,6 +583,11 @@ namespace Client.Stock
             for (int i = 0; i < _randomStats.Length; ++i)
             {
                 RandomAttrValue randomAttrValue = equipItem.randomAttrs[i];
+                if (randomAttrValue.isRecastingAttr != 0)
+                {
+                    _isRecasted = true;
+                    _recastStatIndex = i;
+                }
                 _randomStats[i] = new EquipStat
                 {
                     quality = (StockItemQuality)randomAttrValue.quality,
