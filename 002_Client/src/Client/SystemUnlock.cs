@@ -39,13 +39,12 @@ namespace Client
                 // The false argument differs from the tips controller lookup, which passes true.
                 LuaResult result = getControllerFunc.CallFunc(Singleton<LocaleManager>.Instance.GetText(57154), false);
                 LuaTable controller = result.GetObject() as LuaTable;
-                // Read from controller before the null check below, so a missing controller throws
-                // here first.
-                LuaFunction showFunc = controller[Singleton<LocaleManager>.Instance.GetText(57232)] as LuaFunction;
+                // Read from controller only when one was returned; the call itself is guarded below.
+                LuaFunction showFunc = null != controller ? controller[Singleton<LocaleManager>.Instance.GetText(57232)] as LuaFunction : null;
                 LuaFunction requireFunc = LuaManager.Instance.GetLuaFunction(Singleton<LocaleManager>.Instance.GetText(9964));
                 result = requireFunc.CallFunc(Singleton<LocaleManager>.Instance.GetText(57258));
                 LuaTable unlockTypeTable = result.GetObject() as LuaTable;
-                // The guard comes after controller has already been dereferenced above.
+                // The guard skips the call when no controller was returned.
                 if (null != controller)
                 {
                     showFunc.CallAction(controller, unlockTypeTable[unlockType]);
