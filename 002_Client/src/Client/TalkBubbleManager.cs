@@ -233,6 +233,11 @@ namespace Client
 		{
 			// The weight callback reads _curCareer and _curTimes, so both must be set before the
 			// random draw.
+			if (stageUnit.GetModel() == null)
+			{
+				Console.Warning.WriteLine("UI/Bubble: NPC没有模型");
+				return;
+			}
 			_curCareer = _GetBubbleCareerEnum(stageUnit);
 			TalkBubbleMetadata bubbleMetadata = talkBubbleObj.talkBubbleMetadata;
 			_curTimes = talkBubbleObj.showTimes;
