@@ -123,7 +123,7 @@ namespace Client
                         // Skips over any run of NGUI markup symbols so a tag is never cut in half,
                         // then reveals one visible character.
                         while(NGUIText.ParseSymbol(_content, ref offset)){}
-                        offset++;
+                        offset = Math.Min(offset + 1, _content.Length);
                         _label.text = _content.Substring(0, offset);
                     }
                 }
