@@ -461,6 +461,7 @@ namespace Client.UI.Controller
                 GameEventManager.Instance.SubscribeEvent(GameEvents.MonsterDead, _OnMonsterDead);
                 _subscribedEvent = true;
             }
+            _needUnsubscribeDeadEvent = false;
         }
 
         /// <summary>
