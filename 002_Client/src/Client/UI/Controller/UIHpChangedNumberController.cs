@@ -75,6 +75,8 @@ namespace Client.UI.Controller
             {
                 if (this._activeUIList[i].IsDead)
                 {
+                    if (this._activeUIList[i] == _curHugeNumUIObject)
+                        _curHugeNumUIObject = null;
                     this._window.NumberPool.Recycle(this._activeUIList[i]);
                     continue;
                 }
