@@ -673,7 +673,7 @@ namespace Client.UI.Controller
 				{
 					LuaResult result2 = GetSelfArenaRankInfo.CallFunc();
 					var selfOutput = result2.GetObject() as LuaTable;
-					var banner = GetEnemyRankInfo.CallFunc().GetObject() as LuaTable;
+					var banner = GetEnemyRankInfo == null ? null : GetEnemyRankInfo.CallFunc().GetObject() as LuaTable;
 					if (selfOutput != null)
 					{
 						var overall = selfOutput ["overall_info"] as LuaTable;
@@ -681,7 +681,10 @@ namespace Client.UI.Controller
 						
 						// The opponent's ladder score comes from GetEnemyRankInfo; the other
 						// fields come from the self-rank table's overall_info.
-						info.ladderScore = Convert.ToInt32 (banner["ladderScore"]);
+						if (banner != null)
+						{
+							info.ladderScore = Convert.ToInt32 (banner["ladderScore"]);
+						}
 						info.career = (CareerType)Convert.ToInt32 (overall["career"]);
 						info.gender = (GenderType)Convert.ToInt32 (overall["gender"]);
 						info.level = Convert.ToInt32 (overall["level"]);
