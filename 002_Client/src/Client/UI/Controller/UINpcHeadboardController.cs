@@ -121,17 +121,14 @@ namespace Client.UI.Controller
             {
                 KeyValuePair<int, HPChangeCache> keyValuePair = hpechnange.Current;
                 HPChangeCache hpchangeCache = keyValuePair.Value;
-                // An entry qualifies while no more than 6 frames have passed since its first
-                // queued change; e.g. one first queued at frame 100 is applied by frame 106 at the
-                // latest.
-                if (hpchangeCache.counter + 6 >= Time.frameCount)
+                // Entries within 6 frames of their first queued change share the per-frame budget;
+                // older entries (e.g. one first queued at frame 100, seen after frame 106) are
+                // applied at once.
+                bool overdue = hpchangeCache.counter + 6 < Time.frameCount;
+                if (overdue || _counter < 2)
                 {
-                    // At most 2 headboards get their HP written per frame; the rest stay queued
-                    // for later frames.
-                    if(_counter>=2)
-                    {
-                        break;
-                    }
+                    // At most 2 headboards within their window get their HP written per frame;
+                    // the rest stay queued for later frames.
                     _counter++;
                     // Passing true may create a headboard for an ID that has none yet.
                     npcHeadboard = _GetHeadboard(hpechnange.Current.Key, true);
