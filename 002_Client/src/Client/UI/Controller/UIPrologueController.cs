@@ -15,11 +15,11 @@ namespace Client.UI.Controller
         }
 
         /// <summary>
-        /// Showing calls the base hide handler, not the base show handler.
+        /// Showing calls the base show handler.
         /// </summary>
         protected override void _OnShowImpl()
         {
-            base._OnHideImpl();
+            base._OnShowImpl();
         }
 
         protected override void _OnHideImpl()
