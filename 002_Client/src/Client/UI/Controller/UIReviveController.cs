@@ -99,6 +99,7 @@ namespace Client.UI.Controller
             }
             // Each showing restarts the countdown from zero.
             _countdownTimer.Reset();
+            _autoRequestDead = false;
         }
 
         protected override void _OnHideImpl()
@@ -316,7 +317,7 @@ namespace Client.UI.Controller
 
                 if (_countdownTimer.IsExceed())
                 {
-                    // The death is requested once per controller. The flag is never cleared.
+                    // The death is requested once per showing. The flag is cleared when the window is shown.
                     if (false == _autoRequestDead)
                     {
                         _autoRequestDead = !_autoRequestDead;
