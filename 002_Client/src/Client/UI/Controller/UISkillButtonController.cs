@@ -447,6 +447,7 @@ namespace Client.UI.Controller
                 // of under a second without a refresh. Example: countdown 5 gives 5.9999, shown as
                 // 5 until it falls below 5.
                 _balanceCountdown = e.Countdown + 0.9999f;  // 游戏时间速率不为1时，会有小于1秒时间不刷新的间隙.
+                _afterMonsterDeadFired = false;
                 _UpdateBalanceCountdown(0f);
             });
         }
@@ -472,11 +473,11 @@ namespace Client.UI.Controller
                     {
                         // Fires AfterMonsterDeadEvent when the whole seconds left equal half of
                         // leaveStageCountdown, using integer division. Example:
-                        // leaveStageCountdown 10 fires it while the display shows 5. Nothing here
-                        // guards against a repeat, so it can fire on every tick spent in that
-                        // second.
-                        if ((int)_balanceCountdown == (config.leaveStageCountdown / 2))
+                        // leaveStageCountdown 10 fires it while the display shows 5. It fires
+                        // only once per countdown.
+                        if (!_afterMonsterDeadFired && (int)_balanceCountdown == (config.leaveStageCountdown / 2))
                         {
+                            _afterMonsterDeadFired = true;
                             GameEventManager.Instance.FireEvent(new AfterMonsterDeadEvent(), GameEventManager.Usage.Immediate);
                         }
                     }
@@ -1554,6 +1555,7 @@ namespace Client.UI.Controller
         float _petDeadHintCd;                                               // 合体技能某一宠物死亡时冷却时间
 
         float _balanceCountdown;                                            // 结算前倒数
+        bool _afterMonsterDeadFired;
 
         bool _autoFight;                                                    // 是否自动战斗
         bool _outOfControl;                                                 // 是否失去控制
