@@ -77,9 +77,9 @@ namespace Client.UI {
             if (controller != null) {
                 controller.Visible = visible;
             }
-            // controller is also dereferenced here when it is null. LoadUI runs only on the first
+            // A null controller is skipped here. LoadUI runs only on the first
             // show, and later calls just toggle visibility.
-            if (!controller.Inited) {
+            if (controller != null && !controller.Inited) {
                 return controller.LoadUI();
             }
             return EmptyWebNode.Instance;
