@@ -121,12 +121,11 @@ namespace Client.UI
         }
 
         /// <summary>
-        /// The state is set to Show before the ignore check, so an ignored pet leaves the state at
-        /// Show with no screen open, which stops auto-advance until the next hide.
+        /// The state is set to Show only after the ignore check, and an ignored pet moves the
+        /// queue straight on to the next entry.
         /// </summary>
         public void ShowPet(int petID)
         {
-            _state = ShowPetState.Show;
             var isNew = false;
             if (_newPetList.Contains(petID))
             {
@@ -136,7 +135,11 @@ namespace Client.UI
                 _newPetList.Remove(petID);
             }
             if(_Ignore(petID))
+            {
+                _ShowNext();
                 return;
+            }
+            _state = ShowPetState.Show;
             var item = PlayerPetsInfoManager.Instance.hostPetsInfo.GetSinglePetInfo(petID);
             var controller = GameUIControllerManager.Instance.LoadOrShowController<Client.UI.Controller.UIGetPetController>(true);
             controller.SetShowPet(item,isNew);
@@ -154,9 +157,8 @@ namespace Client.UI
         }
 
         /// <summary>
-        /// If a pet needs no screen, the queue moves straight on to the next one. Ignore removes
-        /// non-shown new pets, but FirstGet leaves them in place, so _ShowNext can hit the same
-        /// head entry again.
+        /// If a pet needs no screen, it is removed from the queue and the queue moves straight on
+        /// to the next one.
         /// </summary>
         private void _AutoShowPet(int petID)
         {
@@ -165,6 +167,7 @@ namespace Client.UI
                 ShowPet(petID);
             }else
             {
+                _newPetList.Remove(petID);
                 _ShowNext();
             }
         }
