@@ -88,12 +88,12 @@ namespace Client.UI.Window {
 
             _cooldownSprite = _GetControlByResourceID<UISprite> (6);
             _cooldownLabel = _GetControlByResourceID<UILabel> (7);
-            _lightSprite = _GetControlByResourceID<Transform> (8);
+            _lightSprite = _GetControlByResourceID<Transform> (9);
             
             // The light and the icon start hidden; UpdateTransformation shows them only once a
             // non-zero skill ID arrives.
             _lightSprite.SetActiveEx (false);
-            _skillIconTexture = _GetControlByResourceID<UITexture> (9);
+            _skillIconTexture = _GetControlByResourceID<UITexture> (8);
             _skillIconTextureDisplay = new UITextureDisplay (_skillIconTexture);
             _skillIconTexture.gameObject.SetActive (false);
         }
