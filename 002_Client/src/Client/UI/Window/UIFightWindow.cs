@@ -628,7 +628,7 @@ namespace Client.UI.Window
                 }
                 // Phase-aligns the 10 s price drop with the remaining time. For 25 s, elapsed
                 // starts at 5, so the first drop comes after 5 s, when 20 s remain.
-                _weakTimeElapsed = (10f - duration % 10f);
+                _weakTimeElapsed = (10f - duration % 10f) % 10f;
             }
         }
 
