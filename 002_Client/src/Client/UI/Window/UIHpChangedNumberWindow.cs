@@ -26,8 +26,8 @@ namespace Client.UI.Window
 
         public UIHpChangedNumberWindow()
         {
-            // The map is sized from the built-in names. A config list longer than that would
-            // overflow in _RearrangeAtlas.
+            // The map is sized from the built-in names and grows in _InitialiseImpl when the
+            // config list is longer.
             _spriteMap = new int[spriteNames.Length];
         }
 
@@ -92,6 +92,10 @@ namespace Client.UI.Window
                 {
                     spriteNames[i] = config.spriteNames[i];
                 }
+                if (_spriteMap.Length < spriteNames.Length)
+                {
+                    System.Array.Resize(ref _spriteMap, spriteNames.Length);
+                }
             }
 
             //更新图集
@@ -153,7 +157,7 @@ namespace Client.UI.Window
         }
 
         /// <summary>
-        /// The index must lie below the built-in name count, or this throws.
+        /// The index must lie below the sprite map length, or this throws.
         /// </summary>
         public int MapSpriteIndex(int index)
         {
