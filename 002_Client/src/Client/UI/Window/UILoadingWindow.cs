@@ -738,13 +738,13 @@ namespace Client.UI.Window
             // 在CS端设置提示文本
             if (_controller.CSTips)
             {
-                // With CSTips set, the text comes from the Lua function GetCSLoadingTips; it is
-                // replaced below when s is set, because every path ends by writing the label
-                // again.
+                // With CSTips set, the text comes from the Lua function GetCSLoadingTips and the
+                // local text s is not shown.
                 LuaFunction func = LuaManager.Instance.GetLuaFunction("GetCSLoadingTips");
                 LuaTable data = func.CallFunc("shit").GetObject() as LuaTable;
                 string tip = data["tip"] as string;
                 _tipTextLabel.SetTextEx(tip);
+                return;
             }
             // Before the audit type arrives from the game server, or when it is Original, tips
             // that mention jump_message or enter_main_city are blanked rather than shown.
