@@ -15,6 +15,7 @@ namespace Client.UI
         public const string UI_MESSAGE_NET_BUTTON = "UI_MESSAGE_NET_BUTTON";
         public const string UI_MESSAGE_MESSAGEBOX_RIGHT_GO = "UI_MESSAGE_MESSAGEBOX_RIGHT_GO";
         public const string UI_MESSAGE_MESSAGEBOX_CENTER_GO = "UI_MESSAGE_MESSAGEBOX_CENTER_GO";
+        public const string UI_MESSAGE_MESSAGEBOX_LEFT_GO = "UI_MESSAGE_MESSAGEBOX_LEFT_GO";
         public const string UI_MESSAGE_NET_BUTTON_GO = "UI_MESSAGE_NET_BUTTON_GO";
         public const string UI_MESSAGE_NORMAL_PANEL = "UI_MESSAGE_NORMAL_PANEL";
         public const string UI_MESSAGE_NET_PANEL = "UI_MESSAGE_NET_PANEL";

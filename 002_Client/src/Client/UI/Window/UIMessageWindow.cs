@@ -226,9 +226,8 @@ namespace Client.UI.Window
          
             _InitGameObject(ref _btnMessageboxRight, AssetPath.CreatePath(LanguageKey.UI_MESSAGE_MESSAGEBOX_RIGHT_GO));
             _InitGameObject(ref _btnMessageboxCenter, AssetPath.CreatePath(LanguageKey.UI_MESSAGE_MESSAGEBOX_CENTER_GO));
-            // The left button object is found through the left label key, not a separate button
-            // key, so both resolve to the same path.
-            _InitGameObject(ref _btnMessageboxLeft, AssetPath.CreatePath(LanguageKey.UI_MESSAGE_MESSAGEBOX_LEFT));
+            // The left button object is found through its own button key, like the others.
+            _InitGameObject(ref _btnMessageboxLeft, AssetPath.CreatePath(LanguageKey.UI_MESSAGE_MESSAGEBOX_LEFT_GO));
             _InitGameObject(ref _btnMessageNet, AssetPath.CreatePath(LanguageKey.UI_MESSAGE_NET_BUTTON_GO));
 
             _InitGameObject(ref _tfNormalPanel, AssetPath.CreatePath(LanguageKey.UI_MESSAGE_NORMAL_PANEL));
