@@ -38,7 +38,7 @@ namespace Client.UI.Window
             // The object stays inactive while the player is added and its file is set, and is
             // activated once setup is done.
             _movieTrans.gameObject.SetActive( false );
-            // A new player component is added on every show; hiding only unsubscribes its events.
+            // A new player component is added on every show; hiding unsubscribes its events and destroys it.
             _mediaPlayer = _movieTrans.gameObject.AddComponent<MediaPlayerCtrl>();
             _mediaPlayer.m_TargetMaterial = _movieTrans.gameObject;
 
@@ -109,6 +109,8 @@ namespace Client.UI.Window
             {
                 _mediaPlayer.OnEnd -= _OnVideoEnd;
                 _mediaPlayer.OnVideoFirstFrameReady -= _OnVideoFirstFrameReady;
+                UnityEngine.Object.Destroy(_mediaPlayer);
+                _mediaPlayer = null;
             }
         }
 
