@@ -134,6 +134,10 @@ namespace Client.UI.Window
             {
                 this._triggerGuildWarButton.gameObject.SetActive(false);
             }
+            if (this._guildWarFSNameTrans != null)
+            {
+                this._guildWarFSNameTrans.gameObject.SetActive(false);
+            }
             this._visibleStyle = HpBarVisibleStyle.Duration;
 
             //下个对象需要刷新触发按钮
@@ -226,7 +230,7 @@ namespace Client.UI.Window
 
             // Countdown set by HpProgress. When it runs out the bar is hidden, but the layout is
             // not rebuilt here, so the slot keeps its space until the next _Arrange.
-            if (this._hpBarVisibleLeftTime > 0.0f)
+            if (this._hpBarVisibleLeftTime > 0.0f && this._visibleStyle != HpBarVisibleStyle.Visible)
             {
                 // The timer is decremented and tested in one step, and clamped to zero so it stays
                 // idle until HpProgress restarts it.
