@@ -63,10 +63,9 @@ namespace Client.UI.Window
             var itemTemplate = ItemBaseTemplate.GetTemplate(itemId);
             // With an unknown template the old icon stays, but the count is still updated and the
             // entry is still shown.
-            if (itemTemplate != null)
+            if (itemTemplate != null && _fishHeadDisplay != null)
             {
-                // This is not null-checked, so it expects the head texture to have been found in
-                // the constructor.
+                // Skipped when the head texture was not found in the constructor.
                 _fishHeadDisplay.LoadEx(itemTemplate.icon_texture_path, itemTemplate.quality, false);
             }
             _numLabel.SetTextEx(itemNum.ToString());
