@@ -57,9 +57,9 @@ namespace Client.UI.Window
                     _textureDisplaySkillIcon.LoadSkill(skillDisplayTemplate.icon_texture_path, false);
                 }
 
-                // This uses skillDisplayTemplate.name even when the lookup above returned null.
+                // When the lookup above returned null, an empty name is used instead.
                 // Only the icon load is guarded by that check.
-                string skillName = string.Format(UI_ElementName.COMBINE_SKILL_LOCK_Text, skill.combine_skill_display_level, skillDisplayTemplate.name);
+                string skillName = string.Format(UI_ElementName.COMBINE_SKILL_LOCK_Text, skill.combine_skill_display_level, skillDisplayTemplate != null ? skillDisplayTemplate.name : string.Empty);
                 _labelSkillName.SetTextEx(skillName);
                 _SetActive(true);
             }
