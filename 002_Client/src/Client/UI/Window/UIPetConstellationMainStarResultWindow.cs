@@ -179,8 +179,8 @@ namespace Client.UI.Window
             }
 
             var lastLevel = _bean.oldBlessLevel;
-            // An old level of 0 leaves the previous stat in place and does not read entry 0.
-            if (lastLevel > 0)
+            // The old level is also used directly as a list index, so an old level of 0 reads entry 0.
+            if (lastLevel >= 0)
             {
                 _lastMainStarLevelStat = mainStarLevelStats[lastLevel];
             }
