@@ -17,8 +17,8 @@ namespace Client.UI.Window
         private UILabel _petBriefLabel = null;
 
         /// <summary>
-        /// Captured once at initialisation; later shows refresh this same pet even if the manager's
-        /// focus changes.
+        /// Re-read from the manager's focused pet on every refresh, so each show follows the
+        /// current focus.
         /// </summary>
         private SinglePetInfo _singlePetInfo = null;
 
@@ -33,8 +33,7 @@ namespace Client.UI.Window
         {
             base._InitialiseImpl();
 
-            // Reads the focused pet before the widgets are bound, so the popup shows whichever pet
-            // was focused when it was first initialised.
+            // Reads the focused pet before the widgets are bound; each refresh reads it again.
             _singlePetInfo = PlayerPetsInfoManager.Instance.FocusSinglePetInfo;
 
             _InitTop();
@@ -73,6 +72,7 @@ namespace Client.UI.Window
 
         private void _Refresh()
         {
+            _singlePetInfo = PlayerPetsInfoManager.Instance.FocusSinglePetInfo;
             _SetTop(_singlePetInfo);
         }
 
