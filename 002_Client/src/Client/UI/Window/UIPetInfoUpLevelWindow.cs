@@ -292,13 +292,16 @@ namespace Client.UI.Window
         }
 
         /// <summary>
-        /// The target always follows the server data; _current moves only on open, otherwise the
-        /// tick animates toward the new target.
+        /// The target follows the server data unless a feed is pending or the data is behind the
+        /// shown state; _current moves only on open, otherwise the tick animates toward the new target.
         /// </summary>
         private void _SetTop(PetDetail detail)
         {
-            _target.Lvl = detail.level;
-            _target.Exp = detail.exp;
+            if (_isOpenning || (_shrimpCount == 0 && (detail.level > _current.Lvl || (detail.level == _current.Lvl && detail.exp >= _current.Exp))))
+            {
+                _target.Lvl = detail.level;
+                _target.Exp = detail.exp;
+            }
 
             if (_isOpenning)
             {
