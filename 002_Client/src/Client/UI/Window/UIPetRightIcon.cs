@@ -212,7 +212,10 @@ namespace Client.UI.Window
         {
             _textureHead.SetActiveEx(active);
             _spriteCareer.SetActiveEx(active);
-            _spriteStar.SetActiveEx(active);
+            if (!active)
+            {
+                _spriteStar.SetActiveEx(false);
+            }
             // An occupied slot can be dragged. An empty slot turns off dragging and turns on the
             // add button instead, so the two colliders never take taps at the same time.
             _colliderDrag.enabled = active;
