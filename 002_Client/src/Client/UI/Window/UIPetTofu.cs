@@ -244,8 +244,8 @@ namespace Client.UI.Window
         private void _SetStatus3()
         {
             var clientConfig = MetadataManager.Instance.GetConfig<ClientConfig>(false);
-            // Here Detail.level is read whenever Owned is true, with no null check on Detail.
-            var levelText = _singlePetInfo.Owned ? string.Format(clientConfig.lvText, _singlePetInfo.Detail.level) : string.Empty;
+            // Here Detail.level is read only when Owned is true and Detail is present.
+            var levelText = (_singlePetInfo.Owned && _singlePetInfo.Detail != null) ? string.Format(clientConfig.lvText, _singlePetInfo.Detail.level) : string.Empty;
             _labelPetlevel.SetTextEx(levelText);
             _petPieceProgress.SetProgress(_singlePetInfo);
             _summonTransform.SetActiveEx(false);
