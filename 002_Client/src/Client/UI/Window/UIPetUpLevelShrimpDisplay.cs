@@ -209,10 +209,10 @@ namespace Client.UI.Window
 		#region 事件响应
 		private void _OnPressButton( GameObject gameobject, bool pressed )
 		{
-			// This flips the state rather than reading pressed, so it relies on press and release
-			// events alternating.
-			_isPressing = !_isPressing;
-			if (!_isPressing)	{	_PressUp();		}
+			// Follows pressed directly; a release only counts when a press is in progress.
+			bool wasPressing = _isPressing;
+			_isPressing = pressed;
+			if (!_isPressing && wasPressing)	{	_PressUp();		}
 		}
 		#endregion
 		
