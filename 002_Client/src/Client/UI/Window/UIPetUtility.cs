@@ -646,9 +646,9 @@ namespace Client.UI.Window
         static readonly string[] _petCareerConstellationViceStarSpriteNames = new[]
         {
             "Window_2_3_Texture_HuiSe_0",
+            "Window_2_3_Texture_WuShenSe_03_0",
             "Window_2_3_Texture_XingHunLan_03_0",
-            "Window_2_3_Texture_FuZhaoCheng_03_0",
-            "Window_2_3_Texture_WuShenSe_03_0"
+            "Window_2_3_Texture_FuZhaoCheng_03_0"
         };
 
         static readonly string[] _petCareerConstellationGalaxySpriteNames = new[]
