@@ -586,10 +586,13 @@ namespace Client.UI.Window
             SinglePetInfo globalPetInfo = _window.PlayerPetsInfo.GetSinglePetInfo(singlePetInfo.PetId);
 
             // The progress bar is replaced by the unlock text only for owned pets while the star
-            // stage is locked. In that case the piece fields keep their previous values, and the
-            // add-piece click uses those old values.
+            // stage is locked. In that case the piece fields are still updated for the add-piece
+            // click.
             if (!isCompleteStarUnlockStage && globalPetInfo.Owned)
             {
+                _currentPiecesNum = singlePetInfo.PiecesNum;
+                _totalPiecesNum = petIsMine ? singlePetInfo.UpgradePiecesNum : singlePetInfo.BornPiecesNum;
+                _lackPiecesNum = _totalPiecesNum - _currentPiecesNum;
                 _starLabel.SetTextEx(localeConfig.upstar_unlock);
                 _starLabel.SetActiveEx(true);
                 _piecesProgress.SetActiveEx(false);
