@@ -203,18 +203,18 @@ namespace Client.UI.Window
                     }
                 }
                 _GetControlByResourceID<UILabel>(Layout.ActionPointLabel).SetTextEx(windowConfig.power_text);
-                _GetControlByResourceID<UILabel>(Layout.ActionPointStartLabel).SetTextEx(windowConfig.power_button_text);
+                UITools.InitLabel(Layout.ActionPointStartLabel, _GetControlByResourceID<Transform>(Layout.ActionPointStartButton)).SetTextEx(windowConfig.power_button_text);
                 _GetControlByResourceID<UILabel>(Layout.StoneLabel).SetTextEx(windowConfig.stone_text);
-                _GetControlByResourceID<UILabel>(Layout.StoneStartLabel).SetTextEx(windowConfig.stone_button_text);
+                UITools.InitLabel(Layout.StoneStartLabel, _GetControlByResourceID<Transform>(Layout.StoneStartButton)).SetTextEx(windowConfig.stone_button_text);
                 _GetControlByResourceID<UILabel>(Layout.RoleLevelLabel).SetTextEx(windowConfig.role_level_text);
-                _GetControlByResourceID<UILabel>(Layout.RoleLevelStartLabel).SetTextEx(windowConfig.role_level_button_text);
+                UITools.InitLabel(Layout.RoleLevelStartLabel, _GetControlByResourceID<Transform>(Layout.RoleLevelStartButton)).SetTextEx(windowConfig.role_level_button_text);
                 _GetControlByResourceID<UILabel>(Layout.UnlockLevelLabel).SetTextEx(windowConfig.unlock_level_text);
-                _GetControlByResourceID<UILabel>(Layout.UnlockLevelStartLabel).SetTextEx(windowConfig.unlock_level_button_text);
+                UITools.InitLabel(Layout.UnlockLevelStartLabel, _GetControlByResourceID<Transform>(Layout.UnlockLevelStartButton)).SetTextEx(windowConfig.unlock_level_button_text);
                 _GetControlByResourceID<UILabel>(Layout.AchieveLevel).SetTextEx(windowConfig.achieve_level_text);
-                _GetControlByResourceID<UILabel>(Layout.AchieveLevelStartLabel).SetTextEx(windowConfig.achieve_level_button_text);
+                UITools.InitLabel(Layout.AchieveLevelStartLabel, _GetControlByResourceID<Transform>(Layout.AchieveLevelStartButton)).SetTextEx(windowConfig.achieve_level_button_text);
                 _GetControlByResourceID<UILabel>(Layout.ItemIDLabel).SetTextEx(windowConfig.item_id_text);
-                _GetControlByResourceID<UILabel>(Layout.ItemInputLabel).SetTextEx(windowConfig.item_input_text);
-                _GetControlByResourceID<UILabel>(Layout.ItemAddLabel).SetTextEx(windowConfig.item_add_button_text);
+                UITools.InitLabel(Layout.ItemInputLabel, _GetControlByResourceID<Transform>(Layout.ItemInput)).SetTextEx(windowConfig.item_input_text);
+                UITools.InitLabel(Layout.ItemAddLabel, _GetControlByResourceID<Transform>(Layout.ItemAddButton)).SetTextEx(windowConfig.item_add_button_text);
                 _GetControlByResourceID<UILabel>(Layout.InvincibleLabel).SetTextEx(windowConfig.invincible_text);
                 _GetControlByResourceID<UILabel>(Layout.MoveSpeedLabel).SetTextEx(windowConfig.move_speed_text);
                 // The deltas come from the row captions, not the button captions. Editing a
@@ -614,10 +614,10 @@ namespace Client.UI.Window
                 // 服务器信息
                 _GetControlByResourceID<UILabel>(Layout.CurrentServerNameLabel).SetTextEx(windowConfig.current_server_text);
                 
-                // The server button's caption is found under the button transform. The account and
-                // role button captions use full paths instead.
+                // The server button's caption uses a full path, like the account and role button
+                // captions.
                 Transform btnServer = _GetControlByResourceID<Transform>(Layout.SwitchServerButton);
-                UITools.InitLabel(Layout.SwitchServerLabel, btnServer).SetTextEx(windowConfig.switch_server_button_text);
+                _GetControlByResourceID<UILabel>(Layout.SwitchServerLabel).SetTextEx(windowConfig.switch_server_button_text);
             }
         }
 
