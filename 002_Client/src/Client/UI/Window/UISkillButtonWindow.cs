@@ -1075,9 +1075,9 @@ namespace Client.UI.Window
 
             _RefreshAutoFight();
 
-            // The Z button is visible only when PET_AUTO_COMBAT is unlocked.
+            // The Z button is visible only when it was registered and PET_AUTO_COMBAT is unlocked.
             var ret = Client.LuaDelegate.SystemUnlock.CheckSystemLocked("PET_AUTO_COMBAT", true);
-            Unique.UIEngine.ExtendedTransform.SetActiveEx(_buttonTransformZ, !ret);
+            Unique.UIEngine.ExtendedTransform.SetActiveEx(_buttonTransformZ, !ret && this._buttonDetails.ContainsKey((int)SkillButtonType.Z));
 
             this._InitGuide();
             // Skill input is enabled on show and disabled again on hide.
