@@ -58,9 +58,10 @@ namespace Client.UI.Window
             if (_progressBarSlider != null)
             {
                 _progressBarSlider.SetActiveEx(vis);
-                // The slider's parent is toggled too, so its layout grid does not keep reserving
-                // space for the slider.
-                _progressBarSlider.transform.parent.SetActiveEx(vis);//需屏蔽Grid
+                // The slider's parent is toggled too, unless it is the window root, so its layout
+                // grid does not keep reserving space for the slider.
+                if (_progressBarSlider.transform.parent.gameObject != _gameObject)
+                    _progressBarSlider.transform.parent.SetActiveEx(vis);//需屏蔽Grid
             }
         }
 
