@@ -354,7 +354,7 @@ namespace Client.VirtualJoystickController
                 if (_buttonBC.Count > 1)
                 {
                     float trim = (_buttonBC.Count - 1) * halfWidth_bottom;
-                    midPoint = full_width_bottom - trim * 0.5f;
+                    midPoint = (full_width_bottom + trim) * 0.5f;
                     width = full_width_bottom - trim;
                 }
                 Vector2 pos = datumPoint + d2 * midPoint;
@@ -407,7 +407,8 @@ namespace Client.VirtualJoystickController
                 Vector2 intersection = datumPointA;
                 Utility.TwoBeeline(p1, d1, p2, d2, ref intersection);
                 intersection.y = Mathf.Min(Mathf.Max(intersection.y, 20), 105);
-                _buttonA.SetLocalPositionEx(intersection);
+                if (_buttonA != null)
+                    _buttonA.SetLocalPositionEx(intersection);
             }
         }
         float _GetWidth_XYZ(Vector2 datumPoint, Vector2 rightPoint)
@@ -567,7 +568,8 @@ namespace Client.VirtualJoystickController
             float scaleBase = constants.buttonHeight / 100.1109f;
             Vector3 scaleAdjust = new Vector3(scaleBase, scaleBase, scaleBase);
             float PJ = Mathf.Min(new float[] { width_xyz, constants.buttonHeight, width_bc}) / constants.buttonHeight / 1.1f;
-            _buttonA.SetLocalScaleEx(scaleAdjust * PJ);
+            if (_buttonA != null)
+                _buttonA.SetLocalScaleEx(scaleAdjust * PJ);
             _AdjustButtonRotateHelper(constants.angleXYZ, scaleAdjust * PJ, _buttonXYZ);
             _AdjustButtonRotateHelper(90 - constants.angleBC, scaleAdjust * PJ, _buttonBC);
         }
