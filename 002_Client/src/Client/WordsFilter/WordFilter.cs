@@ -90,6 +90,12 @@ namespace Client.WordsFilter
                             break;
                         }
                     }
+                    else if (i == text.Length - 1)
+                    {
+                        i = start;
+                        foundCount = 0;
+                        dic = wordDic;
+                    }
                 }
                 else if (foundCount > 0)
                 {
@@ -128,7 +134,10 @@ namespace Client.WordsFilter
                     }
                     else if (i == text.Length - 1)
                     {
-                        strBuilder.Append(text.Substring(start, foundCount));
+                        strBuilder.Append(text.Substring(start, 1));
+                        i = start;
+                        foundCount = 0;
+                        dic = wordDic;
                     }
                 }
                 else if (foundCount > 0)
