@@ -226,7 +226,7 @@ public class ClientUIControllerManager : UIControllerManager
 
         /// <summary>
         /// A close call goes to the Lua controller at path. An open call fetches the script object
-        /// for a fixed controller name and invokes the named function with that table as its
+        /// for this opener's name and invokes the named function with that table as its
         /// argument. Returns true even when the function is missing.
         /// </summary>
         public bool Open(bool open)
@@ -243,7 +243,7 @@ public class ClientUIControllerManager : UIControllerManager
             else
             {
                 LuaFunction function = LuaManager.Instance.GetLuaFunction("GetOpenUIObj");
-                LuaTable table = function.CallFunc(new object[] { "UIBackgroundMusicController" }).GetObject() as LuaTable;
+                LuaTable table = function.CallFunc(new object[] { this.name }).GetObject() as LuaTable;
                 LuaFunction function2 = (table == null) ? null : (table[this.function] as LuaFunction);
                 if (function2 != null)
                 {
