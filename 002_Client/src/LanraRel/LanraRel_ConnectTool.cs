@@ -52,8 +52,9 @@ namespace LanraRel
             isComplete = true;
             if (connectCallback != null)
             {
-                connectCallback(this);
+                var callback = connectCallback;
                 connectCallback = null;
+                callback(this);
             }
         }
     }
@@ -274,14 +275,14 @@ namespace LanraRel
         {
             try
             {
-                // Runs on a resolver thread; on failure it queues a failure report but still falls
-                // through to _TryConnect with the previous addresses.
+                // Runs on a resolver thread; on failure it queues a failure report and returns.
                 _addresses = Dns.EndGetHostAddresses(ar);
             }
             catch (Exception e)
             {
                 _connectBuilder.message = "连接地址{0}解析失败:{1}";
                 FailedExit(e);
+                return;
             }
 
             _TryConnect();
@@ -329,6 +330,7 @@ namespace LanraRel
             else
             {
                 // When every address fails, _TryConnect reports failure through FailedExit.
+                connectBuilder.connectCallback = _OnConnectedCallback;
                 _curIndex++;
                 _TryConnect();
             }
@@ -343,6 +345,7 @@ namespace LanraRel
             {
                 _connectBuilder.exception = e;
                 _connectBuilder.state = ConnectState.Failed;
+                _connectBuilder.connectCallback = _connectCallback;
                 _connectBuilder.ConnectDone();
             });
         }
