@@ -437,6 +437,7 @@ namespace LanraRel
 				int type	=	protocol.Type();
 				if (type == _stype){
 					_state	=	NetTranscationState.WaitingComplete;
+					_time	=	_timeout;
 					
 					if (onStarted != null){
 						onStarted();
