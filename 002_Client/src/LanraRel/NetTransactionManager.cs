@@ -81,7 +81,7 @@ namespace LanraRel
                 var result = transaction.Start(bean);
                 // Only transactions still waiting after Start are ticked, so timeouts are checked
                 // each frame.
-                if (transaction.IsWaitingComplete())
+                if (transaction.IsWaitingComplete() && !_tickingTransactions.Contains(transaction))
                 {
                     _tickingTransactions.Add(transaction);
                 }
