@@ -915,11 +915,11 @@ namespace Lua.AutoWrap
 				target = (float)LuaManager.GetNumber(L, 2);
 				float o = NGUIMath.SpringLerp(current, target);
 				LuaDLL.lua_pushnumber(L, o);
-				// This four-argument branch takes the first two arguments as quaternions. It uses
-				// the same type test as the vector branch above, and that branch is checked first.
+				// This four-argument branch takes the first two arguments as quaternions. The
+				// vector branch above is checked first and passes over tables with a w field.
 				return 1;
 			}
-			else if ( 4 == count && LuaManager.CheckTypes(L, 1, typeof(LuaTable),typeof(LuaTable),typeof(float),typeof(float)) )
+			else if ( 4 == count && LuaManager.CheckTypes(L, 1, typeof(LuaTable),typeof(LuaTable),typeof(float),typeof(float)) && !_IsQuaternionTable(L, 1) )
 			{
 				Vector3 current;
 				Vector3 target;
@@ -978,6 +978,15 @@ namespace Lua.AutoWrap
 
 			LuaDLL.luaL_error(L, "invalid arguments to method: NGUIMath.SpringLerp, count: " + count);
 			return 0;
+		}
+
+		// A quaternion table has a w field, a vector table none; both fit the LuaTable type test.
+		static bool _IsQuaternionTable(IntPtr L, int index)
+		{
+			LuaDLL.lua_getfield(L, index, "w");
+			bool hasW = !LuaDLL.lua_isnil(L, -1);
+			LuaDLL.lua_pop(L, 1);
+			return hasW;
 		}
 
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
