@@ -6,7 +6,14 @@ public class MemoryHelper
 	private MemoryHelperImpl impl;
 	public MemoryHelper()
 	{
-		this.impl = new MemoryHelperImplAndroid();
+		if (Application.platform == RuntimePlatform.Android)
+		{
+			this.impl = new MemoryHelperImplAndroid();
+		}
+		else
+		{
+			this.impl = new MemoryHelperImpl();
+		}
 	}
 	public long GetCurrentProcessMemory()
 	{
