@@ -32,12 +32,15 @@ namespace Metadata
                 for (int fsmIndex = 0; fsmIndex < subFSMList.Count; ++fsmIndex)
                 {
                     AISubFSMDescriptor fsm = subFSMList[fsmIndex];
+                    if (fsm == null) continue;
                     for (int stateIndex = 0; stateIndex < fsm.states.Count; ++stateIndex)
                     {
                         AIStateDescriptor state = fsm.states[stateIndex];
+                        if (state == null) continue;
                         for (int actorIndex = 0; actorIndex < state.actorData.Count; ++actorIndex)
                         {
                             ActorData actor = state.actorData[actorIndex];
+                            if (actor == null) continue;
                             for (int actionIndex = 0; actionIndex < actor.actions.Count; ++actionIndex)
                             {
                                 ActionDescriptor action = actor.actions[actionIndex];
