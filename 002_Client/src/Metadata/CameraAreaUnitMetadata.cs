@@ -78,7 +78,7 @@ namespace Metadata
 
             // A dt of 1 or more, or a missing start pose, copies every field of v2 regardless of
             // mask.
-            if (v1 == null || dt >= 1.0f)
+            if (v1 == null || (v2 != null && dt >= 1.0f))
             {
                 v2.CopyTo(ret);
                 return;
@@ -264,6 +264,12 @@ namespace Metadata
             CameraAreaUnitMetadata copy = base.Clone() as CameraAreaUnitMetadata;
 
             copy.shape3d = shape3d.Clone();
+            copy.priority = priority;
+            copy.mask = mask;
+            copy.useOffset = useOffset;
+            copy.offset = offset;
+            copy.cameraAreaUnitTemplateID = cameraAreaUnitTemplateID;
+            copy.scale = scale;
             // The copy shares the same CameraPose objects with the source, and any poses the copy
             // already held remain ahead of them.
             copy.poses.AddRange(poses);
