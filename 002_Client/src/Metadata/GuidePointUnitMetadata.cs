@@ -19,12 +19,17 @@ namespace Metadata
         }
 
         /// <summary>
-        /// Only base fields are copied; shape3d, targetRelativePosition, priority and the template
-        /// id are not carried over here.
+        /// Base fields are copied, followed by scale, shape3d, targetRelativePosition, priority and the template id.
         /// </summary>
         public override StageUnitMetadata Clone()
         {
-            return base.Clone();
+            GuidePointUnitMetadata clone = base.Clone() as GuidePointUnitMetadata;
+            clone.scale = scale;
+            clone.shape3d = shape3d;
+            clone.targetRelativePosition = targetRelativePosition;
+            clone.priority = priority;
+            clone.guidePointUnitTemplateID = guidePointUnitTemplateID;
+            return clone;
         }
 
         #region
