@@ -71,7 +71,7 @@ namespace Metadata
         {
             for (int i = 0; i < this.metaList.Count; i++)
             {
-                if (this.metaList[i].Equals(meta))
+                if (this.metaList[i] != null && this.metaList[i].Equals(meta))
                 {
                     return true;
                 }
