@@ -28,8 +28,8 @@ namespace Metadata
 
             for (int i = 0; i < this.gain.Length; i++)
             {
-                // A slot left null by Load would throw here, because its monsterType is read.
-                if (this.gain[i].monsterType == metadataMonsterType)
+                // A slot left null by Load is skipped before its monsterType is read.
+                if (this.gain[i] != null && this.gain[i].monsterType == metadataMonsterType)
                 {
                     return this.gain[i];
                 }
