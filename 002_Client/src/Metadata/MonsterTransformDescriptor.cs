@@ -35,7 +35,7 @@ namespace Metadata
                     // template.
                     for (int i = 0; i < temp.monsterList.Count; ++i)
                     {
-                        if (temp.monsterList[i].npcTemplateID == this.npcTemplateID)
+                        if (temp.monsterList[i] != null && temp.monsterList[i].npcTemplateID == this.npcTemplateID)
                         {
                             return true;
                         }
