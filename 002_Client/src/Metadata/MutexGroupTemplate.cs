@@ -499,19 +499,19 @@ namespace Metadata
 				// twice does not raise a duplicate error.
 				if (!ret.ContainsKey(mutexGroupTemplate))
 				{
-					for (int j = 0; j < desc.configs.Length; j++)
+					for (int j = 0; j < mutexGroupTemplate.group.Count; j++)
 					{
 						if (!MutexGroupTemplate._s_groups.ContainsKey(difficulty))
 						{
 							MutexGroupTemplate._s_groups[difficulty] = new List<int>();
 						}
-						if (MutexGroupTemplate._s_groups[difficulty].Contains(desc.configs[j].group))
+						if (MutexGroupTemplate._s_groups[difficulty].Contains(mutexGroupTemplate.group[j]))
 						{
 							// A group already claimed by another mutex set at this difficulty is
 							// reported and flags the error instead of being recorded again.
 							Console.Error.WriteLine("group {0} 配置在关卡={1}的两个互斥怪物分组中", new object[]
 							{
-								desc.configs[j].group,
+								mutexGroupTemplate.group[j],
 								stageID,
 								difficulty
 							});
@@ -519,7 +519,7 @@ namespace Metadata
 						}
 						else
 						{
-							MutexGroupTemplate._s_groups[difficulty].Add(desc.configs[j].group);
+							MutexGroupTemplate._s_groups[difficulty].Add(mutexGroupTemplate.group[j]);
 						}
 					}
 					ret.Add(mutexGroupTemplate, 0);
