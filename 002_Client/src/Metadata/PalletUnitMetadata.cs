@@ -19,10 +19,11 @@ namespace Metadata
 
 		public override StageUnitMetadata Clone ()
 		{
-			// Only the template ID is copied here; shape3d and scale are left as the base Clone
-			// sets them.
+			// The template ID, collision shape and scale are copied here on top of the base Clone.
 			PalletUnitMetadata p = base.Clone() as PalletUnitMetadata;
 			p.palletUnitTemplateID = this.palletUnitTemplateID;
+			p.shape3d = this.shape3d;
+			p.scale = this.scale;
 			return p;
 		}
 		
