@@ -70,10 +70,13 @@ namespace Metadata
          */
 		public override StageUnitMetadata Clone ()
 		{
-			// shape, effectCampType, effectTargetType and scale are not copied here and come only
-			// from the base Clone.
+			// The 2D shape instance is shared with the source rather than cloned.
 			WormholeUnitMetadata meta = base.Clone () as WormholeUnitMetadata;
 			meta.delayTime = this.delayTime;
+			meta.shape = this.shape;
+			meta.effectCampType = this.effectCampType;
+			meta.effectTargetType = this.effectTargetType;
+			meta.scale = this.scale;
 			meta.shape3d = this.shape3d != null ? this.shape3d.Clone() : null;
 			// Appends the same WormholeExit objects, so the clone and the source share exit
 			// instances; objectTypes instead gets a new list.
