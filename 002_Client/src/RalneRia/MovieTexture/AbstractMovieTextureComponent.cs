@@ -124,9 +124,13 @@ namespace RalneRia.MovieTexture
                 // 볼륨 조절
                 float distance = Vector3.Distance(transform.position, _audioListener.transform.position);
                 // Volume falls linearly from 1 at min distance to 0 at max distance; at min
-                // distance or closer, or beyond max, it is 0. Example: min 2, max 12, distance 7
-                // gives range 10, toDis 5, volume 0.5.
-                if(_minDistance < distance && distance <= _maxDistance)
+                // distance or closer it is 1, and beyond max it is 0. Example: min 2, max 12,
+                // distance 7 gives range 10, toDis 5, volume 0.5.
+                if(distance <= _minDistance)
+                {
+                    _volumeMagByDistance = 1.0f;
+                }
+                else if(distance <= _maxDistance)
                 {
                     // Range has a floor of 0.01 so that min equal to max cannot cause a divide by
                     // zero.
