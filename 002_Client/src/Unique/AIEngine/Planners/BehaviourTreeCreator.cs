@@ -94,6 +94,8 @@ namespace Unique.AIEngine.Planners
 			for (int i = _spawnInfos.Count - 1; i >= 0; i--)
 			{
 				SpawnMonsterInfo spawnInfo = _spawnInfos[i];
+				if (spawnInfo.FSMIndex < 0)
+					continue;
 				FSMGraph fsm = _fsmGraph[spawnInfo.aiTemplateID].fsmGraph[spawnInfo.FSMIndex];
 				int stateType = fsm.fsmDesc.states[spawnInfo.StateIndex].stateType;
 				if (fsm.GetNode(stateType) == null)
@@ -570,9 +572,17 @@ namespace Unique.AIEngine.Planners
 					SpawnMonsterInfo info = new SpawnMonsterInfo();
 					if (_GetVisibleToAIInfo(goalMeta, ref info))
 					{
-						SequenceNode seq = new SequenceNode();
-						seq.Add(goal);
-						goal.child = seq;
+						_tempMetaObject.Clear();
+						_tempMetaObject.id = info.aiActorUnitID;
+						_tempMetaObject.metaType = info.aiActorMetaType;
+						var subgoal = _GetSubTree(_tempMetaObject);
+						if (subgoal != null)
+						{
+							SequenceNode seq = new SequenceNode();
+							seq.Add(subgoal);
+							seq.Add(goal);
+							return seq;
+						}
 					}
 
 					return goal;
@@ -603,9 +613,17 @@ namespace Unique.AIEngine.Planners
 						SpawnMonsterInfo info = new SpawnMonsterInfo();
 						if (_GetVisibleToAIInfo(goalMeta, ref info))
 						{
-							SequenceNode seq = new SequenceNode();
-							seq.Add(goal);
-							goal.child = seq;
+							_tempMetaObject.Clear();
+							_tempMetaObject.id = info.aiActorUnitID;
+							_tempMetaObject.metaType = info.aiActorMetaType;
+							var subgoal = _GetSubTree(_tempMetaObject);
+							if (subgoal != null)
+							{
+								SequenceNode seq = new SequenceNode();
+								seq.Add(subgoal);
+								seq.Add(goal);
+								return seq;
+							}
 						}
 
 						return goal;
