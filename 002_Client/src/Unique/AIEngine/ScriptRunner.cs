@@ -38,11 +38,11 @@ namespace Unique.AIEngine
 
         private void _Init()
         {
-            LuaFunction safeCall = Lua.LuaManager.Instance.GetLuaFunction("xpcall");
+            LuaFunction safeCall = Lua.LuaManager.Instance.GetLuaFunction("require");
            
-            // Executes the require through xpcall so a Lua error does not throw here; the runner
+            // Requires the executor module; the runner
             // is taken from the returned table's run field.
-            LuaResult result  =  safeCall.CallFunc("require 'Lua/AIEngine/Executor' ");
+            LuaResult result  =  safeCall.CallFunc("Lua/AIEngine/Executor");
 
             var rtObj = result.GetObject() as LuaTable;
             if (rtObj != null)
