@@ -26,9 +26,10 @@ namespace Unique
 
             // Completes before the FSM input, so a state change caused by the input finds this
             // action already finished and does not interrupt it.
+            var subFSM = _context.subFSM;
             _Complete(); 
 
-            _context.subFSM.Input(new AIStageChangedEvent() { 
+            subFSM.Input(new AIStageChangedEvent() { 
 				targetState = targetState }
             );
         }
