@@ -234,7 +234,7 @@ namespace Unique.Audio
 
 		/// <summary>
 		/// The mute events go to the music object while unmute goes to the same objects; the flag
-		/// makes AnimationMuteIngame and AnimationMuteGFX do nothing until BG_UnMute.
+		/// makes AnimationMuteIngame do nothing and AnimationMuteGFX skip muting until BG_UnMute.
 		/// </summary>
 		public static void BG_Mute()
 		{
@@ -353,7 +353,7 @@ namespace Unique.Audio
 		//mute except for player break,dead and story sfx
 		public static void AnimationMuteGFX(bool mute)
 		{
-			if (_isMute)
+			if (_isMute && mute)
 				return;
 
 			if (mute)
