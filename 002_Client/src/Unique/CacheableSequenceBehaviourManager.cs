@@ -28,6 +28,8 @@ namespace Unique
         public void                     OnPreRecycle ()
         {
             StopAllAction (true);
+            if (__owner != null)
+                __owner.eventSource.UnsubscribeEvent(EventKey.StageUnitDestroy, _onOwnerDestory);
             // Clears the owner after stopping actions, since actions may still read the owner
             // while cancelling.
             __owner                         = null;
@@ -37,9 +39,11 @@ namespace Unique
 
         public void                     SetOwner (StageUnit newOwner)
         {
+            // The previous owner's subscription is dropped first, so repeated calls on one owner
+            // keep a single handler.
+            if (__owner != null)
+                __owner.eventSource.UnsubscribeEvent(EventKey.StageUnitDestroy, _onOwnerDestory);
             __owner                         = newOwner;
-            // Subscribes on every SetOwner call; the shown code never unsubscribes, so repeated
-            // calls on one owner stack handlers.
             owner.eventSource.SubscribeEvent(EventKey.StageUnitDestroy, _onOwnerDestory);
         }
 
