@@ -84,8 +84,8 @@ namespace Unique.Cameras
 				// Uses the fraction from before this tick's increase, so the first tick is at 0.
 				// The exact end pose is applied only after the timer exceeds.
 				_Lerp(_timer.CurrentNormalized);
-				// A timeScale of zero makes dt infinite or NaN.
-				float dt = deltaTime / Time.timeScale;
+				// A timeScale of zero holds the timer until the game resumes.
+				float dt = Time.timeScale > 0f ? deltaTime / Time.timeScale : 0f;
 				_timer.Increase(dt);
 			}
 			else
