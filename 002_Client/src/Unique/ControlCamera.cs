@@ -88,7 +88,8 @@ namespace Unique
                     // With a normalized counter of 0.5, an offset from (0,2,0) toward (0,4,0)
                     // gives (0,3,0).
                     camera.FollowRelativePosition   = Vector3.Lerp (_initPosition, _descriptor.destPosition, _counter.CurrentNormalized);
-                    camera.FollowDistance           = _descriptor.followDistance;
+                    if (_ActionControls (ControlCameraMask.CtrlFollowDistance))
+                        camera.FollowDistance       = _descriptor.followDistance;
                 }
                 if (_ActionControls (ControlCameraMask.CtrlOrientation))
                 {
