@@ -99,7 +99,7 @@ namespace Unique
                         }
                         else
                         {
-                            float diffAngle = Mathf.Acos(Vector3.Dot(curDir, prevDir))*180.0f/3.1415925f;
+                            float diffAngle = Mathf.Acos(Mathf.Clamp(Vector3.Dot(curDir, prevDir), -1.0f, 1.0f))*180.0f/3.1415925f;
                             // Directions within 20 degrees belong to the same stroke. A larger
                             // change sets turnMode, and the corner is measured once movement
                             // steadies again.
