@@ -71,7 +71,8 @@ public class GFXAction
 		{
 			// Increase reports true once the timer reaches EffectiveTime; Stop then clears the
 			// queues and pops the screen effects.
-			if ( _effectiveTimer.Increase( Speed * deltaTime ) )
+			float speed = Speed;
+			if ( _effectiveTimer.Increase( speed * deltaTime ) )
 			{
 				//时间已经到了
 				Stop();
@@ -81,15 +82,14 @@ public class GFXAction
 			// so the timer starts again from zero on the same tick.
 			if ( Loop )
 			{
-				Play( relationShip, Speed );
+				Play( relationShip, speed );
 			}
 
-			_ProcessKeyFrames();
-
-			// Play can leave the action stopped, so the blur and invert ticks run only while it is
-			// still playing.
+			// Play can leave the action stopped, so keyframe processing and the blur and invert
+			// ticks run only while it is still playing.
 			if ( IsPlaying() )
 			{
+				_ProcessKeyFrames();
 				_TickRadialBlur( _previousRadialBlurKeyFrame, _nextRadialBlurKeyFrame );
 				_TickInvertColor( _previousInvertColorKeyFrame, _nextInvertColorKeyFrame );
 			}
