@@ -50,7 +50,7 @@ namespace Unique
 				int pathLength = gfxPath.Length;
 				if (gfxPath.EndsWith(".u3d"))
 				{
-					result = gfxPath.Substring(0, pathLength - 3) + level + ".u3d";
+					result = gfxPath.Substring(0, pathLength - 4) + level + ".u3d";
 				}
 				else
 				{
