@@ -50,6 +50,7 @@ namespace Unique
                         unit.InvisibleFromAI    = invisibleFromAI;
                 }
             }
+            _Complete ();
         }
 
         protected override void         _PrepareRecycle ()
