@@ -66,14 +66,16 @@ namespace Unique.Loot
         }
 
         /// <summary>
-        /// Destroys any current model and stores the path; Tick creates the new model later, since
-        /// _model is not cleared here.
+        /// Destroys any current model and stores the path; Tick creates the new model later, once
+        /// _model is cleared here.
         /// </summary>
         public void SetModel(string path)
         {
             if (_model != null)
             {
+                _modelOffset.DetachChild(_model);
                 _model.Destroy();
+                _model = null;
             }
             _path = path;
         }
@@ -379,6 +381,12 @@ namespace Unique.Loot
             float conf2 = 1 / (_d - 1);
             _a = conf * _h - conf2 * _peak;
             _b = _h * (1 - _d) * conf + _d * _peak * conf2;
+            if (_d == 0f || _d == 1f)
+            {
+                // A straight rise to _h is used when both conditions cannot hold.
+                _a = 0f;
+                _b = _h * _d;
+            }
         }
 
         public void SetAutoPickGFXPath(string start, string fly, string end)
@@ -394,6 +402,9 @@ namespace Unique.Loot
         /// </summary>
         private void _initAutoPickGFX(ref GFX gfx, string path)
         {
+            // A model set again by SetModel keeps the effects already made for the first one.
+            if (gfx != null)
+                return;
             gfx = GFXManager.Instance.CreateGFX();
             gfx.SetPosition(GetPosition(UnityEngine.Space.World));
             gfx.SetRotation(GetRotation(UnityEngine.Space.World), UnityEngine.Space.World);
