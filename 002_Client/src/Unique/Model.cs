@@ -700,8 +700,8 @@ namespace Unique
 
       // true swaps XRay to without-XRay; false swaps back. Only materials on the exact source
       // shader change.
-      string originalName = !replace ? CharacterXRayShaderName : CharacterWithoutXRayShaderName;
-      string replaceName = !replace ? CharacterWithoutXRayShaderName : CharacterXRayShaderName;
+      string originalName = replace ? CharacterXRayShaderName : CharacterWithoutXRayShaderName;
+      string replaceName = replace ? CharacterWithoutXRayShaderName : CharacterXRayShaderName;
       int len = _renderers.Length;
 
       for (int i = 0; i < len; ++i)
