@@ -41,6 +41,8 @@ namespace Unique
 
       _bones.Clear();
       _renderers.Clear();
+      _animation = null;
+      _animator = null;
 
       _DFS_Build(go.transform);
 
