@@ -156,6 +156,7 @@ namespace Unique
 				var es = _GetEventSource(item.Key);
 				if (es != null)
 				{
+					es.UnsubscribeEvent(EventKey.EventSourceDispose, OnEventHappened);
 					foreach (var condition in item.Value)
 					{
 						int groupType = condition.Key;
@@ -175,9 +176,9 @@ namespace Unique
 			{
 				EditableEventArgs eArgs = args as EditableEventArgs;
 				EditableEventValueBase expectValue;
-				// Only the first matching entry for this source and event type supplies the
-				// expected value; the event group is not compared.
-				if (_FindExpectValue(args.source, args.eventType, out expectValue))
+				// Only the first matching entry for this source, event group and event type
+				// supplies the expected value.
+				if (_FindExpectValue(args.source, args.eventGroup, args.eventType, out expectValue))
 					checkExpect = eArgs.CheckExpect(expectValue);
 			}
 
@@ -187,7 +188,7 @@ namespace Unique
 			}
 		}
 
-		bool _FindExpectValue(ObjectData source, int eventType, out EditableEventValueBase expectValue)
+		bool _FindExpectValue(ObjectData source, int eventGroup, int eventType, out EditableEventValueBase expectValue)
 		{
 			for (int i = 0; i < _events.Count; i++)
 			{
@@ -196,7 +197,7 @@ namespace Unique
 				{
 					for (int e = 0; e < item.eventTypes.Length; e++)
 					{
-						if (item.eventTypes[e].eventType == eventType)
+						if (item.eventTypes[e].eventGroup == eventGroup && item.eventTypes[e].eventType == eventType)
 						{
 							expectValue = item.eventTypes[e].value;
 							return true;
@@ -246,7 +247,7 @@ namespace Unique
 					foreach (var condition in item.Value)
 					{
 						EventsCondition ec = condition.Value;
-						orResult |= ec.Completed;
+						orResult |= ec.Completed && !(ec.eventsWantee == new BigBit());
 						if (orResult)
 							break;
 					}
