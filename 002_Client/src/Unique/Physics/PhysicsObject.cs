@@ -17,6 +17,7 @@ namespace Unique.Physics
             _controller = _UnityGameObject.AddComponent<CharacterController>();
             PhysicsCenter = Vector3.zero;
             PhysicsHeight = 0.0f;
+            _controller.height = 0.0f;
             PhysicsRadius = 0.5f;
             PhysicsSlopeLimit = 45.0f;
             PhysicsStepOffset = 0.5f;
