@@ -72,7 +72,7 @@ using UnityEngine;
 		}
 
 		public string GetNameByServerId(int id) {
-			var servers = _serverList.servers;
+			var servers = _serverList != null ? _serverList.servers : new List<ServerInfo>();
 			for (int i = 0; i < servers.Count; i++) {
 				if (servers[i].server_id == id) {
 					return servers[i].name;
