@@ -16,11 +16,12 @@ namespace Unique.Skill
 
 		public void DispatchPassiveSkillEvent(PassiveSkillEvent passiveSkillEvent)
 		{
-			// The list is read by index on every pass, so a listener that unregisters during
-			// dispatch can cause the next listener to be skipped.
-			for (int i = 0; i < _listenerList.Count; i++)
+			// A snapshot is read by index, so a listener that unregisters during
+			// dispatch does not cause the next listener to be skipped.
+			List<IPassiveSkillEventListener> snapshot = new List<IPassiveSkillEventListener>(_listenerList);
+			for (int i = 0; i < snapshot.Count; i++)
 			{
-				IPassiveSkillEventListener listener = _listenerList[i];
+				IPassiveSkillEventListener listener = snapshot[i];
 				if (listener != null)
 				{
 					listener.OnPassiveSkillEvent(passiveSkillEvent);
