@@ -71,9 +71,10 @@ namespace Unique.StageUnits {
     }
 
     protected override void _DestroyImpl() {
-      // Restore the camera before the static pointer is left referring to a destroyed unit.
-      if (_currentCameraAreaUnit == this) {
+      // Restore the camera before the static record is left referring to a destroyed unit.
+      if (_lastInsideCameraAreaUnitID == ID) {
         _OnLeaveArea();
+        _lastInsideCameraAreaUnitID = 0;
       }
       Client.Character.HostPlayerController.StopCircleMotionMode();
       base._DestroyImpl();
@@ -105,12 +106,18 @@ namespace Unique.StageUnits {
     }
 
     /// <summary>
-    /// Runs once per frame after all zones have ticked. It applies the winning zone, or releases
-    /// the last zone once the target is in none. The winner is then reset so the next frame starts
-    /// fresh.
+    /// Runs once per frame after all zones have ticked. It releases the last zone once another zone
+    /// wins or the target is in none, and applies the winning zone. The winner is then reset so the
+    /// next frame starts fresh.
     /// </summary>
     public static void TickHighestPriorityCameraAreaUnit() {
       if (_currentCameraAreaUnit != null) {
+        if (_lastInsideCameraAreaUnitID > 0 && _lastInsideCameraAreaUnitID != _currentCameraAreaUnit.ID) {
+          CameraAreaUnit last = StageUnitManager.Instance.GetStageUnit(StageUnitType.CAMERA_AREA, _lastInsideCameraAreaUnitID) as CameraAreaUnit;
+          if (last != null) {
+            last._OnLeaveArea();
+          }
+        }
         _currentCameraAreaUnit._CalcLarp();
         _lastInsideCameraAreaUnitID = _currentCameraAreaUnit.ID;
       } else {
