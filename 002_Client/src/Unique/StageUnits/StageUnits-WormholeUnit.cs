@@ -486,6 +486,8 @@ namespace Unique.StageUnits
                 exits               = d_.exits;
                 objectTypes         = new List<int>(d_.objectTypes);
                 enterActive         = d_.enterActive;
+                effectCampTypeMask  = d_.effectCampTypeMask;
+                effectTargetTypeMask = d_.effectTargetTypeMask;
                 wormholeTemplateID  = d_.wormholeTemplateID;
 
                 position    = d_.position;
