@@ -69,7 +69,8 @@ namespace Unique.UIEngine
 				if(button.tweenTarget != null)
 				{
 					UISprite sprite = button.tweenTarget.GetComponent(typeof(UISprite)) as UISprite;
-					sprite.alpha = alpha;
+					if(sprite != null)
+						sprite.alpha = alpha;
 				}
 			}
 		}
@@ -82,7 +83,8 @@ namespace Unique.UIEngine
 
 				{
 					UISprite sprite = button.tweenTarget.GetComponent(typeof(UISprite)) as UISprite;
-					return sprite.alpha;
+					if(sprite != null)
+						return sprite.alpha;
 				}
 				
 			}
@@ -98,7 +100,8 @@ namespace Unique.UIEngine
 
 				{
 					UISprite sprite = button.tweenTarget.GetComponent(typeof(UISprite)) as UISprite;
-					sprite.color = col;
+					if(sprite != null)
+						sprite.color = col;
 				}
 			}
 		}
@@ -111,7 +114,8 @@ namespace Unique.UIEngine
 
 				{
 					UISprite sprite = button.tweenTarget.GetComponent(typeof(UISprite)) as UISprite;
-					return sprite.color;
+					if(sprite != null)
+						return sprite.color;
 				}
 				
 			}
