@@ -156,16 +156,21 @@ namespace Unique.UIEngine
         {
             _ticking = true;
 
-            foreach (var kvp in _controllers)
+            try
             {
-                // Controllers that are not yet Inited are skipped.
-                if (kvp.Value.Inited)
+                foreach (var kvp in _controllers)
                 {
-                    kvp.Value.Tick(deltaTime);
+                    // Controllers that are not yet Inited are skipped.
+                    if (kvp.Value.Inited)
+                    {
+                        kvp.Value.Tick(deltaTime);
+                    }
                 }
             }
-
-            _ticking = false;
+            finally
+            {
+                _ticking = false;
+            }
         }
 
         /// <summary>
