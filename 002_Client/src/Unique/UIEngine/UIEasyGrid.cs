@@ -457,9 +457,8 @@ namespace Unique.UIEngine
 			Transform lastOut = null;
 			Transform lastMoveOut = null;
 			float offset = ny-lastOffset;
-			// Count of whole rows scrolled since the last pass, at least 1. When the offset is
-			// negative it is 0 and becomes 1, so a downward move recycles one row per callback.
-			int offsetCount = Mathf.Max((int)(offset / itemSize.y),1);
+			// Count of whole rows scrolled since the last pass in either direction, at least 1.
+			int offsetCount = Mathf.Max((int)(Mathf.Abs(offset) / itemSize.y),1);
 			if(offset <= 0)
 			{
 				if(pivot == UIWidget.Pivot.BottomLeft)
