@@ -198,12 +198,16 @@ namespace Unique.UIEngine
             String[] array2 = _GetIconPaths();
             if ((String.IsNullOrEmpty(border_path) &&
                 String.IsNullOrEmpty(borderMask_path))) {
-                // Only the icon-mask slot is compared and updated here. The border slots keep
-                // whatever earlier calls stored.
+                // The icon-mask slot is compared here, and stored border paths force a reload
+                // so a bordered material is replaced. The border slots take the empty values.
                 if (array2[(Int32)IconPEnum.IconMaskP] !=
-                    iconMask_path) {
+                    iconMask_path
+                    || !String.IsNullOrEmpty(array2[(Int32)IconPEnum.BorderP])
+                    || !String.IsNullOrEmpty(array2[(Int32)IconPEnum.BorderMaskP])) {
                     array2[(Int32)IconPEnum.IconMaskP] =
                         iconMask_path;
+                    array2[(Int32)IconPEnum.BorderP] = border_path;
+                    array2[(Int32)IconPEnum.BorderMaskP] = borderMask_path;
                     WebItem[] array0 = new WebItem[1] {
                         _LoadWeakCacheWebItem(array2[(Int32)IconPEnum.IconMaskP])
                     };
@@ -303,6 +307,13 @@ namespace Unique.UIEngine
 
         private void _OnMaskTextLoaded(WebGroup group) {
             WebItem[] array = group.nodes as WebItem[];
+            String[] paths = _GetIconPaths();
+            if (array[0].localPath != paths[(Int32)IconPEnum.IconMaskP]
+                || array[1].localPath != paths[(Int32)IconPEnum.BorderP]
+                || array[2].localPath != paths[(Int32)IconPEnum.BorderMaskP])
+            {
+                return;
+            }
             for (Int32 j = 0; j < array.Length; j++)
             {
                 WebItem webItem = array[j];
