@@ -94,7 +94,7 @@ namespace Unique.UIEngine
             UILabel[] labels = new UILabel[lenth];
             for (int i = 0; i < lenth; i++ )
             {
-                labels[i] = InitLabel(name + (i+1), root, true);
+                labels[i] = InitLabel(name + (i+1), root, isActive, supportEncoding, defaultText[i]);
             }
             return null;
         }
