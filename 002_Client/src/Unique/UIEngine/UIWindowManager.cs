@@ -56,16 +56,20 @@ namespace Unique.UIEngine
 				if(windowObject != null)
 				{
 					windowObject.Window.InstanceName = windowInstanceName;
-					// A duplicate name is logged first, and then Add throws, so the second window
-					// is never registered and onCreated is not reached for it.
+					// A duplicate name is logged, and the second window is disposed without being
+					// registered, so onCreated receives null for it.
 					if(_uiWindowInstances.ContainsKey(windowInstanceName))
 					{
 						var error = string.Format("已经有一个{0}实体使用名字：{1}，这可能会产生诡异的问题。", windowObject.GetType().Name, windowInstanceName);
 						Console.Error.WriteLine(error);
+						windowObject.Dispose();
 					}
-					_uiWindowInstances.Add(windowInstanceName, windowObject);
-					// This is null if the loaded window is not a UIWindowT.
-					value = windowObject.Window as UIWindowT;
+					else
+					{
+						_uiWindowInstances.Add(windowInstanceName, windowObject);
+						// This is null if the loaded window is not a UIWindowT.
+						value = windowObject.Window as UIWindowT;
+					}
 				}
 				// onCreated is called even when loading produced nothing, with null, so callers
 				// must check the argument.
