@@ -495,7 +495,7 @@ namespace Unique.UIEngine
                     {
                         // Largest y that still keeps the last row at the bottom edge, so centering
                         // a line near the end does not scroll past content.
-                        float maxValue = CellHeight * GridSize + _scrollView.transform.localPosition.y + Panel.clipOffset.y
+                        float maxValue = CellHeight * Mathf.CeilToInt((float)GridSize / Mathf.Max(1, Columns)) + _scrollView.transform.localPosition.y + Panel.clipOffset.y
                             - Panel.finalClipRegion.w;
                         if (Panel.softBorderPadding && Panel.clipping == UIDrawCall.Clipping.SoftClip)
                             maxValue += Panel.clipSoftness.y * 2f;
