@@ -102,7 +102,7 @@ namespace Unique.UIEngine
                 // Position is moved relative to the previous index, so the cell must already sit
                 // at its old index's spot; integer division by Rows drops remainders, e.g. width
                 // 100, diff 3, Rows 2 gives 150.
-                int diffValue = index - oldGridIndex;
+                int diffValue = index - (oldGridIndex == int.MinValue ? 0 : oldGridIndex);
                 int xOffset = _grid.CellWidth * diffValue / _grid.Rows;
                 _transform.localPosition = new Vector3(oldPos.x + xOffset, oldPos.y, oldPos.z);
                 _gridIndex = index;
@@ -127,7 +127,7 @@ namespace Unique.UIEngine
                 Vector3 oldPos = _transform.localPosition;
                 // Reversed difference because higher indices lie lower, at smaller y; e.g. height
                 // 80, old 0, new 8 with 4 columns moves down 160.
-                int diffValue = oldGridIndex - index;
+                int diffValue = (oldGridIndex == int.MinValue ? 0 : oldGridIndex) - index;
                 // Integer division means a move that is not a multiple of Columns truncates.
                 int yOffset = _grid.CellHeight * diffValue / _grid.Columns;
                 _transform.localPosition = new Vector3(oldPos.x, oldPos.y + yOffset, oldPos.z);
