@@ -164,11 +164,11 @@ namespace Unique.UIEngine
 
 			// Never smaller than the number of cell objects already created.
 			actuallySize = Mathf.Max(cells.Length, actuallySize);
-			// _ratio is the clip width minus the content width, so it is negative when the content
-			// is wider. For example, a clip of 300, 12 cells, 3 rows and a width of 100 give 300 -
-			// 400 = -100. UpdateVisibleArea scales it by the scroll-bar value, and it stays 0
+			// _ratio is the content width minus the clip width, so it is positive when the content
+			// is wider. For example, a clip of 300, 12 cells, 3 rows and a width of 100 give 400 -
+			// 300 = 100. UpdateVisibleArea scales it by the scroll-bar value, and it stays 0
 			// until this method runs.
-			_ratio = _panel.baseClipRegion.z - ((actuallySize / grid.Rows) * grid.CellWidth);
+			_ratio = ((actuallySize / grid.Rows) * grid.CellWidth) - _panel.baseClipRegion.z;
 
 			return actuallySize;
 		}
@@ -271,7 +271,8 @@ namespace Unique.UIEngine
 			int actuallySize = (bestGridSize == candidateSize) ? candidateSize : bestGridSize + columns;
 
 			actuallySize = Mathf.Max(cells.Length, actuallySize);
-			// Same as the horizontal form, but using clip height and rows of Columns cells.
+			// Clip height minus content height, using rows of Columns cells, so it is negative when
+			// the content is taller.
 			_ratio = _panel.baseClipRegion.w - ((actuallySize / grid.Columns) * grid.CellHeight);
 
 			return actuallySize;
