@@ -98,8 +98,6 @@ namespace Unique
             _leftAxisHold = false;
             _leftAxisDirection = Vector2.zero;
 
-            _leftAxisTimer.Increase(deltaTime);
-
             const string horizontalAxisName = "Horizontal";
             const string verticalAxisName = "Vertical";
 
@@ -119,6 +117,7 @@ namespace Unique
             {
                 _leftAxisHold = true;
                 _leftAxisDirection.Normalize();
+                _leftAxisTimer.Increase(deltaTime);
             }
 
             if (!_leftAxisHold)
@@ -175,8 +174,6 @@ namespace Unique
             _leftAxisHold = false;
             _leftAxisDirection = Vector2.zero;
 
-            _leftAxisTimer.Increase(deltaTime);
-
             if (Input.GetKey(KeyCode.W) || Input.GetKey(KeyCode.UpArrow))
             {
                 _leftAxisDirection += Vector2.up;
@@ -204,11 +201,7 @@ namespace Unique
             {
                 _leftAxisHold = true;
                 _leftAxisDirection.Normalize();
-            }
-
-            if (!_leftAxisHold)
-            {
-                _leftAxisTimer.Reset();
+                _leftAxisTimer.Increase(deltaTime);
             }
         }
 
@@ -319,7 +312,10 @@ namespace Unique
             // cancelled, or no longer appears in the touch list.
             if (_leftAxisHold)
             {
-                _leftAxisTimer.Increase(deltaTime);
+                if (_leftAxisFingerID != -1)
+                {
+                    _leftAxisTimer.Increase(deltaTime);
+                }
 
                 bool fingerUp = true;
 
@@ -347,11 +343,15 @@ namespace Unique
 
                 if (fingerUp)
                 {
+                    if (_leftAxisFingerID != -1)
+                    {
+                        _leftAxisTimer.Reset();
+                    }
+
                     _leftAxisFingerID = -1;
                     _leftAxisFingerDownPosition = Vector2.zero;
                     _leftAxisHold = false;
                     _leftAxisDirection = Vector2.zero;
-                    _leftAxisTimer.Reset();
                 }
             }
             else
