@@ -80,6 +80,7 @@ public class VoiceMessage
 	private MD5 _md5;
 	private StringBuilder _builder;
 	private Dictionary<string, string> _cacheDict;
+	private string _downloadingUrl;
 	    
     public VoiceMessage()
     {
@@ -149,7 +150,7 @@ public class VoiceMessage
     		else
     		{
     			_lastPlayedVoiceName = UrlToName(url);
-    			_cacheDict.Add(url, _lastPlayedVoiceName);
+    			_downloadingUrl = url;
     			_recorder.DownloadVoice(url, _lastPlayedVoiceName);
     			_stage = Stage.Downloading;
     		}
@@ -355,6 +356,7 @@ public class VoiceMessage
 			int isDownloaded = _recorder.IsDownloaded();
 			if (isDownloaded == 1)
 			{
+				_cacheDict[_downloadingUrl] = _lastPlayedVoiceName;
 				if (!_playCanceled)
 				{
 					_recorder.StartPlayback(_lastPlayedVoiceName);
