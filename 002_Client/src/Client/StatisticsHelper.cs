@@ -32,8 +32,9 @@ namespace Client
                     else
                     {
                         // The first record reaching a root seeds the row from the root's own
-                        // record, not from the record in hand.
+                        // record, with the damage of the record in hand.
                         LuaStatisticsData item = _CreatLuaStatisticData(GameBattleStatistics.CasterDamageRecordDict[key]);
+                        item.CastDamage = record.CastDamage;
                         dictionary.Add(key, item);
                     }
                 }
@@ -72,6 +73,7 @@ namespace Client
                         else
                         {
                             data = _CreatLuaStatisticData(GameBattleStatistics.CasterDamageRecordDict[key]);
+                            data.CastDamage = record.CastDamage;
                             dictionary.Add(key, data);
                         }
                     }
@@ -86,6 +88,7 @@ namespace Client
                         else
                         {
                             data = _CreatLuaStatisticData(GameBattleStatistics.CasterDamageRecordDict[key]);
+                            data.CastDamage = record.CastDamage;
                             dictionary2.Add(key, data);
                         }
                     }
@@ -122,7 +125,7 @@ namespace Client
                 {
                     if (record.MasterID == record2.MasterID)
                     {
-                        return record2.CastDamage.CompareTo(record.CastDamage);
+                        return right.CastDamage.CompareTo(left.CastDamage);
                     }
                     return (record.MasterID - record2.MasterID);
                 }
@@ -165,18 +168,24 @@ namespace Client
         /// </summary>
         private static int _GetPlayerAndPetRootID(CasterDamageRecord oriRecord, int oriID)
         {
+            return _GetPlayerAndPetRootID(oriRecord, oriID, 0);
+        }
+
+        private static int _GetPlayerAndPetRootID(CasterDamageRecord oriRecord, int oriID, int depth)
+        {
             if ((oriRecord.UnitType != 0x41) && ((oriRecord.UnitType != 0x10) && ((oriRecord.UnitType != 0x45) && (oriRecord.UnitType != 70))))
             {
-                // A record whose master is the starting ID points back to where the walk began, so
-                // the walk stops to avoid endless recursion.
-                if (oriRecord.MasterID == oriID)
+                // A record whose master is the starting ID points back to where the walk began, and
+                // a walk longer than the record count is in a loop; either way the walk stops to
+                // avoid endless recursion.
+                if ((oriRecord.MasterID == oriID) || (depth >= GameBattleStatistics.CasterDamageRecordDict.Count))
                 {
                     global::Console.Error.WriteLine("宠物错误，末字段有嵌套表示：{0}", oriRecord.ToString());
                     return -1;
                 }
                 if (GameBattleStatistics.CasterDamageRecordDict.ContainsKey(oriRecord.MasterID))
                 {
-                    return _GetPlayerAndPetRootID(GameBattleStatistics.CasterDamageRecordDict[oriRecord.MasterID], oriID);
+                    return _GetPlayerAndPetRootID(GameBattleStatistics.CasterDamageRecordDict[oriRecord.MasterID], oriID, depth + 1);
                 }
                 return -1;
             }
