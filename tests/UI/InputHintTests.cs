@@ -101,6 +101,32 @@ namespace Tests.UI
 			Assert.False(tooShort || tooLong);
 		}
 
+		// With "abcd" and "bc" banned, a name that ends inside "abcd" ("xabc") still holds "bc".
+		[Fact]
+		public void RoleNameEndingPartWayIntoALongBannedWordStillFindsTheShortOne()
+		{
+			var data = new MemoryStream();
+			using (var w = new Unique.IO.OctetsWriter(data, Unique.IO.OctetsMode.LittleEndian))
+			{
+				w.Write(1); w.Write(1); w.Write((ushort)10784); w.Write(2); w.Write("abcd"); w.Write("bc");
+			}
+			MetadataManager metadata = MetadataManager.Instance;
+			// The filter loads its words once per process; the test drops them so its words are read.
+			var inited = typeof(Client.WordsFilter.WordFilter).GetField("_isInited", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			try
+			{
+				MetadataManager.Instance = new MetadataManager();
+				MetadataManager.Instance.LoadRawStream(new MemoryStream(data.ToArray()), false);
+				inited.SetValue(Client.WordsFilter.WordFilter.Instance, false);
+				Assert.Equal(5, Client.GameCheckRoleName.CheckRoleName("xabc"));
+			}
+			finally
+			{
+				inited.SetValue(Client.WordsFilter.WordFilter.Instance, false);
+				MetadataManager.Instance = metadata;
+			}
+		}
+
 		/// <summary>The game as MBGame starts it, before its states run; one per process, as the other parts' tests keep it.</summary>
 		internal static void _WithGame(Action body)
 		{
