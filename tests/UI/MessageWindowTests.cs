@@ -80,7 +80,7 @@ namespace Tests.UI
 				GameObject prefab = _Prefab("AppMobile/UIPrefab/OKUnitTempUIWindow", typeof(UnityEngine.Object));
 				foreach (string key in new[] { LanguageKey.UI_MESSAGE_LABEL_CONTENT, LanguageKey.UI_MESSAGE_LABEL_TITLE, LanguageKey.UI_MESSAGE_MESSAGEBOX_RIGHT, LanguageKey.UI_MESSAGE_MESSAGEBOX_CENTER, LanguageKey.UI_MESSAGE_MESSAGEBOX_LEFT, LanguageKey.UI_MESSAGE_NET_TITLE, LanguageKey.UI_MESSAGE_NET_CONTENT, LanguageKey.UI_MESSAGE_NET_BUTTON })
 					_Child(prefab, AssetPath.CreatePath(key)).AddComponent<UILabel>();
-				foreach (string key in new[] { LanguageKey.UI_MESSAGE_MESSAGEBOX_RIGHT_GO, LanguageKey.UI_MESSAGE_MESSAGEBOX_CENTER_GO, LanguageKey.UI_MESSAGE_NET_BUTTON_GO, LanguageKey.UI_MESSAGE_NORMAL_PANEL, LanguageKey.UI_MESSAGE_NET_PANEL })
+				foreach (string key in new[] { LanguageKey.UI_MESSAGE_MESSAGEBOX_RIGHT_GO, LanguageKey.UI_MESSAGE_MESSAGEBOX_CENTER_GO, LanguageKey.UI_MESSAGE_MESSAGEBOX_LEFT_GO, LanguageKey.UI_MESSAGE_NET_BUTTON_GO, LanguageKey.UI_MESSAGE_NORMAL_PANEL, LanguageKey.UI_MESSAGE_NET_PANEL })
 					_Child(prefab, AssetPath.CreatePath(key));
 
 				try
