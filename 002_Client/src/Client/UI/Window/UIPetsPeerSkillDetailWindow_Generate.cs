@@ -107,10 +107,11 @@ namespace Client.UI.Window
             int skillLevel = (int)combineSkill.combine_skill_level;
             string skillLevelDisplay = combineSkill.combine_skill_display_level;
             SkillDisplayTemplate template = SkillDisplayTemplate.GetSkillDisplayTemplate(skillId);
-            // The display level string is appended straight after the name, with no separator.
-            _skillNameLabel.SetTextEx(template.name + skillLevelDisplay);
+            // The display level string is appended straight after the name, with no separator; a
+            // missing display template gives an empty name and no icon.
+            _skillNameLabel.SetTextEx((template != null ? template.name : string.Empty) + skillLevelDisplay);
 
-            if (_skillDisplay != null)
+            if (_skillDisplay != null && template != null)
             {
                 _skillDisplay.LoadSkill(template.icon_texture_path);
             }
