@@ -173,6 +173,22 @@ namespace Tests.Network
 			}
 		}
 
+		// A request under a 20 s transaction (EnlargeBag) that gets no answer keeps its transaction
+		// waiting, so the same request is refused a few frames later.
+		[Fact]
+		public void AnUnansweredRequestIsNotSentAgainAFewFramesLater()
+		{
+			using (StandInServer server = new StandInServer())
+			{
+				server.LoginUser();
+				StandInServer.LoginRole(StandInServer.CreateRole("Alice"));
+				Assert.True(StandInServer.Client.SendDirect(EnlargeBag.create()));
+				int frames = 0;
+				StandInServer.Pump(() => ++frames > 10);
+				Assert.False(StandInServer.Client.SendDirect(EnlargeBag.create()));
+			}
+		}
+
 		// With no role selected the link is not reconnectable: the client goes back to account login.
 		[Fact]
 		public void ALinkDroppedBeforeARoleIsChosenIsNotReconnected()
