@@ -34,5 +34,20 @@ namespace Tests.LuaWraps
             Assert.Equal("invalid arguments to ctor method: Client.BornPointInfoConverter.New1", r[5]);
             state.Dispose();
         }
+
+        // Quaternion tables take the quaternion overload: the result has its w.
+        [Fact]
+        public void SpringLerpOfTwoQuaternionsGivesAQuaternion()
+        {
+            LuaState state = new LuaState();
+            NGUIMathWrap.Register(state.L);
+
+            object[] r = state.DoString(@"
+                local q = NGUIMath.SpringLerp({x=0,y=0,z=0,w=1}, {x=0,y=0,z=0,w=1}, 1, 1)
+                return q.w");
+
+            Assert.Equal(1.0, (double)r[0], 3);
+            state.Dispose();
+        }
     }
 }
