@@ -18,12 +18,16 @@ namespace Metadata
         }
 
         /// <summary>
-        /// Only the base fields are carried over; scale, template id, fishingSpot and weight are
-        /// not copied here.
+        /// The base fields are carried over, then scale, template id, fishingSpot and weight.
         /// </summary>
         public override StageUnitMetadata Clone()
         {
             FishPondUnitMetadata copy = base.Clone() as FishPondUnitMetadata;
+
+            copy.scale = scale;
+            copy.fishPondUnitTemplateID = fishPondUnitTemplateID;
+            copy.fishingSpot = fishingSpot;
+            copy.weight = weight;
 
             return copy;
         }
