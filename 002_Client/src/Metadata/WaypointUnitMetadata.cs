@@ -15,9 +15,9 @@ namespace Metadata
 		
 		public override StageUnitMetadata Clone ()
 		{
-			// No extra fields are copied, so waypointTemplateID is only carried over if the base
-			// Clone carries it.
-			return base.Clone ();
+			WaypointUnitMetadata meta = base.Clone () as WaypointUnitMetadata;
+			meta.waypointTemplateID = this.waypointTemplateID;
+			return meta;
 		}
 
 		
