@@ -19,6 +19,8 @@ namespace Metadata
 		public override bool HasRef(ObjectMeta meta, StageTemplate stageTemplate){
             // Returns on the first matching event source; an empty list gives false.
             for (int i = 0; i < events.Count; i++) {
+                // An entry left null by Load has no event source and is skipped.
+                if (events[i] == null) continue;
                 var ret = _HasRef(meta, stageTemplate, events[i].eventSource);
                 if (ret) {
                     return true;
