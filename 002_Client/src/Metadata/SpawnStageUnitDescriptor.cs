@@ -68,13 +68,13 @@ namespace Metadata
         }
 
         /// <summary>
-        /// Compares entries with Equals. A null entry left by Load throws here.
+        /// Compares entries with Equals. A null entry left by Load is skipped.
         /// </summary>
         public override bool HasRef(ObjectMeta meta, StageTemplate stageTemplate)
         {
             for (int i = 0; i < metaList.Count; ++i)
             {
-                if (metaList[i].Equals(meta))
+                if (metaList[i] != null && metaList[i].Equals(meta))
                     return true;
             }
             return false;
