@@ -23,7 +23,7 @@ namespace Metadata
                 MonsterBirthPointTemplate birthPointTemplate = MetadataManager.Instance.GetTemplate<MonsterBirthPointTemplate>(stageUnitMeta.TemplateID);
                 if (birthPointTemplate != null) {
                     for (int i = 0; i < birthPointTemplate.monsterList.Count; i++) {
-                        if (birthPointTemplate.monsterList[i].npcTemplateID == monsterTemplateID) {
+                        if (birthPointTemplate.monsterList[i] != null && birthPointTemplate.monsterList[i].npcTemplateID == monsterTemplateID) {
                             return true;
                         }
                     }
