@@ -62,12 +62,14 @@ namespace Metadata
 
         /// <summary>
         /// Reports true when any configured group's unit list has an entry matching both the meta
-        /// type and the id. A null config slot throws here.
+        /// type and the id. A null config slot left by Load is skipped.
         /// </summary>
         public override bool HasRef(ObjectMeta meta, StageTemplate stageTemplate)
         {
             for (int i = 0; i < configs.Length; ++i)
             {
+                if (configs[i] == null)
+                    continue;
                 int group = configs[i].group;
                 List<StageUnitMetadata> suMetaList = stageTemplate.GetStageUnitMetadataList(group);
                 for (int j = 0; j < suMetaList.Count; ++j)
