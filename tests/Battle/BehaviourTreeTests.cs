@@ -17,7 +17,7 @@ namespace Tests.Battle
     /// </summary>
     public class BehaviourTreeTests
     {
-        static List<string> PlanPaths(string condition)
+        static List<string> PlanPaths(string condition, params AIStateDescriptor[] normalStates)
         {
             // AI template 500, achievement 600 (kill monster 9) and stage 300 with AI 500, as the
             // reader makes them; the AI's states and the stage's units are filled in below.
@@ -54,7 +54,7 @@ namespace Tests.Battle
             AISubFSMDescriptor fsm = new AISubFSMDescriptor { startStateIndex = 0, states = new List<AIStateDescriptor> { start, State(2, 9) }, text = "" };
             meta.GetTemplate<AITemplate>(500).descriptor = new AIDescriptor
             {
-                normalAI = new AISubFSMDescriptor { states = new List<AIStateDescriptor>(), text = "" },
+                normalAI = new AISubFSMDescriptor { states = new List<AIStateDescriptor>(normalStates), text = "" },
                 specialAI = new List<AISubFSMDescriptor> { fsm }
             };
 
@@ -91,6 +91,13 @@ namespace Tests.Battle
         {
             Assert.Equal(new[] { "21>22>9" }, PlanPaths("1 && 2"));
             Assert.Equal(new[] { "" }, PlanPaths("1 && !2"));
+        }
+
+        [Fact]
+        public void AUnitAlsoSpawnedByTheNormalAIStillPlans()
+        {
+            // The normal AI's spawn entries carry FSM index -1.
+            Assert.Equal(new[] { "21>9", "22>9" }, PlanPaths("1 || 2", State(1, 21)));
         }
     }
 }
