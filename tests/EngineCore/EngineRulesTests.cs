@@ -143,5 +143,41 @@ namespace Tests.EngineCore
 			Assert.False(counter.IsPositiveFinity());
 			Assert.True(new Counter(0f).IsZero());
 		}
+
+		sealed class Speaker : IEventSource, IEventSourceFinder
+		{
+			public readonly global::Metadata.ObjectData data = new global::Metadata.ObjectData { id = 7 };
+			public EventSource eventSource { get; }
+			public Speaker() { eventSource = new EventSource(data, new[] { new BigBit(), new BigBit(), new BigBit(5, 6) }); }
+			public IEventSource GetEventSource(global::Metadata.ObjectData d) { return d.Equals(data) ? this : null; }
+		}
+
+		[Fact]
+		public void AnOrListenerWaitsForEveryEventOfTheGroupItListensTo()
+		{
+			var unit = new Speaker();
+			int fired = 0;
+			var wanted = new global::Metadata.EventData
+			{
+				eventSource = unit.data,
+				eventTypes = new[]
+				{
+					new global::Metadata.ExpectEventType { eventGroup = EventGroup.ActionGroup, eventType = 5 },
+					new global::Metadata.ExpectEventType { eventGroup = EventGroup.ActionGroup, eventType = 6 }
+				}
+			};
+			var listener = new MultiEventListener(new List<global::Metadata.EventData> { wanted }, global::Metadata.EventResultOp.Or, unit,
+				() => { fired++; return true; }, null);
+			Assert.True(listener.Start());
+
+			// What the unit's event source hands its subscribers when the actions are done.
+			var done = new ActionEventArgs();
+			done.ModifyValue(unit.data, 5);
+			listener.OnEventHappened(done);
+			Assert.Equal(0, fired);
+			done.ModifyValue(unit.data, 6);
+			listener.OnEventHappened(done);
+			Assert.Equal(1, fired);
+		}
 	}
 }
