@@ -444,6 +444,13 @@ namespace Unique.UIEngine
 
         private void _OnNoBorderTextLoaded(WebGroup group) {
             WebItem[] array = group.nodes as WebItem[];
+            String[] paths = _GetIconPaths();
+            if (array[0].localPath != paths[(Int32)IconPEnum.IconMaskP]
+                || !String.IsNullOrEmpty(paths[(Int32)IconPEnum.BorderP])
+                || !String.IsNullOrEmpty(paths[(Int32)IconPEnum.BorderMaskP]))
+            {
+                return;
+            }
             for (Int32 j = 0; j < array.Length; j++)
             {
                 WebItem webItem = array[j];
