@@ -85,6 +85,21 @@ namespace Tests.UI
 			}
 		}
 
+		/// <summary>A controller whose Tick throws, as any controller's may.</summary>
+		sealed class ThrowingMaskController : UIMaskController
+		{
+			public override void Tick(float deltaTime) { throw new InvalidOperationException("tick"); }
+		}
+
+		[Fact]
+		public void ControllerThrowingInTickLeavesManagerCreatingControllers()
+		{
+			var manager = new UIControllerManager();
+			manager.GetController<ThrowingMaskController>().ManualInited();
+			Assert.Throws<InvalidOperationException>(() => manager.Tick(0.02f));
+			Assert.NotNull(manager.GetController<UIMaskController>());
+		}
+
 		/// <summary>UIMask keeps the first mask controller it finds for the process; a window of another manager drops it.</summary>
 		static void _ForgetMask()
 		{
