@@ -11,7 +11,6 @@ static class JavaClasses
         lock (AndroidJavaObject.Classes)
         {
             AndroidJavaObject.Classes["com.unisdk.unityplugin.GameSDK"] = typeof(GameSDK);
-            AndroidJavaObject.Classes["#60758"] = typeof(MemoryPlugin);
             AndroidJavaObject.Classes["Common"] = typeof(VoiceSdk);
             AndroidJavaObject.Classes["com.ralronex.xdsy.unity.iflydll.iFlyCntler"] = typeof(VoiceTranslator);
         }
