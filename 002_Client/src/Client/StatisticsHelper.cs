@@ -166,12 +166,7 @@ namespace Client
         /// Walks MasterID links up to the first record whose type is 0x41, 0x10, 0x45 or 70, and
         /// returns that record's caster ID. It returns -1 if a link is missing.
         /// </summary>
-        private static int _GetPlayerAndPetRootID(CasterDamageRecord oriRecord, int oriID)
-        {
-            return _GetPlayerAndPetRootID(oriRecord, oriID, 0);
-        }
-
-        private static int _GetPlayerAndPetRootID(CasterDamageRecord oriRecord, int oriID, int depth)
+        private static int _GetPlayerAndPetRootID(CasterDamageRecord oriRecord, int oriID, int depth = 0)
         {
             if ((oriRecord.UnitType != 0x41) && ((oriRecord.UnitType != 0x10) && ((oriRecord.UnitType != 0x45) && (oriRecord.UnitType != 70))))
             {
