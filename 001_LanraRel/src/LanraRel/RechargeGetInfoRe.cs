@@ -139,45 +139,45 @@ public class RechargeGetInfoRe :  IBean
 	public OctetsStream marshal (OctetsStream s)
 	{
 		if (totalCash != 0)
-			s.marshal1((1<<2) | (int)Marshal2.ENUM_NUMBER).marshal((long)totalCash);
+			s.marshal1((1<<2) | (int)Marshal2.ENUM_NUMBER).marshal(totalCash);
 		if (monthExpiredTimeMs != 0)
-			s.marshal1((2<<2) | (int)Marshal2.ENUM_NUMBER).marshal((long)monthExpiredTimeMs);
+			s.marshal1((2<<2) | (int)Marshal2.ENUM_NUMBER).marshal(monthExpiredTimeMs);
 		if (seasonExpiredTimeMs != 0)
-			s.marshal1((3<<2) | (int)Marshal2.ENUM_NUMBER).marshal((long)seasonExpiredTimeMs);
+			s.marshal1((3<<2) | (int)Marshal2.ENUM_NUMBER).marshal(seasonExpiredTimeMs);
 		if (monthCash != 0)
-			s.marshal1((4<<2) | (int)Marshal2.ENUM_NUMBER).marshal((int)monthCash);
+			s.marshal1((4<<2) | (int)Marshal2.ENUM_NUMBER).marshal(monthCash);
 		if (rechargedIapIds != null && rechargedIapIds.Count > 0) {
 			// A list gets a two-byte header: the field header in the high byte and the element
 			// kind in the low byte, then the element count. An empty list is skipped entirely.
-			s.marshal2((((6<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_NUMBER).marshalUInt((int)rechargedIapIds.Count);
+			s.marshal2((((6<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_NUMBER).marshalUInt(rechargedIapIds.Count);
 			for (int i = 0; i < rechargedIapIds.Count; ++i) 
-				s.marshal((int)rechargedIapIds[i]);
+				s.marshal(rechargedIapIds[i]);
 		}
 		if (activePeriodIapIds != null && activePeriodIapIds.Count > 0) {
-			s.marshal2((((7<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_NUMBER).marshalUInt((int)activePeriodIapIds.Count);
+			s.marshal2((((7<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_NUMBER).marshalUInt(activePeriodIapIds.Count);
 			for (int i = 0; i < activePeriodIapIds.Count; ++i) 
-				s.marshal((int)activePeriodIapIds[i]);
+				s.marshal(activePeriodIapIds[i]);
 		}
 		// The expire-time lists are written apart from their id lists. Index i in the id list
 		// pairs with index i in the time list only if both were filled in the same order.
 		if (activePeriodIapExpireTimeMs != null && activePeriodIapExpireTimeMs.Count > 0) {
-			s.marshal2((((8<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_NUMBER).marshalUInt((int)activePeriodIapExpireTimeMs.Count);
+			s.marshal2((((8<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_NUMBER).marshalUInt(activePeriodIapExpireTimeMs.Count);
 			for (int i = 0; i < activePeriodIapExpireTimeMs.Count; ++i) 
-				s.marshal((long)activePeriodIapExpireTimeMs[i]);
+				s.marshal(activePeriodIapExpireTimeMs[i]);
 		}
 		if (cancelledPeriodIapIds != null && cancelledPeriodIapIds.Count > 0) {
-			s.marshal2((((9<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_NUMBER).marshalUInt((int)cancelledPeriodIapIds.Count);
+			s.marshal2((((9<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_NUMBER).marshalUInt(cancelledPeriodIapIds.Count);
 			for (int i = 0; i < cancelledPeriodIapIds.Count; ++i) 
-				s.marshal((int)cancelledPeriodIapIds[i]);
+				s.marshal(cancelledPeriodIapIds[i]);
 		}
 		if (cancelledPeriodIapExpireTimeMs != null && cancelledPeriodIapExpireTimeMs.Count > 0) {
-			s.marshal2((((10<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_NUMBER).marshalUInt((int)cancelledPeriodIapExpireTimeMs.Count);
+			s.marshal2((((10<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_NUMBER).marshalUInt(cancelledPeriodIapExpireTimeMs.Count);
 			for (int i = 0; i < cancelledPeriodIapExpireTimeMs.Count; ++i) 
-				s.marshal((long)cancelledPeriodIapExpireTimeMs[i]);
+				s.marshal(cancelledPeriodIapExpireTimeMs[i]);
 		}
 		// pIndex always uses id 62, the same in every message type here.
 		if (pIndex != 0)
-			s.marshal1((62<<2) | (int)Marshal2.ENUM_NUMBER).marshal((int)pIndex);
+			s.marshal1((62<<2) | (int)Marshal2.ENUM_NUMBER).marshal(pIndex);
 		// A zero byte, field id 0, ends the message. unmarshal stops there.
 		return s.marshal1(0);
 	}
@@ -218,7 +218,7 @@ public class RechargeGetInfoRe :  IBean
 				        // element kind, so the whole vector is skipped.
 				        if (tag>>3 != 0) s.unmarshalSkipVarSub(tag);
 				        else { tag &= 7;
-				                int c = (int)s.unmarshalUInt();
+				                int c = s.unmarshalUInt();
                         // Preallocation is capped at 65536 so a huge count read from the stream
                         // cannot force one giant allocation. The loop still reads all c elements.
                         rechargedIapIds.Capacity = c < 65536 ? c : 65536;
@@ -234,7 +234,7 @@ public class RechargeGetInfoRe :  IBean
 				        tag = s.unmarshalUInt1();
 				        if (tag>>3 != 0) s.unmarshalSkipVarSub(tag);
 				        else { tag &= 7;
-				                int c = (int)s.unmarshalUInt();
+				                int c = s.unmarshalUInt();
                         activePeriodIapIds.Capacity = c < 65536 ? c : 65536;
 						for (;c>0;--c)
 							activePeriodIapIds.Add(s.unmarshalIntKV(tag));
@@ -248,7 +248,7 @@ public class RechargeGetInfoRe :  IBean
 				        tag = s.unmarshalUInt1();
 				        if (tag>>3 != 0) s.unmarshalSkipVarSub(tag);
 				        else { tag &= 7;
-				                int c = (int)s.unmarshalUInt();
+				                int c = s.unmarshalUInt();
                         activePeriodIapExpireTimeMs.Capacity = c < 65536 ? c : 65536;
 						for (;c>0;--c)
 							activePeriodIapExpireTimeMs.Add(s.unmarshalLongKV(tag));
@@ -262,7 +262,7 @@ public class RechargeGetInfoRe :  IBean
 				        tag = s.unmarshalUInt1();
 				        if (tag>>3 != 0) s.unmarshalSkipVarSub(tag);
 				        else { tag &= 7;
-				                int c = (int)s.unmarshalUInt();
+				                int c = s.unmarshalUInt();
                         cancelledPeriodIapIds.Capacity = c < 65536 ? c : 65536;
 						for (;c>0;--c)
 							cancelledPeriodIapIds.Add(s.unmarshalIntKV(tag));
@@ -276,7 +276,7 @@ public class RechargeGetInfoRe :  IBean
 				        tag = s.unmarshalUInt1();
 				        if (tag>>3 != 0) s.unmarshalSkipVarSub(tag);
 				        else { tag &= 7;
-				                int c = (int)s.unmarshalUInt();
+				                int c = s.unmarshalUInt();
                         cancelledPeriodIapExpireTimeMs.Capacity = c < 65536 ? c : 65536;
 						for (;c>0;--c)
 							cancelledPeriodIapExpireTimeMs.Add(s.unmarshalLongKV(tag));

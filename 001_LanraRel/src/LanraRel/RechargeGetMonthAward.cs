@@ -52,7 +52,7 @@ public class RechargeGetMonthAward :  IBean
 	public OctetsStream marshal (OctetsStream s)
 	{
 		if (pIndex != 0)
-			s.marshal1((62<<2) | (int)Marshal2.ENUM_NUMBER).marshal((int)pIndex);
+			s.marshal1((62<<2) | (int)Marshal2.ENUM_NUMBER).marshal(pIndex);
 		return s.marshal1(0);
 	}
 	

@@ -77,13 +77,13 @@ public class RechargeRecordOrder :  IBean
 	public OctetsStream marshal (OctetsStream s)
 	{
 		if (platformOrderId.Length > 0)
-			s.marshal1((1<<2) | (int)Marshal2.ENUM_BYTES).marshal((string)platformOrderId);
+			s.marshal1((1<<2) | (int)Marshal2.ENUM_BYTES).marshal(platformOrderId);
 		if (gameOrderId.Length > 0)
-			s.marshal1((2<<2) | (int)Marshal2.ENUM_BYTES).marshal((string)gameOrderId);
+			s.marshal1((2<<2) | (int)Marshal2.ENUM_BYTES).marshal(gameOrderId);
 		if (cash != 0)
-			s.marshal1((3<<2) | (int)Marshal2.ENUM_NUMBER).marshal((int)cash);
+			s.marshal1((3<<2) | (int)Marshal2.ENUM_NUMBER).marshal(cash);
 		if (pIndex != 0)
-			s.marshal1((62<<2) | (int)Marshal2.ENUM_NUMBER).marshal((int)pIndex);
+			s.marshal1((62<<2) | (int)Marshal2.ENUM_NUMBER).marshal(pIndex);
 		return s.marshal1(0);
 	}
 	

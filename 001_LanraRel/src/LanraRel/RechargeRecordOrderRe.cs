@@ -56,9 +56,9 @@ public class RechargeRecordOrderRe :  IBean
 	public OctetsStream marshal (OctetsStream s)
 	{
 		if (ret != 0)
-			s.marshal1((1<<2) | (int)Marshal2.ENUM_NUMBER).marshal((int)ret);
+			s.marshal1((1<<2) | (int)Marshal2.ENUM_NUMBER).marshal(ret);
 		if (pIndex != 0)
-			s.marshal1((62<<2) | (int)Marshal2.ENUM_NUMBER).marshal((int)pIndex);
+			s.marshal1((62<<2) | (int)Marshal2.ENUM_NUMBER).marshal(pIndex);
 		return s.marshal1(0);
 	}
 	

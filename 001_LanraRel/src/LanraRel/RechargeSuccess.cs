@@ -84,21 +84,21 @@ public class RechargeSuccess :  IBean
 	public OctetsStream marshal (OctetsStream s)
 	{
 		if (success != 0)
-			s.marshal1((1<<2) | (int)Marshal2.ENUM_NUMBER).marshal((int)success);
+			s.marshal1((1<<2) | (int)Marshal2.ENUM_NUMBER).marshal(success);
 		if (smallChargeAward != null && smallChargeAward.Count > 0) {
 			// A vector of beans: each Award writes its own fields and end byte through
 			// s.marshal(IBean).
-			s.marshal2((((2<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_BEAN).marshalUInt((int)smallChargeAward.Count);
+			s.marshal2((((2<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_BEAN).marshalUInt(smallChargeAward.Count);
 			for (int i = 0; i < smallChargeAward.Count; ++i) 
-				s.marshal((IBean)smallChargeAward[i]);
+				s.marshal(smallChargeAward[i]);
 		}
 		if (chargeActivityAward != null && chargeActivityAward.Count > 0) {
-			s.marshal2((((3<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_BEAN).marshalUInt((int)chargeActivityAward.Count);
+			s.marshal2((((3<<2) | (int)Marshal2.ENUM_VECTOR)<<8) | (int)Marshal2.ENUM_BEAN).marshalUInt(chargeActivityAward.Count);
 			for (int i = 0; i < chargeActivityAward.Count; ++i) 
-				s.marshal((IBean)chargeActivityAward[i]);
+				s.marshal(chargeActivityAward[i]);
 		}
 		if (pIndex != 0)
-			s.marshal1((62<<2) | (int)Marshal2.ENUM_NUMBER).marshal((int)pIndex);
+			s.marshal1((62<<2) | (int)Marshal2.ENUM_NUMBER).marshal(pIndex);
 		return s.marshal1(0);
 	}
 	
@@ -123,12 +123,12 @@ public class RechargeSuccess :  IBean
 				        tag = s.unmarshalUInt1();
 				        if (tag>>3 != 0) s.unmarshalSkipVarSub(tag);
 				        else { tag &= 7;
-				                int c = (int)s.unmarshalUInt();
+				                int c = s.unmarshalUInt();
                         // The capacity cap of 65536 limits preallocation from an untrusted count.
                         // All c awards are still read.
                         smallChargeAward.Capacity = c < 65536 ? c : 65536;
 						for (;c>0;--c)
-							smallChargeAward.Add((Award)s.unmarshalBeanKV(Award.create(), tag));
+							smallChargeAward.Add(s.unmarshalBeanKV(Award.create(), tag));
 						break;
 					}
 				}
@@ -139,10 +139,10 @@ public class RechargeSuccess :  IBean
 				        tag = s.unmarshalUInt1();
 				        if (tag>>3 != 0) s.unmarshalSkipVarSub(tag);
 				        else { tag &= 7;
-				                int c = (int)s.unmarshalUInt();
+				                int c = s.unmarshalUInt();
                         chargeActivityAward.Capacity = c < 65536 ? c : 65536;
 						for (;c>0;--c)
-							chargeActivityAward.Add((Award)s.unmarshalBeanKV(Award.create(), tag));
+							chargeActivityAward.Add(s.unmarshalBeanKV(Award.create(), tag));
 						break;
 					}
 				}

@@ -60,9 +60,9 @@ public class RemoveFriend :  IBean
 	public OctetsStream marshal (OctetsStream s)
 	{
 		if (friendRid != 0)
-			s.marshal1((1<<2) | (int)Marshal2.ENUM_NUMBER).marshal((long)friendRid);
+			s.marshal1((1<<2) | (int)Marshal2.ENUM_NUMBER).marshal(friendRid);
 		if (pIndex != 0)
-			s.marshal1((62<<2) | (int)Marshal2.ENUM_NUMBER).marshal((int)pIndex);
+			s.marshal1((62<<2) | (int)Marshal2.ENUM_NUMBER).marshal(pIndex);
 		return s.marshal1(0);
 	}
 	

@@ -115,14 +115,14 @@ namespace Bean
             {
                 // 1792 is 0x0700: tag 7 is field 1 with type 3 (container), followed by element
                 // type byte 0.
-                os__.marshal2((short)1792).marshalUInt(otherItemKeys.Count);
+                os__.marshal2(1792).marshalUInt(otherItemKeys.Count);
                 for (v__ = 0; v__ < otherItemKeys.Count; ++v__)
                     os__.marshal(otherItemKeys[v__]);
             }
             if (otherItemValues != null && otherItemValues.Count > 0)
             {
                 // 2818 is 0x0B02: tag 11 is field 2 with type 3, followed by element type byte 2.
-                os__.marshal2((short)2818).marshalUInt(otherItemValues.Count);
+                os__.marshal2(2818).marshalUInt(otherItemValues.Count);
                 for (v__ = 0; v__ < otherItemValues.Count; ++v__)
                     os__.marshal(otherItemValues[v__]);
             }
@@ -184,7 +184,7 @@ namespace Bean
                                 // BagItem.
                                 otherItemValues.Capacity = v__ < 65536 ? v__ : 65536;
                                 for (; v__ > 0; --v__)
-                                    otherItemValues.Add((BagItem)os__.unmarshalBeanKV(BagItem.create(), type__));
+                                    otherItemValues.Add(os__.unmarshalBeanKV(BagItem.create(), type__));
                             }
                         }
                         break;

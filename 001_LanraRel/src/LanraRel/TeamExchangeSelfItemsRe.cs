@@ -112,14 +112,14 @@ namespace Bean
             if (selfItemKeys != null && selfItemKeys.Count > 0)
             {
                 // 0x0700: field 1 with type 3, then element type 0 for ints.
-                os__.marshal2((short)1792).marshalUInt(selfItemKeys.Count);
+                os__.marshal2(1792).marshalUInt(selfItemKeys.Count);
                 for (v__ = 0; v__ < selfItemKeys.Count; ++v__)
                     os__.marshal(selfItemKeys[v__]);
             }
             if (selfItemValues != null && selfItemValues.Count > 0)
             {
                 // 0x0B02: field 2 with type 3, then element type 2 for beans.
-                os__.marshal2((short)2818).marshalUInt(selfItemValues.Count);
+                os__.marshal2(2818).marshalUInt(selfItemValues.Count);
                 for (v__ = 0; v__ < selfItemValues.Count; ++v__)
                     os__.marshal(selfItemValues[v__]);
             }
@@ -179,7 +179,7 @@ namespace Bean
                                 // Same cap. A new BagItem is created for each element read.
                                 selfItemValues.Capacity = v__ < 65536 ? v__ : 65536;
                                 for (; v__ > 0; --v__)
-                                    selfItemValues.Add((BagItem)os__.unmarshalBeanKV(BagItem.create(), type__));
+                                    selfItemValues.Add(os__.unmarshalBeanKV(BagItem.create(), type__));
                             }
                         }
                         break;

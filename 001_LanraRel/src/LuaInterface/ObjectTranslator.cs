@@ -197,7 +197,7 @@ namespace LuaInterface
 			id = ++_lastObjectId;
 			_objects[id] = o;
 			objectsBackMap[o] = id;
-			IntPtr block = LuaDLL.lua_newuserdata(L, (UIntPtr)4);
+			IntPtr block = LuaDLL.lua_newuserdata(L, 4);
 			Marshal.WriteInt32(block, id);
 			LuaDLL.lua_getfield(L, LuaIndexes.LUA_REGISTRYINDEX, metatable);
 			LuaDLL.lua_setmetatable(L, -2);

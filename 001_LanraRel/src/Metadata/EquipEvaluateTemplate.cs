@@ -40,7 +40,7 @@ namespace Metadata {
                             }
 
                             // Example: itemLevel 45 against base 50 gives a ratio of 0.9.
-                            float levelRatio = (float)itemLevel / (float)baseItemLevel;
+                            float levelRatio = itemLevel / (float)baseItemLevel;
                             // Below the base level, the downward adjustment is applied; at or
                             // above it, the upward one.
                             if (itemLevel < baseItemLevel) {

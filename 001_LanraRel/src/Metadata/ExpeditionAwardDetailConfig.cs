@@ -15,15 +15,15 @@ namespace Metadata
             /// <summary>
             /// 物品ID
             /// </summary>
-            public int itemId = (int)0;
+            public int itemId = 0;
             /// <summary>
             /// 物品数量
             /// </summary>
-            public int itemCount = (int)0;
+            public int itemCount = 0;
             /// <summary>
             /// 概率
             /// </summary>
-            public int probability = (int)0;
+            public int probability = 0;
 
             /// <summary>
             /// Reads three Int32 values in declaration order; the binary layout must match this
@@ -49,19 +49,19 @@ namespace Metadata
             /// <summary>
             /// 等级区间起始值
             /// </summary>
-            public int levelMin = (int)0;
+            public int levelMin = 0;
             /// <summary>
             /// 等级区间结束值
             /// </summary>
-            public int levelMax = (int)0;
+            public int levelMax = 0;
             /// <summary>
             /// 经验探险难度
             /// </summary>
-            public int difficulty = (int)0;
+            public int difficulty = 0;
             /// <summary>
             /// 经验探险难度阶段
             /// </summary>
-            public int stageIndex = (int)0;
+            public int stageIndex = 0;
             /// <summary>
             /// 基础奖励
             /// </summary>

@@ -14,11 +14,11 @@ namespace Metadata
             /// <summary>
             /// 物品ID
             /// </summary>
-            public int itemId = (int)0;
+            public int itemId = 0;
             /// <summary>
             /// 概率
             /// </summary>
-            public float probability = (float)0f;
+            public float probability = 0f;
 
             public void Load(Unique.IO.IOctetsReader reader)
             {

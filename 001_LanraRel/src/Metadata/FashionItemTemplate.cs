@@ -12,11 +12,11 @@ namespace Metadata
     public sealed class FashionItemTemplate : EquipItemTemplate, ILoadable 
     {
         public string[] fashion_icon_textures = new string[24];
-        public int fashion_time_limit = (int)0;
-        public int fashion_model_template = (int)0;
-        public int fashion_src_item_id = (int)0; 
-        public int fashion_essense_count = (int)0;
-        public int hide_fashion_in_bag = (int)0;
+        public int fashion_time_limit = 0;
+        public int fashion_model_template = 0;
+        public int fashion_src_item_id = 0; 
+        public int fashion_essense_count = 0;
+        public int hide_fashion_in_bag = 0;
 
         public override void Load (Unique.IO.IOctetsReader reader)
         {

@@ -16,8 +16,8 @@ namespace Metadata
         public WeaponItemTemplate.ModelInfo male_right_hand_model = new WeaponItemTemplate.ModelInfo();
         public WeaponItemTemplate.ModelInfo female_left_hand_model = new WeaponItemTemplate.ModelInfo();
         public WeaponItemTemplate.ModelInfo female_right_hand_model = new WeaponItemTemplate.ModelInfo();
-        public int fashionId = (int)0;
-        public int weaponType = (int)0;
+        public int fashionId = 0;
+        public int weaponType = 0;
 
         public override void Load (Unique.IO.IOctetsReader reader)
         {

@@ -12,8 +12,8 @@ namespace Metadata
     {
         public sealed class Stat: IMetadata, ILoadable
         {
-            public int stat_type = (int)0;
-            public float stat_value = (float)0f;
+            public int stat_type = 0;
+            public float stat_value = 0f;
 
             public void Load(Unique.IO.IOctetsReader reader)
             {
@@ -25,10 +25,10 @@ namespace Metadata
         }
 
         public LocaleText name;
-        public int gem_level_sum = (int)0;
+        public int gem_level_sum = 0;
         public Stat[] player_stat_items;
         public Stat[] pet_stat_items;
-        public int roleSkill = (int)0;
+        public int roleSkill = 0;
 
         /// <summary>
         /// These static lookups are declared but never filled in the shown code.

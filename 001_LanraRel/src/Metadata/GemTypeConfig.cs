@@ -13,8 +13,8 @@ namespace Metadata
         {
             public LocaleText name;
             public LocaleText valid_slot_desc;
-            public int slot_mask = (int)0;
-            public int base_gem_id = (int)0;
+            public int slot_mask = 0;
+            public int base_gem_id = 0;
 
             public void Load(Unique.IO.IOctetsReader reader)
             {

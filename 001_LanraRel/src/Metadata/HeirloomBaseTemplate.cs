@@ -278,10 +278,10 @@ namespace Metadata
             set { _weapon_power_skill_level = (AttributeValueInt32)value; }
         }
         
-        public int level = (int)0; 
-        public int value = (int)0; 
-        public int upgrade = (int)0; 
-        public int quality = (int)0; 
+        public int level = 0; 
+        public int value = 0; 
+        public int upgrade = 0; 
+        public int quality = 0; 
 
         public override void Load (Unique.IO.IOctetsReader reader)
         {

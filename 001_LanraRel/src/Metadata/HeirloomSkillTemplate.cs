@@ -14,8 +14,8 @@ namespace Metadata
     {
         public sealed class Level: IMetadata, ILoadable
         {
-            public int level = (int)0;
-            public int upgrade = (int)0;
+            public int level = 0;
+            public int upgrade = 0;
             public int[] skills;
 
             public void Load(Unique.IO.IOctetsReader reader)
@@ -140,7 +140,7 @@ namespace Metadata
             return 0;
         }
 
-        public int itemID = (int)0;
+        public int itemID = 0;
         public HeirloomSkillTemplate.Level[] levels;
 
         public override void Load (Unique.IO.IOctetsReader reader)

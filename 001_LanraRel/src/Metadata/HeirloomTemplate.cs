@@ -13,9 +13,9 @@ namespace Metadata
     {
         public sealed class Stat: IMetadata, ILoadable
         {
-            public int type = (int)0;
-            public float mult = (float)0f;
-            public int quality = (int)0;
+            public int type = 0;
+            public float mult = 0f;
+            public int quality = 0;
 
             public void Load(Unique.IO.IOctetsReader reader)
             {
@@ -80,8 +80,8 @@ namespace Metadata
         }
             
 
-        public int itemID = (int)0;
-        public int socketCount = (int)0;
+        public int itemID = 0;
+        public int socketCount = 0;
         public HeirloomTemplate.Stat[] randomStats;
 
         public override void Load (Unique.IO.IOctetsReader reader)

@@ -30,7 +30,7 @@ namespace Metadata
 		{
 			if (_templates.Count <= 0)
 			{
-				TemplateTable templateMaps = (TemplateTable)MetadataManager.Instance.GetTemplateTable<ItemUpgradeTemplate>(false);
+				TemplateTable templateMaps = MetadataManager.Instance.GetTemplateTable<ItemUpgradeTemplate>(false);
 				if (templateMaps != null)
 				{
 					foreach (var pair in templateMaps)

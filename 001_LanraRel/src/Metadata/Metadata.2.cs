@@ -793,7 +793,7 @@ public  sealed class FunctionDescConfig : Config, ILoadable
     {
         // The lookup goes through the shared MetadataManager on every call, so this returns
         // nothing until the config has been loaded.
-        FunctionDescConfig config = (FunctionDescConfig) MetadataManager.Instance.GetConfig<FunctionDescConfig>(false);
+        FunctionDescConfig config = MetadataManager.Instance.GetConfig<FunctionDescConfig>(false);
         if (config != null)
         {
             if (config.descItems != null)

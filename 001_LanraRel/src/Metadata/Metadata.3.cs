@@ -36,7 +36,7 @@ namespace Metadata
 		
 		public override ushort GetMetadataType()
 		{
-			return (ushort)10765;
+			return 10765;
 		}
 	}
 }
@@ -62,7 +62,7 @@ namespace Metadata
 		
 		public override ushort GetMetadataType()
 		{
-			return (ushort)10784;
+			return 10784;
 		}
 	}
 }
@@ -94,7 +94,7 @@ namespace Metadata
 			
 			public ushort GetMetadataType()
 			{
-				return (ushort)10787;
+				return 10787;
 			}
 		}
 		
@@ -136,14 +136,14 @@ namespace Metadata
 			for (int i = 0; i < this.configItems.Length; i++)
 				if (reader.ReadBoolean())
 				{
-					this.configItems[i] = (Metadata.WorldBossReviveDiamondConfig.WorldBossReviveDiamondConfigItem)Metadata.MetaFactory.Create((ushort)10787);
+					this.configItems[i] = (Metadata.WorldBossReviveDiamondConfig.WorldBossReviveDiamondConfigItem)Metadata.MetaFactory.Create(10787);
 					this.configItems[i].Load(reader);
 				}
 		}
 		
 		public override ushort GetMetadataType()
 		{
-			return (ushort)10786;
+			return 10786;
 		}
 	}
 }
@@ -171,7 +171,7 @@ namespace Metadata
 		
 		public override ushort GetMetadataType()
 		{
-			return (ushort)10788;
+			return 10788;
 		}
 	}
 }
@@ -206,7 +206,7 @@ namespace Metadata
 		
 		public ushort GetMetadataType()
 		{
-			return (ushort)10577;
+			return 10577;
 		}
 	}
 }

@@ -46,7 +46,7 @@ namespace Metadata
 			{
 				// A null is added first so the index i exists; an entry whose presence flag is
 				// false stays null in the list.
-				this._replaceInfoList.Add((global::Metadata.SkillReplaceTemplate.SkillReplaceInfo)null);
+				this._replaceInfoList.Add(null);
 				if (reader.ReadBoolean())
 				{
 					this._replaceInfoList[i] = (global::Metadata.SkillReplaceTemplate.SkillReplaceInfo)global::Metadata.MetaFactory.Create(10649);

@@ -109,7 +109,7 @@ namespace Metadata
 				{
 					// A placeholder null keeps the index; an absent entry stays null, so callers
 					// must check for it.
-					this.conditionList.Add((global::Metadata.SkillSwitchTemplate.SkillSwitchCondition)null);
+					this.conditionList.Add(null);
 					if (reader.ReadBoolean())
 					{
 						// Each condition writes its own type tag, so the factory picks
@@ -142,7 +142,7 @@ namespace Metadata
 			for (int i = 0; i < skillswitch_count; i++)
 			{
 				// Same null placeholder pattern: a missing entry leaves null in switchInfoList.
-				this.switchInfoList.Add((global::Metadata.SkillSwitchTemplate.SkillSwitchInfo)null);
+				this.switchInfoList.Add(null);
 				if (reader.ReadBoolean())
 				{
 					this.switchInfoList[i] = (global::Metadata.SkillSwitchTemplate.SkillSwitchInfo)global::Metadata.MetaFactory.Create(10657);

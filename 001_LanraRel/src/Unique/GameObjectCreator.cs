@@ -20,7 +20,7 @@ namespace UnityEngine
 
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, string label) where T : Object
 		{
-			return (T)Object.Instantiate( original, position, rotation );
+			return Object.Instantiate( original, position, rotation );
 		}
 
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent, string label) where T : Object
@@ -35,9 +35,9 @@ namespace UnityEngine
 		{
 			if (!instantiateInWorldSpace)
 			{
-				return (T)Object.Instantiate( original, parent );
+				return Object.Instantiate( original, parent );
 			}
-			T clone = (T)Object.Instantiate( original );
+			T clone = Object.Instantiate( original );
 			GameObject go = clone as GameObject ?? (clone as Component).gameObject;
 			go.transform.SetParent( parent, true );
 			return clone;

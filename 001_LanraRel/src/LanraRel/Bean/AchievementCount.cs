@@ -111,7 +111,7 @@ namespace LanraRel.Bean
 		}
 		// Field 62 (tag 248) carries pIndex in every message.
 		if (this.pIndex != 0)
-		s.marshal1(248).marshal((int)this.pIndex);
+		s.marshal1(248).marshal(this.pIndex);
 
 			return s.marshal1(0);
 		}

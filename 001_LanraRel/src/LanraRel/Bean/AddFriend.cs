@@ -83,7 +83,7 @@ namespace LanraRel.Bean
 		if (this.rid != 0L)
 		s.marshal1(8).marshal(this.rid);
 		if (this.pIndex != 0)
-		s.marshal1(248).marshal((int)this.pIndex);
+		s.marshal1(248).marshal(this.pIndex);
 
 			// The 0 byte is the end-of-message marker that unmarshal stops on.
 			return s.marshal1(0);

@@ -42,7 +42,7 @@ namespace LanraRel.Bean
 			this.rid = 0L;
 			this.friendInfo.reset();
 			this.friendVersion = 0;
-			this.ret = (int)0;
+			this.ret = 0;
 		}
 		public void assign(ref AddFriendRe b)
 		{
@@ -50,7 +50,7 @@ namespace LanraRel.Bean
 			this.rid = b.rid;
 			this.friendInfo.assign(ref b.friendInfo);
 			this.friendVersion = b.friendVersion;
-			this.ret = (int)b.ret;
+			this.ret = b.ret;
 		}
 		
 		public int Type()
@@ -106,11 +106,11 @@ namespace LanraRel.Bean
 		// bytes is removed, so the wire never carries an empty nested field.
 		if (s.size() - mP_9 <  3) s.resize(mP_9);
 		if (this.friendVersion != 0)
-		s.marshal1(20).marshal((int)this.friendVersion);
-		if ((int)this.ret != 0)
-		s.marshal1(24).marshal((int)this.ret);
+		s.marshal1(20).marshal(this.friendVersion);
+		if (this.ret != 0)
+		s.marshal1(24).marshal(this.ret);
 		if (this.pIndex != 0)
-		s.marshal1(248).marshal((int)this.pIndex);
+		s.marshal1(248).marshal(this.pIndex);
 
 			return s.marshal1(0);
 		}

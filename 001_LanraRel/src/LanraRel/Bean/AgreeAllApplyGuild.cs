@@ -64,7 +64,7 @@ namespace LanraRel.Bean
 		public OctetsStream marshal(OctetsStream s)
 		{
 		if (this.pIndex != 0)
-		s.marshal1(248).marshal((int)this.pIndex);
+		s.marshal1(248).marshal(this.pIndex);
 
 			return s.marshal1(0);
 		}

@@ -15,7 +15,7 @@ namespace LanraRel.Bean
 		
 		public AgreeAllApplyGuildRe(int ret, System.Collections.Generic.ICollection<long> remainRids)
 		{
-			this.ret = (int)ret;
+			this.ret = ret;
 			this.remainRids = new System.Collections.Generic.List<long>();
 			if (remainRids != null)
 			{
@@ -30,12 +30,12 @@ namespace LanraRel.Bean
 		
 		public void reset()
 		{
-			this.ret = (int)0;
+			this.ret = 0;
 			this.remainRids.Clear();
 		}
 		public void assign(ref AgreeAllApplyGuildRe b)
 		{
-			this.ret = (int)b.ret;
+			this.ret = b.ret;
 			this.remainRids.Clear();
 			if (b.remainRids != null)
 			{
@@ -84,8 +84,8 @@ namespace LanraRel.Bean
 		}
 		public OctetsStream marshal(OctetsStream s)
 		{
-		if ((int)this.ret != 0)
-		s.marshal1(4).marshal((int)this.ret);
+		if (this.ret != 0)
+		s.marshal1(4).marshal(this.ret);
 		if (this.remainRids != null && this.remainRids.Count > 0)
 		{
 		// 2816 is tag byte 11 (field 2, list type 3) followed by element-type byte 0. An empty
@@ -95,7 +95,7 @@ namespace LanraRel.Bean
 			s.marshal(this.remainRids[i]);
 		}
 		if (this.pIndex != 0)
-		s.marshal1(248).marshal((int)this.pIndex);
+		s.marshal1(248).marshal(this.pIndex);
 
 			return s.marshal1(0);
 		}

@@ -87,7 +87,7 @@ namespace LanraRel.Bean
 		if (this.isRefuseAll)
 		s.marshal1(12).marshal1(1);
 		if (this.pIndex != 0)
-		s.marshal1(248).marshal((int)this.pIndex);
+		s.marshal1(248).marshal(this.pIndex);
 
 			return s.marshal1(0);
 		}

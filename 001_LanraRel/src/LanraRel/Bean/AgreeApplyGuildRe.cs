@@ -19,7 +19,7 @@ namespace LanraRel.Bean
 		
 		public AgreeApplyGuildRe(int ret, long applyRid, bool isAgree, bool isRefuseAll)
 		{
-			this.ret = (int)ret;
+			this.ret = ret;
 			this.applyRid = applyRid;
 			this.isAgree = isAgree;
 			this.isRefuseAll = isRefuseAll;
@@ -31,14 +31,14 @@ namespace LanraRel.Bean
 		
 		public void reset()
 		{
-			this.ret = (int)0;
+			this.ret = 0;
 			this.applyRid = 0L;
 			this.isAgree = false;
 			this.isRefuseAll = false;
 		}
 		public void assign(ref AgreeApplyGuildRe b)
 		{
-			this.ret = (int)b.ret;
+			this.ret = b.ret;
 			this.applyRid = b.applyRid;
 			this.isAgree = b.isAgree;
 			this.isRefuseAll = b.isRefuseAll;
@@ -84,8 +84,8 @@ namespace LanraRel.Bean
 		}
 		public OctetsStream marshal(OctetsStream s)
 		{
-		if ((int)this.ret != 0)
-		s.marshal1(4).marshal((int)this.ret);
+		if (this.ret != 0)
+		s.marshal1(4).marshal(this.ret);
 		if (this.applyRid != 0L)
 		s.marshal1(8).marshal(this.applyRid);
 		if (this.isAgree)
@@ -93,7 +93,7 @@ namespace LanraRel.Bean
 		if (this.isRefuseAll)
 		s.marshal1(16).marshal1(1);
 		if (this.pIndex != 0)
-		s.marshal1(248).marshal((int)this.pIndex);
+		s.marshal1(248).marshal(this.pIndex);
 
 			return s.marshal1(0);
 		}

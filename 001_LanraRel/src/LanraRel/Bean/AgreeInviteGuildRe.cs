@@ -16,7 +16,7 @@ namespace LanraRel.Bean
 		
 		public AgreeInviteGuildRe(int ret, long guildId)
 		{
-			this.ret = (int)ret;
+			this.ret = ret;
 			this.guildId = guildId;
 		}
 		
@@ -26,12 +26,12 @@ namespace LanraRel.Bean
 		
 		public void reset()
 		{
-			this.ret = (int)0;
+			this.ret = 0;
 			this.guildId = 0L;
 		}
 		public void assign(ref AgreeInviteGuildRe b)
 		{
-			this.ret = (int)b.ret;
+			this.ret = b.ret;
 			this.guildId = b.guildId;
 		}
 		
@@ -76,12 +76,12 @@ namespace LanraRel.Bean
 		public OctetsStream marshal(OctetsStream s)
 		{
 		// A result of 0 is not written, so the receiver reads 0 from the field's absence.
-		if ((int)this.ret != 0)
-		s.marshal1(4).marshal((int)this.ret);
+		if (this.ret != 0)
+		s.marshal1(4).marshal(this.ret);
 		if (this.guildId != 0L)
 		s.marshal1(8).marshal(this.guildId);
 		if (this.pIndex != 0)
-		s.marshal1(248).marshal((int)this.pIndex);
+		s.marshal1(248).marshal(this.pIndex);
 
 			return s.marshal1(0);
 		}

@@ -72,7 +72,7 @@ namespace LanraRel.Bean
 		if (this.guildId != 0L)
 		s.marshal1(4).marshal(this.guildId);
 		if (this.pIndex != 0)
-		s.marshal1(248).marshal((int)this.pIndex);
+		s.marshal1(248).marshal(this.pIndex);
 
 			return s.marshal1(0);
 		}

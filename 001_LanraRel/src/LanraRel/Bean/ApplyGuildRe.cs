@@ -17,7 +17,7 @@ namespace LanraRel.Bean
 		
 		public ApplyGuildRe(int ret, long guildId, string guildName)
 		{
-			this.ret = (int)ret;
+			this.ret = ret;
 			this.guildId = guildId;
 			this.guildName = (guildName != null) ? guildName : string.Empty;
 		}
@@ -29,13 +29,13 @@ namespace LanraRel.Bean
 		
 		public void reset()
 		{
-			this.ret = (int)0;
+			this.ret = 0;
 			this.guildId = 0L;
 			this.guildName = string.Empty;
 		}
 		public void assign(ref ApplyGuildRe b)
 		{
-			this.ret = (int)b.ret;
+			this.ret = b.ret;
 			this.guildId = b.guildId;
 			this.guildName = (b.guildName != null) ? b.guildName : string.Empty;
 		}
@@ -81,8 +81,8 @@ namespace LanraRel.Bean
 		}
 		public OctetsStream marshal(OctetsStream s)
 		{
-		if ((int)this.ret != 0)
-		s.marshal1(4).marshal((int)this.ret);
+		if (this.ret != 0)
+		s.marshal1(4).marshal(this.ret);
 		if (this.guildId != 0L)
 		s.marshal1(8).marshal(this.guildId);
 		// Tag 13 is field 3 with wire type 1 (string). An empty name is not sent and decodes back
@@ -90,7 +90,7 @@ namespace LanraRel.Bean
 		if (this.guildName.Length > 0)
 		s.marshal1(13).marshal(this.guildName);
 		if (this.pIndex != 0)
-		s.marshal1(248).marshal((int)this.pIndex);
+		s.marshal1(248).marshal(this.pIndex);
 
 			return s.marshal1(0);
 		}

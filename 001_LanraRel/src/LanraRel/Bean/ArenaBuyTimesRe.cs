@@ -13,7 +13,7 @@ namespace LanraRel.Bean
 		
 		public ArenaBuyTimesRe(int ret)
 		{
-			this.ret = (int)ret;
+			this.ret = ret;
 		}
 		
 		public ArenaBuyTimesRe()
@@ -22,11 +22,11 @@ namespace LanraRel.Bean
 		
 		public void reset()
 		{
-			this.ret = (int)0;
+			this.ret = 0;
 		}
 		public void assign(ref ArenaBuyTimesRe b)
 		{
-			this.ret = (int)b.ret;
+			this.ret = b.ret;
 		}
 		
 		public int Type()
@@ -70,10 +70,10 @@ namespace LanraRel.Bean
 		}
 		public OctetsStream marshal(OctetsStream s)
 		{
-		if ((int)this.ret != 0)
-		s.marshal1(4).marshal((int)this.ret);
+		if (this.ret != 0)
+		s.marshal1(4).marshal(this.ret);
 		if (this.pIndex != 0)
-		s.marshal1(248).marshal((int)this.pIndex);
+		s.marshal1(248).marshal(this.pIndex);
 
 			return s.marshal1(0);
 		}

@@ -120,7 +120,7 @@ namespace LanraRel.Bean
               // huge allocation up front. The loop still reads the full count.
               this.ranks.Capacity = _sz_0 < 65536 ? _sz_0 : 65536;
               for (; _sz_0 > 0; _sz_0--) {
-          this.ranks.Add((ArenaRoleRankInfo) s.unmarshalBeanKV(ArenaRoleRankInfo.create(), ty));
+          this.ranks.Add(s.unmarshalBeanKV(ArenaRoleRankInfo.create(), ty));
               }
               break;
           case 2:

@@ -94,7 +94,7 @@ namespace LanraRel.Bean
               // element is decoded into a new bean.
               this.histroys.Capacity = _sz_0 < 65536 ? _sz_0 : 65536;
               for (; _sz_0 > 0; _sz_0--) {
-          this.histroys.Add((ArenaChallengeHistory) s.unmarshalBeanKV(ArenaChallengeHistory.create(), ty));
+          this.histroys.Add(s.unmarshalBeanKV(ArenaChallengeHistory.create(), ty));
               }
               break;
           case 62:

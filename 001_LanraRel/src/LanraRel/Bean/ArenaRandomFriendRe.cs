@@ -112,7 +112,7 @@ namespace LanraRel.Bean
               // Preallocation is capped at 65536. Every element in the count is still read.
               this.areanFriendInfos.Capacity = _sz_0 < 65536 ? _sz_0 : 65536;
               for (; _sz_0 > 0; _sz_0--) {
-          this.areanFriendInfos.Add((BasicFriendInfo) s.unmarshalBeanKV(BasicFriendInfo.create(), ty));
+          this.areanFriendInfos.Add(s.unmarshalBeanKV(BasicFriendInfo.create(), ty));
               }
               break;
           case 2:
@@ -132,7 +132,7 @@ namespace LanraRel.Bean
               int _sz_1 = s.unmarshalUInt();
               this.friendInfos.Capacity = _sz_1 < 65536 ? _sz_1 : 65536;
               for (; _sz_1 > 0; _sz_1--) {
-          this.friendInfos.Add((BasicFriendInfo) s.unmarshalBeanKV(BasicFriendInfo.create(), ty));
+          this.friendInfos.Add(s.unmarshalBeanKV(BasicFriendInfo.create(), ty));
               }
               break;
           case 62:

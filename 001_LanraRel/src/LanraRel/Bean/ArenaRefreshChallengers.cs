@@ -30,7 +30,7 @@ namespace LanraRel.Bean
             // Tag 248 is field 62 shifted left by two, wire type 0; zero pIndex is omitted, so a
             // reader sees zero either way.
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -47,7 +47,7 @@ namespace LanraRel.Bean
                 case 0:
                     return s;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     // Unknown fields are skipped by wire type, so newer senders with extra fields

@@ -55,7 +55,7 @@ namespace LanraRel.Bean
                 for (int i = 0; i < this.ranks.Count; i++) s.marshal(this.ranks[i]);
             }
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -87,12 +87,12 @@ namespace LanraRel.Bean
                             // Preallocation is capped at 65536 so a huge count from the stream
                             // cannot force one large allocation; more items still append.
                             for (this.ranks.Capacity = sz < 65536 ? sz : 65536; sz > 0; --sz)
-                            this.ranks.Add((ArenaChallengerfo)s.unmarshalBeanKV(ArenaChallengerfo.create(), wt));
+                            this.ranks.Add(s.unmarshalBeanKV(ArenaChallengerfo.create(), wt));
                         } 
                     }
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     s.unmarshalSkipVar(wt);

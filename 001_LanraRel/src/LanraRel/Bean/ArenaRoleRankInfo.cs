@@ -62,7 +62,7 @@ namespace LanraRel.Bean
         {
             int hi = s.size();
             // Tag 6 is field 1 with wire type 2, the embedded-record form.
-            this.rivalInfo.marshal(s.marshal1((byte)6));
+            this.rivalInfo.marshal(s.marshal1(6));
             // Under three bytes means only the tag and the terminator were written, an empty
             // record, so it is cut back out.
             if (s.size() - hi < 3) s.resize(hi); // 需要确保记录总是非空
@@ -71,7 +71,7 @@ namespace LanraRel.Bean
             if (this.failNum != default(int)) { s.marshal1(16).marshal(this.failNum); }
             if (this.equipedTitleId != default(int)) { s.marshal1(20).marshal(this.equipedTitleId); }
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -92,19 +92,19 @@ namespace LanraRel.Bean
                     s.unmarshalBean(this.rivalInfo, wt);
                     break;
                 case 2:
-                    this.rid = (long)s.unmarshalLong(wt);
+                    this.rid = s.unmarshalLong(wt);
                     break;
                 case 3:
-                    this.successNum = (int)s.unmarshalInt(wt);
+                    this.successNum = s.unmarshalInt(wt);
                     break;
                 case 4:
-                    this.failNum = (int)s.unmarshalInt(wt);
+                    this.failNum = s.unmarshalInt(wt);
                     break;
                 case 5:
-                    this.equipedTitleId = (int)s.unmarshalInt(wt);
+                    this.equipedTitleId = s.unmarshalInt(wt);
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     s.unmarshalSkipVar(wt);

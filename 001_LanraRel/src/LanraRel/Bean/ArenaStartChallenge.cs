@@ -49,7 +49,7 @@ namespace LanraRel.Bean
             if (this.rivalRid != default(long)) { s.marshal1(4).marshal(this.rivalRid); }
             if (this.rivalRank != default(int)) { s.marshal1(8).marshal(this.rivalRank); }
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -67,13 +67,13 @@ namespace LanraRel.Bean
                     return s;
                 case 1:
                     // The value is read in whichever integer width wt names and then cast to long.
-                    this.rivalRid = (long)s.unmarshalLong(wt);
+                    this.rivalRid = s.unmarshalLong(wt);
                     break;
                 case 2:
-                    this.rivalRank = (int)s.unmarshalInt(wt);
+                    this.rivalRank = s.unmarshalInt(wt);
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     // Skipping unknown tags keeps older clients able to read replies with added

@@ -55,13 +55,13 @@ namespace LanraRel.Bean
             if (this.ret != default(int)) { s.marshal1(4).marshal(this.ret); }
             int hi = s.size();
             // Tag 10 is field 2 with wire type 2, an embedded record.
-            this.rivalAppeareance.marshal(s.marshal1((byte)10));
+            this.rivalAppeareance.marshal(s.marshal1(10));
             // Drops the embedded record again when it held only its tag and end byte, so empty
             // appearance takes no space.
             if (s.size() - hi < 3) s.resize(hi); // 需要确保记录总是非空
             if (this.mustFail != default(int)) { s.marshal1(12).marshal(this.mustFail); }
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -80,16 +80,16 @@ namespace LanraRel.Bean
                 case 1:
                     // ret and mustFail are not cleared by init; a reused instance keeps old values
                     // if the stream lacks them.
-                    this.ret = (int)s.unmarshalInt(wt);
+                    this.ret = s.unmarshalInt(wt);
                     break;
                 case 2:
                     s.unmarshalBean(this.rivalAppeareance, wt);
                     break;
                 case 3:
-                    this.mustFail = (int)s.unmarshalInt(wt);
+                    this.mustFail = s.unmarshalInt(wt);
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     s.unmarshalSkipVar(wt);

@@ -53,7 +53,7 @@ namespace LanraRel.Bean
             if (this.armoryId != default(int)) { s.marshal1(4).marshal(this.armoryId); }
             if (this.armoryLevel != default(int)) { s.marshal1(8).marshal(this.armoryLevel); }
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -70,13 +70,13 @@ namespace LanraRel.Bean
                 case 0:
                     return s;
                 case 1:
-                    this.armoryId = (int)s.unmarshalInt(wt);
+                    this.armoryId = s.unmarshalInt(wt);
                     break;
                 case 2:
-                    this.armoryLevel = (int)s.unmarshalInt(wt);
+                    this.armoryLevel = s.unmarshalInt(wt);
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     // Unknown field ids are consumed by wire type so the following tags stay

@@ -45,7 +45,7 @@ namespace LanraRel.Bean
             // on a new instance.
             if (this.ret != default(int)) { s.marshal1(4).marshal(this.ret); }
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -62,10 +62,10 @@ namespace LanraRel.Bean
                     return s;
                 case 1:
                     // Field 1 is read in whatever integer width the sender chose.
-                    this.ret = (int)s.unmarshalInt(wt);
+                    this.ret = s.unmarshalInt(wt);
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     // Skipped fields keep the reader in step with senders that add fields.

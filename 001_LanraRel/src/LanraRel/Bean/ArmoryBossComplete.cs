@@ -44,7 +44,7 @@ namespace LanraRel.Bean
             // True is sent as field 1 holding the single byte 1; false writes nothing.
             if (this.isSuccess) { s.marshal1(4).marshal1(1); }
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -62,10 +62,10 @@ namespace LanraRel.Bean
                     return s;
                 case 1:
                     // Any nonzero integer decodes as true.
-                    this.isSuccess = (bool)(s.unmarshalInt(wt) != 0);
+                    this.isSuccess = s.unmarshalInt(wt) != 0;
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     // Unknown fields are skipped by their wire type.

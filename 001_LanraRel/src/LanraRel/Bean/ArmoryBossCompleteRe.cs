@@ -50,12 +50,12 @@ namespace LanraRel.Bean
             if (this.ret != default(int)) { s.marshal1(4).marshal(this.ret); }
             int hi = s.size();
             // Tag 10 marks field 2 as an embedded record.
-            this.award.marshal(s.marshal1((byte)10));
+            this.award.marshal(s.marshal1(10));
             // An award that marshals to nothing beyond tag and end byte is removed so empty awards
             // are not sent.
             if (s.size() - hi < 3) s.resize(hi); // 需要确保记录总是非空
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -71,13 +71,13 @@ namespace LanraRel.Bean
                 case 0:
                     return s;
                 case 1:
-                    this.ret = (int)s.unmarshalInt(wt);
+                    this.ret = s.unmarshalInt(wt);
                     break;
                 case 2:
                     s.unmarshalBean(this.award, wt);
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     s.unmarshalSkipVar(wt);

@@ -58,7 +58,7 @@ namespace LanraRel.Bean
             // Tag 12 is field 3 with wire type 0; zero bossId is omitted.
             if (this.bossId != default(int)) { s.marshal1(12).marshal(this.bossId); }
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         /// <summary>
@@ -76,18 +76,18 @@ namespace LanraRel.Bean
                 case 0:
                     return s;
                 case 1:
-                    this.armoryId = (int)s.unmarshalInt(wt);
+                    this.armoryId = s.unmarshalInt(wt);
                     break;
                 case 2:
-                    this.armoryLevel = (int)s.unmarshalInt(wt);
+                    this.armoryLevel = s.unmarshalInt(wt);
                     break;
                 case 3:
                     // Values wider than int are cast down, so only values inside int range arrive
                     // intact.
-                    this.bossId = (int)s.unmarshalInt(wt);
+                    this.bossId = s.unmarshalInt(wt);
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     // Skipping by wire type lets the loop reach the end byte past unknown fields.

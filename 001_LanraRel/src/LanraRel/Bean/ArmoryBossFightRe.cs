@@ -60,12 +60,12 @@ namespace LanraRel.Bean
             if (this.bossId != default(int)) { s.marshal1(12).marshal(this.bossId); }
             int hi = s.size();
             // Tag 18 is field 4 with wire type 2, the embedded-record form.
-            this.award.marshal(s.marshal1((byte)18));
+            this.award.marshal(s.marshal1(18));
             // Removes the award again when it wrote only its tag and terminator, keeping empty
             // awards off the wire.
             if (s.size() - hi < 3) s.resize(hi); // 需要确保记录总是非空
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -82,20 +82,20 @@ namespace LanraRel.Bean
                 case 0:
                     return s;
                 case 1:
-                    this.armoryId = (int)s.unmarshalInt(wt);
+                    this.armoryId = s.unmarshalInt(wt);
                     break;
                 case 2:
-                    this.armoryLevel = (int)s.unmarshalInt(wt);
+                    this.armoryLevel = s.unmarshalInt(wt);
                     break;
                 case 3:
-                    this.bossId = (int)s.unmarshalInt(wt);
+                    this.bossId = s.unmarshalInt(wt);
                     break;
                 case 4:
                     // The award is decoded into the object init just created.
                     s.unmarshalBean(this.award, wt);
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     s.unmarshalSkipVar(wt);

@@ -29,7 +29,7 @@ namespace LanraRel.Bean
         {
             // Only a nonzero pIndex is written, so a default message is the single end byte.
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         /// <summary>
@@ -47,7 +47,7 @@ namespace LanraRel.Bean
                 case 0:
                     return s;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     // Unknown tags are skipped by wire type.

@@ -44,7 +44,7 @@ namespace LanraRel.Bean
             // Zero ret is omitted, so a success code of zero would cost no bytes.
             if (this.ret != default(int)) { s.marshal1(4).marshal(this.ret); }
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -62,10 +62,10 @@ namespace LanraRel.Bean
                     return s;
                 case 1:
                     // The integer width comes from the wire type in the tag.
-                    this.ret = (int)s.unmarshalInt(wt);
+                    this.ret = s.unmarshalInt(wt);
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     // Unknown fields are skipped so newer senders still parse.

@@ -64,7 +64,7 @@ namespace LanraRel.Bean
             if (this.armoryLevel != default(int)) { s.marshal1(12).marshal(this.armoryLevel); }
             if (this.posToArmory != default(int)) { s.marshal1(16).marshal(this.posToArmory); }
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -82,19 +82,19 @@ namespace LanraRel.Bean
                 case 1:
                     // Field ids must match the sender's order: 1 bag slot, 2 armory id, 3 level, 4
                     // armory slot.
-                    this.posFromBag = (int)s.unmarshalInt(wt);
+                    this.posFromBag = s.unmarshalInt(wt);
                     break;
                 case 2:
-                    this.armoryId = (int)s.unmarshalInt(wt);
+                    this.armoryId = s.unmarshalInt(wt);
                     break;
                 case 3:
-                    this.armoryLevel = (int)s.unmarshalInt(wt);
+                    this.armoryLevel = s.unmarshalInt(wt);
                     break;
                 case 4:
-                    this.posToArmory = (int)s.unmarshalInt(wt);
+                    this.posToArmory = s.unmarshalInt(wt);
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     // Unrecognised fields are skipped by wire type.

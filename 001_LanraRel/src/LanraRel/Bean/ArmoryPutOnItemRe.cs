@@ -44,7 +44,7 @@ namespace LanraRel.Bean
             // Zero ret is left out and reads back as zero on a new instance.
             if (this.ret != default(int)) { s.marshal1(4).marshal(this.ret); }
             if (this.pIndex != default(int)) { s.marshal1(248).marshal(this.pIndex); }
-            return s.marshal1((byte)0);
+            return s.marshal1(0);
         }
         
         public OctetsStream unmarshal(OctetsStream s)
@@ -61,10 +61,10 @@ namespace LanraRel.Bean
                     return s;
                 case 1:
                     // Read in whatever width the tag's wire type names, then cast to int.
-                    this.ret = (int)s.unmarshalInt(wt);
+                    this.ret = s.unmarshalInt(wt);
                     break;
                 case 62:
-                    this.pIndex = (int)s.unmarshalInt(wt);
+                    this.pIndex = s.unmarshalInt(wt);
                     break;
                 default:
                     // Skipping unknown fields keeps the tag stream aligned.

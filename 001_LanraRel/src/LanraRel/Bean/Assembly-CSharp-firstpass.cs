@@ -272,7 +272,7 @@ removed： 物品移除的位置
                         {
                             // A new BagItem is created for each element, so no two list entries
                             // share an instance.
-                            this.items.Add((BagItem)s.unmarshalBeanKV(BagItem.create(), _type));
+                            this.items.Add(s.unmarshalBeanKV(BagItem.create(), _type));
                         }
                         break;
                     case 3:
@@ -549,7 +549,7 @@ removed： 装备移除
                         this.equips.Capacity = (_size_ < 65536 ? _size_ : 65536);
                         while (_size_-- > 0)
                         {
-                            this.equips.Add((BagItem)s.unmarshalBeanKV(BagItem.create(), _type));
+                            this.equips.Add(s.unmarshalBeanKV(BagItem.create(), _type));
                         }
                         break;
                     case 3:

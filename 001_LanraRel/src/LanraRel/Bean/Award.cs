@@ -273,7 +273,7 @@ namespace LanraRel.Bean
             // allocation up front. Larger lists still grow as elements are added.
             items.Capacity = __size__ < 65536 ? __size__ : 65536;
             for ( ; __size__ > 0; --__size__ )
-              items.Add( (DropItemInfo)_os_.unmarshalBeanKV( DropItemInfo.create(), type ) );
+              items.Add(_os_.unmarshalBeanKV( DropItemInfo.create(), type ) );
           }
           break;
         
@@ -307,7 +307,7 @@ namespace LanraRel.Bean
             var __size__ = _os_.unmarshalUInt();
             bagItems.Capacity = __size__ < 65536 ? __size__ : 65536;
             for ( ; __size__ > 0; --__size__ )
-              bagItems.Add( (BagItem)_os_.unmarshalBeanKV( BagItem.create(), type ) );
+              bagItems.Add(_os_.unmarshalBeanKV( BagItem.create(), type ) );
           }
           break;
         
@@ -321,7 +321,7 @@ namespace LanraRel.Bean
             var __size__ = _os_.unmarshalUInt();
             itemInstances.Capacity = __size__ < 65536 ? __size__ : 65536;
             for ( ; __size__ > 0; --__size__ )
-              itemInstances.Add( (Item)_os_.unmarshalBeanKV( Item.create(), type ) );
+              itemInstances.Add(_os_.unmarshalBeanKV( Item.create(), type ) );
           }
           break;
         
@@ -341,7 +341,7 @@ namespace LanraRel.Bean
             // terminator.
             exAwards.Capacity = __size__ < 65536 ? __size__ : 65536;
             for ( ; __size__ > 0; --__size__ )
-              exAwards.Add( (Award)_os_.unmarshalBeanKV( Award.create(), type ) );
+              exAwards.Add(_os_.unmarshalBeanKV( Award.create(), type ) );
           }
           break;
         

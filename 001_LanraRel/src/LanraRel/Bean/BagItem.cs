@@ -110,7 +110,7 @@ namespace LanraRel.Bean
       }
       // false is omitted. true is written as a one-byte value under header 12 (field 3).
       if ( newGet ) {
-        _os_.marshal1(12).marshal1((sbyte)1);
+        _os_.marshal1(12).marshal1(1);
       }
       if ( !extra.empty() ) {
         // 45 = (11 << 2) | 1: field 11 as a length-prefixed byte block. Empty blocks are not sent.

@@ -169,7 +169,7 @@ namespace LanraRel.Bean
                             {
                                 // Each element is read into a fresh instance from
                                 // DropItemInfo.create().
-                                this.dropItemInfo.Add((DropItemInfo) s.unmarshalBeanKV(DropItemInfo.create(), type));
+                                this.dropItemInfo.Add(s.unmarshalBeanKV(DropItemInfo.create(), type));
                             }
                         }
                         break;

@@ -180,7 +180,7 @@ namespace LanraRel.Bean
                             this.roles.Capacity = (i < 0x10000) ? i : 0x10000;
                             for (; i > 0; i--)
                             {
-                                this.roles.Add((CSRoleRankInfo) s.unmarshalBeanKV(CSRoleRankInfo.create(), type));
+                                this.roles.Add(s.unmarshalBeanKV(CSRoleRankInfo.create(), type));
                             }
                         }
                         break;
@@ -205,7 +205,7 @@ namespace LanraRel.Bean
                             this.guilds.Capacity = (i < 0x10000) ? i : 0x10000;
                             for (; i > 0; i--)
                             {
-                                this.guilds.Add((GuildWarGuildRankInfo) s.unmarshalBeanKV(GuildWarGuildRankInfo.create(), type));
+                                this.guilds.Add(s.unmarshalBeanKV(GuildWarGuildRankInfo.create(), type));
                             }
                         }
                         break;

@@ -173,7 +173,7 @@ namespace LanraRel.Bean
                             this.buyGoldInfos.Capacity = (i < 0x10000) ? i : 0x10000;
                             for (; i > 0; i--)
                             {
-                                this.buyGoldInfos.Add((BuyGoldInfo) s.unmarshalBeanKV(BuyGoldInfo.create(), type));
+                                this.buyGoldInfos.Add(s.unmarshalBeanKV(BuyGoldInfo.create(), type));
                             }
                         }
                         break;

@@ -180,7 +180,7 @@ namespace LanraRel.Bean
 								{
 									// Each element is decoded into a new CLevelArmory, so no
 									// element is shared between lists.
-									armories.Add((CLevelArmory)s.unmarshalBeanKV(CLevelArmory.create(), type));
+									armories.Add(s.unmarshalBeanKV(CLevelArmory.create(), type));
 									--s_2;
 								}
 							}

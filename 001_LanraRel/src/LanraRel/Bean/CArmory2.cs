@@ -177,7 +177,7 @@ namespace LanraRel.Bean
 								while (s_2 > 0)
 								{
 									// Each element gets its own new instance before it is decoded.
-									armories.Add((CLevelArmory2)s.unmarshalBeanKV(CLevelArmory2.create(), type));
+									armories.Add(s.unmarshalBeanKV(CLevelArmory2.create(), type));
 									--s_2;
 								}
 							}

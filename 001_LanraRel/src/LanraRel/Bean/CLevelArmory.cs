@@ -181,7 +181,7 @@ namespace LanraRel.Bean
 								while (s_2 > 0)
 								{
 									// Each item is decoded into a new BagItem.
-									items.Add((BagItem)s.unmarshalBeanKV(BagItem.create(), type));
+									items.Add(s.unmarshalBeanKV(BagItem.create(), type));
 									--s_2;
 								}
 							}

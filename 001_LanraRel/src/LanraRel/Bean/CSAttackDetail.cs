@@ -94,7 +94,7 @@ namespace LanraRel.Bean
 			}
 			if (0 != pIndex)
 				s.marshal1(248).marshal(pIndex);
-			return s.marshal1((byte)0);
+			return s.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream s)
@@ -112,10 +112,10 @@ namespace LanraRel.Bean
 					case 1: 
 					{ 
 				// Reads into the attacker instance that init() just created.
-				s.unmarshalBean((IBean)attacker, u); break; }
+				s.unmarshalBean(attacker, u); break; }
 					case 2: 
 					{ 
-				s.unmarshalBean((IBean)defender, u); break; }
+				s.unmarshalBean(defender, u); break; }
 					case 3: 
 					{ 
 					phases.Clear();
@@ -134,7 +134,7 @@ namespace LanraRel.Bean
 					var n = s.unmarshalUInt();
 					phases.Capacity = n < 65536 ? n : 65536;
 					for (; n>0; --n)
-						phases.Add((CSAttackPhase)s.unmarshalBeanKV(CSAttackPhase.create(), u));
+						phases.Add(s.unmarshalBeanKV(CSAttackPhase.create(), u));
 					break;
 					}
 				case 62: 

@@ -104,7 +104,7 @@ namespace LanraRel.Bean
 				s.marshal1(24).marshal(hB);
 			// Only true is written, as the single byte 1. False is the absence of field 7.
 			if (isSurrender)
-				s.marshal1(28).marshal1((byte)1);
+				s.marshal1(28).marshal1(1);
 			// 34 is field 8, kind 2. An empty detail (2 bytes) is trimmed by the size check after
 			// it.
 			var p = s.size();
@@ -112,7 +112,7 @@ namespace LanraRel.Bean
 			if (3 > s.size()-p) s.resize(p);
 			if (0 != pIndex)
 				s.marshal1(248).marshal(pIndex);
-			return s.marshal1((byte)0);
+			return s.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream s)
@@ -151,7 +151,7 @@ namespace LanraRel.Bean
 				isSurrender = 0 != s.unmarshalInt(u); break; }
 					case 8: 
 					{ 
-					s.unmarshalBean((IBean)detail, u); break; }
+					s.unmarshalBean(detail, u); break; }
 				case 62: 
 				{ 
 				pIndex = s.unmarshalInt(u); break; }

@@ -65,11 +65,11 @@ namespace LanraRel.Bean
 				// Entries are written in the dictionary's enumeration order.
 				var __e = attacks.GetEnumerator();
 				while (__e.MoveNext())
-					s.marshal(__e.Current.Key).marshal((IBean)__e.Current.Value);
+					s.marshal(__e.Current.Key).marshal(__e.Current.Value);
 			}
 			if (0 != pIndex)
 				s.marshal1(248).marshal(pIndex);
-			return s.marshal1((byte)0);
+			return s.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream s)
@@ -104,7 +104,7 @@ namespace LanraRel.Bean
 					u &= 7;
 					var n = s.unmarshalUInt();
 					for (; n>0; --n)
-						attacks.Add(s.unmarshalLongKV(x), (CSAttack)s.unmarshalBeanKV(CSAttack.create(), u));
+						attacks.Add(s.unmarshalLongKV(x), s.unmarshalBeanKV(CSAttack.create(), u));
 					break;
 					}
 				case 62: 

@@ -60,11 +60,11 @@ namespace LanraRel.Bean
 				s.marshal2(1858).marshalUInt(fights.Count);
 				var __e = fights.GetEnumerator();
 				while (__e.MoveNext())
-					s.marshal(__e.Current.Key).marshal((IBean)__e.Current.Value);
+					s.marshal(__e.Current.Key).marshal(__e.Current.Value);
 			}
 			if (0 != pIndex)
 				s.marshal1(248).marshal(pIndex);
-			return s.marshal1((byte)0);
+			return s.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream s)
@@ -99,7 +99,7 @@ namespace LanraRel.Bean
 					u &= 7;
 					var n = s.unmarshalUInt();
 					for (; n>0; --n)
-						fights.Add(s.unmarshalLongKV(x), (CSFight)s.unmarshalBeanKV(CSFight.create(), u));
+						fights.Add(s.unmarshalLongKV(x), s.unmarshalBeanKV(CSFight.create(), u));
 					break;
 					}
 				case 62: 

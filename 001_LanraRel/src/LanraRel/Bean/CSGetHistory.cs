@@ -56,7 +56,7 @@ namespace LanraRel.Bean
 				s.marshal1(4).marshal(rid);
 			if (0 != pIndex)
 				s.marshal1(248).marshal(pIndex);
-			return s.marshal1((byte)0);
+			return s.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream s)

@@ -126,7 +126,7 @@ namespace LanraRel.Bean
 							// announced element.
 							historys.Capacity=(size<0x10000?size:0x10000);
 							while(size>0){
-								historys.Add((CSHistory)os.unmarshalBeanKV(CSHistory.create(),xt));
+								historys.Add(os.unmarshalBeanKV(CSHistory.create(),xt));
 								size--;
 							}
 						}

@@ -240,7 +240,7 @@ namespace LanraRel.Bean
 							// not capped.
 							rivalInfos.Capacity=(size<0x10000?size:0x10000);
 							while(size>0){
-								rivalInfos.Add((CSRivalInfo)os.unmarshalBeanKV(CSRivalInfo.create(),xt));
+								rivalInfos.Add(os.unmarshalBeanKV(CSRivalInfo.create(),xt));
 								size--;
 							}
 						}
@@ -287,7 +287,7 @@ namespace LanraRel.Bean
 							int size = os.unmarshalUInt();
 							rounds.Capacity=(size<0x10000?size:0x10000);
 							while(size>0){
-								rounds.Add((CSKRoundInfo)os.unmarshalBeanKV(CSKRoundInfo.create(),xt));
+								rounds.Add(os.unmarshalBeanKV(CSKRoundInfo.create(),xt));
 								size--;
 							}
 						}
@@ -306,7 +306,7 @@ namespace LanraRel.Bean
 							int size = os.unmarshalUInt();
 							roleInfos.Capacity=(size<0x10000?size:0x10000);
 							while(size>0){
-								roleInfos.Add((CSRivalInfo)os.unmarshalBeanKV(CSRivalInfo.create(),xt));
+								roleInfos.Add(os.unmarshalBeanKV(CSRivalInfo.create(),xt));
 								size--;
 							}
 						}

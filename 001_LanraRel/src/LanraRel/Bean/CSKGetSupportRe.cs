@@ -165,7 +165,7 @@ namespace LanraRel.Bean
 							int size = os.unmarshalUInt();
 							csRids.Capacity=(size<0x10000?size:0x10000);
 							while(size>0){
-								csRids.Add((CSRid)os.unmarshalBeanKV(CSRid.create(),xt));
+								csRids.Add(os.unmarshalBeanKV(CSRid.create(),xt));
 								size--;
 							}
 						}

@@ -133,7 +133,7 @@ namespace LanraRel.Bean
 				s.marshal2(1794).marshalUInt(roles.Count);
 				for (int a = 0; a < roles.Count; a++)
 				{
-					s.marshal((IBean) roles[a]);
+					s.marshal(roles[a]);
 				}
 				
 			}
@@ -144,7 +144,7 @@ namespace LanraRel.Bean
 				s.marshal2(2818).marshalUInt(fights.Count);
 				for (int a = 0; a < fights.Count; a++)
 				{
-					s.marshal((IBean) fights[a]);
+					s.marshal(fights[a]);
 				}
 				
 			}
@@ -167,7 +167,7 @@ namespace LanraRel.Bean
 				s.marshal1(248).marshal(pIndex);
 			}
 			
-			return s.marshal1((byte) 0);
+			return s.marshal1(0);
 		}
 		
 		/// <summary>
@@ -210,14 +210,14 @@ namespace LanraRel.Bean
 							else
 							{
 								t &= 7;
-								int count = (int) s.unmarshalUInt();
+								int count = s.unmarshalUInt();
 								// Preallocation is capped at 65536, so a large declared count
 								// cannot reserve memory up front. The loop still reads count
 								// elements.
 								roles.Capacity = count < 65536 ? count : 65536;
 								for (;count > 0; count--)
 								{
-									roles.Add((LanraRel.Bean.CSRid) s.unmarshalBeanKV(LanraRel.Bean.CSRid.create(), t));
+									roles.Add(s.unmarshalBeanKV(LanraRel.Bean.CSRid.create(), t));
 								}
 								
 							}
@@ -243,11 +243,11 @@ namespace LanraRel.Bean
 							else
 							{
 								t &= 7;
-								int count = (int) s.unmarshalUInt();
+								int count = s.unmarshalUInt();
 								fights.Capacity = count < 65536 ? count : 65536;
 								for (;count > 0; count--)
 								{
-									fights.Add((LanraRel.Bean.CSFight) s.unmarshalBeanKV(LanraRel.Bean.CSFight.create(), t));
+									fights.Add(s.unmarshalBeanKV(LanraRel.Bean.CSFight.create(), t));
 								}
 								
 							}
@@ -273,7 +273,7 @@ namespace LanraRel.Bean
 							else
 							{
 								t &= 7;
-								int count = (int) s.unmarshalUInt();
+								int count = s.unmarshalUInt();
 								order.Capacity = count < 65536 ? count : 65536;
 								for (;count > 0; count--)
 								{

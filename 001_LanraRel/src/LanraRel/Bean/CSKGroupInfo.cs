@@ -157,7 +157,7 @@ namespace LanraRel.Bean
 				s.marshal2(1794).marshalUInt(roles.Count);
 				for (int a = 0; a < roles.Count; a++)
 				{
-					s.marshal((IBean) roles[a]);
+					s.marshal(roles[a]);
 				}
 				
 			}
@@ -179,7 +179,7 @@ namespace LanraRel.Bean
 				s.marshal2(3842).marshalUInt(order.Count);
 				for (int a = 0; a < order.Count; a++)
 				{
-					s.marshal((IBean) order[a]);
+					s.marshal(order[a]);
 				}
 				
 			}
@@ -211,7 +211,7 @@ namespace LanraRel.Bean
 				s.marshal1(248).marshal(pIndex);
 			}
 			
-			return s.marshal1((byte) 0);
+			return s.marshal1(0);
 		}
 		
 		/// <summary>
@@ -250,13 +250,13 @@ namespace LanraRel.Bean
 							else
 							{
 								t &= 7;
-								int count = (int) s.unmarshalUInt();
+								int count = s.unmarshalUInt();
 								// The capacity cap of 65536 only bounds the up-front reservation.
 								// It does not bound the number of elements read.
 								roles.Capacity = count < 65536 ? count : 65536;
 								for (;count > 0; count--)
 								{
-									roles.Add((LanraRel.Bean.CSRid) s.unmarshalBeanKV(LanraRel.Bean.CSRid.create(), t));
+									roles.Add(s.unmarshalBeanKV(LanraRel.Bean.CSRid.create(), t));
 								}
 								
 							}
@@ -282,7 +282,7 @@ namespace LanraRel.Bean
 							else
 							{
 								t &= 7;
-								int count = (int) s.unmarshalUInt();
+								int count = s.unmarshalUInt();
 								// Each element is read with the kind taken from the sub byte, so
 								// the int width follows the writer.
 								supporterNums.Capacity = count < 65536 ? count : 65536;
@@ -314,11 +314,11 @@ namespace LanraRel.Bean
 							else
 							{
 								t &= 7;
-								int count = (int) s.unmarshalUInt();
+								int count = s.unmarshalUInt();
 								order.Capacity = count < 65536 ? count : 65536;
 								for (;count > 0; count--)
 								{
-									order.Add((LanraRel.Bean.CSRid) s.unmarshalBeanKV(LanraRel.Bean.CSRid.create(), t));
+									order.Add(s.unmarshalBeanKV(LanraRel.Bean.CSRid.create(), t));
 								}
 								
 							}
@@ -344,7 +344,7 @@ namespace LanraRel.Bean
 							else
 							{
 								t &= 7;
-								int count = (int) s.unmarshalUInt();
+								int count = s.unmarshalUInt();
 								attackNums.Capacity = count < 65536 ? count : 65536;
 								for (;count > 0; count--)
 								{
@@ -374,7 +374,7 @@ namespace LanraRel.Bean
 							else
 							{
 								t &= 7;
-								int count = (int) s.unmarshalUInt();
+								int count = s.unmarshalUInt();
 								scores.Capacity = count < 65536 ? count : 65536;
 								for (;count > 0; count--)
 								{

@@ -128,7 +128,7 @@ namespace LanraRel.Bean
 				s.marshal2(1794).marshalUInt(groups.Count);
 				for (int a = 0; a < groups.Count; a++)
 				{
-					s.marshal((IBean) groups[a]);
+					s.marshal(groups[a]);
 				}
 				
 			}
@@ -151,7 +151,7 @@ namespace LanraRel.Bean
 				s.marshal2(3842).marshalUInt(supportedRivals.Count);
 				for (int a = 0; a < supportedRivals.Count; a++)
 				{
-					s.marshal((IBean) supportedRivals[a]);
+					s.marshal(supportedRivals[a]);
 				}
 				
 			}
@@ -161,7 +161,7 @@ namespace LanraRel.Bean
 				s.marshal1(248).marshal(pIndex);
 			}
 			
-			return s.marshal1((byte) 0);
+			return s.marshal1(0);
 		}
 		
 		/// <summary>
@@ -199,13 +199,13 @@ namespace LanraRel.Bean
 							else
 							{
 								t &= 7;
-								int count = (int) s.unmarshalUInt();
+								int count = s.unmarshalUInt();
 								// The capacity is capped at 65536. Each group is read as a
 								// complete nested bean through unmarshalBeanKV.
 								groups.Capacity = count < 65536 ? count : 65536;
 								for (;count > 0; count--)
 								{
-									groups.Add((LanraRel.Bean.CSKGroup) s.unmarshalBeanKV(LanraRel.Bean.CSKGroup.create(), t));
+									groups.Add(s.unmarshalBeanKV(LanraRel.Bean.CSKGroup.create(), t));
 								}
 								
 							}
@@ -231,7 +231,7 @@ namespace LanraRel.Bean
 							else
 							{
 								t &= 7;
-								int count = (int) s.unmarshalUInt();
+								int count = s.unmarshalUInt();
 								supportingRids.Capacity = count < 65536 ? count : 65536;
 								for (;count > 0; count--)
 								{
@@ -263,11 +263,11 @@ namespace LanraRel.Bean
 							else
 							{
 								t &= 7;
-								int count = (int) s.unmarshalUInt();
+								int count = s.unmarshalUInt();
 								supportedRivals.Capacity = count < 65536 ? count : 65536;
 								for (;count > 0; count--)
 								{
-									supportedRivals.Add((LanraRel.Bean.CSRivalInfo) s.unmarshalBeanKV(LanraRel.Bean.CSRivalInfo.create(), t));
+									supportedRivals.Add(s.unmarshalBeanKV(LanraRel.Bean.CSRivalInfo.create(), t));
 								}
 								
 							}

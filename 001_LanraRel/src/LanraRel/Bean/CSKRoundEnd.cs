@@ -82,7 +82,7 @@ namespace LanraRel.Bean
 				s.marshal1(248).marshal(pIndex);
 			}
 			
-			return s.marshal1((byte) 0);
+			return s.marshal1(0);
 		}
 		
 		/// <summary>

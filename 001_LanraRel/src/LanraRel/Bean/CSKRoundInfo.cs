@@ -97,7 +97,7 @@ namespace LanraRel.Bean
 				s.marshal2(1794).marshalUInt(groups.Count);
 				for (int a = 0; a < groups.Count; a++)
 				{
-					s.marshal((IBean) groups[a]);
+					s.marshal(groups[a]);
 				}
 				
 			}
@@ -105,7 +105,7 @@ namespace LanraRel.Bean
 			// The nested bean is written speculatively and then removed if it carried no fields.
 			int pos = s.size();
 			// 10 is field 2 with kind 2, the bean kind.
-			supportRival.marshal(s.marshal1((byte) 10));
+			supportRival.marshal(s.marshal1(10));
 			// An empty nested bean takes 2 bytes, its tag and its 0 terminator. Anything under 3
 			// bytes is therefore dropped, so an all-default rival is omitted.
 			if (s.size() - pos < 3)
@@ -118,7 +118,7 @@ namespace LanraRel.Bean
 				s.marshal1(248).marshal(pIndex);
 			}
 			
-			return s.marshal1((byte) 0);
+			return s.marshal1(0);
 		}
 		
 		/// <summary>
@@ -155,11 +155,11 @@ namespace LanraRel.Bean
 							else
 							{
 								t &= 7;
-								int count = (int) s.unmarshalUInt();
+								int count = s.unmarshalUInt();
 								groups.Capacity = count < 65536 ? count : 65536;
 								for (;count > 0; count--)
 								{
-									groups.Add((LanraRel.Bean.CSKGroupInfo) s.unmarshalBeanKV(LanraRel.Bean.CSKGroupInfo.create(), t));
+									groups.Add(s.unmarshalBeanKV(LanraRel.Bean.CSKGroupInfo.create(), t));
 								}
 								
 							}

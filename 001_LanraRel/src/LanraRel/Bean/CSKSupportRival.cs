@@ -88,7 +88,7 @@ namespace LanraRel.Bean
 			}
 			
 			int pos = s.size();
-			rival.marshal(s.marshal1((byte) 10));
+			rival.marshal(s.marshal1(10));
 			// 2 bytes, the tag and the terminator, means the rival wrote nothing, so the stream is
 			// rolled back to pos.
 			if (s.size() - pos < 3)
@@ -107,7 +107,7 @@ namespace LanraRel.Bean
 				s.marshal1(248).marshal(pIndex);
 			}
 			
-			return s.marshal1((byte) 0);
+			return s.marshal1(0);
 		}
 		
 		/// <summary>

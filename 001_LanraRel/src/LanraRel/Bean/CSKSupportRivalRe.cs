@@ -92,7 +92,7 @@ namespace LanraRel.Bean
 			}
 			
 			int pos = s.size();
-			rival.marshal(s.marshal1((byte) 10));
+			rival.marshal(s.marshal1(10));
 			// A rival that encodes to only its tag and terminator is removed, which keeps the
 			// message short.
 			if (s.size() - pos < 3)
@@ -115,7 +115,7 @@ namespace LanraRel.Bean
 				s.marshal1(248).marshal(pIndex);
 			}
 			
-			return s.marshal1((byte) 0);
+			return s.marshal1(0);
 		}
 		
 		/// <summary>

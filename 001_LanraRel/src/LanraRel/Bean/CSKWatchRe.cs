@@ -182,7 +182,7 @@ namespace LanraRel.Bean
                                 // cannot reserve memory up front. The items are still read one by
                                 // one.
                                 attacks.Capacity = n < (1 << 16) ? n : (1 << 16);
-                                for(;n>0;n--) attacks.Add((CSAttack) s.unmarshalBeanKV(CSAttack.create(),type));
+                                for(;n>0;n--) attacks.Add(s.unmarshalBeanKV(CSAttack.create(),type));
                             }
                         }
                         break;
@@ -196,7 +196,7 @@ namespace LanraRel.Bean
                                 type &= 7;
                                 int n=s.unmarshalUInt();
                                 csRids.Capacity = n < (1 << 16) ? n : (1 << 16);
-                                for(;n>0;n--) csRids.Add((CSRid) s.unmarshalBeanKV(CSRid.create(),type));
+                                for(;n>0;n--) csRids.Add(s.unmarshalBeanKV(CSRid.create(),type));
                             }
                         }
                         break;

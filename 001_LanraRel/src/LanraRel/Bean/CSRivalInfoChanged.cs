@@ -146,7 +146,7 @@ namespace LanraRel.Bean
                                 // Preallocation is capped at 65536 no matter how large the count
                                 // in the data is.
                                 csRids.Capacity = n < (1 << 16) ? n : (1 << 16);
-                                for(;n>0;n--) csRids.Add((CSRid) s.unmarshalBeanKV(CSRid.create(),type));
+                                for(;n>0;n--) csRids.Add(s.unmarshalBeanKV(CSRid.create(),type));
                             }
                         }
                         break;

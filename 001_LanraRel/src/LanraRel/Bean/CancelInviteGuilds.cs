@@ -69,11 +69,11 @@ namespace LanraRel.Bean {
 			// the reader keeps the default.
 			if ( this.pIndex != 0 )
 			{
-				_os_.marshal1((byte)248);
+				_os_.marshal1(248);
 				_os_.marshal(this.pIndex);
 			}
 			// A zero byte (field id 0) ends the message; unmarshal returns when it reads it.
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream _os_)

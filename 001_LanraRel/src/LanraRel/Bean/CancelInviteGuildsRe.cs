@@ -78,21 +78,21 @@ namespace LanraRel.Bean {
 			if ( this.ret != 0 )
 			{
 				// Tag 4 = field 1 << 2 | type 0. The reader's case 1 must keep the same id.
-				_os_.marshal1((byte)4);
+				_os_.marshal1(4);
 				_os_.marshal(this.ret);
 			}
 			if ( this.guildVersion != 0 )
 			{
 				// Tag 8 = field 2 << 2 | type 0, read back in case 2.
-				_os_.marshal1((byte)8);
+				_os_.marshal1(8);
 				_os_.marshal(this.guildVersion);
 			}
 			if ( this.pIndex != 0 )
 			{
-				_os_.marshal1((byte)248);
+				_os_.marshal1(248);
 				_os_.marshal(this.pIndex);
 			}
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream _os_)

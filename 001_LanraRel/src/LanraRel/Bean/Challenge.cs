@@ -78,15 +78,15 @@ namespace LanraRel.Bean {
 			// An empty nonce is not sent; tag 5 = field 1 << 2 | type 1.
 			if ( !this.nonce.empty() )
 			{
-				_os_.marshal1((byte)5);
+				_os_.marshal1(5);
 				_os_.marshal(this.nonce);
 			}
 			if ( this.pIndex != 0 )
 			{
-				_os_.marshal1((byte)248);
+				_os_.marshal1(248);
 				_os_.marshal(this.pIndex);
 			}
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream _os_)

@@ -67,11 +67,11 @@ namespace LanraRel.Bean {
 		{
 			if ( this.pIndex != 0 )
 			{
-				_os_.marshal1((byte)248);
+				_os_.marshal1(248);
 				_os_.marshal(this.pIndex);
 			}
 			// A zero byte ends the message; an object with pIndex 0 encodes to this single byte.
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream _os_)

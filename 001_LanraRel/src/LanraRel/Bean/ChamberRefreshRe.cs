@@ -75,15 +75,15 @@ namespace LanraRel.Bean {
 			{
 				// Tag 4 = field 1 << 2 | type 0. A zero ret is left out, so the reader sees 0 from
 				// the default.
-				_os_.marshal1((byte)4);
+				_os_.marshal1(4);
 				_os_.marshal(this.ret);
 			}
 			if ( this.pIndex != 0 )
 			{
-				_os_.marshal1((byte)248);
+				_os_.marshal1(248);
 				_os_.marshal(this.pIndex);
 			}
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream _os_)

@@ -81,7 +81,7 @@ namespace LanraRel.Bean {
 				// Tag 1794 = 0x0702. The first byte, 7 = field 1 << 2 | type 3, marks a container;
 				// the second byte, 2, gives the element kind. The reader checks that the element
 				// byte >> 3 is 0 and keeps & 7.
-				_os_.marshal2((UInt16)1794);
+				_os_.marshal2(1794);
 				// write vector size
 				_os_.marshalUInt(this.equipPiece.Count);
 				// write items
@@ -89,10 +89,10 @@ namespace LanraRel.Bean {
 			}
 			if ( this.pIndex != 0 )
 			{
-				_os_.marshal1((byte)248);
+				_os_.marshal1(248);
 				_os_.marshal(this.pIndex);
 			}
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream _os_)
@@ -113,7 +113,7 @@ namespace LanraRel.Bean {
 						if ( tag_type != 3 ) { _os_.unmarshalSkipVar(tag_type); break; }
 						// read map tag
 						tag_type = _os_.unmarshalUInt1();
-						if ( ( tag_type >> 3 ) != (byte)0 ) { _os_.unmarshalSkipVarSub(tag_type ); break; }
+						if ( ( tag_type >> 3 ) != 0 ) { _os_.unmarshalSkipVarSub(tag_type ); break; }
 						tag_type &= 0x7;
 						// read map size
 						int map_size = _os_.unmarshalUInt();

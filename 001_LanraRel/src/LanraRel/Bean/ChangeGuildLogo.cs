@@ -78,20 +78,20 @@ namespace LanraRel.Bean {
 			if ( this.logo1 != 0 )
 			{
 				// Tag 4 = field 1 << 2 | type 0 for logo1. Tag 8 = field 2 for logo2.
-				_os_.marshal1((byte)4);
+				_os_.marshal1(4);
 				_os_.marshal(this.logo1);
 			}
 			if ( this.logo2 != 0 )
 			{
-				_os_.marshal1((byte)8);
+				_os_.marshal1(8);
 				_os_.marshal(this.logo2);
 			}
 			if ( this.pIndex != 0 )
 			{
-				_os_.marshal1((byte)248);
+				_os_.marshal1(248);
 				_os_.marshal(this.pIndex);
 			}
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream _os_)

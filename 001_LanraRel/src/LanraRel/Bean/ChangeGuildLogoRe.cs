@@ -77,22 +77,22 @@ namespace LanraRel.Bean {
 		{
 			if ( this.ret != 0 )
 			{
-				_os_.marshal1((byte)4);
+				_os_.marshal1(4);
 				_os_.marshal(this.ret);
 			}
 			if ( this.guildVersion != 0 )
 			{
 				// guildVersion uses field id 10 (40 = 10 << 2), not 2. The reader's case 10 must
 				// match this.
-				_os_.marshal1((byte)40);
+				_os_.marshal1(40);
 				_os_.marshal(this.guildVersion);
 			}
 			if ( this.pIndex != 0 )
 			{
-				_os_.marshal1((byte)248);
+				_os_.marshal1(248);
 				_os_.marshal(this.pIndex);
 			}
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream _os_)

@@ -83,20 +83,20 @@ namespace LanraRel.Bean {
 			// field 2 | type 1 (declaration).
 			if ( this.announcement.Length > 0 )
 			{
-				_os_.marshal1((byte)5);
+				_os_.marshal1(5);
 				_os_.marshal(this.announcement);
 			}
 			if ( this.declaration.Length > 0 )
 			{
-				_os_.marshal1((byte)9);
+				_os_.marshal1(9);
 				_os_.marshal(this.declaration);
 			}
 			if ( this.pIndex != 0 )
 			{
-				_os_.marshal1((byte)248);
+				_os_.marshal1(248);
 				_os_.marshal(this.pIndex);
 			}
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream _os_)

@@ -88,7 +88,7 @@ namespace LanraRel.Bean {
 			{
 				// Tag 1792 = 0x0700: field 1 << 2 | type 3 (container), with element kind 0 for
 				// ints.
-				_os_.marshal2((UInt16)1792);
+				_os_.marshal2(1792);
 				// write vector size
 				_os_.marshalUInt(this.newStates.Count);
 				// write items
@@ -97,7 +97,7 @@ namespace LanraRel.Bean {
 			if ( this.newGroupStats != null && this.newGroupStats.Count > 0 )
 			{
 				// Tag 2818 = 0x0B02: field 2 << 2 | type 3, with element kind 2 for bean items.
-				_os_.marshal2((UInt16)2818);
+				_os_.marshal2(2818);
 				// write vector size
 				_os_.marshalUInt(this.newGroupStats.Count);
 				// write items
@@ -105,10 +105,10 @@ namespace LanraRel.Bean {
 			}
 			if ( this.pIndex != 0 )
 			{
-				_os_.marshal1((byte)248);
+				_os_.marshal1(248);
 				_os_.marshal(this.pIndex);
 			}
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream _os_)
@@ -132,7 +132,7 @@ namespace LanraRel.Bean {
 						tag_type = _os_.unmarshalUInt1();
 						// A nonzero upper part in the element byte is not understood here, so the
 						// container is skipped.
-						if ( ( tag_type >> 3 ) != (byte)0 ) { _os_.unmarshalSkipVarSub(tag_type ); break; }
+						if ( ( tag_type >> 3 ) != 0 ) { _os_.unmarshalSkipVarSub(tag_type ); break; }
 						tag_type &= 0x7;
 						// read map size
 						int map_size = _os_.unmarshalUInt();
@@ -149,7 +149,7 @@ namespace LanraRel.Bean {
 						if ( tag_type != 3 ) { _os_.unmarshalSkipVar(tag_type); break; }
 						// read map tag
 						tag_type = _os_.unmarshalUInt1();
-						if ( ( tag_type >> 3 ) != (byte)0 ) { _os_.unmarshalSkipVarSub(tag_type ); break; }
+						if ( ( tag_type >> 3 ) != 0 ) { _os_.unmarshalSkipVarSub(tag_type ); break; }
 						tag_type &= 0x7;
 						// read map size
 						int map_size = _os_.unmarshalUInt();

@@ -96,43 +96,43 @@ namespace LanraRel.Bean {
 		{
 			if ( this.ret != 0 )
 			{
-				_os_.marshal1((byte)4);
+				_os_.marshal1(4);
 				_os_.marshal(this.ret);
 			}
 			if ( this.equipPosition != 0 )
 			{
-				_os_.marshal1((byte)8);
+				_os_.marshal1(8);
 				_os_.marshal(this.equipPosition);
 			}
 			if ( this.removed != 0 )
 			{
-				_os_.marshal1((byte)12);
+				_os_.marshal1(12);
 				_os_.marshal(this.removed);
 			}
 			// The size before the tag is remembered so that an empty equip can be rolled back.
 			int _pos_ = _os_.size();
 			// Tag 18 = field 4 << 2 | type 2 (nested bean).
-			this.equip.marshal(_os_.marshal1((byte)18));
+			this.equip.marshal(_os_.marshal1(18));
 			// An empty bean writes only its tag and the end byte, 2 bytes in all. Under 3 bytes
 			// the field is dropped, matching how other zero fields are left out.
 			if ( (_os_.size() - _pos_) < 3 ) _os_.resize(_pos_);
 			if ( this.groupId != 0 )
 			{
 				// Tag 20 = field 5 for groupId. petVersion below uses field 10 (tag 40).
-				_os_.marshal1((byte)20);
+				_os_.marshal1(20);
 				_os_.marshal(this.groupId);
 			}
 			if ( this.petVersion != 0 )
 			{
-				_os_.marshal1((byte)40);
+				_os_.marshal1(40);
 				_os_.marshal(this.petVersion);
 			}
 			if ( this.pIndex != 0 )
 			{
-				_os_.marshal1((byte)248);
+				_os_.marshal1(248);
 				_os_.marshal(this.pIndex);
 			}
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream _os_)

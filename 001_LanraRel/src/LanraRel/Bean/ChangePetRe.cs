@@ -93,14 +93,14 @@ namespace LanraRel.Bean {
 		{
 			if ( this.ret != 0 )
 			{
-				_os_.marshal1((byte)4);
+				_os_.marshal1(4);
 				_os_.marshal(this.ret);
 			}
 			if ( this.newStates != null && this.newStates.Count > 0 )
 			{
 				// Tag 2816 = 0x0B00: field 2 << 2 | type 3, with element kind 0 (ints). The field
 				// ids are shifted by one from ChangePet, where the states are field 1.
-				_os_.marshal2((UInt16)2816);
+				_os_.marshal2(2816);
 				// write vector size
 				_os_.marshalUInt(this.newStates.Count);
 				// write items
@@ -109,7 +109,7 @@ namespace LanraRel.Bean {
 			if ( this.newGroupStats != null && this.newGroupStats.Count > 0 )
 			{
 				// Tag 3842 = 0x0F02: field 3 << 2 | type 3, with element kind 2 (beans).
-				_os_.marshal2((UInt16)3842);
+				_os_.marshal2(3842);
 				// write vector size
 				_os_.marshalUInt(this.newGroupStats.Count);
 				// write items
@@ -118,15 +118,15 @@ namespace LanraRel.Bean {
 			if ( this.petVersion != 0 )
 			{
 				// Tag 40 = field 10 << 2 | type 0, read back in case 10.
-				_os_.marshal1((byte)40);
+				_os_.marshal1(40);
 				_os_.marshal(this.petVersion);
 			}
 			if ( this.pIndex != 0 )
 			{
-				_os_.marshal1((byte)248);
+				_os_.marshal1(248);
 				_os_.marshal(this.pIndex);
 			}
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 
 		public OctetsStream unmarshal(OctetsStream _os_)
@@ -150,7 +150,7 @@ namespace LanraRel.Bean {
 						tag_type = _os_.unmarshalUInt1();
 						// Only an element byte whose bits above the low three are zero is
 						// accepted; anything else is skipped.
-						if ( ( tag_type >> 3 ) != (byte)0 ) { _os_.unmarshalSkipVarSub(tag_type ); break; }
+						if ( ( tag_type >> 3 ) != 0 ) { _os_.unmarshalSkipVarSub(tag_type ); break; }
 						tag_type &= 0x7;
 						// read map size
 						int map_size = _os_.unmarshalUInt();
@@ -166,7 +166,7 @@ namespace LanraRel.Bean {
 						if ( tag_type != 3 ) { _os_.unmarshalSkipVar(tag_type); break; }
 						// read map tag
 						tag_type = _os_.unmarshalUInt1();
-						if ( ( tag_type >> 3 ) != (byte)0 ) { _os_.unmarshalSkipVarSub(tag_type ); break; }
+						if ( ( tag_type >> 3 ) != 0 ) { _os_.unmarshalSkipVarSub(tag_type ); break; }
 						tag_type &= 0x7;
 						// read map size
 						int map_size = _os_.unmarshalUInt();

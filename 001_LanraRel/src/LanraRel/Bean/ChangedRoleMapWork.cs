@@ -216,7 +216,7 @@ mapItems： mapItems
 					for (; _size_-- > 0; ) {
 						// A new MapItem is created for each element before it is filled from the
 						// stream.
-						this.mapItems.Add((MapItem)s.unmarshalBeanKV(MapItem.create(), _type));
+						this.mapItems.Add(s.unmarshalBeanKV(MapItem.create(), _type));
 					}
 					break;
 				case 3:

@@ -150,7 +150,7 @@ details： details
 					// the list growing as needed.
 					this.details.Capacity = (_size_ < 65536 ? _size_ : 65536);
 					for (; _size_-- > 0; ) {
-						this.details.Add((RoleSimpleInfo)s.unmarshalBeanKV(RoleSimpleInfo.create(), _type));
+						this.details.Add(s.unmarshalBeanKV(RoleSimpleInfo.create(), _type));
 					}
 					break;
 				case 62:

@@ -163,7 +163,7 @@ namespace LanraRel.Bean
                             // cannot force one large allocation up front.
                             records.Capacity = n < 65536 ? n : 65536;
                             for (; n > 0; --n)
-                                records.Add((ChatRecord)s.unmarshalBeanKV(ChatRecord.create(), c));
+                                records.Add(s.unmarshalBeanKV(ChatRecord.create(), c));
                             break;
                         }
                     case 3:

@@ -156,7 +156,7 @@ namespace LanraRel.Bean
                             // The capacity is capped at 65536, whatever count the stream claims.
                             parms.Capacity = n < 65536 ? n : 65536;
                             for (; n > 0; --n)
-                                parms.Add((ChatMessageParam)s.unmarshalBeanKV(ChatMessageParam.create(), c));
+                                parms.Add(s.unmarshalBeanKV(ChatMessageParam.create(), c));
                             break;
                         }
                     case 3:

@@ -204,7 +204,7 @@ namespace LanraRel.Bean
                             // The capacity is capped at 65536 here too.
                             mapItem.Capacity = n < 65536 ? n : 65536;
                             for (; n > 0; --n)
-                                mapItem.Add((MapItem)s.unmarshalBeanKV(MapItem.create(), c));
+                                mapItem.Add(s.unmarshalBeanKV(MapItem.create(), c));
                             break;
                         }
                     case 5:

@@ -236,7 +236,7 @@ namespace LanraRel.Bean
 								{
 									// Each element is a fresh Costume, so elements never share
 									// state.
-									costumes.Add((Costume)s.unmarshalBeanKV(Costume.create(), b));
+									costumes.Add(s.unmarshalBeanKV(Costume.create(), b));
 								}
 
 								break;

@@ -1330,7 +1330,7 @@ namespace LanraRel.Bean
 					{
 						// Each element is decoded into a new Award from Award.create(), so no two
 						// entries share an instance.
-						award.Add((Award)s.unmarshalBeanKV(Award.create(), __t));
+						award.Add(s.unmarshalBeanKV(Award.create(), __t));
 					}
 					break;
 				}
@@ -1678,7 +1678,7 @@ namespace LanraRel.Bean
 					award.Capacity = __n < 65536 ? __n : 65536;
 					for (;__n>0;--__n)
 					{
-						award.Add((Award)s.unmarshalBeanKV(Award.create(), __t));
+						award.Add(s.unmarshalBeanKV(Award.create(), __t));
 					}
 					break;
 				}

@@ -154,7 +154,7 @@ namespace LanraRel.Bean
 								award.Capacity = c < 65536 ? c : 65536;
 								for (; c > 0; c--)
 								{
-									award.Add((Award)s.unmarshalBeanKV(Award.create(), b));
+									award.Add(s.unmarshalBeanKV(Award.create(), b));
 								}
 
 								break;

@@ -197,7 +197,7 @@ namespace LanraRel.Bean
 							  for (; li_0 > 0; --li_0) {
 								 // A new ElementAttr is created per item, so decoded items never
 								 // share state.
-								 this.elementAttrs.Add((ElementAttr)s.unmarshalBeanKV(ElementAttr.create(), subType0));
+								 this.elementAttrs.Add(s.unmarshalBeanKV(ElementAttr.create(), subType0));
 							  }
 							  break;
 						   }

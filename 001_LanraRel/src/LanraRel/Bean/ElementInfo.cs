@@ -221,7 +221,7 @@ namespace LanraRel.Bean
 							  this.runeInfos.Capacity = (li_0 < (1<<16) ? li_0 : (1<<16)); 
 							  for (; li_0 > 0; --li_0) {
 								 // Each rune is decoded into a new object from RuneInfo.create.
-								 this.runeInfos.Add((RuneInfo)s.unmarshalBeanKV(RuneInfo.create(), subType0));
+								 this.runeInfos.Add(s.unmarshalBeanKV(RuneInfo.create(), subType0));
 							  }
 							  break;
 						   }

@@ -212,7 +212,7 @@ int __mapItemCount = s.unmarshalUInt();
 mapItem.Capacity = __mapItemCount < 0x10000 ? __mapItemCount : 0x10000;
 for(int __xx = __mapItemCount; __xx > 0; --__xx)
 {
-mapItem.Add((MapItem)s.unmarshalBeanKV(MapItem.create(), bvt));
+mapItem.Add(s.unmarshalBeanKV(MapItem.create(), bvt));
 }
 break;
 case 4:

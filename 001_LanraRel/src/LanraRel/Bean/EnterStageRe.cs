@@ -455,7 +455,7 @@ namespace LanraRel.Bean
 								pointInfoValues.Capacity = count < 0x10000 ? count : 0x10000;
 								for (; count > 0; --count)
 								{
-									pointInfoValues.Add((BornPointInfo)s.unmarshalBeanKV(BornPointInfo.create(), name));
+									pointInfoValues.Add(s.unmarshalBeanKV(BornPointInfo.create(), name));
 								}
 							}
 						}
@@ -495,7 +495,7 @@ namespace LanraRel.Bean
 								firstSuccessDropItems.Capacity = count < 0x10000 ? count : 0x10000;
 								for (; count > 0; --count)
 								{
-									firstSuccessDropItems.Add((DropItemInfo)s.unmarshalBeanKV(DropItemInfo.create(), name));
+									firstSuccessDropItems.Add(s.unmarshalBeanKV(DropItemInfo.create(), name));
 								}
 							}
 						}
@@ -570,7 +570,7 @@ namespace LanraRel.Bean
 								removedGroupIds.Capacity = count < 0x10000 ? count : 0x10000;
 								for (; count > 0; --count)
 								{
-									removedGroupIds.Add((StageMutexInfo)s.unmarshalBeanKV(StageMutexInfo.create(), name));
+									removedGroupIds.Add(s.unmarshalBeanKV(StageMutexInfo.create(), name));
 								}
 							}
 						}
@@ -595,7 +595,7 @@ namespace LanraRel.Bean
 								otherRoleAppearences.Capacity = count < 0x10000 ? count : 0x10000;
 								for (; count > 0; --count)
 								{
-									otherRoleAppearences.Add((GetOtherRoleAppearenceInfoRe)s.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(), name));
+									otherRoleAppearences.Add(s.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(), name));
 								}
 							}
 						}

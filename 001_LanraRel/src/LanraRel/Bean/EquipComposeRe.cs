@@ -135,7 +135,7 @@ namespace LanraRel.Bean
 								product.Capacity = count < 0x10000 ? count : 0x10000;
 								for (; count > 0; --count)
 								{
-									product.Add((BagItem)s.unmarshalBeanKV(BagItem.create(), name));
+									product.Add(s.unmarshalBeanKV(BagItem.create(), name));
 								}
 							}
 						}

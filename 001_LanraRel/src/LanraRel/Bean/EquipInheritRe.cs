@@ -110,7 +110,7 @@ int lenAddToBagItems = s.unmarshalUInt();
 // list up front. The items are still added one by one.
 addToBagItems.Capacity = lenAddToBagItems < 65536 ? lenAddToBagItems : 65536;
 while (lenAddToBagItems > 0) {
-addToBagItems.Add((DropItemInfo)s.unmarshalBeanKV(DropItemInfo.create(), n));
+addToBagItems.Add(s.unmarshalBeanKV(DropItemInfo.create(), n));
 --lenAddToBagItems;
 }
 }

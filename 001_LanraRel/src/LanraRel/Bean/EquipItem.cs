@@ -353,7 +353,7 @@ namespace LanraRel.Bean
                     int randomAttrs_s = s.unmarshalUInt();
                     randomAttrs.Capacity = randomAttrs_s < 65536 ? randomAttrs_s : 65536;
                     // Each element is decoded into a new RandomAttrValue.
-                    for(;randomAttrs_s > 0;--randomAttrs_s) randomAttrs.Add((RandomAttrValue)s.unmarshalBeanKV(RandomAttrValue.create(), t));
+                    for(;randomAttrs_s > 0;--randomAttrs_s) randomAttrs.Add(s.unmarshalBeanKV(RandomAttrValue.create(), t));
                     break;
                 case 9:
                     enchantId = s.unmarshalInt(t);

@@ -314,7 +314,7 @@ public class ExpeditionGetRoleInfoRe : IBean
 						// memory up front; the loop still reads every element.
 						teamMembers.Capacity = size < 65536 ? size : 65536;
 						for (; size > 0; size--) {
-							teamMembers.Add((ExpeditionRoleDetails)os.unmarshalBeanKV(ExpeditionRoleDetails.create(), wt));
+							teamMembers.Add(os.unmarshalBeanKV(ExpeditionRoleDetails.create(), wt));
 						}
 						break;
 					}
@@ -334,7 +334,7 @@ public class ExpeditionGetRoleInfoRe : IBean
 						int size = os.unmarshalUInt();
 						fightMembers.Capacity = size < 65536 ? size : 65536;
 						for (; size > 0; size--) {
-							fightMembers.Add((ExpeditionRoleDetails)os.unmarshalBeanKV(ExpeditionRoleDetails.create(), wt));
+							fightMembers.Add(os.unmarshalBeanKV(ExpeditionRoleDetails.create(), wt));
 						}
 						break;
 					}
@@ -354,7 +354,7 @@ public class ExpeditionGetRoleInfoRe : IBean
 						int size = os.unmarshalUInt();
 						noFightValues.Capacity = size < 65536 ? size : 65536;
 						for (; size > 0; size--) {
-							noFightValues.Add((int)os.unmarshalIntKV(wt));
+							noFightValues.Add(os.unmarshalIntKV(wt));
 						}
 						break;
 					}
@@ -380,7 +380,7 @@ public class ExpeditionGetRoleInfoRe : IBean
 						int size = os.unmarshalUInt();
 						difficultys.Capacity = size < 65536 ? size : 65536;
 						for (; size > 0; size--) {
-							difficultys.Add((int)os.unmarshalIntKV(wt));
+							difficultys.Add(os.unmarshalIntKV(wt));
 						}
 						break;
 					}

@@ -168,7 +168,7 @@ public class ExpeditionOverFight : IBean
 						int size = os.unmarshalUInt();
 						leftHpRids.Capacity = size < 65536 ? size : 65536;
 						for (; size > 0; size--) {
-							leftHpRids.Add((ExpeditionLeftHpInfo)os.unmarshalBeanKV(ExpeditionLeftHpInfo.create(), wt));
+							leftHpRids.Add(os.unmarshalBeanKV(ExpeditionLeftHpInfo.create(), wt));
 						}
 						break;
 					}

@@ -130,7 +130,7 @@ public class ExpeditionRandomFriendRe : IBean
 						// lists still grow while reading.
 						friendInfos.Capacity = size < 65536 ? size : 65536;
 						for (; size > 0; size--) {
-							friendInfos.Add((BasicFriendInfo)os.unmarshalBeanKV(BasicFriendInfo.create(), wt));
+							friendInfos.Add(os.unmarshalBeanKV(BasicFriendInfo.create(), wt));
 						}
 						break;
 					}

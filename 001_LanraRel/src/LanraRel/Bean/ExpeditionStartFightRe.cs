@@ -230,7 +230,7 @@ namespace LanraRel.Bean
           while (j > 0)
           {
             j--;
-            fightMembers.Add((ExpeditionRoleDetails)s.unmarshalBeanKV(ExpeditionRoleDetails.create(), role3));
+            fightMembers.Add(s.unmarshalBeanKV(ExpeditionRoleDetails.create(), role3));
           }
         }
 

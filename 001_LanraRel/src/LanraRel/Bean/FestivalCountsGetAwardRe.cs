@@ -191,7 +191,7 @@ namespace LanraRel.Bean
 						award.Capacity = (_size < 65536) ? _size : 65536;
 						for (; _size > 0; --_size)
 						{
-							award.Add(((Award)s.unmarshalBeanKV(Award.create(), tag)));
+							award.Add(s.unmarshalBeanKV(Award.create(), tag));
 						}
 					}
 					break;

@@ -163,7 +163,7 @@ namespace LanraRel.Bean
 							lootItems.Capacity = _i_ < 65536 ? _i_ : 65536;
 							for (; _i_ > 0; _i_--)
 								lootItems.Add(
-									(LanraRel.Bean.FishPoolOnceLoot)_os_.unmarshalBeanKV(LanraRel.Bean.FishPoolOnceLoot.create(), _t_)
+_os_.unmarshalBeanKV(LanraRel.Bean.FishPoolOnceLoot.create(), _t_)
 								);
 						}
 					}

@@ -129,7 +129,7 @@ namespace LanraRel.Bean
 							items.Capacity = _i_ < 65536 ? _i_ : 65536;
 							for (; _i_ > 0; _i_--)
 								items.Add(
-									(LanraRel.Bean.DropItemInfo)_os_.unmarshalBeanKV(LanraRel.Bean.DropItemInfo.create(), _t_)
+_os_.unmarshalBeanKV(LanraRel.Bean.DropItemInfo.create(), _t_)
 								);
 						}
 					}

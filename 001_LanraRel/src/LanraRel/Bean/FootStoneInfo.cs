@@ -178,7 +178,7 @@ namespace LanraRel.Bean
 							roleShowInfo.Capacity = _i_ < 65536 ? _i_ : 65536;
 							for (; _i_ > 0; _i_--)
 								roleShowInfo.Add(
-									(LanraRel.Bean.RoleShowInfo)_os_.unmarshalBeanKV(LanraRel.Bean.RoleShowInfo.create(), _t_)
+_os_.unmarshalBeanKV(LanraRel.Bean.RoleShowInfo.create(), _t_)
 								);
 						}
 					}

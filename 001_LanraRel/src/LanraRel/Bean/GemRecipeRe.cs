@@ -141,7 +141,7 @@ namespace LanraRel.Bean
 							products.Capacity = _i_ < 65536 ? _i_ : 65536;
 							for (; _i_ > 0; _i_--)
 								products.Add(
-									(LanraRel.Bean.DropItemInfo)_os_.unmarshalBeanKV(LanraRel.Bean.DropItemInfo.create(), _t_)
+_os_.unmarshalBeanKV(LanraRel.Bean.DropItemInfo.create(), _t_)
 								);
 						}
 					}

@@ -156,7 +156,7 @@ namespace LanraRel.Bean
                             {
                                 // Each element is decoded into a newly created BuyGoldInfo, so no
                                 // element object is reused between decodes.
-                                history.Add((BuyGoldInfo)os.unmarshalBeanKV(BuyGoldInfo.create(), t));
+                                history.Add(os.unmarshalBeanKV(BuyGoldInfo.create(), t));
                             }
                         }
                         break;

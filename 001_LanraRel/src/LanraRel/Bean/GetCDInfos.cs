@@ -124,7 +124,7 @@ namespace LanraRel.Bean
                             {
                                 // Each element is decoded into a fresh GetCDInfo, whose own
                                 // unmarshal reads up to that element's 0 terminator.
-                                queryInfos.Add((GetCDInfo)os.unmarshalBeanKV(GetCDInfo.create(), t));
+                                queryInfos.Add(os.unmarshalBeanKV(GetCDInfo.create(), t));
                             }
                         }
                         break;

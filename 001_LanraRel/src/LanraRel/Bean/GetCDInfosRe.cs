@@ -164,7 +164,7 @@ namespace LanraRel.Bean
                         cdInfos.Capacity = _size1 < 0x10000 ? _size1 : 0x10000;
                         for (; _size1 > 0; --_size1)
                         {
-                            cdInfos.Add((GetCDInfoRe)s.unmarshalBeanKV(GetCDInfoRe.create(), vtype));
+                            cdInfos.Add(s.unmarshalBeanKV(GetCDInfoRe.create(), vtype));
                         }
                         break;
                     case 62:

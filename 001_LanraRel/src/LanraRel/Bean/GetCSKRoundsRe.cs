@@ -197,7 +197,7 @@ namespace LanraRel.Bean
                         rounds.Capacity = _size1 < 0x10000 ? _size1 : 0x10000;
                         for (; _size1 > 0; --_size1)
                         {
-                            rounds.Add((CSKRoundInfo)s.unmarshalBeanKV(CSKRoundInfo.create(), vtype));
+                            rounds.Add(s.unmarshalBeanKV(CSKRoundInfo.create(), vtype));
                         }
                         break;
                     case 3:
@@ -221,7 +221,7 @@ namespace LanraRel.Bean
                         roleInfos.Capacity = _size2 < 0x10000 ? _size2 : 0x10000;
                         for (; _size2 > 0; --_size2)
                         {
-                            roleInfos.Add((CSRivalInfo)s.unmarshalBeanKV(CSRivalInfo.create(), vtype));
+                            roleInfos.Add(s.unmarshalBeanKV(CSRivalInfo.create(), vtype));
                         }
                         break;
                     case 62:

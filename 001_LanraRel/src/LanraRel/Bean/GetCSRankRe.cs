@@ -177,7 +177,7 @@ namespace LanraRel.Bean
                         roles.Capacity = _size1 < 0x10000 ? _size1 : 0x10000;
                         for (; _size1 > 0; --_size1)
                         {
-                            roles.Add((CSRoleRankInfo)s.unmarshalBeanKV(CSRoleRankInfo.create(), vtype));
+                            roles.Add(s.unmarshalBeanKV(CSRoleRankInfo.create(), vtype));
                         }
                         break;
                     case 2:

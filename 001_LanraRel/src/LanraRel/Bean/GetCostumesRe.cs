@@ -188,7 +188,7 @@ namespace LanraRel.Bean
 			}
 			// The end marker. The decoder stops on tag 0, so without it the decoder would read
 			// past this message.
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 		
 		public OctetsStream unmarshal(OctetsStream _os_) {
@@ -237,7 +237,7 @@ namespace LanraRel.Bean
 					_t_ &= 0x7;
 					int _n_ = _os_.unmarshalUInt();
 					this.costumes.Capacity = _n_ < 65536 ? _n_ : 65536;
-					for (; _n_ > 0; _n_--) this.costumes.Add((Costume)(_os_.unmarshalBeanKV(Costume.create(), _t_)));
+					for (; _n_ > 0; _n_--) this.costumes.Add(_os_.unmarshalBeanKV(Costume.create(), _t_));
 					break;
 				}
 				case 3: {
@@ -271,7 +271,7 @@ namespace LanraRel.Bean
 					_t_ &= 0x7;
 					int _n_ = _os_.unmarshalUInt();
 					this.grids.Capacity = _n_ < 65536 ? _n_ : 65536;
-					for (; _n_ > 0; _n_--) this.grids.Add((CostumeGrid)(_os_.unmarshalBeanKV(CostumeGrid.create(), _t_)));
+					for (; _n_ > 0; _n_--) this.grids.Add(_os_.unmarshalBeanKV(CostumeGrid.create(), _t_));
 					break;
 				}
 				case 5: {

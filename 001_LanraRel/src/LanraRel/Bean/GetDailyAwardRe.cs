@@ -119,7 +119,7 @@ namespace LanraRel.Bean
 			if (0 != this.pIndex) {
 				_os_.marshal1(248).marshal(this.pIndex);
 			}
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 		
 		public OctetsStream unmarshal(OctetsStream _os_) {
@@ -167,7 +167,7 @@ namespace LanraRel.Bean
 					// Capped at 65536, so a large declared count does not cause an oversized
 					// allocation up front.
 					this.award.Capacity = _n_ < 65536 ? _n_ : 65536;
-					for (; _n_ > 0; _n_--) this.award.Add((Award)(_os_.unmarshalBeanKV(Award.create(), _t_)));
+					for (; _n_ > 0; _n_--) this.award.Add(_os_.unmarshalBeanKV(Award.create(), _t_));
 					break;
 				}
 				case 5: {

@@ -119,7 +119,7 @@ namespace LanraRel.Bean
 				_os_.marshal1(248).marshal(this.pIndex);
 			}
 			// The zero tag ends the message.
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 		
 		public OctetsStream unmarshal(OctetsStream _os_) {
@@ -166,7 +166,7 @@ namespace LanraRel.Bean
 					int _n_ = _os_.unmarshalUInt();
 					// Each element is decoded into a fresh Award from Award.create().
 					this.award.Capacity = _n_ < 65536 ? _n_ : 65536;
-					for (; _n_ > 0; _n_--) this.award.Add((Award)(_os_.unmarshalBeanKV(Award.create(), _t_)));
+					for (; _n_ > 0; _n_--) this.award.Add(_os_.unmarshalBeanKV(Award.create(), _t_));
 					break;
 				}
 				case 5: {

@@ -74,7 +74,7 @@ namespace LanraRel.Bean
 				_os_.marshal1(248).marshal(this.pIndex);
 			}
 			// The zero tag ends the message.
-			return _os_.marshal1((byte)0);
+			return _os_.marshal1(0);
 		}
 		
 		public OctetsStream unmarshal(OctetsStream _os_) {

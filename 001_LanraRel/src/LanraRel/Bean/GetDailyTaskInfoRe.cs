@@ -233,7 +233,7 @@ public class GetDailyTaskInfoRe : IBean
 					dailyTaskIds.Capacity=_s0<65536?_s0:65536;
 					for (; _s0>0;--_s0)
 					{
-						dailyTaskIds.Add(((int)(s.unmarshalIntKV(_type))));
+						dailyTaskIds.Add(s.unmarshalIntKV(_type));
 					}
 					break;
 				}
@@ -256,7 +256,7 @@ public class GetDailyTaskInfoRe : IBean
 					dailyTaskValues.Capacity=_s1<65536?_s1:65536;
 					for (; _s1>0;--_s1)
 					{
-						dailyTaskValues.Add(((int)(s.unmarshalIntKV(_type))));
+						dailyTaskValues.Add(s.unmarshalIntKV(_type));
 					}
 					break;
 				}
@@ -279,7 +279,7 @@ public class GetDailyTaskInfoRe : IBean
 					dailyCountIds.Capacity=_s2<65536?_s2:65536;
 					for (; _s2>0;--_s2)
 					{
-						dailyCountIds.Add(((int)(s.unmarshalIntKV(_type))));
+						dailyCountIds.Add(s.unmarshalIntKV(_type));
 					}
 					break;
 				}
@@ -302,15 +302,15 @@ public class GetDailyTaskInfoRe : IBean
 					dailyCountValues.Capacity=_s3<65536?_s3:65536;
 					for (; _s3>0;--_s3)
 					{
-						dailyCountValues.Add(((int)(s.unmarshalIntKV(_type))));
+						dailyCountValues.Add(s.unmarshalIntKV(_type));
 					}
 					break;
 				}
 				case 5:
-					dailyVersion=(int)(s.unmarshalInt(_type));
+					dailyVersion=s.unmarshalInt(_type);
 					break;
 				case 62:
-					pIndex=(int)(s.unmarshalInt(_type));
+					pIndex=s.unmarshalInt(_type);
 					break;
 			}
 		}

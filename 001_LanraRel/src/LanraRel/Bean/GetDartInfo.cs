@@ -93,7 +93,7 @@ public class GetDartInfo : IBean
 				case 0:
 					return s;
 				case 62:
-					pIndex=(int)(s.unmarshalInt(_type));
+					pIndex=s.unmarshalInt(_type);
 					break;
 			}
 		}

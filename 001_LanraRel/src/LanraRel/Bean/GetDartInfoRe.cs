@@ -293,31 +293,31 @@ public class GetDartInfoRe : IBean
 				case 0:
 					return s;
 				case 1:
-					restSilverCD=(int)(s.unmarshalInt(_type));
+					restSilverCD=s.unmarshalInt(_type);
 					break;
 				case 2:
-					restGoldCD=(int)(s.unmarshalInt(_type));
+					restGoldCD=s.unmarshalInt(_type);
 					break;
 				case 3:
-					silverFreeCount=(int)(s.unmarshalInt(_type));
+					silverFreeCount=s.unmarshalInt(_type);
 					break;
 				case 4:
-					silverExtraCount=(int)(s.unmarshalInt(_type));
+					silverExtraCount=s.unmarshalInt(_type);
 					break;
 				case 5:
-					goldExtraCount=(int)(s.unmarshalInt(_type));
+					goldExtraCount=s.unmarshalInt(_type);
 					break;
 				case 6:
-					restPetCD=(int)(s.unmarshalInt(_type));
+					restPetCD=s.unmarshalInt(_type);
 					break;
 				case 7:
-					petCount=(int)(s.unmarshalInt(_type));
+					petCount=s.unmarshalInt(_type);
 					break;
 				case 8:
-					currentPetCareer=(int)(s.unmarshalInt(_type));
+					currentPetCareer=s.unmarshalInt(_type);
 					break;
 				case 9:
-					nextCareerCD=(int)(s.unmarshalInt(_type));
+					nextCareerCD=s.unmarshalInt(_type);
 					break;
 				case 10:
 				{
@@ -340,19 +340,19 @@ public class GetDartInfoRe : IBean
 					cheapCounts.Capacity=_s0<65536?_s0:65536;
 					for (; _s0>0;--_s0)
 					{
-						cheapCounts.Add(((int)(s.unmarshalIntKV(_type))));
+						cheapCounts.Add(s.unmarshalIntKV(_type));
 					}
 					break;
 				}
 				case 11:
 					// Any nonzero value reads as true, not only the 1 that marshal writes.
-					specialCallUnlocked=((int)(s.unmarshalInt(_type))!=0);
+					specialCallUnlocked=(s.unmarshalInt(_type)!=0);
 					break;
 				case 12:
-					specialCallAppeared=((int)(s.unmarshalInt(_type))!=0);
+					specialCallAppeared=(s.unmarshalInt(_type)!=0);
 					break;
 				case 13:
-					countLimit=((int)(s.unmarshalInt(_type))!=0);
+					countLimit=(s.unmarshalInt(_type)!=0);
 					break;
 				case 14:
 				{
@@ -375,15 +375,15 @@ public class GetDartInfoRe : IBean
 					counts.Capacity=_s1<65536?_s1:65536;
 					for (; _s1>0;--_s1)
 					{
-						counts.Add(((int)(s.unmarshalIntKV(_type))));
+						counts.Add(s.unmarshalIntKV(_type));
 					}
 					break;
 				}
 				case 15:
-					sPetChestUnlocked=((int)(s.unmarshalInt(_type))!=0);
+					sPetChestUnlocked=(s.unmarshalInt(_type)!=0);
 					break;
 				case 62:
-					pIndex=(int)(s.unmarshalInt(_type));
+					pIndex=s.unmarshalInt(_type);
 					break;
 			}
 		}

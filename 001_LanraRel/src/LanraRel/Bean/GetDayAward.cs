@@ -112,10 +112,10 @@ public class GetDayAward : IBean
 				case 0:
 					return s;
 				case 1:
-					day=(int)(s.unmarshalInt(_type));
+					day=s.unmarshalInt(_type);
 					break;
 				case 62:
-					pIndex=(int)(s.unmarshalInt(_type));
+					pIndex=s.unmarshalInt(_type);
 					break;
 			}
 		}

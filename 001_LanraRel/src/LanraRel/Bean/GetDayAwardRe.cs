@@ -123,13 +123,13 @@ public class GetDayAwardRe : IBean
 				case 0:
 					return s;
 				case 1:
-					day=(int)(s.unmarshalInt(_type));
+					day=s.unmarshalInt(_type);
 					break;
 				case 2:
-					ret=(int)(s.unmarshalInt(_type));
+					ret=s.unmarshalInt(_type);
 					break;
 				case 62:
-					pIndex=(int)(s.unmarshalInt(_type));
+					pIndex=s.unmarshalInt(_type);
 					break;
 			}
 		}

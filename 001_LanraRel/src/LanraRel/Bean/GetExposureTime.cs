@@ -92,7 +92,7 @@ public class GetExposureTime : IBean
 				case 0:
 					return s;
 				case 62:
-					pIndex=(int)(s.unmarshalInt(_type));
+					pIndex=s.unmarshalInt(_type);
 					break;
 			}
 		}

@@ -125,14 +125,14 @@ public class GetExposureTimeRe : IBean
 				case 0:
 					return s;
 				case 1:
-					ret=(int)(s.unmarshalInt(_type));
+					ret=s.unmarshalInt(_type);
 					break;
 				case 2:
 					// Read with unmarshalLong; reading it as an int would narrow the value.
-					exposureTime=(long)(s.unmarshalLong(_type));
+					exposureTime=s.unmarshalLong(_type);
 					break;
 				case 62:
-					pIndex=(int)(s.unmarshalInt(_type));
+					pIndex=s.unmarshalInt(_type);
 					break;
 			}
 		}

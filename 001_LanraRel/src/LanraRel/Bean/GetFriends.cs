@@ -112,10 +112,10 @@ public class GetFriends : IBean
 				case 0:
 					return s;
 				case 5:
-					friendVersion=(int)(s.unmarshalInt(_type));
+					friendVersion=s.unmarshalInt(_type);
 					break;
 				case 62:
-					pIndex=(int)(s.unmarshalInt(_type));
+					pIndex=s.unmarshalInt(_type);
 					break;
 			}
 		}

@@ -119,7 +119,7 @@ public class GetFriendsRe : IBean
 			for (int i=0; i<friendInfos.Count; ++i)
 			{
 				// The cast to IBean picks the overload that writes each friend as a nested bean.
-				s.marshal((IBean)friendInfos[i]);
+				s.marshal(friendInfos[i]);
 			}
 
 		}
@@ -130,7 +130,7 @@ public class GetFriendsRe : IBean
 			s.marshalUInt(followMes.Count);
 			for (int i=0; i<followMes.Count; ++i)
 			{
-				s.marshal((IBean)followMes[i]);
+				s.marshal(followMes[i]);
 			}
 
 		}
@@ -189,7 +189,7 @@ public class GetFriendsRe : IBean
 					{
 						// A new BasicFriendInfo is created for each element and filled from the
 						// stream.
-						friendInfos.Add(((BasicFriendInfo)s.unmarshalBeanKV(BasicFriendInfo.create(), _type)));
+						friendInfos.Add(s.unmarshalBeanKV(BasicFriendInfo.create(), _type));
 					}
 					break;
 				}
@@ -212,15 +212,15 @@ public class GetFriendsRe : IBean
 					followMes.Capacity=_s1<65536?_s1:65536;
 					for (; _s1>0;--_s1)
 					{
-						followMes.Add(((BasicFriendInfo)s.unmarshalBeanKV(BasicFriendInfo.create(), _type)));
+						followMes.Add(s.unmarshalBeanKV(BasicFriendInfo.create(), _type));
 					}
 					break;
 				}
 				case 5:
-					friendVersion=(int)(s.unmarshalInt(_type));
+					friendVersion=s.unmarshalInt(_type);
 					break;
 				case 62:
-					pIndex=(int)(s.unmarshalInt(_type));
+					pIndex=s.unmarshalInt(_type);
 					break;
 			}
 		}

@@ -127,7 +127,7 @@ namespace LanraRel.Bean
 					else
 					products.Capacity = size0;
 					for(; size0 > 0; size0--){
-						products.Add((GamblingShopItem)s.unmarshalBeanKV(GamblingShopItem.create(), type));
+						products.Add(s.unmarshalBeanKV(GamblingShopItem.create(), type));
 					}
 					break;
 				case 62:  // type=248;

@@ -117,7 +117,7 @@ namespace LanraRel.Bean
 					else
 					giftRates.Capacity = size0;
 					for(; size0 > 0; size0--){
-						giftRates.Add((GiftRate)s.unmarshalBeanKV(GiftRate.create(), type));
+						giftRates.Add(s.unmarshalBeanKV(GiftRate.create(), type));
 					}
 					break;
 				case 2:  // type=8;

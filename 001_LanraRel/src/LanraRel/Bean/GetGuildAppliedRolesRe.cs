@@ -141,7 +141,7 @@ namespace LanraRel.Bean
 					else
 					rids.Capacity = size0;
 					for(; size0 > 0; size0--){
-						rids.Add((RoleInfoWithFC)s.unmarshalBeanKV(RoleInfoWithFC.create(), type));
+						rids.Add(s.unmarshalBeanKV(RoleInfoWithFC.create(), type));
 					}
 					break;
 				case 3:  // type=15;

@@ -244,7 +244,7 @@ namespace LanraRel.Bean
 							int n = s.unmarshalUInt();
 							challengers.Capacity = n < 65536 ? n : 65536;
 							for (; n > 0; --n)
-								challengers.Add((GuildBattleShowInfo)s.unmarshalBeanKV(GuildBattleShowInfo.create(), tag));
+								challengers.Add(s.unmarshalBeanKV(GuildBattleShowInfo.create(), tag));
 							break;
 						}
 					}
@@ -262,7 +262,7 @@ namespace LanraRel.Bean
 							int n = s.unmarshalUInt();
 							revengers.Capacity = n < 65536 ? n : 65536;
 							for (; n > 0; --n)
-								revengers.Add((GuildBattleShowInfo)s.unmarshalBeanKV(GuildBattleShowInfo.create(), tag));
+								revengers.Add(s.unmarshalBeanKV(GuildBattleShowInfo.create(), tag));
 							break;
 						}
 					}
@@ -298,7 +298,7 @@ namespace LanraRel.Bean
 							int n = s.unmarshalUInt();
 							battleDetails.Capacity = n < 65536 ? n : 65536;
 							for (; n > 0; --n)
-								battleDetails.Add((GuildBattleDetailInfo)s.unmarshalBeanKV(GuildBattleDetailInfo.create(), tag));
+								battleDetails.Add(s.unmarshalBeanKV(GuildBattleDetailInfo.create(), tag));
 							break;
 						}
 					}
@@ -318,7 +318,7 @@ namespace LanraRel.Bean
 							int n = s.unmarshalUInt();
 							defendRoles.Capacity = n < 65536 ? n : 65536;
 							for (; n > 0; --n)
-								defendRoles.Add((RoleInfoWithFC)s.unmarshalBeanKV(RoleInfoWithFC.create(), tag));
+								defendRoles.Add(s.unmarshalBeanKV(RoleInfoWithFC.create(), tag));
 							break;
 						}
 					}
@@ -339,7 +339,7 @@ namespace LanraRel.Bean
 							int n = s.unmarshalUInt();
 							defendCellarRoles.Capacity = n < 65536 ? n : 65536;
 							for (; n > 0; --n)
-								defendCellarRoles.Add((RoleInfoWithFC)s.unmarshalBeanKV(RoleInfoWithFC.create(), tag));
+								defendCellarRoles.Add(s.unmarshalBeanKV(RoleInfoWithFC.create(), tag));
 							break;
 						}
 					}

@@ -124,7 +124,7 @@ namespace LanraRel.Bean
 							int n = s.unmarshalUInt();
 							challengers.Capacity = n < 65536 ? n : 65536;
 							for (; n > 0; --n)
-								challengers.Add((GuildBattleShowInfo)s.unmarshalBeanKV(GuildBattleShowInfo.create(), tag));
+								challengers.Add(s.unmarshalBeanKV(GuildBattleShowInfo.create(), tag));
 							break;
 						}
 					}

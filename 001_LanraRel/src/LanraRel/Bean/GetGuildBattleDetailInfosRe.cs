@@ -124,7 +124,7 @@ namespace LanraRel.Bean
 							int n = s.unmarshalUInt();
 							battleDetails.Capacity = n < 65536 ? n : 65536;
 							for (; n > 0; --n)
-								battleDetails.Add((GuildBattleDetailInfo)s.unmarshalBeanKV(GuildBattleDetailInfo.create(), tag));
+								battleDetails.Add(s.unmarshalBeanKV(GuildBattleDetailInfo.create(), tag));
 							break;
 						}
 					}

@@ -165,7 +165,7 @@ namespace LanraRel.Bean
 							this.revengers.Capacity = ((num3 < 65536) ? num3 : 65536);
 							while (num3 > 0)
 							{
-								this.revengers.Add((GuildBattleShowInfo)s.unmarshalBeanKV(GuildBattleShowInfo.create(), num2));
+								this.revengers.Add(s.unmarshalBeanKV(GuildBattleShowInfo.create(), num2));
 								num3--;
 							}
 						}

@@ -166,7 +166,7 @@ namespace LanraRel.Bean
 							this.vaultDefendRoles.Capacity = ((num3 < 65536) ? num3 : 65536);
 							while (num3 > 0)
 							{
-								this.vaultDefendRoles.Add((GetOtherRoleAppearenceInfoRe)s.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(), num2));
+								this.vaultDefendRoles.Add(s.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(), num2));
 								num3--;
 							}
 						}

@@ -149,7 +149,7 @@ namespace LanraRel.Bean
 							this.defendRoles.Capacity = ((num3 < 65536) ? num3 : 65536);
 							while (num3 > 0)
 							{
-								this.defendRoles.Add((RoleInfoWithFC)s.unmarshalBeanKV(RoleInfoWithFC.create(), num2));
+								this.defendRoles.Add(s.unmarshalBeanKV(RoleInfoWithFC.create(), num2));
 								num3--;
 							}
 						}
@@ -175,7 +175,7 @@ namespace LanraRel.Bean
 							this.defendCellarRoles.Capacity = ((num4 < 65536) ? num4 : 65536);
 							while (num4 > 0)
 							{
-								this.defendCellarRoles.Add((RoleInfoWithFC)s.unmarshalBeanKV(RoleInfoWithFC.create(), num2));
+								this.defendCellarRoles.Add(s.unmarshalBeanKV(RoleInfoWithFC.create(), num2));
 								num4--;
 							}
 						}

@@ -150,7 +150,7 @@ namespace LanraRel.Bean
 							this.events.Capacity = ((num3 < 65536) ? num3 : 65536);
 							while (num3 > 0)
 							{
-								this.events.Add((GuildEvent)s.unmarshalBeanKV(GuildEvent.create(), num2));
+								this.events.Add(s.unmarshalBeanKV(GuildEvent.create(), num2));
 								num3--;
 							}
 						}
@@ -176,7 +176,7 @@ namespace LanraRel.Bean
 							this.battleLogs.Capacity = ((num4 < 65536) ? num4 : 65536);
 							while (num4 > 0)
 							{
-								this.battleLogs.Add((GuildEvent)s.unmarshalBeanKV(GuildEvent.create(), num2));
+								this.battleLogs.Add(s.unmarshalBeanKV(GuildEvent.create(), num2));
 								num4--;
 							}
 						}

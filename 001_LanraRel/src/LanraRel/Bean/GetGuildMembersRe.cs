@@ -331,7 +331,7 @@ namespace LanraRel.Bean
 							{
 								// Each member is decoded into a fresh GuildRoleInfo taken from
 								// create().
-								this.members.Add((GuildRoleInfo)_os_.unmarshalBeanKV(GuildRoleInfo.create(), _k));
+								this.members.Add(_os_.unmarshalBeanKV(GuildRoleInfo.create(), _k));
 								_n--;
 							}
 							break;

@@ -212,7 +212,7 @@ namespace LanraRel.Bean
 							while (_n > 0)
 							{
 								// Each entry is decoded into its own fresh GuildTowerRankInfo.
-								this.data.Add((GuildTowerRankInfo)_os_.unmarshalBeanKV(GuildTowerRankInfo.create(), _k));
+								this.data.Add(_os_.unmarshalBeanKV(GuildTowerRankInfo.create(), _k));
 								_n--;
 							}
 							break;

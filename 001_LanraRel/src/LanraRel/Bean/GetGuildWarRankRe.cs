@@ -211,7 +211,7 @@ namespace LanraRel.Bean
                                 // loop still reads the full count.
                                 roles.Capacity = roles_size < 65536 ? roles_size : 65536;
                                 for (; roles_size > 0; --roles_size)
-                                    roles.Add((CSRoleRankInfo)s.unmarshalBeanKV(CSRoleRankInfo.create(), type));
+                                    roles.Add(s.unmarshalBeanKV(CSRoleRankInfo.create(), type));
                             }
                         }
                         break;
@@ -234,7 +234,7 @@ namespace LanraRel.Bean
                                 var guilds_size = s.unmarshalUInt();
                                 guilds.Capacity = guilds_size < 65536 ? guilds_size : 65536;
                                 for (; guilds_size > 0; --guilds_size)
-                                    guilds.Add((GuildWarGuildRankInfo)s.unmarshalBeanKV(GuildWarGuildRankInfo.create(), type));
+                                    guilds.Add(s.unmarshalBeanKV(GuildWarGuildRankInfo.create(), type));
                             }
                         }
                         break;

@@ -244,7 +244,7 @@ namespace LanraRel.Bean
                                 // force a huge allocation before any element is read.
                                 applyGuilds.Capacity = applyGuilds_size < 65536 ? applyGuilds_size : 65536;
                                 for (; applyGuilds_size > 0; --applyGuilds_size)
-                                    applyGuilds.Add((RankGuildInfo)s.unmarshalBeanKV(RankGuildInfo.create(), type));
+                                    applyGuilds.Add(s.unmarshalBeanKV(RankGuildInfo.create(), type));
                             }
                         }
                         break;
@@ -267,7 +267,7 @@ namespace LanraRel.Bean
                                 var exposureGuilds_size = s.unmarshalUInt();
                                 exposureGuilds.Capacity = exposureGuilds_size < 65536 ? exposureGuilds_size : 65536;
                                 for (; exposureGuilds_size > 0; --exposureGuilds_size)
-                                    exposureGuilds.Add((RankGuildInfo)s.unmarshalBeanKV(RankGuildInfo.create(), type));
+                                    exposureGuilds.Add(s.unmarshalBeanKV(RankGuildInfo.create(), type));
                             }
                         }
                         break;
@@ -290,7 +290,7 @@ namespace LanraRel.Bean
                                 var rankGuilds_size = s.unmarshalUInt();
                                 rankGuilds.Capacity = rankGuilds_size < 65536 ? rankGuilds_size : 65536;
                                 for (; rankGuilds_size > 0; --rankGuilds_size)
-                                    rankGuilds.Add((RankGuildInfo)s.unmarshalBeanKV(RankGuildInfo.create(), type));
+                                    rankGuilds.Add(s.unmarshalBeanKV(RankGuildInfo.create(), type));
                             }
                         }
                         break;
@@ -313,7 +313,7 @@ namespace LanraRel.Bean
                                 var searchGuilds_size = s.unmarshalUInt();
                                 searchGuilds.Capacity = searchGuilds_size < 65536 ? searchGuilds_size : 65536;
                                 for (; searchGuilds_size > 0; --searchGuilds_size)
-                                    searchGuilds.Add((RankGuildInfo)s.unmarshalBeanKV(RankGuildInfo.create(), type));
+                                    searchGuilds.Add(s.unmarshalBeanKV(RankGuildInfo.create(), type));
                             }
                         }
                         break;

@@ -118,7 +118,7 @@ namespace LanraRel.Bean
 							inviteGuilds.Capacity = _n_ < 1<<16 ? _n_ : 1<<16;
 							for (; _n_ > 0; --_n_)
 							{
-								inviteGuilds.Add((GuildInviteInfo)_os_.unmarshalBeanKV(GuildInviteInfo.create(), _t_));
+								inviteGuilds.Add(_os_.unmarshalBeanKV(GuildInviteInfo.create(), _t_));
 							}
 							break;
 						}

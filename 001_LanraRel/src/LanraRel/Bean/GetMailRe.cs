@@ -106,7 +106,7 @@ namespace LanraRel.Bean
 							mails.Capacity = _n_ < 1<<16 ? _n_ : 1<<16;
 							for (; _n_ > 0; --_n_)
 							{
-								mails.Add((MailInfo)_os_.unmarshalBeanKV(MailInfo.create(), _t_));
+								mails.Add(_os_.unmarshalBeanKV(MailInfo.create(), _t_));
 							}
 							break;
 						}

@@ -124,7 +124,7 @@ namespace LanraRel.Bean
 							items.Capacity = _n_ < 1<<16 ? _n_ : 1<<16;
 							for (; _n_ > 0; --_n_)
 							{
-								items.Add((MysteryShopItem)_os_.unmarshalBeanKV(MysteryShopItem.create(), _t_));
+								items.Add(_os_.unmarshalBeanKV(MysteryShopItem.create(), _t_));
 							}
 							break;
 						}
@@ -149,7 +149,7 @@ namespace LanraRel.Bean
 							records.Capacity = _n_ < 1<<16 ? _n_ : 1<<16;
 							for (; _n_ > 0; --_n_)
 							{
-								records.Add((ClientMysteryRecord)_os_.unmarshalBeanKV(ClientMysteryRecord.create(), _t_));
+								records.Add(_os_.unmarshalBeanKV(ClientMysteryRecord.create(), _t_));
 							}
 							break;
 						}

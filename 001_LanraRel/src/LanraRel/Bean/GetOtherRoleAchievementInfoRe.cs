@@ -131,7 +131,7 @@ namespace LanraRel.Bean
 				// 3842 is 0x0F02: field 3, kind 3, and element kind 2 for nested beans.
 				_os_.marshal2(3842).marshalUInt(countsValue.Count);
 					for(int _idx0_ = 0; _idx0_ < countsValue.Count; ++_idx0_) {
-						_os_.marshal((IBean)countsValue[_idx0_]);
+						_os_.marshal(countsValue[_idx0_]);
 					}
 			}
 
@@ -216,7 +216,7 @@ namespace LanraRel.Bean
 					int _size_ = _os_.unmarshalUInt();
 					countsValue.Capacity = _size_ < 65536 ? _size_ : 65536;
 					for (; _size_ > 0; --_size_) {
-						countsValue.Add((AchievementCount)_os_.unmarshalBeanKV(AchievementCount.create(), _tag_));
+						countsValue.Add(_os_.unmarshalBeanKV(AchievementCount.create(), _tag_));
 					}
 					break;
 				}

@@ -228,7 +228,7 @@ namespace LanraRel.Bean
 				// 3842 is 0x0F02: field 3 as a list of beans.
 				_os_.marshal2(3842).marshalUInt(equips.Count);
 					for(int _idx0_ = 0; _idx0_ < equips.Count; ++_idx0_) {
-						_os_.marshal((IBean)equips[_idx0_]);
+						_os_.marshal(equips[_idx0_]);
 					}
 			}
 			if (combatPower != 0) {
@@ -384,7 +384,7 @@ namespace LanraRel.Bean
 					int _size_ = _os_.unmarshalUInt();
 					equips.Capacity = _size_ < 65536 ? _size_ : 65536;
 					for (; _size_ > 0; --_size_) {
-						equips.Add((BagItem)_os_.unmarshalBeanKV(BagItem.create(), _tag_));
+						equips.Add(_os_.unmarshalBeanKV(BagItem.create(), _tag_));
 					}
 					break;
 				}

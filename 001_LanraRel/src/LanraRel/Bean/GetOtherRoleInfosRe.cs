@@ -94,7 +94,7 @@ namespace LanraRel.Bean
 				// RoleShowInfo beans.
 				_os_.marshal2(1794).marshalUInt(roleShowInfos.Count);
 					for(int _idx0_ = 0; _idx0_ < roleShowInfos.Count; ++_idx0_) {
-						_os_.marshal((IBean)roleShowInfos[_idx0_]);
+						_os_.marshal(roleShowInfos[_idx0_]);
 					}
 			}
 			if (offlineRids != null && offlineRids.Count > 0) {
@@ -138,7 +138,7 @@ namespace LanraRel.Bean
 					// filled from the stream.
 					roleShowInfos.Capacity = _size_ < 65536 ? _size_ : 65536;
 					for (; _size_ > 0; --_size_) {
-						roleShowInfos.Add((RoleShowInfo)_os_.unmarshalBeanKV(RoleShowInfo.create(), _tag_));
+						roleShowInfos.Add(_os_.unmarshalBeanKV(RoleShowInfo.create(), _tag_));
 					}
 					break;
 				}

@@ -19,7 +19,7 @@ namespace LanraRel.Bean
 		public GetRandomNameRe( string name )
 		{
 			this.pIndex = 0;
-			this.name = name==null? (string)string.Empty : (string)name;
+			this.name = name==null? string.Empty : name;
 		}
 
 		/// <summary>
@@ -44,7 +44,7 @@ namespace LanraRel.Bean
 		/// </summary>
 		public void assign( ref GetRandomNameRe b )
 		{
-			this.name = b.name==null? (string)string.Empty : (string)b.name;
+			this.name = b.name==null? string.Empty : b.name;
 		}
 
 		/// <summary>

@@ -126,7 +126,7 @@ namespace LanraRel.Bean
 			if( freeCountInfos != null && freeCountInfos.Count > 0 ) {
 				s.marshal2(1794).marshalUInt(freeCountInfos.Count);
 				for( int i = 0; i < freeCountInfos.Count; ++i ) {
-					s.marshal((IBean)freeCountInfos[i]);
+					s.marshal(freeCountInfos[i]);
 				}
 			}
 
@@ -172,7 +172,7 @@ namespace LanraRel.Bean
 							freeCountInfos.Capacity = count < 65536 ? count : 65536;
 							while( count > 0 ) {
 								--count;
-								freeCountInfos.Add((FreeCountInfo)s.unmarshalBeanKV(FreeCountInfo.create(), h));
+								freeCountInfos.Add(s.unmarshalBeanKV(FreeCountInfo.create(), h));
 							}
 						}
 					}

@@ -154,7 +154,7 @@ namespace LanraRel.Bean
 			if( products != null && products.Count > 0 ) {
 				s.marshal2(2818).marshalUInt(products.Count);
 				for( int i = 0; i < products.Count; ++i ) {
-					s.marshal((IBean)products[i]);
+					s.marshal(products[i]);
 				}
 			}
 
@@ -211,7 +211,7 @@ namespace LanraRel.Bean
 							products.Capacity = count < 65536 ? count : 65536;
 							while( count > 0 ) {
 								--count;
-								products.Add((RandomShopItem)s.unmarshalBeanKV(RandomShopItem.create(), h));
+								products.Add(s.unmarshalBeanKV(RandomShopItem.create(), h));
 							}
 						}
 					}

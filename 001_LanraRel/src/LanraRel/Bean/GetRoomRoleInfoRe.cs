@@ -85,7 +85,7 @@ public class GetRoomRoleInfoRe : IBean
             os.marshal2(((1) << 2 | 3) << 8 | 2).marshalUInt(this.roomRoleInfos.Count);
             for (int _i_ = 0; _i_ < this.roomRoleInfos.Count; _i_++)
             {
-                os.marshal((IBean)this.roomRoleInfos[_i_]);
+                os.marshal(this.roomRoleInfos[_i_]);
             }
         }
         if (pIndex != 0)
@@ -130,7 +130,7 @@ public class GetRoomRoleInfoRe : IBean
                     {
                         // Each element is read into a freshly created RoomRoleInfo, so no
                         // instances are shared between entries.
-                        this.roomRoleInfos.Add((RoomRoleInfo)os.unmarshalBeanKV(RoomRoleInfo.create(), _tt));
+                        this.roomRoleInfos.Add(os.unmarshalBeanKV(RoomRoleInfo.create(), _tt));
                     }
                 }
                 break;

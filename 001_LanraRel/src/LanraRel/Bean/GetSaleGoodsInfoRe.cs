@@ -158,7 +158,7 @@ public class GetSaleGoodsInfoRe : IBean
 				saleGoodsInfos.Capacity = n < 65536 ? n : 65536;
 				for (; n > 0; --n)
 				{
-					saleGoodsInfos.Add((SaleGoodsInfo)s.unmarshalBeanKV((SaleGoodsInfo)SaleGoodsInfo.create(), tag));
+					saleGoodsInfos.Add(s.unmarshalBeanKV(SaleGoodsInfo.create(), tag));
 				}
 				break;
 			case 2:

@@ -224,7 +224,7 @@ public class GetStashRe : IBean
 				items.Capacity = m < 65536 ? m : 65536;
 				for (; m > 0; --m)
 				{
-					items.Add((BagItem)s.unmarshalBeanKV((BagItem)BagItem.create(), tag));
+					items.Add(s.unmarshalBeanKV(BagItem.create(), tag));
 				}
 				break;
 			case 3:

@@ -198,7 +198,7 @@ public class GetTitlesRe : IBean
 				titles.Capacity = m < 65536 ? m : 65536;
 				for (; m > 0; --m)
 				{
-					titles.Add((Title)s.unmarshalBeanKV((Title)Title.create(), tag));
+					titles.Add(s.unmarshalBeanKV(Title.create(), tag));
 				}
 				break;
 			case 3:

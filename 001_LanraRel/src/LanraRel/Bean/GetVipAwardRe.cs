@@ -172,7 +172,7 @@ public class GetVipAwardRe : IBean
 				award.Capacity = n < 65536 ? n : 65536;
 				for (; n > 0; --n)
 				{
-					award.Add((Award)s.unmarshalBeanKV((Award)Award.create(), tag));
+					award.Add(s.unmarshalBeanKV(Award.create(), tag));
 				}
 				break;
 			case 62:

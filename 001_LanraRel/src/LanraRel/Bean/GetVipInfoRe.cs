@@ -133,7 +133,7 @@ public class GetVipInfoRe : IBean {
 				restVipAwards.Clear(); if (b != 3) { s.unmarshalSkipVar(b); break; }
 				b = s.unmarshalUInt1(); if (b >> 3 != 0) { s.unmarshalSkipVarSub(b); break; } b &= 7;
 				restVipAwards.Capacity = (tag = s.unmarshalUInt()) < 65536 ? tag : 65536;
-				for (; tag > 0; tag--) restVipAwards.Add((RestVipAward)s.unmarshalBeanKV(RestVipAward.create(), b));
+				for (; tag > 0; tag--) restVipAwards.Add(s.unmarshalBeanKV(RestVipAward.create(), b));
 				break;
 			case 62:
 				pIndex = s.unmarshalInt(b); break;

@@ -102,7 +102,7 @@ public class GetWorldAchievementInfoRe : IBean {
 				// allocation. All elements are still read.
 				worldAchievementInfos.Capacity = (tag = s.unmarshalUInt()) < 65536 ? tag : 65536;
 				// Each element is read into a new instance from create().
-				for (; tag > 0; tag--) worldAchievementInfos.Add((OneWorldAchievementInfo)s.unmarshalBeanKV(OneWorldAchievementInfo.create(), b));
+				for (; tag > 0; tag--) worldAchievementInfos.Add(s.unmarshalBeanKV(OneWorldAchievementInfo.create(), b));
 				break;
 			case 2:
 				achievementType = s.unmarshalInt(b); break;

@@ -92,7 +92,7 @@ public class GetWorldBossRoleInfosRe : IBean {
 				// Preallocation is capped at 65536, and all elements are still read.
 				roleShowInfos.Capacity = (tag = s.unmarshalUInt()) < 65536 ? tag : 65536;
 				// Each entry is filled into a new RoleShowInfo from create().
-				for (; tag > 0; tag--) roleShowInfos.Add((RoleShowInfo)s.unmarshalBeanKV(RoleShowInfo.create(), b));
+				for (; tag > 0; tag--) roleShowInfos.Add(s.unmarshalBeanKV(RoleShowInfo.create(), b));
 				break;
 			case 62:
 				pIndex = s.unmarshalInt(b); break;

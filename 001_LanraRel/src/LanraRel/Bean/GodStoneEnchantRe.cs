@@ -145,7 +145,7 @@ namespace LanraRel.Bean
 						// The capacity is capped at 65536, so a large count read from the stream
 						// does not preallocate a huge list up front.
 						_c_ = s.unmarshalUInt(); newGodStone.Capacity = _c_ < 65536 ? _c_ : 65536;
-						for (; _c_ > 0; --_c_) newGodStone.Add((ClientGodStone)s.unmarshalBeanKV(ClientGodStone .create(), _t_));
+						for (; _c_ > 0; --_c_) newGodStone.Add(s.unmarshalBeanKV(ClientGodStone .create(), _t_));
 						break;
 					}
 					case 62:

@@ -161,7 +161,7 @@ namespace LanraRel.Bean
 						// A count read from the stream sets capacity up to 65536 at most. Larger
 						// counts still read every element.
 						_c_ = s.unmarshalUInt(); newGodStone.Capacity = _c_ < 65536 ? _c_ : 65536;
-						for (; _c_ > 0; --_c_) newGodStone.Add((ClientGodStone)s.unmarshalBeanKV(ClientGodStone .create(), _t_));
+						for (; _c_ > 0; --_c_) newGodStone.Add(s.unmarshalBeanKV(ClientGodStone .create(), _t_));
 						break;
 					}
 					case 62:

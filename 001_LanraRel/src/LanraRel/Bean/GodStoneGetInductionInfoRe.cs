@@ -168,7 +168,7 @@ namespace LanraRel.Bean
 						// Capacity is limited to 65536 whatever count arrives, and all counted
 						// elements are still read.
 						_c_ = s.unmarshalUInt(); godStoneIds.Capacity = _c_ < 65536 ? _c_ : 65536;
-						for (; _c_ > 0; --_c_) godStoneIds.Add((int)s.unmarshalIntKV(_t_));
+						for (; _c_ > 0; --_c_) godStoneIds.Add(s.unmarshalIntKV(_t_));
 						break;
 					}
 					case 2:
@@ -186,7 +186,7 @@ namespace LanraRel.Bean
 						}
 						_t_ &= 7;
 						_c_ = s.unmarshalUInt(); inductedNums.Capacity = _c_ < 65536 ? _c_ : 65536;
-						for (; _c_ > 0; --_c_) inductedNums.Add((int)s.unmarshalIntKV(_t_));
+						for (; _c_ > 0; --_c_) inductedNums.Add(s.unmarshalIntKV(_t_));
 						break;
 					}
 					case 3:

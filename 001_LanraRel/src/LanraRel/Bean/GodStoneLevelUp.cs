@@ -159,7 +159,7 @@ namespace LanraRel.Bean
 						// Capacity is capped at 65536, so a large count from the stream does not
 						// allocate that much up front.
 						_c_ = s.unmarshalUInt(); foods.Capacity = _c_ < 65536 ? _c_ : 65536;
-						for (; _c_ > 0; --_c_) foods.Add((int)s.unmarshalIntKV(_t_));
+						for (; _c_ > 0; --_c_) foods.Add(s.unmarshalIntKV(_t_));
 						break;
 					}
 					case 3:

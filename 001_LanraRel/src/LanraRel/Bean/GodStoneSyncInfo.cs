@@ -194,7 +194,7 @@ namespace LanraRel.Bean
 							godStoneInfos.Capacity = siz2 < 0x10000 ? siz2 : 0x10000;
 							for (; siz2 > 0; --siz2)
 							{
-								godStoneInfos.Add((ClientGodStone)os.unmarshalBeanKV(ClientGodStone.create(), type));
+								godStoneInfos.Add(os.unmarshalBeanKV(ClientGodStone.create(), type));
 							}
 						}
 						else

@@ -154,7 +154,7 @@ namespace LanraRel.Bean
 							{
 								// Each element is decoded into a new instance from create(), so
 								// the entries never share state.
-								newGodStone.Add((ClientGodStone)os.unmarshalBeanKV( ClientGodStone.create(), type ));
+								newGodStone.Add(os.unmarshalBeanKV( ClientGodStone.create(), type ));
 							}
 						}
 						else

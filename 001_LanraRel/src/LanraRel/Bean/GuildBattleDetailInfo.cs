@@ -404,7 +404,7 @@ public OctetsStream unmarshal(OctetsStream s)
 					int ___n = s.unmarshalUInt();
 					defendRoles.Capacity = ___n < 65536 ? ___n : 65536;
 					for( ; ___n > 0; --___n)
-						defendRoles.Add((GetOtherRoleAppearenceInfoRe)s.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(),__taghead));
+						defendRoles.Add(s.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(),__taghead));
 				}
 				else
 					s.unmarshalSkipVarSub(__taghead);
@@ -482,7 +482,7 @@ public OctetsStream unmarshal(OctetsStream s)
 					int ___n = s.unmarshalUInt();
 					defendCellarRoles.Capacity = ___n < 65536 ? ___n : 65536;
 					for( ; ___n > 0; --___n)
-						defendCellarRoles.Add((GetOtherRoleAppearenceInfoRe)s.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(),__taghead));
+						defendCellarRoles.Add(s.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(),__taghead));
 				}
 				else
 					s.unmarshalSkipVarSub(__taghead);

@@ -152,7 +152,7 @@ public OctetsStream unmarshal(OctetsStream s)
 					// reservation. The elements are still read one by one.
 					challengers.Capacity = ___n < 65536 ? ___n : 65536;
 					for( ; ___n > 0; --___n)
-						challengers.Add((GuildBattleShowInfo)s.unmarshalBeanKV(GuildBattleShowInfo.create(),__taghead));
+						challengers.Add(s.unmarshalBeanKV(GuildBattleShowInfo.create(),__taghead));
 				}
 				else
 					s.unmarshalSkipVarSub(__taghead);

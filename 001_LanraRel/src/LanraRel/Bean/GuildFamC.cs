@@ -233,7 +233,7 @@ namespace LanraRel.Bean
 					while (count > 0)
 					{
 						// A new FamGate is made per element, so list entries never share state.
-						gates.Add((FamGate)s.unmarshalBeanKV(FamGate.create(), numType));
+						gates.Add(s.unmarshalBeanKV(FamGate.create(), numType));
 						count--;
 					}
 					break;

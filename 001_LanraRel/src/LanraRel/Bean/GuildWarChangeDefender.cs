@@ -173,7 +173,7 @@ namespace LanraRel.Bean
                 // is a nested bean. The count follows.
                 s.marshal2(27 << 8 | 2).marshalUInt(roleDetailInfo.Count);
                 for (int i = 0; i < roleDetailInfo.Count; i++)
-                    s.marshal((IBean)roleDetailInfo[i]);
+                    s.marshal(roleDetailInfo[i]);
             }
             // pIndex goes in field 62, tag 248.
             if (pIndex != 0)
@@ -238,7 +238,7 @@ namespace LanraRel.Bean
                         // allocation before any element is read.
                         roleDetailInfo.Capacity = i1 < 65536 ? i1 : 65536;
                         for (; i1 > 0; i1--)
-                            roleDetailInfo.Add((GetOtherRoleAppearenceInfoRe)s.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(), t));
+                            roleDetailInfo.Add(s.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(), t));
                         break;
                     case 62:
                         pIndex = s.unmarshalInt(t);

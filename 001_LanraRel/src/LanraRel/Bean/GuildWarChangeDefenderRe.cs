@@ -222,7 +222,7 @@ namespace LanraRel.Bean
                             break;
                         }
                         tag_type &= 0x7;
-                        int size = (int)os.unmarshalUInt();
+                        int size = os.unmarshalUInt();
                         // The up-front allocation is capped at 65536, so a large claimed size
                         // cannot reserve memory before any elements are read. The list can still
                         // grow past the cap as elements are added.
@@ -249,11 +249,11 @@ namespace LanraRel.Bean
                             break;
                         }
                         tag_type &= 0x7;
-                        int size = (int)os.unmarshalUInt();
+                        int size = os.unmarshalUInt();
                         this.footStoneInfos.Capacity = size < (1 << 16) ? size : (1 << 16);
                         while (size > 0)
                         {
-                            this.footStoneInfos.Add((FootStoneInfo)os.unmarshalBeanKV(FootStoneInfo.create(), tag_type));
+                            this.footStoneInfos.Add(os.unmarshalBeanKV(FootStoneInfo.create(), tag_type));
                             --size;
                         }
                         break;

@@ -174,7 +174,7 @@ namespace LanraRel.Bean
                             break;
                         }
                         tag_type &= 0x7;
-                        int size = (int)os.unmarshalUInt();
+                        int size = os.unmarshalUInt();
                         // Preallocation is capped at 65536 entries whatever size the stream
                         // claims.
                         this.roleDetailInfo.Capacity = size < (1 << 16) ? size : (1 << 16);
@@ -182,7 +182,7 @@ namespace LanraRel.Bean
                         {
                             // Each element is decoded into a fresh instance from create, so
                             // elements never share state.
-                            this.roleDetailInfo.Add((GetOtherRoleAppearenceInfoRe)os.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(), tag_type));
+                            this.roleDetailInfo.Add(os.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(), tag_type));
                             --size;
                         }
                         break;

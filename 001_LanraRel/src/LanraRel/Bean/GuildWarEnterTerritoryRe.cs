@@ -222,7 +222,7 @@ namespace LanraRel.Bean
                             break;
                         }
                         tag_type &= 0x7;
-                        int size = (int)os.unmarshalUInt();
+                        int size = os.unmarshalUInt();
                         // Capacity is limited to 65536 so that a large claimed size cannot force a
                         // huge allocation. Adding elements can still grow it further.
                         this.footStoneIds.Capacity = size < (1 << 16) ? size : (1 << 16);
@@ -248,11 +248,11 @@ namespace LanraRel.Bean
                             break;
                         }
                         tag_type &= 0x7;
-                        int size = (int)os.unmarshalUInt();
+                        int size = os.unmarshalUInt();
                         this.footStoneInfos.Capacity = size < (1 << 16) ? size : (1 << 16);
                         while (size > 0)
                         {
-                            this.footStoneInfos.Add((FootStoneInfo)os.unmarshalBeanKV(FootStoneInfo.create(), tag_type));
+                            this.footStoneInfos.Add(os.unmarshalBeanKV(FootStoneInfo.create(), tag_type));
                             --size;
                         }
                         break;

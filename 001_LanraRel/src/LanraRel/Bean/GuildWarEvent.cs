@@ -162,7 +162,7 @@ namespace LanraRel.Bean
                             break;
                         }
                         tag_type &= 0x7;
-                        int size = (int)os.unmarshalUInt();
+                        int size = os.unmarshalUInt();
                         // Preallocation is capped at 65536 strings regardless of the claimed
                         // count.
                         this.parms.Capacity = size < (1 << 16) ? size : (1 << 16);

@@ -145,7 +145,7 @@ public GuildWarGetEventRe()
 					// allocation; elements past the cap still get added.
 					this.events.Capacity = (size < 65536 ? size : 65536);
 					for (; size > 0; size--) {
-						this.events.Add((GuildWarEvent)s.unmarshalBeanKV(GuildWarEvent.create(), tagType));
+						this.events.Add(s.unmarshalBeanKV(GuildWarEvent.create(), tagType));
 					}
 					break;
 				case 3:

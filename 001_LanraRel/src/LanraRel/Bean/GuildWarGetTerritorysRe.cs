@@ -103,7 +103,7 @@ namespace LanraRel.Bean
 				s.marshal2(2818).marshalUInt(infos.Count);
 				for (int _i = 0; _i < infos.Count; _i++)
 				{
-					s.marshal((IBean)infos[_i]);
+					s.marshal(infos[_i]);
 				}
 			}
 			if (ret != 0)
@@ -160,7 +160,7 @@ namespace LanraRel.Bean
 								territoryIds.Capacity = (size < 65536) ? size : 65536;
 								for (; size > 0; --size)
 								{
-									territoryIds.Add((int)s.unmarshalIntKV(tt));
+									territoryIds.Add(s.unmarshalIntKV(tt));
 								}
 							}
 						}
@@ -188,7 +188,7 @@ namespace LanraRel.Bean
 								infos.Capacity = (size < 65536) ? size : 65536;
 								for (; size > 0; --size)
 								{
-									infos.Add((GuildWarTerritoryShowInfo)s.unmarshalBeanKV(GuildWarTerritoryShowInfo.create(), tt));
+									infos.Add(s.unmarshalBeanKV(GuildWarTerritoryShowInfo.create(), tt));
 								}
 							}
 						}
@@ -197,7 +197,7 @@ namespace LanraRel.Bean
 
 					case 3:
 					{
-						ret = (int)s.unmarshalInt(tt);
+						ret = s.unmarshalInt(tt);
 						break;
 					}
 
@@ -205,7 +205,7 @@ namespace LanraRel.Bean
 					// here uses the same number for it.
 					case 62:
 					{
-						pIndex = (int)s.unmarshalInt(tt);
+						pIndex = s.unmarshalInt(tt);
 						break;
 					}
 

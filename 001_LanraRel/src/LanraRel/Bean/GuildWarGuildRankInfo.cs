@@ -115,31 +115,31 @@ namespace LanraRel.Bean
 
 					case 1:
 					{
-						guildId = (long)s.unmarshalLong(tt);
+						guildId = s.unmarshalLong(tt);
 						break;
 					}
 
 					case 2:
 					{
-						gsId = (int)s.unmarshalInt(tt);
+						gsId = s.unmarshalInt(tt);
 						break;
 					}
 
 					case 3:
 					{
-						guildName = (String)s.unmarshalString(tt);
+						guildName = s.unmarshalString(tt);
 						break;
 					}
 
 					case 4:
 					{
-						count = (long)s.unmarshalLong(tt);
+						count = s.unmarshalLong(tt);
 						break;
 					}
 
 					case 62:
 					{
-						pIndex = (int)s.unmarshalInt(tt);
+						pIndex = s.unmarshalInt(tt);
 						break;
 					}
 

@@ -74,7 +74,7 @@ namespace LanraRel.Bean
 
 					case 62:
 					{
-						pIndex = (int)s.unmarshalInt(tt);
+						pIndex = s.unmarshalInt(tt);
 						break;
 					}
 

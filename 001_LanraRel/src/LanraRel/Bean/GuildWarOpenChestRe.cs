@@ -89,7 +89,7 @@ namespace LanraRel.Bean
 				s.marshal2(3842).marshalUInt(award.Count);
 				for (int _i = 0; _i < award.Count; _i++)
 				{
-					s.marshal((IBean)award[_i]);
+					s.marshal(award[_i]);
 				}
 			}
 			if (restNum != 0)
@@ -120,7 +120,7 @@ namespace LanraRel.Bean
 
 					case 1:
 					{
-						ret = (int)s.unmarshalInt(tt);
+						ret = s.unmarshalInt(tt);
 						break;
 					}
 
@@ -147,7 +147,7 @@ namespace LanraRel.Bean
 								award.Capacity = (size < 65536) ? size : 65536;
 								for (; size > 0; --size)
 								{
-									award.Add((Award)s.unmarshalBeanKV(Award.create(), tt));
+									award.Add(s.unmarshalBeanKV(Award.create(), tt));
 								}
 							}
 						}
@@ -156,13 +156,13 @@ namespace LanraRel.Bean
 
 					case 4:
 					{
-						restNum = (int)s.unmarshalInt(tt);
+						restNum = s.unmarshalInt(tt);
 						break;
 					}
 
 					case 62:
 					{
-						pIndex = (int)s.unmarshalInt(tt);
+						pIndex = s.unmarshalInt(tt);
 						break;
 					}
 

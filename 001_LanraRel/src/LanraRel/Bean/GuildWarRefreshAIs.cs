@@ -120,13 +120,13 @@ namespace LanraRel.Bean
 
 					case 1:
 					{
-						territoryId = (int)s.unmarshalInt(tt);
+						territoryId = s.unmarshalInt(tt);
 						break;
 					}
 
 					case 2:
 					{
-						rid = (long)s.unmarshalLong(tt);
+						rid = s.unmarshalLong(tt);
 						break;
 					}
 
@@ -153,7 +153,7 @@ namespace LanraRel.Bean
 								{
 									// Each element is read with the kind given in the list header,
 									// so both sides must agree on a long element type.
-									oldRids.Add((long)s.unmarshalLongKV(tt));
+									oldRids.Add(s.unmarshalLongKV(tt));
 								}
 							}
 						}
@@ -162,7 +162,7 @@ namespace LanraRel.Bean
 
 					case 62:
 					{
-						pIndex = (int)s.unmarshalInt(tt);
+						pIndex = s.unmarshalInt(tt);
 						break;
 					}
 

@@ -102,7 +102,7 @@ namespace LanraRel.Bean
 				s.marshal2(2818).marshalUInt(roleShowInfos.Count);
 				for (int _i = 0; _i < roleShowInfos.Count; _i++)
 				{
-					s.marshal((IBean)roleShowInfos[_i]);
+					s.marshal(roleShowInfos[_i]);
 				}
 			}
 			if ((offlineRids != null) && (offlineRids.Count > 0))
@@ -141,7 +141,7 @@ namespace LanraRel.Bean
 
 					case 1:
 					{
-						territoryId = (int)s.unmarshalInt(tt);
+						territoryId = s.unmarshalInt(tt);
 						break;
 					}
 
@@ -166,7 +166,7 @@ namespace LanraRel.Bean
 								roleShowInfos.Capacity = (size < 65536) ? size : 65536;
 								for (; size > 0; --size)
 								{
-									roleShowInfos.Add((RoleShowInfo)s.unmarshalBeanKV(RoleShowInfo.create(), tt));
+									roleShowInfos.Add(s.unmarshalBeanKV(RoleShowInfo.create(), tt));
 								}
 							}
 						}
@@ -194,7 +194,7 @@ namespace LanraRel.Bean
 								offlineRids.Capacity = (size < 65536) ? size : 65536;
 								for (; size > 0; --size)
 								{
-									offlineRids.Add((long)s.unmarshalLongKV(tt));
+									offlineRids.Add(s.unmarshalLongKV(tt));
 								}
 							}
 						}
@@ -203,13 +203,13 @@ namespace LanraRel.Bean
 
 					case 4:
 					{
-						ret = (int)s.unmarshalInt(tt);
+						ret = s.unmarshalInt(tt);
 						break;
 					}
 
 					case 62:
 					{
-						pIndex = (int)s.unmarshalInt(tt);
+						pIndex = s.unmarshalInt(tt);
 						break;
 					}
 

@@ -118,19 +118,19 @@ namespace LanraRel.Bean
 
 					case 1:
 					{
-						territoryId = (int)s.unmarshalInt(tt);
+						territoryId = s.unmarshalInt(tt);
 						break;
 					}
 
 					case 2:
 					{
-						footStoneId = (int)s.unmarshalInt(tt);
+						footStoneId = s.unmarshalInt(tt);
 						break;
 					}
 
 					case 3:
 					{
-						rivalRid = (long)s.unmarshalLong(tt);
+						rivalRid = s.unmarshalLong(tt);
 						break;
 					}
 
@@ -143,13 +143,13 @@ namespace LanraRel.Bean
 
 					case 5:
 					{
-						rid = (long)s.unmarshalLong(tt);
+						rid = s.unmarshalLong(tt);
 						break;
 					}
 
 					case 62:
 					{
-						pIndex = (int)s.unmarshalInt(tt);
+						pIndex = s.unmarshalInt(tt);
 						break;
 					}
 

@@ -110,7 +110,7 @@ namespace LanraRel.Bean
 				s.marshal2(4866).marshalUInt(roleDetailInfo.Count);
 				for (int _i = 0; _i < roleDetailInfo.Count; _i++)
 				{
-					s.marshal((IBean)roleDetailInfo[_i]);
+					s.marshal(roleDetailInfo[_i]);
 				}
 			}
 			if (isSuiside)
@@ -151,19 +151,19 @@ namespace LanraRel.Bean
 
 					case 1:
 					{
-						ret = (int)s.unmarshalInt(tt);
+						ret = s.unmarshalInt(tt);
 						break;
 					}
 
 					case 2:
 					{
-						territoryId = (int)s.unmarshalInt(tt);
+						territoryId = s.unmarshalInt(tt);
 						break;
 					}
 
 					case 3:
 					{
-						footStoneId = (int)s.unmarshalInt(tt);
+						footStoneId = s.unmarshalInt(tt);
 						break;
 					}
 
@@ -190,7 +190,7 @@ namespace LanraRel.Bean
 								{
 									// Each element is decoded into a fresh bean from create, so
 									// entries never share state with one another.
-									roleDetailInfo.Add((GetOtherRoleAppearenceInfoRe)s.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(), tt));
+									roleDetailInfo.Add(s.unmarshalBeanKV(GetOtherRoleAppearenceInfoRe.create(), tt));
 								}
 							}
 						}
@@ -205,19 +205,19 @@ namespace LanraRel.Bean
 
 					case 6:
 					{
-						rid = (long)s.unmarshalLong(tt);
+						rid = s.unmarshalLong(tt);
 						break;
 					}
 
 					case 7:
 					{
-						restHpPercent = (int)s.unmarshalInt(tt);
+						restHpPercent = s.unmarshalInt(tt);
 						break;
 					}
 
 					case 62:
 					{
-						pIndex = (int)s.unmarshalInt(tt);
+						pIndex = s.unmarshalInt(tt);
 						break;
 					}
 

@@ -186,35 +186,35 @@ namespace LanraRel.Bean
                 int _id = first >> 2;
                 switch (_id)
                 {
-                    case (int)0: return s;
-                    case (int)1:
+                    case 0: return s;
+                    case 1:
                         territoryId = s.unmarshalInt(sk);
                         break;
-                    case (int)2:
+                    case 2:
                         gsId = s.unmarshalInt(sk);
                         break;
-                    case (int)3:
+                    case 3:
                         guildId = s.unmarshalLong(sk);
                         break;
-                    case (int)4:
+                    case 4:
                         guildName = s.unmarshalString(sk);
                         break;
-                    case (int)5:
+                    case 5:
                         guildLeaderName = s.unmarshalString(sk);
                         break;
-                    case (int)6:
+                    case 6:
                         lastGsId = s.unmarshalInt(sk);
                         break;
-                    case (int)7:
+                    case 7:
                         lastGuildId = s.unmarshalLong(sk);
                         break;
-                    case (int)8:
+                    case 8:
                         lastGuildName = s.unmarshalString(sk);
                         break;
-                    case (int)11:
+                    case 11:
                         guildLevel = s.unmarshalInt(sk);
                         break;
-                    case (int)62:
+                    case 62:
                         pIndex = s.unmarshalInt(sk);
                         break;
                     default:

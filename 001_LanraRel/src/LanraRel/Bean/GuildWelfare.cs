@@ -133,20 +133,20 @@ namespace LanraRel.Bean
                 int _id = first >> 2;
                 switch (_id)
                 {
-                    case (int)0: return s;
-                    case (int)1:
+                    case 0: return s;
+                    case 1:
                         leader = s.unmarshalInt(sk);
                         break;
-                    case (int)2:
+                    case 2:
                         viceLeader = s.unmarshalInt(sk);
                         break;
-                    case (int)3:
+                    case 3:
                         elite = s.unmarshalInt(sk);
                         break;
-                    case (int)4:
+                    case 4:
                         member = s.unmarshalInt(sk);
                         break;
-                    case (int)62:
+                    case 62:
                         pIndex = s.unmarshalInt(sk);
                         break;
                     default:
@@ -257,11 +257,11 @@ namespace LanraRel.Bean
                 int _id = first >> 2;
                 switch (_id)
                 {
-                    case (int)0: return s;
-                    case (int)1:
+                    case 0: return s;
+                    case 1:
                         ret = s.unmarshalInt(sk);
                         break;
-                    case (int)62:
+                    case 62:
                         pIndex = s.unmarshalInt(sk);
                         break;
                     default:

@@ -108,14 +108,14 @@ namespace LanraRel.Bean
                 int _id = first >> 2;
                 switch (_id)
                 {
-                    case (int)0: return s;
-                    case (int)1:
+                    case 0: return s;
+                    case 1:
                         isEquiped = s.unmarshalInt(sk);
                         break;
-                    case (int)2:
+                    case 2:
                         pos = s.unmarshalInt(sk);
                         break;
-                    case (int)62:
+                    case 62:
                         pIndex = s.unmarshalInt(sk);
                         break;
                     default:
@@ -222,11 +222,11 @@ namespace LanraRel.Bean
                 int _id = first >> 2;
                 switch (_id)
                 {
-                    case (int)0: return s;
-                    case (int)1:
+                    case 0: return s;
+                    case 1:
                         ret = s.unmarshalInt(sk);
                         break;
-                    case (int)62:
+                    case 62:
                         pIndex = s.unmarshalInt(sk);
                         break;
                     default:

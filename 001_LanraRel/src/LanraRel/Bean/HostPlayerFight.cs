@@ -296,79 +296,79 @@ namespace LanraRel.Bean
                 // the value land in a different field.
                 switch (_id)
                 {
-                    case (int)0: return s;
-                    case (int)1:
+                    case 0: return s;
+                    case 1:
                         MaxHealthPoint = s.unmarshalLong(sk);
                         break;
-                    case (int)2:
+                    case 2:
                         MinHealthPoint = s.unmarshalLong(sk);
                         break;
-                    case (int)3:
+                    case 3:
                         MaxDamageBonus = s.unmarshalLong(sk);
                         break;
-                    case (int)4:
+                    case 4:
                         MaxTotalDamageBonus = s.unmarshalLong(sk);
                         break;
-                    case (int)5:
+                    case 5:
                         MaxCriticalHitChance = s.unmarshalLong(sk);
                         break;
-                    case (int)6:
+                    case 6:
                         MaxCriticalHitDamage = s.unmarshalLong(sk);
                         break;
-                    case (int)7:
+                    case 7:
                         MaxBlockChance = s.unmarshalLong(sk);
                         break;
-                    case (int)8:
+                    case 8:
                         MaxBlockDamage = s.unmarshalLong(sk);
                         break;
-                    case (int)9:
+                    case 9:
                         SkillCastCount = s.unmarshalLong(sk);
                         break;
-                    case (int)10:
+                    case 10:
                         PassiveSkillCastCount = s.unmarshalLong(sk);
                         break;
-                    case (int)11:
+                    case 11:
                         MaxAttackPoint = s.unmarshalLong(sk);
                         break;
                     // Ids 12 and 13 are read as int to match the int fields. Ids 1 to 11 and 14 to
                     // 22 are read as long.
-                    case (int)12:
+                    case 12:
                         MaxSkillRate = s.unmarshalInt(sk);
                         break;
-                    case (int)13:
+                    case 13:
                         MaxSkillAdditional = s.unmarshalInt(sk);
                         break;
-                    case (int)14:
+                    case 14:
                         MaxAttack = s.unmarshalLong(sk);
                         break;
-                    case (int)15:
+                    case 15:
                         AttackDamageCount = s.unmarshalLong(sk);
                         break;
-                    case (int)16:
+                    case 16:
                         CriticalCount = s.unmarshalLong(sk);
                         break;
-                    case (int)17:
+                    case 17:
                         TotalAttackDamage = s.unmarshalLong(sk);
                         break;
-                    case (int)18:
+                    case 18:
                         MaxAttackDamage = s.unmarshalLong(sk);
                         break;
-                    case (int)19:
+                    case 19:
                         DamageCount = s.unmarshalLong(sk);
                         break;
-                    case (int)20:
+                    case 20:
                         BlockCount = s.unmarshalLong(sk);
                         break;
-                    case (int)21:
+                    case 21:
                         TotalDamage = s.unmarshalLong(sk);
                         break;
-                    case (int)22:
+                    case 22:
                         MaxDamage = s.unmarshalLong(sk);
                         break;
-                    case (int)23:
+                    case 23:
                         stageId = s.unmarshalInt(sk);
                         break;
-                    case (int)62:
+                    case 62:
                         pIndex = s.unmarshalInt(sk);
                         break;
                     default:

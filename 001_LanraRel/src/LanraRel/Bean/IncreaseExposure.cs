@@ -90,8 +90,8 @@ namespace LanraRel.Bean
                 // ignored.
                 switch (_id)
                 {
-                    case (int)0: return s;
-                    case (int)62:
+                    case 0: return s;
+                    case 62:
                         pIndex = s.unmarshalInt(sk);
                         break;
                     default:
@@ -198,11 +198,11 @@ namespace LanraRel.Bean
                 int _id = first >> 2;
                 switch (_id)
                 {
-                    case (int)0: return s;
-                    case (int)1:
+                    case 0: return s;
+                    case 1:
                         ret = s.unmarshalInt(sk);
                         break;
-                    case (int)62:
+                    case 62:
                         pIndex = s.unmarshalInt(sk);
                         break;
                     default:

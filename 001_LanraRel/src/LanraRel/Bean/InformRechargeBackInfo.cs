@@ -102,7 +102,7 @@ namespace LanraRel.Bean
             // empty.
             int maStart = s.size();
             // (2 << 2 | 2) = 10 is field id 2 with size kind 2, the kind used for a nested bean.
-            rechargeBackInfo.marshal(s.marshal1((int)2 << 2 | 2));
+            rechargeBackInfo.marshal(s.marshal1(2 << 2 | 2));
             // An empty nested bean writes only its tag byte and its own 0 end marker, which is
             // less than 3 bytes. Cutting back to maStart leaves the field out entirely.
             if (s.size() - maStart < 3) { /* empty bean, reset position to origin */
@@ -125,16 +125,16 @@ namespace LanraRel.Bean
                 int _id = first >> 2;
                 switch (_id)
                 {
-                    case (int)0: return s;
-                    case (int)1:
+                    case 0: return s;
+                    case 1:
                         ret = s.unmarshalInt(sk);
                         break;
-                    case (int)2:
+                    case 2:
                         // The nested bean reads itself from the stream into the instance created
                         // by init().
-                        s.unmarshalBean((IBean)rechargeBackInfo, sk);
+                        s.unmarshalBean(rechargeBackInfo, sk);
                         break;
-                    case (int)62:
+                    case 62:
                         pIndex = s.unmarshalInt(sk);
                         break;
                     default:

@@ -142,7 +142,7 @@ namespace LanraRel.Bean
 				os.marshalUInt(equipInfo.Count);
 				foreach (ServerEquipItem _v in equipInfo)
 				{
-				    os.marshal((IBean)_v);
+				    os.marshal(_v);
 				}
     		}
 		
@@ -154,7 +154,7 @@ namespace LanraRel.Bean
 				os.marshalUInt(mapInfo.Count);
 				foreach (MapItem _v in mapInfo)
 				{
-				    os.marshal((IBean)_v);
+				    os.marshal(_v);
 				}
     		}
 		
@@ -217,7 +217,7 @@ namespace LanraRel.Bean
 							{
 								// Each element is decoded into a fresh instance from create(), so
 								// no two entries share an object.
-								equipInfo.Add((ServerEquipItem)os.unmarshalBeanKV(ServerEquipItem.create(), third));
+								equipInfo.Add(os.unmarshalBeanKV(ServerEquipItem.create(), third));
 							}
 						}
 					}
@@ -245,7 +245,7 @@ namespace LanraRel.Bean
 							{
 								// Map entries are decoded the same way as equipment, each into its
 								// own new MapItem.
-								mapInfo.Add((MapItem)os.unmarshalBeanKV(MapItem.create(), third));
+								mapInfo.Add(os.unmarshalBeanKV(MapItem.create(), third));
 							}
 						}
 					}

@@ -99,7 +99,7 @@ namespace LanraRel.Bean
 				os.marshalUInt(product.Count);
 				foreach (BagItem _v in product)
 				{
-				    os.marshal((IBean)_v);
+				    os.marshal(_v);
 				}
     		}
 		
@@ -153,7 +153,7 @@ namespace LanraRel.Bean
 							for (;n > 0;--n)
 							{
 								// Every product is decoded into a new BagItem from create().
-								product.Add((BagItem)os.unmarshalBeanKV(BagItem.create(), third));
+								product.Add(os.unmarshalBeanKV(BagItem.create(), third));
 							}
 						}
 					}

@@ -81,10 +81,10 @@ public class KickRole : IBean
 				case 0:
 					return s;
 				case 1: 	// reason
-					reason = (int)s.unmarshalInt(wt);
+					reason = s.unmarshalInt(wt);
 					break;
 				case 62: 	// pIndex
-					pIndex = (int)s.unmarshalInt(wt);
+					pIndex = s.unmarshalInt(wt);
 					break;
 				default:
 					// Unknown field ids are skipped by wire type, so newer senders can add fields

@@ -353,7 +353,7 @@ public class FestivalGetRechargeInfoRe : IBean {
       int aux_size = infos.Count;
       s.marshalUInt(aux_size);
       for (int i = 0; i < aux_size; ++i) {
-        s.marshal((IBean)infos[i]);
+        s.marshal(infos[i]);
       }
     }
     if (pIndex != 0) {
@@ -408,7 +408,7 @@ public class FestivalGetRechargeInfoRe : IBean {
           for(; aux_size > 0; --aux_size) {
             // A fresh FestivalRechargeInfo is created for every element, so the list never holds a
             // shared instance.
-            infos.Add((FestivalRechargeInfo)s.unmarshalBeanKV(FestivalRechargeInfo.create(), tag2));
+            infos.Add(s.unmarshalBeanKV(FestivalRechargeInfo.create(), tag2));
           }
         break; }
       case 62:
@@ -578,7 +578,7 @@ public class FestivalRechargeGetAwardRe : IBean {
       int aux_size = award.Count;
       s.marshalUInt(aux_size);
       for (int i = 0; i < aux_size; ++i) {
-        s.marshal((IBean)award[i]);
+        s.marshal(award[i]);
       }
     }
     if (pIndex != 0) {
@@ -620,7 +620,7 @@ public class FestivalRechargeGetAwardRe : IBean {
           int aux_size = s.unmarshalUInt();
           award.Capacity = Math.Min(aux_size, 65536);
           for(; aux_size > 0; --aux_size) {
-            award.Add((Award)s.unmarshalBeanKV(Award.create(), tag2));
+            award.Add(s.unmarshalBeanKV(Award.create(), tag2));
           }
         break; }
       case 62:

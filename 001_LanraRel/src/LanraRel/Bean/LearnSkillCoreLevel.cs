@@ -87,13 +87,13 @@ public class LearnSkillCoreLevel : IBean
 				case 0:
 					return s;
 				case 1: 	// skillCoreId
-					skillCoreId = (int)s.unmarshalInt(wt);
+					skillCoreId = s.unmarshalInt(wt);
 					break;
 				case 2: 	// level
-					level = (int)s.unmarshalInt(wt);
+					level = s.unmarshalInt(wt);
 					break;
 				case 62: 	// pIndex
-					pIndex = (int)s.unmarshalInt(wt);
+					pIndex = s.unmarshalInt(wt);
 					break;
 				default:
 					s.unmarshalSkipVar(wt);

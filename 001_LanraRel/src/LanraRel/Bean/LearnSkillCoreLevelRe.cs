@@ -105,19 +105,19 @@ public class LearnSkillCoreLevelRe : IBean
 				case 0:
 					return s;
 				case 1: 	// skillCoreId
-					skillCoreId = (int)s.unmarshalInt(wt);
+					skillCoreId = s.unmarshalInt(wt);
 					break;
 				case 2: 	// level
-					level = (int)s.unmarshalInt(wt);
+					level = s.unmarshalInt(wt);
 					break;
 				case 3: 	// appearanceVersion
-					appearanceVersion = (int)s.unmarshalInt(wt);
+					appearanceVersion = s.unmarshalInt(wt);
 					break;
 				case 4: 	// ret
-					ret = (int)s.unmarshalInt(wt);
+					ret = s.unmarshalInt(wt);
 					break;
 				case 62: 	// pIndex
-					pIndex = (int)s.unmarshalInt(wt);
+					pIndex = s.unmarshalInt(wt);
 					break;
 				default:
 					s.unmarshalSkipVar(wt);

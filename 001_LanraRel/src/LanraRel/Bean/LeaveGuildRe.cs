@@ -79,10 +79,10 @@ public class LeaveGuildRe : IBean
 					return s;
 				// Field ids are matched after dropping the 2 wire-type bits.
 				case 1: 	// ret
-					ret = (int)s.unmarshalInt(wt);
+					ret = s.unmarshalInt(wt);
 					break;
 				case 62: 	// pIndex
-					pIndex = (int)s.unmarshalInt(wt);
+					pIndex = s.unmarshalInt(wt);
 					break;
 				default:
 					s.unmarshalSkipVar(wt);

@@ -121,22 +121,22 @@ public class LineTimeLine : IBean
 				case 0:
 					return s;
 				case 1: 	// str1
-					str1 = (String) s.unmarshalString(wt);
+					str1 = s.unmarshalString(wt);
 					break;
 				case 2: 	// str2
-					str2 = (String) s.unmarshalString(wt);
+					str2 = s.unmarshalString(wt);
 					break;
 				case 3: 	// str3
-					str3 = (String) s.unmarshalString(wt);
+					str3 = s.unmarshalString(wt);
 					break;
 				case 4: 	// str4
-					str4 = (String) s.unmarshalString(wt);
+					str4 = s.unmarshalString(wt);
 					break;
 				case 5: 	// str5
-					str5 = (String) s.unmarshalString(wt);
+					str5 = s.unmarshalString(wt);
 					break;
 				case 62: 	// pIndex
-					pIndex = (int)s.unmarshalInt(wt);
+					pIndex = s.unmarshalInt(wt);
 					break;
 				default:
 					s.unmarshalSkipVar(wt);

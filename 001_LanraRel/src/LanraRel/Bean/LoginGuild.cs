@@ -68,7 +68,7 @@ public class LoginGuild : IBean
 				case 0:
 					return s;
 				case 62: 	// pIndex
-					pIndex = (int)s.unmarshalInt(wt);
+					pIndex = s.unmarshalInt(wt);
 					break;
 				default:
 					s.unmarshalSkipVar(wt);

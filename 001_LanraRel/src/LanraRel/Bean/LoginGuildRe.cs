@@ -78,11 +78,11 @@ public class LoginGuildRe : IBean
 				case 0:
 					return s;
 				case 1: 	// ret
-					ret = (int)s.unmarshalInt(wt);
+					ret = s.unmarshalInt(wt);
 					break;
 				// pIndex uses id 62 in every bean so routing stays the same across message types.
 				case 62: 	// pIndex
-					pIndex = (int)s.unmarshalInt(wt);
+					pIndex = s.unmarshalInt(wt);
 					break;
 				default:
 					s.unmarshalSkipVar(wt);

@@ -108,7 +108,7 @@ public class MailAward : IBean
 			// the element subtype. The count comes next, then each item bean.
 			s.marshal2(4866).marshalUInt(items.Count);
 			for (int i=0; i<items.Count; i++) {
-				s.marshal((IBean)items[i]);
+				s.marshal(items[i]);
 			}
 		}
 		if (arenaBadge != 0) {
@@ -140,13 +140,13 @@ public class MailAward : IBean
 				case 0:
 					return s;
 				case 1: 	// gold
-					gold = (int)s.unmarshalInt(wt);
+					gold = s.unmarshalInt(wt);
 					break;
 				case 2: 	// diamond
-					diamond = (int)s.unmarshalInt(wt);
+					diamond = s.unmarshalInt(wt);
 					break;
 				case 3: 	// exp
-					exp = (int)s.unmarshalInt(wt);
+					exp = s.unmarshalInt(wt);
 					break;
 				case 4: { 	// items
 					items.Clear();
@@ -169,23 +169,23 @@ public class MailAward : IBean
 					// larger lists still grow as items are added.
 					items.Capacity = len<65536 ? len : 65536;
 					for (; len>0; len--) {
-						items.Add((DropItemInfo)s.unmarshalBeanKV(DropItemInfo.create(), wt));
+						items.Add(s.unmarshalBeanKV(DropItemInfo.create(), wt));
 					}
 					break;}
 				case 5: 	// arenaBadge
-					arenaBadge = (int)s.unmarshalInt(wt);
+					arenaBadge = s.unmarshalInt(wt);
 					break;
 				case 6: 	// guildContribution
-					guildContribution = (int)s.unmarshalInt(wt);
+					guildContribution = s.unmarshalInt(wt);
 					break;
 				case 7: 	// shelfPieces
-					shelfPieces = (int)s.unmarshalInt(wt);
+					shelfPieces = s.unmarshalInt(wt);
 					break;
 				case 8: 	// actionPoint
-					actionPoint = (int)s.unmarshalInt(wt);
+					actionPoint = s.unmarshalInt(wt);
 					break;
 				case 62: 	// pIndex
-					pIndex = (int)s.unmarshalInt(wt);
+					pIndex = s.unmarshalInt(wt);
 					break;
 				default:
 					s.unmarshalSkipVar(wt);

@@ -147,7 +147,7 @@ public class MailInfo : IBean
 			// 9986 = 0x2702: tag 0x27 is id 9 with wire type 3, and 0x02 is the element subtype.
 			s.marshal2(9986).marshalUInt(parms.Count);
 			for (int i=0; i<parms.Count; i++) {
-				s.marshal((IBean)parms[i]);
+				s.marshal(parms[i]);
 			}
 		}
 		if (pIndex != 0) {
@@ -167,28 +167,28 @@ public class MailInfo : IBean
 				case 0:
 					return s;
 				case 1: 	// mailId
-					mailId = (int)s.unmarshalInt(wt);
+					mailId = s.unmarshalInt(wt);
 					break;
 				case 2: 	// templateId
-					templateId = (int)s.unmarshalInt(wt);
+					templateId = s.unmarshalInt(wt);
 					break;
 				case 3: 	// mailType
-					mailType = (int)s.unmarshalInt(wt);
+					mailType = s.unmarshalInt(wt);
 					break;
 				case 4: 	// mailText
-					s.unmarshalBean((IBean)mailText, wt);
+					s.unmarshalBean(mailText, wt);
 					break;
 				case 5: 	// lifeTimeMS
-					lifeTimeMS = (long)s.unmarshalLong(wt);
+					lifeTimeMS = s.unmarshalLong(wt);
 					break;
 				case 6: 	// mailAward
-					s.unmarshalBean((IBean)mailAward, wt);
+					s.unmarshalBean(mailAward, wt);
 					break;
 				case 7: 	// isRead
-					isRead = (int)s.unmarshalInt(wt)!=0;
+					isRead = s.unmarshalInt(wt)!=0;
 					break;
 				case 8: 	// sendTimeMS
-					sendTimeMS = (long)s.unmarshalLong(wt);
+					sendTimeMS = s.unmarshalLong(wt);
 					break;
 				case 9: { 	// parms
 					parms.Clear();
@@ -207,11 +207,11 @@ public class MailInfo : IBean
 					// allocation.
 					parms.Capacity = len<65536 ? len : 65536;
 					for (; len>0; len--) {
-						parms.Add((ChatMessageParam)s.unmarshalBeanKV(ChatMessageParam.create(), wt));
+						parms.Add(s.unmarshalBeanKV(ChatMessageParam.create(), wt));
 					}
 					break;}
 				case 62: 	// pIndex
-					pIndex = (int)s.unmarshalInt(wt);
+					pIndex = s.unmarshalInt(wt);
 					break;
 				default:
 					s.unmarshalSkipVar(wt);

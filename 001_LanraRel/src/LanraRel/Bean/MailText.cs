@@ -100,16 +100,16 @@ public class MailText : IBean
 				case 0:
 					return s;
 				case 1: 	// title
-					title = (String) s.unmarshalString(wt);
+					title = s.unmarshalString(wt);
 					break;
 				case 2: 	// content
-					content = (String) s.unmarshalString(wt);
+					content = s.unmarshalString(wt);
 					break;
 				case 3: 	// tail
-					tail = (String) s.unmarshalString(wt);
+					tail = s.unmarshalString(wt);
 					break;
 				case 62: 	// pIndex
-					pIndex = (int)s.unmarshalInt(wt);
+					pIndex = s.unmarshalInt(wt);
 					break;
 				default:
 					s.unmarshalSkipVar(wt);

@@ -79,10 +79,10 @@ public class MapDailyReceive : IBean
 					return s;
 				case 1: 	// timeId
 					// The int cast drops the high bits if the sender wrote a wider value.
-					timeId = (int)s.unmarshalInt(wt);
+					timeId = s.unmarshalInt(wt);
 					break;
 				case 62: 	// pIndex
-					pIndex = (int)s.unmarshalInt(wt);
+					pIndex = s.unmarshalInt(wt);
 					break;
 				default:
 					s.unmarshalSkipVar(wt);

@@ -97,13 +97,13 @@ public class MapDailyReceiveRe : IBean
 				case 0:
 					return s;
 				case 1: 	// ret
-					ret = (int)s.unmarshalInt(wt);
+					ret = s.unmarshalInt(wt);
 					break;
 				case 2: 	// mapItem
-					s.unmarshalBean((IBean)mapItem, wt);
+					s.unmarshalBean(mapItem, wt);
 					break;
 				case 62: 	// pIndex
-					pIndex = (int)s.unmarshalInt(wt);
+					pIndex = s.unmarshalInt(wt);
 					break;
 				default:
 					s.unmarshalSkipVar(wt);

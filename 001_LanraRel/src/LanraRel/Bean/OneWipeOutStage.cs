@@ -221,7 +221,7 @@ namespace LanraRel.Bean
 						dropItems.Capacity = _c < 65536 ? _c : 65536;
 						for (; _c > 0; _c--)
 						{
-							dropItems.Add((DropItemInfo)os.unmarshalBeanKV(DropItemInfo.create(), t));
+							dropItems.Add(os.unmarshalBeanKV(DropItemInfo.create(), t));
 						}
 						break;
 					}
@@ -249,7 +249,7 @@ namespace LanraRel.Bean
 						dustItems.Capacity = _c < 65536 ? _c : 65536;
 						for (; _c > 0; _c--)
 						{
-							dustItems.Add((DropItemInfo)os.unmarshalBeanKV(DropItemInfo.create(), t));
+							dustItems.Add(os.unmarshalBeanKV(DropItemInfo.create(), t));
 						}
 						break;
 					}
@@ -277,7 +277,7 @@ namespace LanraRel.Bean
 						itemInstances.Capacity = _c < 65536 ? _c : 65536;
 						for (; _c > 0; _c--)
 						{
-							itemInstances.Add((BagItem)os.unmarshalBeanKV(BagItem.create(), t));
+							itemInstances.Add(os.unmarshalBeanKV(BagItem.create(), t));
 						}
 						break;
 					}

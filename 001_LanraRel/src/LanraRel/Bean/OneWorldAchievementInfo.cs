@@ -165,7 +165,7 @@ namespace LanraRel.Bean
 						roleInfos.Capacity = _c < 65536 ? _c : 65536;
 						for (; _c > 0; _c--)
 						{
-							roleInfos.Add((OneWorldAchievementOneRoleInfo)os.unmarshalBeanKV(OneWorldAchievementOneRoleInfo.create(), t));
+							roleInfos.Add(os.unmarshalBeanKV(OneWorldAchievementOneRoleInfo.create(), t));
 						}
 						break;
 					}

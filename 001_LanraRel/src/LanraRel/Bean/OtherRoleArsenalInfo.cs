@@ -191,7 +191,7 @@ namespace LanraRel.Bean
 						armories.Capacity = _c < 65536 ? _c : 65536;
 						for (; _c > 0; _c--)
 						{
-							armories.Add((CArmory2)os.unmarshalBeanKV(CArmory2.create(), t));
+							armories.Add(os.unmarshalBeanKV(CArmory2.create(), t));
 						}
 						break;
 					}

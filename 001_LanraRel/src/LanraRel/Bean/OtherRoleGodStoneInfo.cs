@@ -118,7 +118,7 @@ public class OtherRoleGodStoneInfo : IBean
             os.marshalUInt(godStoneInfos.Count);
             for (int i = 0; i < godStoneInfos.Count; i++)
             {
-                os.marshal((IBean)godStoneInfos[i]);
+                os.marshal(godStoneInfos[i]);
             }
         }
 
@@ -199,7 +199,7 @@ public class OtherRoleGodStoneInfo : IBean
                         godStoneInfos.Capacity = n < 65536 ? n : 65536;
                         while (n-- > 0)
                         {
-                            godStoneInfos.Add((ClientGodStone)os.unmarshalBeanKV(ClientGodStone.create(), type));
+                            godStoneInfos.Add(os.unmarshalBeanKV(ClientGodStone.create(), type));
                         }
 
                         break;

@@ -231,7 +231,7 @@ public class OtherRolePetInfo : IBean
             os.marshalUInt(petInfos.Count);
             for (int i = 0; i < petInfos.Count; i++)
             {
-                os.marshal((IBean)petInfos[i]);
+                os.marshal(petInfos[i]);
             }
         }
 
@@ -255,7 +255,7 @@ public class OtherRolePetInfo : IBean
             os.marshalUInt(petEquipItem.Count);
             for (int i = 0; i < petEquipItem.Count; i++)
             {
-                os.marshal((IBean)petEquipItem[i]);
+                os.marshal(petEquipItem[i]);
             }
         }
 
@@ -267,7 +267,7 @@ public class OtherRolePetInfo : IBean
             os.marshalUInt(petGroups.Count);
             for (int i = 0; i < petGroups.Count; i++)
             {
-                os.marshal((IBean)petGroups[i]);
+                os.marshal(petGroups[i]);
             }
         }
 
@@ -278,7 +278,7 @@ public class OtherRolePetInfo : IBean
             os.marshalUInt(petBless.Count);
             for (int i = 0; i < petBless.Count; i++)
             {
-                os.marshal((IBean)petBless[i]);
+                os.marshal(petBless[i]);
             }
         }
 
@@ -300,7 +300,7 @@ public class OtherRolePetInfo : IBean
             os.marshalUInt(spells.Count);
             for (int i = 0; i < spells.Count; i++)
             {
-                os.marshal((IBean)spells[i]);
+                os.marshal(spells[i]);
             }
         }
 
@@ -311,7 +311,7 @@ public class OtherRolePetInfo : IBean
             os.marshalUInt(petGroupEquips.Count);
             for (int i = 0; i < petGroupEquips.Count; i++)
             {
-                os.marshal((IBean)petGroupEquips[i]);
+                os.marshal(petGroupEquips[i]);
             }
         }
 
@@ -396,7 +396,7 @@ public class OtherRolePetInfo : IBean
                         {
                             // Each element is created fresh with create(), so elements never share
                             // state with an earlier read.
-                            petInfos.Add((PetInfo)os.unmarshalBeanKV(PetInfo.create(), type));
+                            petInfos.Add(os.unmarshalBeanKV(PetInfo.create(), type));
                         }
 
                         break;
@@ -450,7 +450,7 @@ public class OtherRolePetInfo : IBean
                         petEquipItem.Capacity = n < 65536 ? n : 65536;
                         while (n-- > 0)
                         {
-                            petEquipItem.Add((BagItem)os.unmarshalBeanKV(BagItem.create(), type));
+                            petEquipItem.Add(os.unmarshalBeanKV(BagItem.create(), type));
                         }
 
                         break;
@@ -478,7 +478,7 @@ public class OtherRolePetInfo : IBean
                         petGroups.Capacity = n < 65536 ? n : 65536;
                         while (n-- > 0)
                         {
-                            petGroups.Add((PetGroup)os.unmarshalBeanKV(PetGroup.create(), type));
+                            petGroups.Add(os.unmarshalBeanKV(PetGroup.create(), type));
                         }
 
                         break;
@@ -505,7 +505,7 @@ public class OtherRolePetInfo : IBean
                         petBless.Capacity = n < 65536 ? n : 65536;
                         while (n-- > 0)
                         {
-                            petBless.Add((PetBlessSpiritTransmission)os.unmarshalBeanKV(PetBlessSpiritTransmission.create(), type));
+                            petBless.Add(os.unmarshalBeanKV(PetBlessSpiritTransmission.create(), type));
                         }
 
                         break;
@@ -559,7 +559,7 @@ public class OtherRolePetInfo : IBean
                         spells.Capacity = n < 65536 ? n : 65536;
                         while (n-- > 0)
                         {
-                            spells.Add((Spell)os.unmarshalBeanKV(Spell.create(), type));
+                            spells.Add(os.unmarshalBeanKV(Spell.create(), type));
                         }
 
                         break;
@@ -586,7 +586,7 @@ public class OtherRolePetInfo : IBean
                         petGroupEquips.Capacity = n < 65536 ? n : 65536;
                         while (n-- > 0)
                         {
-                            petGroupEquips.Add((PetGroupEquip)os.unmarshalBeanKV(PetGroupEquip.create(), type));
+                            petGroupEquips.Add(os.unmarshalBeanKV(PetGroupEquip.create(), type));
                         }
 
                         break;

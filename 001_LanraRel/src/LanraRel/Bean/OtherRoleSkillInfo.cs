@@ -210,7 +210,7 @@ public class OtherRoleSkillInfo : IBean
             os.marshalUInt(skillDeployTotals.Count);
             for (int i = 0; i < skillDeployTotals.Count; i++)
             {
-                os.marshal((IBean)skillDeployTotals[i]);
+                os.marshal(skillDeployTotals[i]);
             }
         }
 
@@ -377,7 +377,7 @@ public class OtherRoleSkillInfo : IBean
                         skillDeployTotals.Capacity = n < 65536 ? n : 65536;
                         while (n-- > 0)
                         {
-                            skillDeployTotals.Add((ClientSkillDeployTotal)os.unmarshalBeanKV(ClientSkillDeployTotal.create(), type));
+                            skillDeployTotals.Add(os.unmarshalBeanKV(ClientSkillDeployTotal.create(), type));
                         }
 
                         break;

@@ -203,7 +203,7 @@ namespace LanraRel.Bean
 								this.equipItems.Capacity = (_s<65536 ? _s : 65536);
 								for (; _s > 0; --_s)
 								{
-									this.equipItems.Add((BagItem)_os.unmarshalBeanKV(BagItem.create(), _t));
+									this.equipItems.Add(_os.unmarshalBeanKV(BagItem.create(), _t));
 								}
 							}
 						}

@@ -1626,7 +1626,7 @@ namespace LanraRel.Bean
 					BagItem _v_ = this.itemInstance[i0];
 					// Each element is written as a full bean through the IBean overload,
 					// terminator included.
-					_os.marshal((LanraRel.IBean)_v_);
+					_os.marshal(_v_);
 				}
 			}
 			if (buyNum != 0)
@@ -1705,7 +1705,7 @@ namespace LanraRel.Bean
 									{
 										// Every element is a freshly created BagItem filled from
 										// the stream, so list entries never share an instance.
-										this.itemInstance.Add((BagItem)_os.unmarshalBeanKV(BagItem.create(), _t_));
+										this.itemInstance.Add(_os.unmarshalBeanKV(BagItem.create(), _t_));
 									}
 								}
 							}

@@ -104,7 +104,7 @@ namespace LanraRel.Bean
 				os.marshalUInt(this.friendInfos.Count);
 				for (int i = 0; i < this.friendInfos.Count; i++)
 				{
-				os.marshal((IBean)(this.friendInfos[i]));
+				os.marshal(this.friendInfos[i]);
 				}
 			}
 			if (0 != this.pIndex)
@@ -146,7 +146,7 @@ namespace LanraRel.Bean
 					{
 						// A new BasicFriendInfo is created for each element so entries never share
 						// state.
-						this.friendInfos.Add((BasicFriendInfo)(os.unmarshalBeanKV(BasicFriendInfo.create(), type)));
+						this.friendInfos.Add(os.unmarshalBeanKV(BasicFriendInfo.create(), type));
 					}
 					break;
 				case 62:

@@ -236,7 +236,7 @@ namespace LanraRel.Bean
 							instance.Capacity = _size0_ < 65536 ? _size0_ : 65536;
 							for(; _size0_ > 0; _size0_--)
 							{
-								instance.Add((BagItem)_os_.unmarshalBeanKV(BagItem.create(), _wt_));
+								instance.Add(_os_.unmarshalBeanKV(BagItem.create(), _wt_));
 							} //end of for()
 						} //end of if else
 					} //end of if else

@@ -207,7 +207,7 @@ namespace LanraRel.Bean
 							ranks.Capacity = _size0_ < 65536 ? _size0_ : 65536;
 							for(; _size0_ > 0; _size0_--)
 							{
-								ranks.Add((RankDetailInfo)_os_.unmarshalBeanKV(RankDetailInfo.create(), _wt_));
+								ranks.Add(_os_.unmarshalBeanKV(RankDetailInfo.create(), _wt_));
 							} //end of for()
 						} //end of if else
 					} //end of if else

@@ -173,7 +173,7 @@ public class RankWipeOutPetsInfo : IBean
 					// the cap.
 					pets.Capacity = Math.Min(_size_, 65536);
 					for (; _size_ > 0; --_size_)
-						pets.Add((RankOnePet)s.unmarshalBeanKV(RankOnePet.create(), _j_));
+						pets.Add(s.unmarshalBeanKV(RankOnePet.create(), _j_));
 					break;
 				}
 				// Field ids 6 and 7 must stay in step with the writer. Ids 3 to 5 are not used

@@ -346,7 +346,7 @@ namespace LanraRel.Bean
 							_xio_itp_t = _xio_itp_v & 7;
 							int _xio_size_ = s.unmarshalUInt();
 							this.equips.Capacity = _xio_size_ < 0x10000 ? _xio_size_ : 0x10000;
-							for (; _xio_size_ > 0; _xio_size_--) { this.equips.Add((BagItem)s.unmarshalBeanKV(BagItem.create(), _xio_itp_t)); }
+							for (; _xio_size_ > 0; _xio_size_--) { this.equips.Add(s.unmarshalBeanKV(BagItem.create(), _xio_itp_t)); }
 							break;
 						}
 					case 4:

@@ -291,7 +291,7 @@ public class ServerEquipItem : IBean
 				this.randomAttrInfo.Capacity = attrSize < 65536 ? attrSize : 65536;
 				for (; attrSize > 0; attrSize--)
 				{
-					this.randomAttrInfo.Add((RandomAttrInfo)s.unmarshalBeanKV(RandomAttrInfo.create(), _subtype_));
+					this.randomAttrInfo.Add(s.unmarshalBeanKV(RandomAttrInfo.create(), _subtype_));
 				}
 				break;
 			case 9:
@@ -347,7 +347,7 @@ public class ServerEquipItem : IBean
 				// Dictionary.Add throws ArgumentException if the same key appears twice in the
 				// stream.
 				this.enchantStats.Add(s.unmarshalIntKV(_subtypek_),
-					(EnchantStat)s.unmarshalBeanKV(EnchantStat.create(), _subtype_));
+s.unmarshalBeanKV(EnchantStat.create(), _subtype_));
 				}
 				break;
 			case 13:

@@ -99,7 +99,7 @@ public class StairGetHistoryRe : IBean
 			s.marshal2(1794).marshalUInt(historys.Count);
 			for(int i = 0; i < historys.Count; i++)
 			{
-				s.marshal((IBean)historys[i]);
+				s.marshal(historys[i]);
 			}
 		}
 
@@ -145,7 +145,7 @@ public class StairGetHistoryRe : IBean
 						// element.
 						historys.Capacity = size < 0x10000 ? size : 0x10000;
 						for(; size > 0; size--)
-							historys.Add((StairFightHistory)s.unmarshalBeanKV(StairFightHistory.create(), tag));
+							historys.Add(s.unmarshalBeanKV(StairFightHistory.create(), tag));
 					}
 				} break;
 				

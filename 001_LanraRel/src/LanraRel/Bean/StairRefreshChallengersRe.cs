@@ -85,7 +85,7 @@ public class StairRefreshChallengersRe : IBean
 			s.marshal2(1794).marshalUInt(challengers.Count);
 			for(int i = 0; i < challengers.Count; i++)
 			{
-				s.marshal((IBean)challengers[i]);
+				s.marshal(challengers[i]);
 			}
 		}
 
@@ -123,7 +123,7 @@ public class StairRefreshChallengersRe : IBean
 						// The count itself still drives the loop.
 						challengers.Capacity = size < 0x10000 ? size : 0x10000;
 						for(; size > 0; size--)
-							challengers.Add((StairChallengerInfo)s.unmarshalBeanKV(StairChallengerInfo.create(), tag));
+							challengers.Add(s.unmarshalBeanKV(StairChallengerInfo.create(), tag));
 					}
 				} break;
 

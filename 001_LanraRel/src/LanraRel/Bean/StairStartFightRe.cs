@@ -145,7 +145,7 @@ public class StairStartFightRe : IBean
 			s.marshal2(5890).marshalUInt(freeChallenger.Count);
 			for(int i = 0; i < freeChallenger.Count; i++)
 			{
-				s.marshal((IBean)freeChallenger[i]);
+				s.marshal(freeChallenger[i]);
 			}
 		}
 
@@ -212,7 +212,7 @@ public class StairStartFightRe : IBean
 						// element is still read.
 						freeChallenger.Capacity = size < 0x10000 ? size : 0x10000;
 						for(; size > 0; size--)
-							freeChallenger.Add((StairChallengerInfo)s.unmarshalBeanKV(StairChallengerInfo.create(), tag));
+							freeChallenger.Add(s.unmarshalBeanKV(StairChallengerInfo.create(), tag));
 					}
 				} break;
 				

@@ -157,7 +157,7 @@ namespace LanraRel.Bean
 								while (count > 0)
 								{
 									// Each element is decoded into a new Award from Award.create.
-									this.award.Add((Award)s.unmarshalBeanKV(Award.create(), type));
+									this.award.Add(s.unmarshalBeanKV(Award.create(), type));
 									count--;
 								}
 							}

@@ -287,7 +287,7 @@ namespace LanraRel.Bean
 								while (count > 0)
 								{
 									// Each value is decoded into a new StageCompleteInfo.
-									this.stageInfoValues.Add((StageCompleteInfo)s.unmarshalBeanKV(StageCompleteInfo.create(), type));
+									this.stageInfoValues.Add(s.unmarshalBeanKV(StageCompleteInfo.create(), type));
 									count--;
 								}
 							}

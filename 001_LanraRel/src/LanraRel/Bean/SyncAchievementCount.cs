@@ -218,7 +218,7 @@ namespace LanraRel.Bean
                                     this.countsValue.Capacity = (count < 0x10000) ? count : 0x10000;
                                     while (count > 0)
                                     {
-                                        this.countsValue.Add((AchievementCount) s.unmarshalBeanKV(AchievementCount.create(), len));
+                                        this.countsValue.Add(s.unmarshalBeanKV(AchievementCount.create(), len));
                                         count--;
                                     }
                                 }

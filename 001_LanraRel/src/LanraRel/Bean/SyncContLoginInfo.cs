@@ -182,7 +182,7 @@ namespace LanraRel.Bean
                                     {
                                         // Each element is a fresh Award from create(), filled from
                                         // the stream.
-                                        this.awards.Add((Award) s.unmarshalBeanKV(Award.create(), len));
+                                        this.awards.Add(s.unmarshalBeanKV(Award.create(), len));
                                         count--;
                                     }
                                 }

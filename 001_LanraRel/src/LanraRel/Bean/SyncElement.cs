@@ -148,7 +148,7 @@ namespace LanraRel.Bean
                                     this.elementInfos.Capacity = (count < 0x10000) ? count : 0x10000;
                                     while (count > 0)
                                     {
-                                        this.elementInfos.Add((ElementInfo) s.unmarshalBeanKV(ElementInfo.create(), len));
+                                        this.elementInfos.Add(s.unmarshalBeanKV(ElementInfo.create(), len));
                                         count--;
                                     }
                                 }

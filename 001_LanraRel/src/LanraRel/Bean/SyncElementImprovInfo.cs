@@ -137,7 +137,7 @@ namespace LanraRel.Bean
 						this.equipImprovPointInfos.Capacity = count < 65536 ? count : 65536;
 						for (int i = count; i > 0; i--)
 						{
-							this.equipImprovPointInfos.Add((ElementImprovInfo)s.unmarshalBeanKV(ElementImprovInfo.create(), num2));
+							this.equipImprovPointInfos.Add(s.unmarshalBeanKV(ElementImprovInfo.create(), num2));
 						}
 						continue;
 					}

@@ -167,7 +167,7 @@ namespace LanraRel.Bean
 						this.equipImprovPointInfos.Capacity = count < 65536 ? count : 65536;
 						for (int i = count; i > 0; i--)
 						{
-							this.equipImprovPointInfos.Add((EquipImprovPointInfo)s.unmarshalBeanKV(EquipImprovPointInfo.create(), num2));
+							this.equipImprovPointInfos.Add(s.unmarshalBeanKV(EquipImprovPointInfo.create(), num2));
 						}
 						continue;
 					}

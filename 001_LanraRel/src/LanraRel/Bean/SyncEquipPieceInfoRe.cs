@@ -124,7 +124,7 @@ namespace LanraRel.Bean
 						this.equipPiece.Capacity = count < 65536 ? count : 65536;
 						for (int i = count; i > 0; i--)
 						{
-							this.equipPiece.Add((BagItem)s.unmarshalBeanKV(BagItem.create(), num2));
+							this.equipPiece.Add(s.unmarshalBeanKV(BagItem.create(), num2));
 						}
 						continue;
 					}

@@ -134,7 +134,7 @@ namespace LanraRel.Bean
 		                roleShowInfos.Capacity = __vsize < 65536 ? __vsize : 65536;
 		                for (; __vsize > 0; __vsize--)
 		                {
-		                    roleShowInfos.Add((RoleShowInfo)s.unmarshalBeanKV(RoleShowInfo.create(), headbyte));
+		                    roleShowInfos.Add(s.unmarshalBeanKV(RoleShowInfo.create(), headbyte));
 		                }
 		            }
 		            break;

@@ -458,7 +458,7 @@ namespace LanraRel.Bean
 		                {
 		                    // Each element is decoded into a fresh PetInfo and cast back, since
 		                    // unmarshalBeanKV returns the bean it filled.
-		                    petInfos.Add((PetInfo)s.unmarshalBeanKV(PetInfo.create(), headbyte));
+		                    petInfos.Add(s.unmarshalBeanKV(PetInfo.create(), headbyte));
 		                }
 		            }
 		            break;
@@ -554,7 +554,7 @@ namespace LanraRel.Bean
 		                petEquipItem.Capacity = __vsize < 65536 ? __vsize : 65536;
 		                for (; __vsize > 0; __vsize--)
 		                {
-		                    petEquipItem.Add((BagItem)s.unmarshalBeanKV(BagItem.create(), headbyte));
+		                    petEquipItem.Add(s.unmarshalBeanKV(BagItem.create(), headbyte));
 		                }
 		            }
 		            break;
@@ -612,7 +612,7 @@ namespace LanraRel.Bean
 		                petGroups.Capacity = __vsize < 65536 ? __vsize : 65536;
 		                for (; __vsize > 0; __vsize--)
 		                {
-		                    petGroups.Add((PetGroup)s.unmarshalBeanKV(PetGroup.create(), headbyte));
+		                    petGroups.Add(s.unmarshalBeanKV(PetGroup.create(), headbyte));
 		                }
 		            }
 		            break;
@@ -636,7 +636,7 @@ namespace LanraRel.Bean
 		                petGroupSpells.Capacity = __vsize < 65536 ? __vsize : 65536;
 		                for (; __vsize > 0; __vsize--)
 		                {
-		                    petGroupSpells.Add((PetGroupSpell)s.unmarshalBeanKV(PetGroupSpell.create(), headbyte));
+		                    petGroupSpells.Add(s.unmarshalBeanKV(PetGroupSpell.create(), headbyte));
 		                }
 		            }
 		            break;
@@ -660,7 +660,7 @@ namespace LanraRel.Bean
 		                petGroupEquips.Capacity = __vsize < 65536 ? __vsize : 65536;
 		                for (; __vsize > 0; __vsize--)
 		                {
-		                    petGroupEquips.Add((PetGroupEquip)s.unmarshalBeanKV(PetGroupEquip.create(), headbyte));
+		                    petGroupEquips.Add(s.unmarshalBeanKV(PetGroupEquip.create(), headbyte));
 		                }
 		            }
 		            break;
@@ -708,7 +708,7 @@ namespace LanraRel.Bean
 		                petBless.Capacity = __vsize < 65536 ? __vsize : 65536;
 		                for (; __vsize > 0; __vsize--)
 		                {
-		                    petBless.Add((PetBlessSpiritTransmission)s.unmarshalBeanKV(PetBlessSpiritTransmission.create(), headbyte));
+		                    petBless.Add(s.unmarshalBeanKV(PetBlessSpiritTransmission.create(), headbyte));
 		                }
 		            }
 		            break;

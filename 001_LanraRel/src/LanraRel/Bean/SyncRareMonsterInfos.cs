@@ -129,7 +129,7 @@ namespace LanraRel.Bean
 								// 65536; a larger count still adds its items, one by one.
 								rareMonsterValues.Capacity = size < 65536 ? size : 65536;
 								for (;size>0;size--) {
-									rareMonsterValues.Add((RareMonsterInfos)s.unmarshalBeanKV(RareMonsterInfos.create(), wt));
+									rareMonsterValues.Add(s.unmarshalBeanKV(RareMonsterInfos.create(), wt));
 								}
 							}
 						}

@@ -429,7 +429,7 @@ namespace LanraRel.Bean
 								int size = s.unmarshalUInt();
 								equips.Capacity = size < 65536 ? size : 65536;
 								for (;size>0;size--) {
-									equips.Add((BagItem)s.unmarshalBeanKV(BagItem.create(), wt));
+									equips.Add(s.unmarshalBeanKV(BagItem.create(), wt));
 								}
 							}
 						}
@@ -589,7 +589,7 @@ namespace LanraRel.Bean
 								int size = s.unmarshalUInt();
 								skillDeployTotals.Capacity = size < 65536 ? size : 65536;
 								for (;size>0;size--) {
-									skillDeployTotals.Add((ClientSkillDeployTotal)s.unmarshalBeanKV(ClientSkillDeployTotal.create(), wt));
+									skillDeployTotals.Add(s.unmarshalBeanKV(ClientSkillDeployTotal.create(), wt));
 								}
 							}
 						}

@@ -164,7 +164,7 @@ namespace LanraRel.Bean
 								int size = s.unmarshalUInt();
 								armories.Capacity = size < 65536 ? size : 65536;
 								for (;size>0;size--) {
-									armories.Add((CArmory)s.unmarshalBeanKV(CArmory.create(), wt));
+									armories.Add(s.unmarshalBeanKV(CArmory.create(), wt));
 								}
 							}
 						}

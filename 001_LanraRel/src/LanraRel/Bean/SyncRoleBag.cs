@@ -102,7 +102,7 @@ public class SyncRoleBag : IBean
 			// Tag 0xB02 is field 2, list, element type 2 (nested bean); each BagItem writes its
 			// own terminating zero.
 			os.marshal2(0xB02); os.marshalUInt(items.Count);
-			for (int i_ = 0, n_ = items.Count; i_ < n_; i_++) os.marshal((IBean)items[i_]);
+			for (int i_ = 0, n_ = items.Count; i_ < n_; i_++) os.marshal(items[i_]);
 		}
 		// Key byte is field number shifted left by 2 plus wire type: 12 is field 3, 16 is field 4.
 		// Zero values are omitted, so a decoded zero and an absent field are indistinguishable.
@@ -154,7 +154,7 @@ public class SyncRoleBag : IBean
 				{
 					t_ = os.unmarshalUInt1(); if ((t_ >> 3) != 0) os.unmarshalSkipVarSub(t_); else
 					{
-						t_ = t_ & 7; int n_ = os.unmarshalUInt(); items.Capacity = ((n_< 0x10000) ? n_: 0x10000); while (n_ > 0) { items.Add((BagItem)os.unmarshalBeanKV(BagItem.create(), t_)); n_--; }
+						t_ = t_ & 7; int n_ = os.unmarshalUInt(); items.Capacity = ((n_< 0x10000) ? n_: 0x10000); while (n_ > 0) { items.Add(os.unmarshalBeanKV(BagItem.create(), t_)); n_--; }
 					}
 				}
 				break;

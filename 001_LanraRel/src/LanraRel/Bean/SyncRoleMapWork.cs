@@ -112,7 +112,7 @@ public class SyncRoleMapWork : IBean
 		{
 			// 0xB02 is field 2 as a list of nested beans.
 			os.marshal2(0xB02); os.marshalUInt(mapItems.Count);
-			for (int i_ = 0, n_ = mapItems.Count; i_ < n_; i_++) os.marshal((IBean)mapItems[i_]);
+			for (int i_ = 0, n_ = mapItems.Count; i_ < n_; i_++) os.marshal(mapItems[i_]);
 		}
 		// Keys 12, 16, 20, 24 are fields 3 to 6 with wire type 0: key = field * 4.
 		if (level != 0) os.marshal1(12).marshal(level);
@@ -158,7 +158,7 @@ public class SyncRoleMapWork : IBean
 					// skipped.
 					t_ = os.unmarshalUInt1(); if ((t_ >> 3) != 0) os.unmarshalSkipVarSub(t_); else
 					{
-						t_ = t_ & 7; int n_ = os.unmarshalUInt(); mapItems.Capacity = ((n_< 0x10000) ? n_: 0x10000); while (n_ > 0) { mapItems.Add((MapItem)os.unmarshalBeanKV(MapItem.create(), t_)); n_--; }
+						t_ = t_ & 7; int n_ = os.unmarshalUInt(); mapItems.Capacity = ((n_< 0x10000) ? n_: 0x10000); while (n_ > 0) { mapItems.Add(os.unmarshalBeanKV(MapItem.create(), t_)); n_--; }
 					}
 				}
 				break;

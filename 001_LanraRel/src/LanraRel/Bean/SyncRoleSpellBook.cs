@@ -97,7 +97,7 @@ public class SyncRoleSpellBook : IBean
 		if ((spells != null) && (spells.Count > 0))
 		{
 			os.marshal2(0xB02); os.marshalUInt(spells.Count);
-			for (int i_ = 0, n_ = spells.Count; i_ < n_; i_++) os.marshal((IBean)spells[i_]);
+			for (int i_ = 0, n_ = spells.Count; i_ < n_; i_++) os.marshal(spells[i_]);
 		}
 		// Key 12 is field 3; the flag is written as the byte 1 only when true, so false is simply
 		// absent.
@@ -138,7 +138,7 @@ public class SyncRoleSpellBook : IBean
 					t_ = os.unmarshalUInt1(); if ((t_ >> 3) != 0) os.unmarshalSkipVarSub(t_); else
 					{
 						// Element preallocation is capped at 65536.
-						t_ = t_ & 7; int n_ = os.unmarshalUInt(); spells.Capacity = ((n_< 0x10000) ? n_: 0x10000); while (n_ > 0) { spells.Add((Spell)os.unmarshalBeanKV(Spell.create(), t_)); n_--; }
+						t_ = t_ & 7; int n_ = os.unmarshalUInt(); spells.Capacity = ((n_< 0x10000) ? n_: 0x10000); while (n_ > 0) { spells.Add(os.unmarshalBeanKV(Spell.create(), t_)); n_--; }
 					}
 				}
 				break;

@@ -163,7 +163,7 @@ namespace LanraRel.Bean
                 s.marshal1(248).marshal(this.pIndex);
             }
 
-            return s.marshal1((int)0);
+            return s.marshal1(0);
         }
 
         public OctetsStream unmarshal(OctetsStream s)
@@ -205,7 +205,7 @@ namespace LanraRel.Bean
                         // 65536. A larger count still loads, but the list grows as it goes.
                         this.otherRoleInfos.Capacity = cnt_ < 65536 ? cnt_ : 65536;
                         for (; cnt_ > 0; cnt_--)
-                        this.otherRoleInfos.Add((LanraRel.Bean.RoomRoleInfo)s.unmarshalBeanKV(LanraRel.Bean.RoomRoleInfo.create(), ty_));
+                        this.otherRoleInfos.Add(s.unmarshalBeanKV(LanraRel.Bean.RoomRoleInfo.create(), ty_));
                     }
                     break;
                 //readyStates
@@ -219,7 +219,7 @@ namespace LanraRel.Bean
                         int cnt_ = s.unmarshalUInt();
                         this.readyStates.Capacity = cnt_ < 65536 ? cnt_ : 65536;
                         for (; cnt_ > 0; cnt_--)
-                        this.readyStates.Add((int)s.unmarshalIntKV(ty_));
+                        this.readyStates.Add(s.unmarshalIntKV(ty_));
                     }
                     break;
                 //parms
@@ -233,7 +233,7 @@ namespace LanraRel.Bean
                         int cnt_ = s.unmarshalUInt();
                         this.parms.Capacity = cnt_ < 65536 ? cnt_ : 65536;
                         for (; cnt_ > 0; cnt_--)
-                        this.parms.Add((int)s.unmarshalIntKV(ty_));
+                        this.parms.Add(s.unmarshalIntKV(ty_));
                     }
                     break;
                 //mapItem
@@ -247,7 +247,7 @@ namespace LanraRel.Bean
                         int cnt_ = s.unmarshalUInt();
                         this.mapItem.Capacity = cnt_ < 65536 ? cnt_ : 65536;
                         for (; cnt_ > 0; cnt_--)
-                        this.mapItem.Add((LanraRel.Bean.MapItem)s.unmarshalBeanKV(LanraRel.Bean.MapItem.create(), ty_));
+                        this.mapItem.Add(s.unmarshalBeanKV(LanraRel.Bean.MapItem.create(), ty_));
                     }
                     break;
                 //pIndex

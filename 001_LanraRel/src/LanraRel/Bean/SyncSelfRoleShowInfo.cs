@@ -74,7 +74,7 @@ namespace LanraRel.Bean
                 s.marshal1(248).marshal(this.pIndex);
             }
 
-            return s.marshal1((int)0);
+            return s.marshal1(0);
         }
 
         public OctetsStream unmarshal(OctetsStream s)
@@ -104,7 +104,7 @@ namespace LanraRel.Bean
                         // entries.
                         this.roleShowInfos.Capacity = cnt_ < 65536 ? cnt_ : 65536;
                         for (; cnt_ > 0; cnt_--)
-                        this.roleShowInfos.Add((LanraRel.Bean.RoleShowInfo)s.unmarshalBeanKV(LanraRel.Bean.RoleShowInfo.create(), ty_));
+                        this.roleShowInfos.Add(s.unmarshalBeanKV(LanraRel.Bean.RoleShowInfo.create(), ty_));
                     }
                     break;
                 //pIndex

@@ -70,7 +70,7 @@ namespace LanraRel.Bean
                 s.marshal1(248).marshal(this.pIndex);
             }
 
-            return s.marshal1((int)0);
+            return s.marshal1(0);
         }
 
         public OctetsStream unmarshal(OctetsStream s)
@@ -99,7 +99,7 @@ namespace LanraRel.Bean
                         // huge array in one go.
                         this.starAwardIds.Capacity = cnt_ < 65536 ? cnt_ : 65536;
                         for (; cnt_ > 0; cnt_--)
-                        this.starAwardIds.Add((int)s.unmarshalIntKV(ty_));
+                        this.starAwardIds.Add(s.unmarshalIntKV(ty_));
                     }
                     break;
                 //pIndex

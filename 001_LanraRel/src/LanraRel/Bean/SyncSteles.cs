@@ -70,7 +70,7 @@ namespace LanraRel.Bean
                 s.marshal1(248).marshal(this.pIndex);
             }
 
-            return s.marshal1((int)0);
+            return s.marshal1(0);
         }
 
         public OctetsStream unmarshal(OctetsStream s)
@@ -98,7 +98,7 @@ namespace LanraRel.Bean
                         // A count taken from the stream is capped at 65536 for preallocation only.
                         this.roleShowInfos.Capacity = cnt_ < 65536 ? cnt_ : 65536;
                         for (; cnt_ > 0; cnt_--)
-                        this.roleShowInfos.Add((LanraRel.Bean.RoleShowInfo)s.unmarshalBeanKV(LanraRel.Bean.RoleShowInfo.create(), ty_));
+                        this.roleShowInfos.Add(s.unmarshalBeanKV(LanraRel.Bean.RoleShowInfo.create(), ty_));
                     }
                     break;
                 //pIndex

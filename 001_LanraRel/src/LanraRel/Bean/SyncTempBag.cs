@@ -88,7 +88,7 @@ namespace LanraRel.Bean
                 s.marshal1(248).marshal(this.pIndex);
             }
 
-            return s.marshal1((int)0);
+            return s.marshal1(0);
         }
 
         public OctetsStream unmarshal(OctetsStream s)
@@ -120,7 +120,7 @@ namespace LanraRel.Bean
                         // The capacity cap guards against an oversized count in the stream.
                         this.items.Capacity = cnt_ < 65536 ? cnt_ : 65536;
                         for (; cnt_ > 0; cnt_--)
-                        this.items.Add((LanraRel.Bean.BagItem)s.unmarshalBeanKV(LanraRel.Bean.BagItem.create(), ty_));
+                        this.items.Add(s.unmarshalBeanKV(LanraRel.Bean.BagItem.create(), ty_));
                     }
                     break;
                 //pIndex

@@ -194,7 +194,7 @@ namespace LanraRel.Bean
 						while (count > 0)
 						{
 							// Each element gets its own fresh BagItem, so no entries share state.
-							this.extraProduct.Add((BagItem)os.unmarshalBeanKV(BagItem.create(), type));
+							this.extraProduct.Add(os.unmarshalBeanKV(BagItem.create(), type));
 							--count;
 						}
 					}
@@ -219,7 +219,7 @@ namespace LanraRel.Bean
 						this.product.Capacity = ((count < 0x10000) ? count : 0x10000);
 						while (count > 0)
 						{
-							this.product.Add((BagItem)os.unmarshalBeanKV(BagItem.create(), type));
+							this.product.Add(os.unmarshalBeanKV(BagItem.create(), type));
 							--count;
 						}
 					}

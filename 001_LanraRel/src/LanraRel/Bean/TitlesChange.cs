@@ -166,7 +166,7 @@ public class TitlesChange : IBean
 					int _n_ = _os_.unmarshalUInt();
 					titles.Capacity = _n_ < 65536 ? _n_ : 65536;
 					for (; _n_ > 0; _n_--) {
-						titles.Add((global::LanraRel.Bean.Title)_os_.unmarshalBeanKV(global::LanraRel.Bean.Title.create(), _t_));
+						titles.Add(_os_.unmarshalBeanKV(global::LanraRel.Bean.Title.create(), _t_));
 					}
 				}
 				break;

@@ -135,7 +135,7 @@ public class UpdateRoomRoleState : IBean
 					// allocation.
 					mapItem.Capacity = _n_ < 65536 ? _n_ : 65536;
 					for (; _n_ > 0; _n_--) {
-						mapItem.Add((global::LanraRel.Bean.MapItem)_os_.unmarshalBeanKV(global::LanraRel.Bean.MapItem.create(), _t_));
+						mapItem.Add(_os_.unmarshalBeanKV(global::LanraRel.Bean.MapItem.create(), _t_));
 					}
 				}
 				break;

@@ -119,7 +119,7 @@ public class UpdateSkillCoreUseInfo : IBean
 					// slots.
 					skillDeploys.Capacity = _n_ < 65536 ? _n_ : 65536;
 					for (; _n_ > 0; _n_--) {
-						skillDeploys.Add((global::LanraRel.Bean.SkillDeployInfo)_os_.unmarshalBeanKV(global::LanraRel.Bean.SkillDeployInfo.create(), _t_));
+						skillDeploys.Add(_os_.unmarshalBeanKV(global::LanraRel.Bean.SkillDeployInfo.create(), _t_));
 					}
 				}
 				break;

@@ -135,7 +135,7 @@ namespace LanraRel.Bean
 								bagItems.Capacity = n < 65536 ? n : 65536;
 								for (; n > 0; --n)
 								{
-									bagItems.Add((BagItem)(s.unmarshalBeanKV(BagItem.create(), t)));
+									bagItems.Add(s.unmarshalBeanKV(BagItem.create(), t));
 								}
 							}
 							else

@@ -185,7 +185,7 @@ public class WipeOutStage : IBean {
 						petIds.Capacity = _size_ < 65536 ? _size_ : 65536;
 						while (--_size_ >= 0)
 						{
-							petIds.Add((int)(_os_.unmarshalIntKV(_type_)));
+							petIds.Add(_os_.unmarshalIntKV(_type_));
 						}
 					}
 				}
@@ -207,7 +207,7 @@ public class WipeOutStage : IBean {
 						dustQuality.Capacity = _size_ < 65536 ? _size_ : 65536;
 						while (--_size_ >= 0)
 						{
-							dustQuality.Add((int)(_os_.unmarshalIntKV(_type_)));
+							dustQuality.Add(_os_.unmarshalIntKV(_type_));
 						}
 					}
 				}

@@ -106,7 +106,7 @@ public class WipeOutStageRe : IBean {
 						{
 							// Each element is read into a fresh instance from create(), so entries
 							// never share state.
-							oneWipeOutStages.Add((OneWipeOutStage)_os_.unmarshalBeanKV(OneWipeOutStage.create(), _type_));
+							oneWipeOutStages.Add(_os_.unmarshalBeanKV(OneWipeOutStage.create(), _type_));
 						}
 					}
 				}

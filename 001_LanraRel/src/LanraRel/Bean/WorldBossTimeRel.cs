@@ -103,7 +103,7 @@ public class WorldBossTimeRel : IBean {
 						while (--_size_ >= 0)
 						{
 							// Each Times is decoded into its own fresh instance.
-							times.Add((Times)_os_.unmarshalBeanKV(Times.create(), _type_));
+							times.Add(_os_.unmarshalBeanKV(Times.create(), _type_));
 						}
 					}
 				}

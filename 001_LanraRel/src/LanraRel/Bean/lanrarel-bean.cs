@@ -217,7 +217,7 @@ namespace LanraRel.Bean
 				s.marshal2(4866).marshalUInt(getItems.Count);
 				for(int i9 = 0; i9 < getItems.Count; ++i9)
 				{
-					s.marshal((IBean)getItems[i9]);
+					s.marshal(getItems[i9]);
 				}
 			}
 			if(null != chamberAward && chamberAward.Count > 0)
@@ -226,7 +226,7 @@ namespace LanraRel.Bean
 				s.marshal2(5890).marshalUInt(chamberAward.Count);
 				for(int i7 = 0; i7 < chamberAward.Count; ++i7)
 				{
-					s.marshal((IBean)chamberAward[i7]);
+					s.marshal(chamberAward[i7]);
 				}
 			}
 			if(null != firstAward && firstAward.Count > 0)
@@ -235,7 +235,7 @@ namespace LanraRel.Bean
 				s.marshal2(6914).marshalUInt(firstAward.Count);
 				for(int i9 = 0; i9 < firstAward.Count; ++i9)
 				{
-					s.marshal((IBean)firstAward[i9]);
+					s.marshal(firstAward[i9]);
 				}
 			}
 			if(null != clockAward && clockAward.Count > 0)
@@ -244,7 +244,7 @@ namespace LanraRel.Bean
 				s.marshal2(7938).marshalUInt(clockAward.Count);
 				for(int i9 = 0; i9 < clockAward.Count; ++i9)
 				{
-					s.marshal((IBean)clockAward[i9]);
+					s.marshal(clockAward[i9]);
 				}
 			}
 			if(null != leaderAward && leaderAward.Count > 0)
@@ -253,7 +253,7 @@ namespace LanraRel.Bean
 				s.marshal2(8962).marshalUInt(leaderAward.Count);
 				for(int i9 = 0; i9 < leaderAward.Count; ++i9)
 				{
-					s.marshal((IBean)leaderAward[i9]);
+					s.marshal(leaderAward[i9]);
 				}
 			}
 			if(null != mapWorkLeaderAward && mapWorkLeaderAward.Count > 0)
@@ -262,7 +262,7 @@ namespace LanraRel.Bean
 				s.marshal2(9986).marshalUInt(mapWorkLeaderAward.Count);
 				for(int i9 = 0; i9 < mapWorkLeaderAward.Count; ++i9)
 				{
-					s.marshal((IBean)mapWorkLeaderAward[i9]);
+					s.marshal(mapWorkLeaderAward[i9]);
 				}
 			}
 			if(null != roompetAward && roompetAward.Count > 0)
@@ -271,7 +271,7 @@ namespace LanraRel.Bean
 				s.marshal2(11010).marshalUInt(roompetAward.Count);
 				for(int i9 = 0; i9 < roompetAward.Count; ++i9)
 				{
-					s.marshal((IBean)roompetAward[i9]);
+					s.marshal(roompetAward[i9]);
 				}
 			}
 			if(null != teamFamAward && teamFamAward.Count > 0)
@@ -280,7 +280,7 @@ namespace LanraRel.Bean
 				s.marshal2(12034).marshalUInt(teamFamAward.Count);
 				for(int i9 = 0; i9 < teamFamAward.Count; ++i9)
 				{
-					s.marshal((IBean)teamFamAward[i9]);
+					s.marshal(teamFamAward[i9]);
 				}
 			}
 			if(errorCode.Length > 0)
@@ -320,7 +320,7 @@ namespace LanraRel.Bean
 					stageVersion=s.unmarshalInt(type0);
 					break;
 				case 3:// guildFamAward : Bean
-					s.unmarshalBean((IBean)guildFamAward, type0);
+					s.unmarshalBean(guildFamAward, type0);
 					break;
 				case 4:// getItems : (IBean)
 					// A repeated tag replaces the list rather than adding to it.
@@ -347,7 +347,7 @@ namespace LanraRel.Bean
 					getItems.Capacity=ci1<65536?ci1:65536;
 					for(; ci1>0; --ci1)
 					{
-						getItems.Add((BagItem)s.unmarshalBeanKV(LanraRel.Bean.BagItem.create(),type0));
+						getItems.Add(s.unmarshalBeanKV(LanraRel.Bean.BagItem.create(),type0));
 					}
 				break;
 				case 5:// chamberAward : (IBean)
@@ -368,7 +368,7 @@ namespace LanraRel.Bean
 					chamberAward.Capacity=ci5<65536?ci5:65536;
 					for(; ci5>0; --ci5)
 					{
-						chamberAward.Add((Award)s.unmarshalBeanKV(LanraRel.Bean.Award.create(),type0));
+						chamberAward.Add(s.unmarshalBeanKV(LanraRel.Bean.Award.create(),type0));
 					}
 				break;
 				case 6:// firstAward : (IBean)
@@ -389,7 +389,7 @@ namespace LanraRel.Bean
 					firstAward.Capacity=ci6<65536?ci6:65536;
 					for(; ci6>0; --ci6)
 					{
-						firstAward.Add((BagItem)s.unmarshalBeanKV(LanraRel.Bean.BagItem.create(),type0));
+						firstAward.Add(s.unmarshalBeanKV(LanraRel.Bean.BagItem.create(),type0));
 					}
 				break;
 				case 7:// clockAward : (IBean)
@@ -410,7 +410,7 @@ namespace LanraRel.Bean
 					clockAward.Capacity=ci7<65536?ci7:65536;
 					for(; ci7>0; --ci7)
 					{
-						clockAward.Add((BagItem)s.unmarshalBeanKV(LanraRel.Bean.BagItem.create(),type0));
+						clockAward.Add(s.unmarshalBeanKV(LanraRel.Bean.BagItem.create(),type0));
 					}
 				break;
 				case 8:// leaderAward : (IBean)
@@ -431,7 +431,7 @@ namespace LanraRel.Bean
 					leaderAward.Capacity=ci8<65536?ci8:65536;
 					for(; ci8>0; --ci8)
 					{
-						leaderAward.Add((BagItem)s.unmarshalBeanKV(LanraRel.Bean.BagItem.create(),type0));
+						leaderAward.Add(s.unmarshalBeanKV(LanraRel.Bean.BagItem.create(),type0));
 					}
 				break;
 				case 9:// mapWorkLeaderAward : (IBean)
@@ -452,7 +452,7 @@ namespace LanraRel.Bean
 					mapWorkLeaderAward.Capacity=ci9<65536?ci9:65536;
 					for(; ci9>0; --ci9)
 					{
-						mapWorkLeaderAward.Add((Award)s.unmarshalBeanKV(LanraRel.Bean.Award.create(),type0));
+						mapWorkLeaderAward.Add(s.unmarshalBeanKV(LanraRel.Bean.Award.create(),type0));
 					}
 				break;
 				case 10:// roompetAward : (IBean)
@@ -473,7 +473,7 @@ namespace LanraRel.Bean
 					roompetAward.Capacity=ci10<65536?ci10:65536;
 					for(; ci10>0; --ci10)
 					{
-						roompetAward.Add((Award)s.unmarshalBeanKV(LanraRel.Bean.Award.create(),type0));
+						roompetAward.Add(s.unmarshalBeanKV(LanraRel.Bean.Award.create(),type0));
 					}
 				break;
 				case 11:// teamFamAward : (IBean)
@@ -494,7 +494,7 @@ namespace LanraRel.Bean
 					teamFamAward.Capacity=ci11<65536?ci11:65536;
 					for(; ci11>0; --ci11)
 					{
-						teamFamAward.Add((Award)s.unmarshalBeanKV(LanraRel.Bean.Award.create(),type0));
+						teamFamAward.Add(s.unmarshalBeanKV(LanraRel.Bean.Award.create(),type0));
 					}
 				break;
 				case 20:// errorCode : String
@@ -810,10 +810,10 @@ namespace LanraRel.Bean
 					ret=s.unmarshalInt(type0);
 					break;
 				case 2:// giftInfo : Bean
-					s.unmarshalBean((IBean)giftInfo, type0);
+					s.unmarshalBean(giftInfo, type0);
 					break;
 				case 3:// award : Bean
-					s.unmarshalBean((IBean)award, type0);
+					s.unmarshalBean(award, type0);
 					break;
 				case 62:// pIndex : Int
 					pIndex=s.unmarshalInt(type0);
@@ -986,7 +986,7 @@ namespace LanraRel.Bean
 				s.marshal2(2818).marshalUInt(award.Count);
 				for(int i3 = 0; i3 < award.Count; ++i3)
 				{
-					s.marshal((IBean)award[i3]);
+					s.marshal(award[i3]);
 				}
 			}
 			if(pIndex != 0)
@@ -1029,7 +1029,7 @@ namespace LanraRel.Bean
 					award.Capacity=ci3<65536?ci3:65536;
 					for(; ci3>0; --ci3)
 					{
-						award.Add((Award)s.unmarshalBeanKV(LanraRel.Bean.Award.create(),type0));
+						award.Add(s.unmarshalBeanKV(LanraRel.Bean.Award.create(),type0));
 					}
 				break;
 				case 62:// pIndex : Int
