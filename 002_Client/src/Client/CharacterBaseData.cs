@@ -339,13 +339,13 @@ namespace Client
                 int i = 0;
                 while (i < baseStats.Length)
                 {
-                    this.__AddStat((EquipStatType)baseStats[i].type, (float)baseStats[i].value);
+                    this.__AddStat(baseStats[i].type, (float)baseStats[i].value);
                     i++;
                 }
                 EquipStat[] randomStats = equip.GetRandomStats();
                 for (int j = 0; j < randomStats.Length; j++)
                 {
-                    this.__AddStat((EquipStatType)randomStats[j].type, (float)randomStats[j].value);
+                    this.__AddStat(randomStats[j].type, (float)randomStats[j].value);
                 }
                 // Empty sockets report gem ID 0 and are skipped; a gem adds its weapon stats on
                 // equip_type 2, its armor stats on type 1, and nothing on any other type.

@@ -36,7 +36,7 @@ namespace Client
                 if (stageUnit == null)
                 {
                     return (_descriptor.subject.objectType == 17 // player will not be destroyed
-                        || StageUnitManager.Instance.IsRemoved((int)_descriptor.subject.objectType, _descriptor.subject.id))
+                        || StageUnitManager.Instance.IsRemoved(_descriptor.subject.objectType, _descriptor.subject.id))
                         && _ResultWhenError();
                 }
 

@@ -36,7 +36,7 @@ namespace Client
                 if (target == null)
                 {
                     return StageUnitManager.Instance.IsRemoved(
-                        (int)_descriptor.target.objectType, _descriptor.target.id) && _ResultWhenError();
+                        _descriptor.target.objectType, _descriptor.target.id) && _ResultWhenError();
                 }
 
                 _actor = ClientStageUnitManager.GetCharacter(target);

@@ -43,7 +43,7 @@ namespace Client
         {
             _actor = _state.StageUnit as BattleStageUnit;
 
-            switch ((StopCondition)_descriptor.stopCondition)
+            switch (_descriptor.stopCondition)
             {
                 case StopCondition.SpecialDistance:
                     _stopDistance = _descriptor.stopDistance;

@@ -31,7 +31,7 @@ namespace Client
 
             // A stage unit target must exist and be interactive at build time, or build throws;
             // any other target type is matched by its data as given.
-            if (_descriptor.interactTarget.objectType == (int)ObjectType.StageUnit)
+            if (_descriptor.interactTarget.objectType == ObjectType.StageUnit)
             {
                 Client.StageUnits.ClientStageUnit target = _state.Finder.GetActor(_descriptor.interactTarget) as Client.StageUnits.ClientStageUnit;
                 if (target == null || !target.IsInteractive)

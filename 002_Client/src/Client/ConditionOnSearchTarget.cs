@@ -74,7 +74,7 @@ namespace Client
 
         public override void OnPreRecycle ()
         {
-            ((System.IDisposable)_targetCollector).DisposeEx();
+            _targetCollector.DisposeEx();
             _targetCollector = null;
 
             base.OnPreRecycle ();

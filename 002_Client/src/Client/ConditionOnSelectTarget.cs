@@ -50,10 +50,10 @@ namespace Client
         {
             _searchCooldown = null;
 
-            ((System.IDisposable)_targetCollector).DisposeEx();
+            _targetCollector.DisposeEx();
             _targetCollector = null;
 
-            ((System.IDisposable)_targetSelector).DisposeEx();
+            _targetSelector.DisposeEx();
             _targetSelector = null;
 
             base.OnPreRecycle ();

@@ -223,7 +223,7 @@ namespace Client
 			{
 				while(mappingIndex < mappingInfos.Count && _currentThreadCount < DownloadUtility.MaxThreadCount)
 				{
-					MappingInfo info = mappingInfos[mappingIndex++] as MappingInfo;
+					MappingInfo info = mappingInfos[mappingIndex++];
 					if (!_CanDownload (info) || info.loadType != Unique.Web.LoadType.Long) {
 						continue;
 					}

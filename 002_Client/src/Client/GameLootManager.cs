@@ -939,7 +939,7 @@ namespace Client
                     itemID = data.ItemID,
                     itemCount = data.ItemCount,
                     money = data.Money,
-                    moneyLevel = (int)data.MoneyLevel,
+                    moneyLevel = data.MoneyLevel,
                     position = data.GetTargetWorldPosition()
                 };
             }

@@ -599,7 +599,7 @@ namespace Client
                 return;
             LevelGradeType grade = _currentStageData.Grade;
             int clockGearCount = _currentStageData.ClockGear;
-            int stageID = ((Template)CurrentStage.template).id;
+            int stageID = CurrentStage.template.id;
             int[] achievements = _currentStageData.CompletedStarAchievements;
             bool isFirstCompleted = false;
             // A record created for a failed run still counts as first completion, so the

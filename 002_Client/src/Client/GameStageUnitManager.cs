@@ -499,8 +499,8 @@ namespace Client
                 var type = unit.type;
 
                 // Host player and pets are left out here because they are restored from host data.
-                if (type == (int)StageUnitType.HOST_PLAYER ||
-                    type == (int)StageUnitType.PET) {
+                if (type == StageUnitType.HOST_PLAYER ||
+                    type == StageUnitType.PET) {
                     // Save host player and host pets in host data
                     continue;
                 }

@@ -190,10 +190,10 @@ namespace Client {
             int maxCompletedStageIndex = -1;
             for (int index = levels.Count - 1; index >= 0; --index)
             {
-                var completedStageData = GameStageManager.Instance.GetCompletedStatus((int)levels[index]);
+                var completedStageData = GameStageManager.Instance.GetCompletedStatus(levels[index]);
                 if (completedStageData != null && completedStageData.GetGrade(difficulty) > 0)
                 {
-                    maxCompletedStageIndex = (int)levels[index];
+                    maxCompletedStageIndex = levels[index];
                     break;
                 }
             }
@@ -210,9 +210,9 @@ namespace Client {
             levels = levels ?? MainLevels();
             for (int index = levels.Count - 1; index >= 0; --index)
             {
-                if (IsPreStagesCompleted((int)levels[index], (int)difficulty))
+                if (IsPreStagesCompleted(levels[index], (int)difficulty))
                 {
-                    return GetClientStageTemplate((int)levels[index], (int)difficulty);
+                    return GetClientStageTemplate(levels[index], (int)difficulty);
                 }
             }
             return null;
@@ -228,13 +228,13 @@ namespace Client {
             int maxCompletedStageIndex = -1;
             for (int index = 0; index < levels.Count; ++index)
             {
-                bool isPreStagesCompleted = IsPreStagesCompleted((int)levels[index], (int)difficulty);
+                bool isPreStagesCompleted = IsPreStagesCompleted(levels[index], (int)difficulty);
                 if(isPreStagesCompleted)
                 {
-                    var completedStageData = GameStageManager.Instance.GetCompletedStatus((int)levels[index]);
+                    var completedStageData = GameStageManager.Instance.GetCompletedStatus(levels[index]);
                     if (completedStageData == null || completedStageData.GetGrade(difficulty) <= 0)
                     {
-                        maxCompletedStageIndex = (int)levels[index];
+                        maxCompletedStageIndex = levels[index];
                         break;
                     }
                 }
@@ -248,17 +248,17 @@ namespace Client {
             int result = 0;
             for (int index = 0; index < levels.Count; ++index)
             {
-                var template = GetClientStageTemplate((int)levels[index], (int)difficulty);
+                var template = GetClientStageTemplate(levels[index], (int)difficulty);
                 if (template != null)
                 {
-                    var completedStageData = GameStageManager.Instance.GetCompletedStatus((int)levels[index]);
+                    var completedStageData = GameStageManager.Instance.GetCompletedStatus(levels[index]);
                     // Only achievements that have both a star entry and a text count toward stars.
                     var achievementCount = Mathf.Min(template.starAchievements.Length, template.achievementTexts.Length);
                     if (completedStageData != null && completedStageData.GetGrade(difficulty) > 0)
                     {
                         for (int idx = 0; idx < achievementCount; ++idx)
                         {
-                            int achievement = (int)template.starAchievements[idx];
+                            int achievement = template.starAchievements[idx];
                             if (completedStageData.IsAchievementCompleted(difficulty, achievement))
                             {
                                 result++;
@@ -488,13 +488,13 @@ namespace Client {
             levels = levels ?? MainLevels();
             for (int index = 0; index < levels.Count; ++index)
             {
-                bool isPreStagesCompleted = IsPreStagesCompleted((int)levels[index], (int)difficulty);
+                bool isPreStagesCompleted = IsPreStagesCompleted(levels[index], (int)difficulty);
                 if (isPreStagesCompleted)
                 {
-                    var completedStageData = GameStageManager.Instance.GetCompletedStatus((int)levels[index]);
+                    var completedStageData = GameStageManager.Instance.GetCompletedStatus(levels[index]);
                     if (completedStageData == null || completedStageData.GetGrade(difficulty) <= 0)
                     {
-                        return GetClientStageTemplate((int)levels[index], (int)difficulty);
+                        return GetClientStageTemplate(levels[index], (int)difficulty);
                     }
                 }
             }

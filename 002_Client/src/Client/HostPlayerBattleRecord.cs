@@ -82,21 +82,21 @@ namespace Client
                 BaseHealthPoint = (long) data.HealthPoint.Value;
                 BaseAttackPoint = (long) data.AttackPoint.Value;
                 BaseArmorPoint = (long) data.ArmorPoint.Value;
-                BaseCriticalHitChance = (long) (data.CriticalHitChance.Value * (float) _RealFactor);
-                BaseCriticalHitDamage = (long) (data.CriticalHitDamage.Value * (float) _RealFactor);
-                BaseBlockChance = (long) (data.BlockChance.Value * (float) _RealFactor);
-                BaseBlockDamage = (long) (data.BlockDamage.Value * (float) _RealFactor);
-                BaseMoveSpeed = (long) (data.RealMoveSpeed.Basic *(float) _RealFactor);
-                BaseAttackSpeed = (long) (data.AttackSpeed.Value * (float) _RealFactor);
-                BaseSkillCostRate = (long) (data.SkillCostRate.Value * (float)_RealFactor);
-                BaseSkillCoolSpeed = (long) (data.SkillCoolSpeed.Value * (float)_RealFactor);
+                BaseCriticalHitChance = (long) (data.CriticalHitChance.Value * _RealFactor);
+                BaseCriticalHitDamage = (long) (data.CriticalHitDamage.Value * _RealFactor);
+                BaseBlockChance = (long) (data.BlockChance.Value * _RealFactor);
+                BaseBlockDamage = (long) (data.BlockDamage.Value * _RealFactor);
+                BaseMoveSpeed = (long) (data.RealMoveSpeed.Basic * _RealFactor);
+                BaseAttackSpeed = (long) (data.AttackSpeed.Value * _RealFactor);
+                BaseSkillCostRate = (long) (data.SkillCostRate.Value * _RealFactor);
+                BaseSkillCoolSpeed = (long) (data.SkillCoolSpeed.Value * _RealFactor);
                 BaseRestoreHealth = (long) (data.RestoreHealth.Value);
                 BaseRestoreMagic = (long) (data.RestoreMagic.Value);
-                BaseAttackRestoreHealthRate = (long) (data.AttackRestoreHealthRate.Value * (float)_RealFactor);
+                BaseAttackRestoreHealthRate = (long) (data.AttackRestoreHealthRate.Value * _RealFactor);
                 BaseAttackRestoreHealth = (long) data.AttackRestoreHealth.Value;
                 BaseAttackRestoreMagic = (long) data.AttackRestoreMagic.Value;
-                BaseDamageBonus = (long) (data.DamageBonus.Value * (float)_RealFactor);
-                BaseDamageReduction = (long) (data.DamageReduction.Value * (float)_RealFactor);
+                BaseDamageBonus = (long) (data.DamageBonus.Value * _RealFactor);
+                BaseDamageReduction = (long) (data.DamageReduction.Value * _RealFactor);
             }
         }
 

@@ -282,7 +282,7 @@ namespace Client
                 {
                     foreach (var stat in stats)
                     {
-                        __AddStat((EquipStatType)stat.type, (float)stat.value);
+                        __AddStat(stat.type, (float)stat.value);
                     }
                 }
             }
@@ -298,7 +298,7 @@ namespace Client
                 {
                     foreach (var stat in stats)
                     {
-                        __AddStat((EquipStatType)stat.type, (float)stat.value);
+                        __AddStat(stat.type, (float)stat.value);
                     }
                 }
             }

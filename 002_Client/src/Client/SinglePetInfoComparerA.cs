@@ -50,8 +50,8 @@ namespace Client
 			}
             // Progress is pieces divided by upgrade cost. Example: 30/60 = 0.5. A cost of 0 gives
             // Infinity, or NaN when the pet also has 0 pieces.
-            float leftRate = (float)rhs.PiecesNum / (float)rhs.UpgradePiecesNum;
-            float rightRate = (float)lhs.PiecesNum / (float)lhs.UpgradePiecesNum;
+            float leftRate = rhs.PiecesNum / (float)rhs.UpgradePiecesNum;
+            float rightRate = lhs.PiecesNum / (float)lhs.UpgradePiecesNum;
             // 按照进度排序
 			compareResult = leftRate.CompareTo(rightRate);
 			if (compareResult != 0) 

@@ -44,8 +44,8 @@ namespace Client
 
             // Float division, so an UpgradePiecesNum of 0 yields Infinity or NaN rather than
             // throwing. For example, 3 of 10 pieces gives 0.3, which sorts before 2 of 10 at 0.2.
-            var rhsPiecePercent = (float)rhs.PiecesNum / (float)rhs.UpgradePiecesNum;
-            var lhsPiecePercent = (float)lhs.PiecesNum / (float)lhs.UpgradePiecesNum;
+            var rhsPiecePercent = rhs.PiecesNum / (float)rhs.UpgradePiecesNum;
+            var lhsPiecePercent = lhs.PiecesNum / (float)lhs.UpgradePiecesNum;
             compareResult = rhsPiecePercent.CompareTo(lhsPiecePercent);
             if (compareResult != 0)
             {

@@ -81,7 +81,7 @@ namespace Client
                 var arg1 = LuaManager.GetFunction(L, 1);
                 // A nil Lua function gives a null delegate. Adding null to the event does nothing,
                 // and null is pushed back.
-                Action<Unique.UIEngine.UIEventArgs> p1 = arg1 == null ? (Action<Unique.UIEngine.UIEventArgs>)null : delegate(Unique.UIEngine.UIEventArgs p0)
+                Action<Unique.UIEngine.UIEventArgs> p1 = arg1 == null ? null : delegate(Unique.UIEngine.UIEventArgs p0)
                 {
                     arg1.CallAction();
                 };

@@ -139,7 +139,7 @@ namespace Client
                     int windowId = 2;
                     // The window id is sent as a double because script numbers are doubles; 2
                     // selects the spellbook page here and 8 the shop below.
-                    luaFunShowPetsMain.CallAction((double)windowId);
+                    luaFunShowPetsMain.CallAction(windowId);
                 }
 
                 // 跳到宠物星座
@@ -168,7 +168,7 @@ namespace Client
                     LuaTable uiPetsMainLua = _RequreLuaTable("Import/SystemFunction/Pet/UIPetsMainLua");
                     LuaFunction luaFunShowPetsMain = uiPetsMainLua["LuaFunShowPetsMain"] as LuaFunction;
                     int windowId = 8;
-                    luaFunShowPetsMain.CallAction((double)windowId);
+                    luaFunShowPetsMain.CallAction(windowId);
                 }
 
                 // 跳到天降好礼

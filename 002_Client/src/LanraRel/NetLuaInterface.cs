@@ -64,7 +64,7 @@ namespace LanraRel {
         public static object parseLuaBean(int typeId, OctetsStream os, int maxLen) {
             // The whole underlying buffer is passed on, and Lua gets maxLen to know how much of it
             // to read.
-            object luaBean = _parseLuaBeanFunction.CallFunc(typeId,((Octets)os).getBytes(),maxLen).GetObject();
+            object luaBean = _parseLuaBeanFunction.CallFunc(typeId,os.getBytes(),maxLen).GetObject();
 
             return luaBean;
         }

@@ -124,7 +124,7 @@ namespace LanraRel
             NetTransaction trans;
             foreach (var transaction in _netTransactions.Values)
             {
-                trans = transaction as NetTransaction;
+                trans = transaction;
                 if (trans.IsWaitingComplete())
                 {
                     trans.Reset();

@@ -47,7 +47,7 @@ namespace Metadata
 
         public override int ToObjectType()
         {
-            return (int)Unique.StageUnits.ObjectType.ObjectType_Area;
+            return Unique.StageUnits.ObjectType.ObjectType_Area;
         }
 
         public override int TemplateID

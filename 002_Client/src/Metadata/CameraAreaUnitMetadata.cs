@@ -291,7 +291,7 @@ namespace Metadata
 
         public override int ToObjectType()
         {
-            return (int)Unique.StageUnits.ObjectType.ObjectType_CameraArea;
+            return Unique.StageUnits.ObjectType.ObjectType_CameraArea;
         }
 
         public override int TemplateID

@@ -30,7 +30,7 @@ namespace Metadata
 
         public override int ToObjectType()
         {
-            return (int)Unique.StageUnits.ObjectType.Encounter;
+            return Unique.StageUnits.ObjectType.Encounter;
         }
 
         public override int TemplateID

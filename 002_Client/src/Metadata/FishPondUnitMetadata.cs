@@ -46,7 +46,7 @@ namespace Metadata
 
         public override int ToObjectType()
         {
-            return (int)Unique.StageUnits.ObjectType.ObjectType_FishingSpot;
+            return Unique.StageUnits.ObjectType.ObjectType_FishingSpot;
         }
 
         public override int TemplateID

@@ -45,7 +45,7 @@ namespace Metadata
 
         public override int ToObjectType()
         {
-            return (int)Unique.StageUnits.ObjectType.ObjectType_GadgetBirthPoint;
+            return Unique.StageUnits.ObjectType.ObjectType_GadgetBirthPoint;
         }
 
         public override int TemplateID

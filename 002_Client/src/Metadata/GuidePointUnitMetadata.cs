@@ -46,7 +46,7 @@ namespace Metadata
 
         public override int ToObjectType()
         {
-            return (int)Unique.StageUnits.ObjectType.GuidePoint;
+            return Unique.StageUnits.ObjectType.GuidePoint;
         }
 
         public override int TemplateID

@@ -112,7 +112,7 @@ namespace Metadata
                 // The object type comes from the unit's own conversion, so a unit of another kind
                 // with the same template ID is rejected.
                 ObjectData od = monster.ToObjectData();
-                if (od.objectType == (int)Unique.StageUnits.ObjectType.ObjectType_NpcBirthPoint && monster.TemplateID == npcTemplate)
+                if (od.objectType == Unique.StageUnits.ObjectType.ObjectType_NpcBirthPoint && monster.TemplateID == npcTemplate)
                 {
                     return true;
                 }
@@ -162,7 +162,7 @@ namespace Metadata
             if (monster != null)
             {
                 ObjectData od = monster.ToObjectData();
-                if (od.objectType == (int)Unique.StageUnits.ObjectType.ObjectType_NpcBirthPoint && monster.TemplateID == npcTemplate)
+                if (od.objectType == Unique.StageUnits.ObjectType.ObjectType_NpcBirthPoint && monster.TemplateID == npcTemplate)
                 {
                     return true;
                 }

@@ -40,7 +40,7 @@ namespace Metadata
 
         public override int ToObjectType()
         {
-            return (int)Unique.StageUnits.ObjectType.ObjectType_NpcBirthPoint;
+            return Unique.StageUnits.ObjectType.ObjectType_NpcBirthPoint;
         }
 
         public override int TemplateID

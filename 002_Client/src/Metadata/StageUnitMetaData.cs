@@ -98,7 +98,7 @@ namespace Metadata
                 ret[1] = group.ToString();
                 // When the template gives no display info, the label is the type name followed by
                 // TemplateID.
-                ret[2] = displayInfo.GetDisplayInfo() ?? (((StageUnitMetadataType)this.type).ToString() + TemplateID);
+                ret[2] = displayInfo.GetDisplayInfo() ?? (this.type.ToString() + TemplateID);
                 if(displayInfo is NPCTemplate)
                     ret[ret.Length - 1] = displayInfo.text;
                 return ret;

@@ -27,7 +27,7 @@ namespace Metadata
 
 		public override ushort GetMetadataType()
 		{
-			return (ushort) 10693;
+			return 10693;
 		}
 		
 		/// <summary>

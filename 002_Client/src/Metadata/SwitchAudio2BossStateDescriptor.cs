@@ -23,7 +23,7 @@ namespace Metadata
 
 		public override ushort GetMetadataType()
 		{
-			return (ushort) 10700;
+			return 10700;
 		}
 
 		public override int descType

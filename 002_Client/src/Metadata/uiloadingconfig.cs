@@ -30,7 +30,7 @@ namespace Metadata
                 if(normalLoadingImage_nonnull)
                 {
                     // The factory type code must match LoadingImage.GetMetadataType.
-                    normalLoadingImage[i] = (LoadingImage)Metadata.MetaFactory.Create((ushort)10752);
+                    normalLoadingImage[i] = (LoadingImage)Metadata.MetaFactory.Create(10752);
                     normalLoadingImage[i].Load(reader);
                 }
             }
@@ -41,7 +41,7 @@ namespace Metadata
                 bool arenaLoadingImage_nonnull = reader.ReadBoolean();
                 if(arenaLoadingImage_nonnull)
                 {
-                    arenaLoadingImage[i] = (URI)Metadata.MetaFactory.Create((ushort)10767);
+                    arenaLoadingImage[i] = (URI)Metadata.MetaFactory.Create(10767);
                     arenaLoadingImage[i].Load(reader);
                 }
             }
@@ -49,7 +49,7 @@ namespace Metadata
 
         public override ushort GetMetadataType()
         {
-            return (ushort)10751;
+            return 10751;
         }
 
         /// <summary>
@@ -77,14 +77,14 @@ namespace Metadata
                 bool imageURI_nonnull = reader.ReadBoolean();
                 if(imageURI_nonnull)
                 {
-                    imageURI = (URI)Metadata.MetaFactory.Create((ushort)10767);
+                    imageURI = (URI)Metadata.MetaFactory.Create(10767);
                     imageURI.Load(reader);
                 }
             }
 
             public ushort GetMetadataType()
             {
-                return (ushort)10752;
+                return 10752;
             }
 
             public int conditionId;

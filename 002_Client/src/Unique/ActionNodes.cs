@@ -431,7 +431,7 @@ namespace Unique
                         return true;
                     }
 
-                    if (0 == ((int)ClientStageManager.Instance.CurrentDifficulty & (_goal as StageUnitGoal).difficultyMask))
+                    if (0 == ((int)ClientStageManager.Instance.CurrentDifficulty & _goal.difficultyMask))
                     {
                         return true;
                     }

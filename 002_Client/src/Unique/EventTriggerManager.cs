@@ -42,7 +42,7 @@ namespace Unique
             if (!ExtendedString.IsNullOrEmptyEx(_metadata.expression))
             {
                 _expression =
-                    Expression2.Parser.BuildExpression(_metadata.expression) as Expression2.IVariableExpression;
+                    Expression2.Parser.BuildExpression(_metadata.expression);
 
                 // A parse error is only logged; the expression is still kept and used at check
                 // time.

@@ -141,7 +141,7 @@ namespace Unique {
                     foreach (MBBoneLinker l in linkers) {
                         // Bone linkers are bound only when a target model was set before the
                         // rebuild; setting TargetModel later does not rebind them here.
-                        l.TargetModel = (IBoneProvider)_targetModel;
+                        l.TargetModel = _targetModel;
                     }
                 }
                 // Reapplies the current active state to the newly built object.

@@ -103,7 +103,7 @@ namespace Client.Achievement
         /// </summary>
         public ReceiveDamageCountLessAchievement(Unique.Achievement.StageSubAchievementDescriptor descriptor)
         {
-            _total = (int)descriptor.param;
+            _total = descriptor.param;
         }
 
         public override void SyncCurrent()
@@ -178,7 +178,7 @@ namespace Client.Achievement
         public ReceiveDamageValueLessAchievement(Unique.Achievement.StageSubAchievementDescriptor descriptor)
         {
             // param goes through int before being stored as a float, so any fraction is dropped.
-            _total = (int)descriptor.param;
+            _total = descriptor.param;
         }
 
         public override void SyncCurrent()
@@ -358,7 +358,7 @@ namespace Client.Achievement
         /// </summary>
         public TimeExceedAchievement(Unique.Achievement.StageSubAchievementDescriptor descriptor)
         {
-            _totalTime = (int)descriptor.param;
+            _totalTime = descriptor.param;
         }
 
         public override void SyncCurrent()
@@ -391,7 +391,7 @@ namespace Client.Achievement
         /// </summary>
         public TimeLessAchievement(Unique.Achievement.StageSubAchievementDescriptor descriptor)
         {
-            _totalTime = (int)descriptor.param;
+            _totalTime = descriptor.param;
         }
 
         public override void SyncCurrent()

@@ -36,7 +36,7 @@ namespace Client.Arena
                 int weaponId;
                 // Default gear comes from the career's create-role config, not from the sparring
                 // template. An id left at 0 is skipped by SetPlayerEquip.
-                _GetDefaultEquipId((CareerType)playerInfo.Career, out armorId, out weaponId);
+                _GetDefaultEquipId(playerInfo.Career, out armorId, out weaponId);
                 SetPlayerEquip(playerInfo, armorId);
                 SetPlayerEquip(playerInfo, weaponId);
 

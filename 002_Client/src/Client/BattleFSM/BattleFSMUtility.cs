@@ -1145,7 +1145,7 @@ namespace Client.BattleFSM
 
             // Opponent power over host power, capped on the next lines. For example, 15000 over
             // 10000 gives 1.5; with a cap of 1.3 it becomes 1.3.
-            float powerRate = (float)playerInfoPower / (float)hostPlayerPower;
+            float powerRate = playerInfoPower / (float)hostPlayerPower;
 
             var maxPowerRateXY = MetadataManager.Instance.GetConfig<ClientConfig>().maxPowerRateXY;
             if (powerRate > maxPowerRateXY)
@@ -1185,7 +1185,7 @@ namespace Client.BattleFSM
             // The power rate is the opponent's power over the host's, capped at maxPowerRateXY.
             // For example, 12000 over 10000 gives 1.2. A host power of 0 makes this division
             // infinite, after which the cap applies.
-            float powerRate = (float)curPower / (float)hostPower;
+            float powerRate = curPower / (float)hostPower;
             var maxPowerRateXY = MetadataManager.Instance.GetConfig<ClientConfig>().maxPowerRateXY;
             if (powerRate > maxPowerRateXY)
             {
@@ -3099,7 +3099,7 @@ namespace Client.BattleFSM
                 }
                 for (int i = 0; i < removeTimeouts.Count; ++i)
                 {
-                    _ladderMoveTimeout.Remove((int)i);
+                    _ladderMoveTimeout.Remove(i);
                 }
 
                 if (_ladderMoveHelper.Count == 0)

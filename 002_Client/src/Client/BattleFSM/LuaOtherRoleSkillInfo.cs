@@ -118,15 +118,15 @@ namespace Client.BattleFSM
 			{
 				if(ids.Count > 0) 
 				{
-					playerInfo.SpellShelf.EquipPlayerSpell(ids[(int)0], SpellSlotType.Slot1);
+					playerInfo.SpellShelf.EquipPlayerSpell(ids[0], SpellSlotType.Slot1);
 				}
 				if(ids.Count > 1) 
 				{
-					playerInfo.SpellShelf.EquipPlayerSpell(ids[(int)1], SpellSlotType.Slot2);
+					playerInfo.SpellShelf.EquipPlayerSpell(ids[1], SpellSlotType.Slot2);
 				}
 				if(ids.Count > 2) 
 				{
-					playerInfo.SpellShelf.EquipPlayerSpell(ids[(int)2], SpellSlotType.Slot3);
+					playerInfo.SpellShelf.EquipPlayerSpell(ids[2], SpellSlotType.Slot3);
 				}
 			}
 			playerInfo.SpellShelf.RebuildPlayerSlots();

@@ -158,17 +158,17 @@ namespace Client.BattleSync {
 							// becomes 1.2345 world units. Any axis key marks the position valid,
 							// so an axis that is missing from the bean keeps the default value of
 							// its SyncPosition.
-							syncPosition.playerPosition.x = (float) num / 10000f;
+							syncPosition.playerPosition.x = num / 10000f;
 							syncPosition.vaild = true;
 							continue;
 						}
 						case BattleSyncBeanEnum.positionY10000: {
-							syncPosition.playerPosition.y = (float) num / 10000f;
+							syncPosition.playerPosition.y = num / 10000f;
 							syncPosition.vaild = true;
 							continue;
 						}
 						case BattleSyncBeanEnum.positionZ10000: {
-							syncPosition.playerPosition.z = (float) num / 10000f;
+							syncPosition.playerPosition.z = num / 10000f;
 							syncPosition.vaild = true;
 							continue;
 						}

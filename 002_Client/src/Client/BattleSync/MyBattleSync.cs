@@ -555,7 +555,7 @@ namespace Client.BattleSync
             var keys = bean.infoKeys;
             var values = bean.infoValues;
             keys.Add((int)key);
-            values.Add((long)value);
+            values.Add(value);
         }
 
         /// <summary>
@@ -580,7 +580,7 @@ namespace Client.BattleSync
             var keys = bean.infoKeys;
             var values = bean.infoValues;
             keys.Add((int)key);
-            values.Add((long)value);
+            values.Add(value);
         }
     }
 }

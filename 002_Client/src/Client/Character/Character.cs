@@ -231,11 +231,11 @@ namespace Client.Character
                     // does not lose the child.
                     if ( modelToUse.HasBone(_childrenModelInfo[index].AttachBone) )
                     {
-                        modelToUse.AttachChildToBone((TransformObject)_childrenModel[index], _childrenModelInfo[index].AttachBone);
+                        modelToUse.AttachChildToBone(_childrenModel[index], _childrenModelInfo[index].AttachBone);
                     }
                     else
                     {
-                        modelToUse.AttachChild((TransformObject)_childrenModel[index]);
+                        modelToUse.AttachChild(_childrenModel[index]);
                     }
                 }
                 _childrenModel[index].SetPosition(_childrenModelInfo[index].Position, Space.Self);
@@ -1657,13 +1657,13 @@ namespace Client.Character
                 playerUnit.pit.IterateAllPets(petUnit => petUnit.ClientCharacter.Camp =this.Camp);
             }
 
-            GameStageUnitManager.Instance.IterateTransformObjects(new List<int>() { (int)ObjectType.Monster }, transformObject =>
+            GameStageUnitManager.Instance.IterateTransformObjects(new List<int>() { ObjectType.Monster }, transformObject =>
             {
                 Monster monster = (transformObject as Monster);
                 // Only living monsters whose master is this character's player unit follow its
                 // camp.
                 if (monster.ObjectData.objectType ==
-                    (int) ObjectType.Monster && monster.ClientCharacter != null &&
+                    ObjectType.Monster && monster.ClientCharacter != null &&
                     monster.GetMaster() == playerUnit && !AIHelper.GetCharacter(monster).IsDead())
                 {
                     monster.ClientCharacter.Camp = this.Camp;
@@ -1674,12 +1674,12 @@ namespace Client.Character
 
         public void SyncMonsterCampIndicator( bool rebuildImmediately = true)
         {
-            GameStageUnitManager.Instance.IterateTransformObjects(new List<int>() { (int)ObjectType.Monster }, transformObject =>
+            GameStageUnitManager.Instance.IterateTransformObjects(new List<int>() { ObjectType.Monster }, transformObject =>
             {
                 PlayerUnit playerUnit = PlayerUnitTools.GetPlayerUnit(GetCharacterData().ID);
                 Monster monster = (transformObject as Monster);
                 if (monster.ObjectData.objectType ==
-                    (int) ObjectType.Monster && monster.ClientCharacter != null &&
+                    ObjectType.Monster && monster.ClientCharacter != null &&
                     monster.GetMaster() == playerUnit && !AIHelper.GetCharacter(monster).IsDead())
                 {
                     monster.ClientCharacter.SwitchCampIndicator(this._campIndicatorType, rebuildImmediately);
@@ -2300,11 +2300,11 @@ namespace Client.Character
             string modelKey = string.Empty;
             if (null != _model)
             {
-                modelKey = (string)_model.ResourceInstanceKey;
+                modelKey = _model.ResourceInstanceKey;
             }
             else if(null!=_loadingModel)
             {
-                modelKey = (string)_loadingModel.ResourceInstanceKey;
+                modelKey = _loadingModel.ResourceInstanceKey;
             }
 
             if (loadSkill)
@@ -3118,7 +3118,7 @@ namespace Client.Character
             ISkillCaster realCaster     = caster;
             // Damage from a sub caster is credited to the character that spawned it, so passives
             // trigger on the real attacker.
-            if ( caster.GetSkillParticipantType() == (int)ObjectType.SkillSubCaster )
+            if ( caster.GetSkillParticipantType() == ObjectType.SkillSubCaster )
             {
                 Client.SkillSubCaster.SkillSubCaster subCaster    = caster as Client.SkillSubCaster.SkillSubCaster;
                 if ( subCaster != null )

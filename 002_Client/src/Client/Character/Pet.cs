@@ -124,7 +124,7 @@ namespace Client.Character
 				Metadata.PetTemplate template = Metadata.MetadataManager.Instance.GetTemplate<Metadata.PetTemplate>(_transformPetId);
 				int idx = (int)petAiEnum;
 				if(null != template && template.ai_list.Count > idx)
-					return template.ai_list[(int)idx];
+					return template.ai_list[idx];
 				else
 					return -1;
 			}

@@ -65,7 +65,7 @@ namespace Client.Chat
                     }
                     else //新加
                     {
-                        sprite = GameObjectCreator.Instantiate(nodeTrans.GetChild(0).GetComponent(typeof(UISprite)) as UISprite, "emotion") as UISprite;
+                        sprite = GameObjectCreator.Instantiate(nodeTrans.GetChild(0).GetComponent(typeof(UISprite)) as UISprite, "emotion");
                         sprite.transform.parent = nodeTrans;
                         // Reparenting can change scale, so it is set back to one.
                         sprite.transform.localScale = Vector3.one;

@@ -175,11 +175,11 @@ namespace Client.GameFSM
             {
                 // E.g. a total of 5,000,000 bytes is not below 1<<20, so the unit becomes MB and
                 // the prompt shows "4.8MB".
-                if (this._totalsize < (long)(this._emeoryunit << 10))
+                if (this._totalsize < this._emeoryunit << 10)
                 {
                     this._emoryunitstr = "B";
                 }
-                else if (this._totalsize < (long)(this._emeoryunit << 20))
+                else if (this._totalsize < this._emeoryunit << 20)
                 {
                     this._emoryunitstr = "KB";
                     this._emeoryunit <<= 10;
@@ -198,7 +198,7 @@ namespace Client.GameFSM
                 if (this._downsize == 0L)
                 {
                     LocalFile localFile = LocalFileTools.Instance.LocalFile;
-                    string text = ((float)this._totalsize / (float)this._emeoryunit).ToString("0.0");
+                    string text = (this._totalsize / (float)this._emeoryunit).ToString("0.0");
                     string message = string.Format(localFile.MessageDownloadSize, text + this._emoryunitstr);
                     UIMessageController.Instance.ShowSingleOk(
                             localFile.MessageBoxTitle,
@@ -233,8 +233,8 @@ namespace Client.GameFSM
                 {
                     num = this._totalsize;
                 }
-                float num2 = (float)num / (float)this._emeoryunit;
-                float num3 = (float)this._totalsize / (float)this._emeoryunit;
+                float num2 = num / (float)this._emeoryunit;
+                float num3 = this._totalsize / (float)this._emeoryunit;
                 num2 = Mathf.Min(num2, num3);
                 // The top bar shows the current file, the bottom bar the whole batch.
                 if (this._downsize == this._totalsize)
@@ -255,7 +255,7 @@ namespace Client.GameFSM
                                 this._emoryunitstr
                         )
                 );
-                _window.SetSliderBottom((float)num / (float)this._totalsize);
+                _window.SetSliderBottom(num / (float)this._totalsize);
             }
         }
         #endregion

@@ -157,7 +157,7 @@ namespace Client.InGameFSM
         public void RecreateMainCityStatue(List<BattleFSM.LuaRoleShowInfo> statues)
         {
             // 移除
-            ((StageUnitManager)GameStageUnitManager.Instance).DestroyStageUnit(73, null);
+            GameStageUnitManager.Instance.DestroyStageUnit(73, null);
         }
 
         static Vector3 _monumentCheckPos1 = new Vector3(-20.0f, 5.0f, 68.0f);

@@ -48,7 +48,7 @@ namespace Client.Loot
         {
             if (_qualityModel != null)
             {
-                _qualityModelOffset.DetachChild(_qualityModel as TransformObject);
+                _qualityModelOffset.DetachChild(_qualityModel);
                 _qualityModel.Destroy();
                 _qualityModel = null;
             }
@@ -56,7 +56,7 @@ namespace Client.Loot
             if (!ExtendedString.IsNullOrEmptyEx(path))
             {
                 _qualityModel = ModelManager.Instance.CreateModel(path);
-                _qualityModelOffset.AttachChild(_qualityModel as TransformObject);
+                _qualityModelOffset.AttachChild(_qualityModel);
             }
         }
 
@@ -74,7 +74,7 @@ namespace Client.Loot
             {
                 // Detaches before destroying, so the offset node does not keep a reference to a
                 // destroyed model.
-                _qualityModelOffset.DetachChild(_qualityModel as TransformObject);
+                _qualityModelOffset.DetachChild(_qualityModel);
                 _qualityModel.Destroy();
                 _qualityModel = null;
             }
@@ -110,7 +110,7 @@ namespace Client.Loot
             if (_textControlID == 0)
             {
                 UISceneTextController sceneTextController = UIControllerManager.Instance.GetController<UISceneTextController>();
-                _textControlID = sceneTextController.ShowText(_text, _color, this as ITransformObject,
+                _textControlID = sceneTextController.ShowText(_text, _color, this,
                     new Vector3(0, GetBounds().size.y + 0.5f, 0), _isGold);
             }
         }

@@ -91,7 +91,7 @@ namespace Client.Resource
             {
                 // Loads by the name without its digest, with no completion callback; returns null
                 // when invalid.
-                var web = WebManager.LoadWebItem(new WebArgument { localPath = FileName }, (Action<WebItem>)null);
+                var web = WebManager.LoadWebItem(new WebArgument { localPath = FileName }, null);
 
                 return web;
             }

@@ -296,7 +296,7 @@ namespace Client.Simulator
         {
             // Gadgets are cleared by their ClientObjectType value, while the other unit kinds use
             // StageUnitType.
-            _DestroyAll<Gadget>((int) ClientObjectType.Gadget, onRemoved);
+            _DestroyAll<Gadget>(ClientObjectType.Gadget, onRemoved);
         }
 
         private static Gadget _CreateGadget(int unitID_, int stageUnitMetadataType_, int unitTemplateID_, int gadgetTemplateID_, int startStateIndex_, float interactRadius_)
@@ -568,7 +568,7 @@ namespace Client.Simulator
 
         public static void DestroyAllPalletUnit(Action<PalletUnit> onRemoved = null)
         {
-            StageUnitManager.Instance.DestroyStageUnit((int) StageUnitType.PalletUnit, unit =>
+            StageUnitManager.Instance.DestroyStageUnit(StageUnitType.PalletUnit, unit =>
             {
                 onRemoved?.Invoke(unit as PalletUnit);
             });
@@ -796,7 +796,7 @@ namespace Client.Simulator
         {
             // This removes every unit registered under the Monster object type, which includes
             // both normal monsters and birth-point monsters.
-            StageUnitManager.Instance.DestroyStageUnit((int) ClientObjectType.Monster, unit =>
+            StageUnitManager.Instance.DestroyStageUnit(ClientObjectType.Monster, unit =>
             {
                 onRemoved?.Invoke(unit as Monster);
             });

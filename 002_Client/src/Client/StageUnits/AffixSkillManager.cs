@@ -135,9 +135,9 @@ namespace Client.StageUnits
             public int Compare(Metadata.AffixTemplate x, Metadata.AffixTemplate y)
             {
                 // Null entries compare as smaller than any template, so they sort to the front.
-                if ((object)x == (object)y) return 0;
-                if ((object)x == null) return -1;
-                if ((object)y == null) return 1;
+                if (x == y) return 0;
+                if (x == null) return -1;
+                if (y == null) return 1;
                 return x.id.CompareTo(y.id);
             }
         }

@@ -102,7 +102,7 @@ namespace Client.StageUnits
                 _initCamp = _clientCharacter.Camp;
             }
             Name = string.Format("Name = {0}, Type = {1}, ID = {2}", GetType().Name, type, ID);
-            if (type == (int)StageUnitType.Monster)
+            if (type == StageUnitType.Monster)
             {
                 // Assumes every Monster-type unit is built from a MonsterDescriptor.
                 Name += ", templateID = " + (desc as MonsterDescriptor).npcTemplateID;
@@ -235,7 +235,7 @@ namespace Client.StageUnits
         /// </summary>
         private void _RebuildLadderData()
         {
-            if (ClientCharacter != null && Game.Instance != null && Game.Instance.CurrentBattleType == (int)BattleType.BOSS_ASSAULT)
+            if (ClientCharacter != null && Game.Instance != null && Game.Instance.CurrentBattleType == BattleType.BOSS_ASSAULT)
             {
                 Client.Character.CharacterData data = ClientCharacter.GetCharacterData();
                 BattleFSMUtility.RebuildLadderData(data);
@@ -489,7 +489,7 @@ namespace Client.StageUnits
         private void _UpdateAggressive()
         {
 			// No aggression updates outside battles.
-			if (Game.Instance != null && Game.Instance.CurrentBattleType == (int) BattleType.NONE)
+			if (Game.Instance != null && Game.Instance.CurrentBattleType == BattleType.NONE)
 			{
 				return;
 			}

@@ -220,19 +220,19 @@ namespace Client.StageUnits
 	            // added.
 	            ActionType._objectTypeToActions.Add(RandomSelectSkill, MonsterActions);
 	            ActionType._objectTypeToActions.Add(SearchPlayer, playerActions);
-	            ActionType._objectTypeToActions.Add((int)StageUnitType.Host, playerActions);
+	            ActionType._objectTypeToActions.Add(StageUnitType.Host, playerActions);
 	            ActionType._objectTypeToActions.Add(BackToBirthPoint, hostPlayerActions);
 	            ActionType._objectTypeToActions.Add(MoveToCharacter, GadgetActions);
-	            ActionType._objectTypeToActions.Add((int)StageUnitType.Wormhole, WormholeActions);
-	            ActionType._objectTypeToActions.Add((int)StageUnitType.PalletUnit, PalletUnitActions);
+	            ActionType._objectTypeToActions.Add(StageUnitType.Wormhole, WormholeActions);
+	            ActionType._objectTypeToActions.Add(StageUnitType.PalletUnit, PalletUnitActions);
 	            ActionType._objectTypeToActions.Add(SelectSkill, PetUnitActions);
 	            // StageUnitType.Monster is the key RandomSelectSkill (0x42) already set to the same
 	            // actions, so this one uses the indexer as the Game entry does.
-	            ActionType._objectTypeToActions[(int)StageUnitType.Monster] = MonsterActions;
-	            ActionType._objectTypeToActions.Add((int)StageUnitType.Escort, MonsterActions);
+	            ActionType._objectTypeToActions[StageUnitType.Monster] = MonsterActions;
+	            ActionType._objectTypeToActions.Add(StageUnitType.Escort, MonsterActions);
 	            // This one uses the indexer, so it replaces an existing Game entry instead of
 	            // throwing.
-	            ActionType._objectTypeToActions[(int)StageUnitType.Game] = GameStageActions;
+	            ActionType._objectTypeToActions[StageUnitType.Game] = GameStageActions;
         }
 
         /// <summary>

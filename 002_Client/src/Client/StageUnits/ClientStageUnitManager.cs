@@ -798,7 +798,7 @@ namespace Client.StageUnits
             NPCTemplate tmpl = MetadataManager.Instance.GetTemplate<NPCTemplate>(npcTemplateID);
 			if(tmpl == null)
 			{
-				global::Console.Error.WriteLine(string.Format("未找到召唤怪物模版{0}", (object)npcTemplateID));
+				global::Console.Error.WriteLine(string.Format("未找到召唤怪物模版{0}", npcTemplateID));
 				return;
 			}
 			SummonedMonsterDescriptor desc = new SummonedMonsterDescriptor();
@@ -845,7 +845,7 @@ namespace Client.StageUnits
             NPCTemplate tmpl = MetadataManager.Instance.GetTemplate<NPCTemplate>(npcTemplateID);
             if (tmpl == null)
             {
-                global::Console.Error.WriteLine(string.Format("未找到召唤怪物模版{0}", (object)npcTemplateID));
+                global::Console.Error.WriteLine(string.Format("未找到召唤怪物模版{0}", npcTemplateID));
                 return;
             }
             RareMonsterDescriptor desc = new RareMonsterDescriptor();
@@ -897,7 +897,7 @@ namespace Client.StageUnits
 			NPCTemplate tmpl = MetadataManager.Instance.GetTemplate<NPCTemplate>(npcTemplateID);
 			if (tmpl == null)
 			{
-				global::Console.Error.WriteLine(string.Format("未找到召唤怪物模版{0}", (object)npcTemplateID));
+				global::Console.Error.WriteLine(string.Format("未找到召唤怪物模版{0}", npcTemplateID));
 				return;
 			}
 			SkillSubsidiaryMonsterDescriptor desc = new SkillSubsidiaryMonsterDescriptor();

@@ -19,7 +19,7 @@ namespace Client.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitSubType.WormholeUnit; }
+            get { return StageUnitSubType.WormholeUnit; }
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace Client.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitSubType.EncounterUnit; }
+            get { return StageUnitSubType.EncounterUnit; }
         }
 
         protected override StageUnitDescriptor _Create()

@@ -18,7 +18,7 @@ namespace Client.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitSubType.EncounterPlayerUnit; }
+            get { return StageUnitSubType.EncounterPlayerUnit; }
         }
 
         protected override void _InitialseImpl(StageUnitDescriptor desc)

@@ -17,7 +17,7 @@ namespace Client.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitSubType.EncounterPlayerUnit; }
+            get { return StageUnitSubType.EncounterPlayerUnit; }
         }
 
         protected override StageUnitDescriptor _Create()

@@ -23,7 +23,7 @@ namespace Client.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitSubType.Gadget; }
+            get { return StageUnitSubType.Gadget; }
         }
 
         public override Model GetModel()
@@ -45,7 +45,7 @@ namespace Client.StageUnits
             _LoadModel(_template.present.AssetsBundle);
             Name = string.Format("{0}-{1}-{2}", GetType().Name, type, ID);
 
-            if (type == (int)(StageUnitSubType.Other))
+            if (type == StageUnitSubType.Other)
             {
                 Name += "-" + desc.gadgetTemplateID;
             }

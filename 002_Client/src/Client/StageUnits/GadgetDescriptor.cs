@@ -16,7 +16,7 @@ namespace Client.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitSubType.Gadget; }
+            get { return StageUnitSubType.Gadget; }
         }
 
         protected override StageUnitDescriptor _Create()

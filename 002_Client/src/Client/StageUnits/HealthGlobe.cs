@@ -20,7 +20,7 @@ namespace Client.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitSubType.HealthGlobe; }
+            get { return StageUnitSubType.HealthGlobe; }
         }
 
         protected override void _InitialseImpl(StageUnitDescriptor desc)

@@ -16,7 +16,7 @@ namespace Client.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitSubType.HealthGlobe; }
+            get { return StageUnitSubType.HealthGlobe; }
         }
 
         protected override StageUnitDescriptor _Create()

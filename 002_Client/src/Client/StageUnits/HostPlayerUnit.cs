@@ -64,7 +64,7 @@ namespace Client.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitSubType.HostPlayerUnit; }
+            get { return StageUnitSubType.HostPlayerUnit; }
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Client.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitSubType.HostPlayerUnit; }
+            get { return StageUnitSubType.HostPlayerUnit; }
         }
 
         protected override StageUnitDescriptor _Create()

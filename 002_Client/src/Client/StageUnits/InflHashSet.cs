@@ -27,7 +27,7 @@ namespace Client.StageUnits
             // Coordinates are truncated to int and z keeps only its low 16 bits, so distinct
             // positions can hash alike, for example any two with equal int x whose int z differ by
             // 65536; a fractional difference below one unit also collides.
-            return ((int)x << 16) | ((int)z & (int)0x0000FFFF);
+            return ((int)x << 16) | ((int)z & 0x0000FFFF);
         }
 
         public void Clear()

@@ -273,11 +273,11 @@ namespace Client.StageUnits
         #region Metadata
         private static readonly List<int> _acceptedObjects = new List<int>(4)
         {
-            (int)ObjectType.ObjectType_Tower,
-            (int)ObjectType.Monster,
-            (int)ObjectType.ObjectType_Kurogo,
-            (int)ObjectType.ObjectType_Breakable,
-            (int)ObjectType.ObjectType_Bee,
+            ObjectType.ObjectType_Tower,
+            ObjectType.Monster,
+            ObjectType.ObjectType_Kurogo,
+            ObjectType.ObjectType_Breakable,
+            ObjectType.ObjectType_Bee,
         };
         #endregion
 

@@ -259,8 +259,8 @@ namespace Client.StageUnits
                         var player = unit.player;
                         if (player != null)
                         {
-                            player.DoTriggerPassiveSkill(player as Unique.Skill.ISkillEntityAgent, Unique.Skill.PassiveSkillTriggerTiming.ChildKillMonster, default(Unique.Skill.DamageInfo));
-                            player.DoTriggerPassiveSkill(player as Unique.Skill.ISkillEntityAgent, Unique.Skill.PassiveSkillTriggerTiming.SelfOrChildKillMonster, default(Unique.Skill.DamageInfo));
+                            player.DoTriggerPassiveSkill(player, Unique.Skill.PassiveSkillTriggerTiming.ChildKillMonster, default(Unique.Skill.DamageInfo));
+                            player.DoTriggerPassiveSkill(player, Unique.Skill.PassiveSkillTriggerTiming.SelfOrChildKillMonster, default(Unique.Skill.DamageInfo));
                         }
                     }
                 }
@@ -272,8 +272,8 @@ namespace Client.StageUnits
                         var player = unit.player;
                         if (player != null)
                         {
-                            player.DoTriggerPassiveSkill(player as Unique.Skill.ISkillEntityAgent, Unique.Skill.PassiveSkillTriggerTiming.SelfKillMonster, default(Unique.Skill.DamageInfo));
-                            player.DoTriggerPassiveSkill(player as Unique.Skill.ISkillEntityAgent, Unique.Skill.PassiveSkillTriggerTiming.SelfOrChildKillMonster, default(Unique.Skill.DamageInfo));
+                            player.DoTriggerPassiveSkill(player, Unique.Skill.PassiveSkillTriggerTiming.SelfKillMonster, default(Unique.Skill.DamageInfo));
+                            player.DoTriggerPassiveSkill(player, Unique.Skill.PassiveSkillTriggerTiming.SelfOrChildKillMonster, default(Unique.Skill.DamageInfo));
                         }
                     }
                 }
@@ -1137,7 +1137,7 @@ namespace Client.StageUnits
         {
 			get
 			{
-                return (int)StageUnitType.Monster;
+                return StageUnitType.Monster;
 			}
 		}
 		

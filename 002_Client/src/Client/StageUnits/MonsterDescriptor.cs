@@ -18,7 +18,7 @@ namespace Client.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitType.Monster; }
+            get { return StageUnitType.Monster; }
         }
 
         protected override StageUnitDescriptor _Create ()

@@ -16,7 +16,7 @@ namespace Client.StageUnits
         {
             // The bubble shows only when the chance roll passes, but the action completes either
             // way, so a failed roll is not a failure.
-            if (MathUtility.RandomChance((double) this._descriptor.chances))
+            if (MathUtility.RandomChance(this._descriptor.chances))
             {
                 // The bubble object is built once from its template and reused on later starts
                 // until recycle clears it.

@@ -265,7 +265,7 @@ public override bool Sleep {
 
 public override int type {
 	get {
-		return (int)StageUnitType.Pet;
+		return StageUnitType.Pet;
 	}
 }
 

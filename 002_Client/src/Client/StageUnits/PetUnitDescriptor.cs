@@ -22,7 +22,7 @@ public PetUnitDescriptor() {
 
 public override int type {
 	get {
-		return (int)StageUnitType.Pet;
+		return StageUnitType.Pet;
 	}
 }
 

@@ -250,7 +250,7 @@ namespace Client.StageUnits
             var skills = processor.GetAllSkills();
             foreach (var value in skills)
             {
-                skill = value as Skill;
+                skill = value;
                 skill.Level = dec.skillLevel;
             }
 
@@ -258,7 +258,7 @@ namespace Client.StageUnits
             var pSkills = processor.GetAllPassiveSkills();
             foreach (var value in pSkills)
             {
-                pSkill = value as PassiveSkill;
+                pSkill = value;
                 pSkill.Level = dec.skillLevel;
             }
         }

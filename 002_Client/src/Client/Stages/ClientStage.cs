@@ -506,7 +506,7 @@ namespace Client.Stages
 				}
         
         private AttributeValueInt32 __difficulty = (AttributeValueInt32)1;
-        protected AttributeValueInt32 _level = (AttributeValueInt32)(int)0;
+        protected AttributeValueInt32 _level = (AttributeValueInt32)0;
         protected AttributeValueInt32 __type = (AttributeValueInt32)0;
         protected ClientStageTemplate _clientStageTemplate = null;
         private List<int> _affixes = null;

@@ -59,7 +59,7 @@ namespace  Client.Stages
 			{
 				if(interacter.CheckInteractive())
 				{
-					if((object)curInteracter != (object)interacter)
+					if(curInteracter != interacter)
 					{
 						curInteracter = interacter;
 						var func = _luaUIController["SetInteractMonster"] as LuaFunction;

@@ -505,7 +505,7 @@ namespace Client.Stages
 		private void _OnRareMonsterDead(GameEventArgs arg)
 		{
 			var rareMonsterDeadEvent = arg as RareMonsterDeadEvent;
-			var rareMonster = ClientStageUnitManager.Instance.GetStageUnit((int)UnitType.RareMonster, rareMonsterDeadEvent.MonsterID) as RareMonster;
+			var rareMonster = ClientStageUnitManager.Instance.GetStageUnit(UnitType.RareMonster, rareMonsterDeadEvent.MonsterID) as RareMonster;
 			if (null != rareMonster)
 			{
 				// 存储已杀怪物的NPCTemplateID
@@ -519,7 +519,7 @@ namespace Client.Stages
 		private void _OnMonsterDead(GameEventArgs arg)
 		{
 			var monsterDeadEvent = arg as MonsterDeadEvent;
-			var monster = ClientStageUnitManager.Instance.GetStageUnit((int)UnitType.Monster, monsterDeadEvent.MonsterID) as Monster;
+			var monster = ClientStageUnitManager.Instance.GetStageUnit(UnitType.Monster, monsterDeadEvent.MonsterID) as Monster;
 			if (null != monster)
 			{
 				_TrySummonPortalGate(monster);
@@ -536,7 +536,7 @@ namespace Client.Stages
             	_clientStageTemplate.type == (sbyte)StageType.GuildMap)
 			{
 				var bossDeadEvent = arg as BossDeadEvent;
-				var boss = ClientStageUnitManager.Instance.GetStageUnit((int)UnitType.Monster, bossDeadEvent.MonsterID) as Monster;
+				var boss = ClientStageUnitManager.Instance.GetStageUnit(UnitType.Monster, bossDeadEvent.MonsterID) as Monster;
 				if (null != boss)
 				{
                     GameLootManager.Instance.ForceDropAllLoot(_clientStageTemplate.stageID, boss.GetPosition(), true, true);
@@ -722,7 +722,7 @@ namespace Client.Stages
 			var hostPlayer = PlayerManager.Instance.GetHostPlayer();
 
 			string audio = string.Empty;
-			switch ((CareerType)hostPlayer.Career)
+			switch (hostPlayer.Career)
 			{
 				case CareerType.Swordman:
 					audio = successConfig.emberblade;

@@ -158,11 +158,11 @@ namespace Client.Stages
                     {
                         // The AI preload always starts at depth 0, whatever callDepth this call
                         // received.
-                        _PreLoadAISubFSMDescriptor(modelPath, aiT.descriptor.normalAI, preloader, ((Template)aiT).id,
+                        _PreLoadAISubFSMDescriptor(modelPath, aiT.descriptor.normalAI, preloader, aiT.id,
                             0);
                         for (int i = 0; i < aiT.descriptor.specialAI.Count; ++i)
                         {
-                            _PreLoadAISubFSMDescriptor(modelPath, aiT.descriptor.specialAI[i], preloader, ((Template)aiT).id,
+                            _PreLoadAISubFSMDescriptor(modelPath, aiT.descriptor.specialAI[i], preloader, aiT.id,
                                 0);
                         }
                     }

@@ -260,7 +260,7 @@ namespace Client.Stock
                         // _InitBaseStats.
                         val *= currentHeirloomBaseValue;
                     }
-                    _heirBaseStatsAtLevel[i++] = new EquipStat { type = (EquipStatType)type, delta = stat.stat_delta, value = val };
+                    _heirBaseStatsAtLevel[i++] = new EquipStat { type = type, delta = stat.stat_delta, value = val };
                 }
             }
             return _heirBaseStatsAtLevel;
@@ -569,7 +569,7 @@ namespace Client.Stock
                         val = stat.stat_value * _itemLevel;
                     }
 
-                    _baseStats[i++] = new EquipStat { type = (EquipStatType)type, delta = stat.stat_delta, value = val };
+                    _baseStats[i++] = new EquipStat { type = type, delta = stat.stat_delta, value = val };
                 }
             }
         }

@@ -540,7 +540,7 @@ namespace Client.Stock
             var bag = BagManager.Instance.GetPlayerBag();
             var act = func == null ? null : new System.Action<int>(delegate (int p0)
             {
-                func.CallAction((double)p0);
+                func.CallAction(p0);
             });
             bag.OnGodStoneGot += act;
             return act;
@@ -557,7 +557,7 @@ namespace Client.Stock
             var bag = BagManager.Instance.GetPlayerBag();
             var act = func == null ? null : new System.Action<int>(delegate (int p0)
             {
-                func.CallAction((double)p0);
+                func.CallAction(p0);
             });
             bag.OnGodStoneUsed += act;
             return act;

@@ -27,7 +27,7 @@ namespace Client.Stock
         {
             // Arguments are passed in the bean constructor's order. Keep them aligned if fields
             // are added.
-            LanraRel.Bean.MapItem item = new LanraRel.Bean.MapItem(mapId,luck,(System.Collections.Generic.ICollection<int>)affixes,level,isNewGet,createTimeMS,itemId,difficulty);
+            LanraRel.Bean.MapItem item = new LanraRel.Bean.MapItem(mapId,luck,affixes,level,isNewGet,createTimeMS,itemId,difficulty);
             return item;
         }
 
@@ -189,7 +189,7 @@ namespace Client.Stock
         /// </summary>
         public override void SetExtraData(Octets extra)
         {
-            OctetsStream stream = (OctetsStream)OctetsStream.wrap(extra);
+            OctetsStream stream = OctetsStream.wrap(extra);
             LanraRel.Bean.MapItem sMapItem = new LanraRel.Bean.MapItem();
             sMapItem.unmarshal(stream);
             _SetExtraData(sMapItem);

@@ -131,7 +131,7 @@ namespace Client.UI
             UI2DSpriteEx template = this._sp_num[spNameCount - 1];
             for (int i = spNameCount; i < spNameCount + dynamicCount; i++)
             {
-                this._sp_num[i] = GameObject.Instantiate(template) as UI2DSpriteEx;
+                this._sp_num[i] = GameObject.Instantiate(template);
                 this._sp_num[i].gameObject.transform.parent = template.transform.parent;
                 // Clones are laid out 22 units apart, starting after x = 66. Show2DNumber
                 // re-positions the shown ones later by width.

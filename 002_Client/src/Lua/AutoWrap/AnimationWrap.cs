@@ -39,7 +39,7 @@ namespace Lua.AutoWrap
 			if (count == 0)
 			{
 				UnityEngine.Animation obj = new UnityEngine.Animation();
-				LuaManager.Push(L, obj as UnityEngine.Object);
+				LuaManager.Push(L, obj);
 				return 1;
 			}
 			else

@@ -153,7 +153,7 @@ namespace Lua.AutoWrap
                 UnityEngine.Animator animator = new UnityEngine.Animator();
                 // Casting to UnityEngine.Object selects the Push overload for engine objects
                 // rather than the generic object overload.
-                LuaManager.Push(L, (UnityEngine.Object)animator);
+                LuaManager.Push(L, animator);
                 return 1;
             }
             else
@@ -172,7 +172,7 @@ namespace Lua.AutoWrap
         {
             // Pushes the System.Type so scripts can compare or pass the class type. Any arguments
             // are ignored, and this always returns one value.
-            LuaManager.Push(L, (object)typeof(UnityEngine.Animator));
+            LuaManager.Push(L, typeof(UnityEngine.Animator));
             return 1;
         }
 
@@ -414,7 +414,7 @@ namespace Lua.AutoWrap
                 transitionInfo = animator.GetAnimatorTransitionInfo(layerIndex);
                 // The struct is boxed through the object overload of Push. Scripts receive a copy,
                 // so changing it in Lua does not affect the animator.
-                LuaManager.Push(L, (object)transitionInfo);
+                LuaManager.Push(L, transitionInfo);
                 return 1;
             }
             else
@@ -442,7 +442,7 @@ namespace Lua.AutoWrap
                 boneTransform = animator.GetBoneTransform(humanBoneId);
                 // GetBoneTransform can return null, for example on a non-humanoid rig. The Object
                 // overload decides how such a null reaches Lua.
-                LuaManager.Push(L, (UnityEngine.Object)boneTransform);
+                LuaManager.Push(L, boneTransform);
                 return 1;
             }
             else
@@ -529,7 +529,7 @@ namespace Lua.AutoWrap
                 stateInfo = animator.GetCurrentAnimatorStateInfo(layerIndex);
                 // AnimatorStateInfo is boxed through the object overload. Its fields reflect the
                 // moment of the call and do not update afterwards.
-                LuaManager.Push(L, (object)stateInfo);
+                LuaManager.Push(L, stateInfo);
                 return 1;
             }
             else
@@ -869,7 +869,7 @@ namespace Lua.AutoWrap
                 layerIndex = (int)LuaManager.GetNumber(L, 2);
                 UnityEngine.AnimatorStateInfo stateInfo;
                 stateInfo = animator.GetNextAnimatorStateInfo(layerIndex);
-                LuaManager.Push(L, (object)stateInfo);
+                LuaManager.Push(L, stateInfo);
                 return 1;
             }
             else
@@ -894,7 +894,7 @@ namespace Lua.AutoWrap
                 // The index is 0-based. The parameter object is pushed through the object
                 // overload, so scripts hold the same instance rather than a Lua copy.
                 parameter = animator.GetParameter(index);
-                LuaManager.Push(L, (object)parameter);
+                LuaManager.Push(L, parameter);
                 return 1;
             }
             else
@@ -2661,7 +2661,7 @@ namespace Lua.AutoWrap
             UnityEngine.Animator animator = (UnityEngine.Animator)target;
             // The Object cast selects the engine-object overload. A controller that is not set
             // reaches Push as null.
-            LuaManager.Push(L, (UnityEngine.Object)animator.runtimeAnimatorController);
+            LuaManager.Push(L, animator.runtimeAnimatorController);
             return 1;
         }
 
@@ -2693,7 +2693,7 @@ namespace Lua.AutoWrap
             }
 
             UnityEngine.Animator animator = (UnityEngine.Animator)target;
-            LuaManager.Push(L, (UnityEngine.Object)animator.avatar);
+            LuaManager.Push(L, animator.avatar);
             return 1;
         }
 

@@ -31,7 +31,7 @@ namespace Lua.AutoWrap
 			if (count == 0)
 			{
 				UnityEngine.Behaviour obj = new UnityEngine.Behaviour();
-				LuaManager.Push(L, obj as UnityEngine.Object);
+				LuaManager.Push(L, obj);
 				return 1;
 			}
 			else

@@ -55,7 +55,7 @@ namespace Lua.AutoWrap
 				// Takes center and size, not min and max. For example, center (0,0,0) with size
 				// (2,4,6) gives min (-1,-2,-3).
 				Bounds o = new Bounds(vector, vector2);
-				LuaManager.Push(L, (object)o);
+				LuaManager.Push(L, o);
 				return 1;
 			}
 			// luaL_error raises a Lua error and does not return normally, so the return 0 after it
@@ -67,7 +67,7 @@ namespace Lua.AutoWrap
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		private static int GetClassType(IntPtr L)
 		{
-			LuaManager.Push(L, (object)typeof(Bounds));
+			LuaManager.Push(L, typeof(Bounds));
 			return 1;
 		}
 
@@ -226,7 +226,7 @@ namespace Lua.AutoWrap
 				Bounds bounds = (Bounds)LuaManager.GetNetObject(L, 1);
 				int num2 = bounds.GetHashCode();
 				// The int hash is pushed as a Lua number; a double holds every int value exactly.
-				LuaDLL.lua_pushnumber(L, (double)num2);
+				LuaDLL.lua_pushnumber(L, num2);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "invalid arguments to method: Bounds.GetHashCode" + num);

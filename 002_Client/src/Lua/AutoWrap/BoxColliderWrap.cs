@@ -38,7 +38,7 @@ namespace Lua.AutoWrap
 			{
 				BoxCollider o = new BoxCollider();
 				// The cast to UnityEngine.Object picks the Push overload for Unity objects.
-				LuaManager.Push(L, (UnityEngine.Object)o);
+				LuaManager.Push(L, o);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "invalid arguments to ctor method: BoxCollider.New" + num);
@@ -48,7 +48,7 @@ namespace Lua.AutoWrap
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		private static int GetClassType(IntPtr L)
 		{
-			LuaManager.Push(L, (object)typeof(BoxCollider));
+			LuaManager.Push(L, typeof(BoxCollider));
 			return 1;
 		}
 

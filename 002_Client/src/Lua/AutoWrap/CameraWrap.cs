@@ -136,7 +136,7 @@ namespace Lua.AutoWrap {
                 UnityEngine.Camera _obj_ = new UnityEngine.Camera();
                 // The camera is pushed as a UnityEngine.Object, so the runtime handles it as an
                 // engine object reference rather than a plain managed value.
-                LuaManager.Push(L, (UnityEngine.Object)_obj_);
+                LuaManager.Push(L, _obj_);
                 return 1;
             }
             else {
@@ -155,7 +155,7 @@ namespace Lua.AutoWrap {
         /// </summary>
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         static int GetClassType(System.IntPtr L) {
-            LuaManager.Push(L, (object)typeof(UnityEngine.Camera));
+            LuaManager.Push(L, typeof(UnityEngine.Camera));
             return 1;
         }
         
@@ -197,7 +197,7 @@ namespace Lua.AutoWrap {
                 // The Matrix4x4 is boxed to object before the push, so scripts receive it as a
                 // managed value. They can pass it back later to the matrix setters, which unbox
                 // it.
-                LuaManager.Push(L, (object)ret);
+                LuaManager.Push(L, ret);
                 return 1;
             }
             else {
@@ -277,7 +277,7 @@ namespace Lua.AutoWrap {
                 UnityEngine.Camera _this = ((UnityEngine.Camera)(LuaManager.GetNetObject(L, 1)));
                 UnityEngine.Camera.StereoscopicEye _eye = ((UnityEngine.Camera.StereoscopicEye)((int)(LuaManager.GetNumber(L, 2))));
                 UnityEngine.Matrix4x4 ret = _this.GetStereoProjectionMatrix(_eye);
-                LuaManager.Push(L, (object)ret);
+                LuaManager.Push(L, ret);
                 return 1;
             }
             else {
@@ -297,7 +297,7 @@ namespace Lua.AutoWrap {
                 UnityEngine.Camera _this = ((UnityEngine.Camera)(LuaManager.GetNetObject(L, 1)));
                 UnityEngine.Camera.StereoscopicEye _eye = ((UnityEngine.Camera.StereoscopicEye)((int)(LuaManager.GetNumber(L, 2))));
                 UnityEngine.Matrix4x4 ret = _this.GetStereoViewMatrix(_eye);
-                LuaManager.Push(L, (object)ret);
+                LuaManager.Push(L, ret);
                 return 1;
             }
             else {
@@ -597,7 +597,7 @@ namespace Lua.AutoWrap {
                 UnityEngine.Vector3 _pos = LuaManager.GetVector3(L, 2);
                 UnityEngine.Ray ret = _this.ScreenPointToRay(_pos);
                 // The Ray is boxed and pushed as a managed value, like the matrices.
-                LuaManager.Push(L, (object)ret);
+                LuaManager.Push(L, ret);
                 return 1;
             }
             else {
@@ -802,7 +802,7 @@ namespace Lua.AutoWrap {
                 UnityEngine.Camera _this = ((UnityEngine.Camera)(LuaManager.GetNetObject(L, 1)));
                 UnityEngine.Vector3 _pos = LuaManager.GetVector3(L, 2);
                 UnityEngine.Ray ret = _this.ViewportPointToRay(_pos);
-                LuaManager.Push(L, (object)ret);
+                LuaManager.Push(L, ret);
                 return 1;
             }
             else {
@@ -1245,7 +1245,7 @@ namespace Lua.AutoWrap {
             UnityEngine.Camera _this = ((UnityEngine.Camera)(o));
             // Rect is a struct, so it is boxed. Scripts get a copy, and changing that copy does
             // not change the camera until it is assigned back.
-            LuaManager.Push(L, (object)_this.rect);
+            LuaManager.Push(L, _this.rect);
             return 1;
         }
         
@@ -1268,7 +1268,7 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, "attempt to index pixelRect on a nil value");
             }
             UnityEngine.Camera _this = ((UnityEngine.Camera)(o));
-            LuaManager.Push(L, (object)_this.pixelRect);
+            LuaManager.Push(L, _this.pixelRect);
             return 1;
         }
         
@@ -1293,7 +1293,7 @@ namespace Lua.AutoWrap {
             }
             UnityEngine.Camera _this = ((UnityEngine.Camera)(o));
             // Pushed as an engine object. A camera with no target texture pushes a null object.
-            LuaManager.Push(L, (UnityEngine.Object)_this.targetTexture);
+            LuaManager.Push(L, _this.targetTexture);
             return 1;
         }
         
@@ -1342,7 +1342,7 @@ namespace Lua.AutoWrap {
             }
             UnityEngine.Camera _this = ((UnityEngine.Camera)(o));
             // Read-only matrix, derived by the engine from the camera transform.
-            LuaManager.Push(L, (object)_this.cameraToWorldMatrix);
+            LuaManager.Push(L, _this.cameraToWorldMatrix);
             return 1;
         }
         
@@ -1353,7 +1353,7 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, "attempt to index worldToCameraMatrix on a nil value");
             }
             UnityEngine.Camera _this = ((UnityEngine.Camera)(o));
-            LuaManager.Push(L, (object)_this.worldToCameraMatrix);
+            LuaManager.Push(L, _this.worldToCameraMatrix);
             return 1;
         }
         
@@ -1377,7 +1377,7 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, "attempt to index projectionMatrix on a nil value");
             }
             UnityEngine.Camera _this = ((UnityEngine.Camera)(o));
-            LuaManager.Push(L, (object)_this.projectionMatrix);
+            LuaManager.Push(L, _this.projectionMatrix);
             return 1;
         }
         
@@ -1401,7 +1401,7 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, "attempt to index nonJitteredProjectionMatrix on a nil value");
             }
             UnityEngine.Camera _this = ((UnityEngine.Camera)(o));
-            LuaManager.Push(L, (object)_this.nonJitteredProjectionMatrix);
+            LuaManager.Push(L, _this.nonJitteredProjectionMatrix);
             return 1;
         }
         
@@ -1606,13 +1606,13 @@ namespace Lua.AutoWrap {
         /// </summary>
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         static int get_main(System.IntPtr L) {
-            LuaManager.Push(L, (UnityEngine.Object)UnityEngine.Camera.main);
+            LuaManager.Push(L, UnityEngine.Camera.main);
             return 1;
         }
         
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         static int get_current(System.IntPtr L) {
-            LuaManager.Push(L, (UnityEngine.Object)UnityEngine.Camera.current);
+            LuaManager.Push(L, UnityEngine.Camera.current);
             return 1;
         }
         
@@ -1660,7 +1660,7 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, "attempt to index cullingMatrix on a nil value");
             }
             UnityEngine.Camera _this = ((UnityEngine.Camera)(o));
-            LuaManager.Push(L, (object)_this.cullingMatrix);
+            LuaManager.Push(L, _this.cullingMatrix);
             return 1;
         }
         

@@ -75,7 +75,7 @@ namespace Lua.AutoWrap
 			    int ret = self.GetRoleCarrer();
 			    // The int is widened to double because Lua numbers are pushed as doubles. Class
 			    // ids survive the conversion exactly.
-			    LuaDLL.lua_pushnumber(L, (double)ret);
+			    LuaDLL.lua_pushnumber(L, ret);
 				return 1;
 			}
 

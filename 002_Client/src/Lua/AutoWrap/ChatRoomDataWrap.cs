@@ -186,7 +186,7 @@ namespace Lua.AutoWrap
             Client.Chat.ChatRoomData obj = (Client.Chat.ChatRoomData)result;
             // The cast to System.Object selects the generic Push overload, so mapItem reaches Lua
             // as a wrapped object.
-            Lua.LuaManager.Push(L, (System.Object)obj.mapItem);
+            Lua.LuaManager.Push(L, obj.mapItem);
             return 1;
         }
 

@@ -81,7 +81,7 @@ namespace Lua.AutoWrap
             // handler list as it was.
             LuaFunction luaFunc = LuaManager.GetFunction(L, 1);
             // The int argument is widened to double because Lua numbers are passed as doubles.
-            Action<int> func = luaFunc == null ? null : new Action<int>(arg => luaFunc.CallAction((double)arg));
+            Action<int> func = luaFunc == null ? null : new Action<int>(arg => luaFunc.CallAction(arg));
             Client.PetSwitchTools.AfterSwitchPet += func;
             // The wrapping delegate is handed back to the script; remove_AfterSwitchPet needs this
             // exact object, since a new wrapper around the same Lua function would not match.

@@ -206,7 +206,7 @@ namespace Lua.AutoWrap
 			Client.Stock.MapItemLuaBean obj = (Client.Stock.MapItemLuaBean)o;
 			// The list is built from the Lua value in slot 3 and replaces the whole affixes list.
 			// A Lua change to one element does not write back unless the full list is set again.
-			obj.affixes = (System.Collections.Generic.List<System.Int32>)LuaManager.GetList_Int32(L, 3);
+			obj.affixes = LuaManager.GetList_Int32(L, 3);
 			return 0;
 
 			#endregion

@@ -121,7 +121,7 @@ namespace Lua.AutoWrap
 				global::Metadata.ClientStageTemplate obj = new global::Metadata.ClientStageTemplate();
 
 				// The cast to object selects the general object overload of Push.
-				LuaManager.Push(L, (object)obj);
+				LuaManager.Push(L, obj);
                 
 				return 1;
 			}
@@ -142,7 +142,7 @@ namespace Lua.AutoWrap
 		[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
 		static int GetClassType(System.IntPtr L)
 		{
-			Lua.LuaManager.Push(L, (object)typeof(global::Metadata.ClientStageTemplate));
+			Lua.LuaManager.Push(L, typeof(global::Metadata.ClientStageTemplate));
 			return 1;
 		}
 
@@ -926,7 +926,7 @@ namespace Lua.AutoWrap
 			global::Metadata.ClientStageTemplate obj = (global::Metadata.ClientStageTemplate)o;
 			// The cast to object forces the general object overload of Push instead of a more
 			// specific one.
-			Lua.LuaManager.Push(L, (object)obj.difficultyData);
+			Lua.LuaManager.Push(L, obj.difficultyData);
 			return 1;
 		}
 

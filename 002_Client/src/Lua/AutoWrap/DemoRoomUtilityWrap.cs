@@ -114,7 +114,7 @@ namespace Lua.AutoWrap
 				// back after the return value, so Lua receives three values: the result, arg3 and
 				// arg4.
 				int o = Client.Character.DemoRoomUtility.OpenRoom(arg1, arg2, ref arg3, ref arg4);
-				LuaDLL.lua_pushnumber(L, (double)o);
+				LuaDLL.lua_pushnumber(L, o);
 				LuaManager.Push(L, arg3);
 				LuaManager.Push(L, arg4);
 				return 3;

@@ -148,7 +148,7 @@ namespace Lua.AutoWrap {
                 UnityEngine.Bounds o = obj.GetBounds();
                 // Casting to object selects the object overload of Push for the Bounds struct.
                 // Vector3 elsewhere uses its own overload.
-                LuaManager.Push(L, (object)o);
+                LuaManager.Push(L, o);
                 return 1;
             } else {
                 LuaDLL.luaL_error(L, "invalid arguments to method: Unique.Loot.DroppedItem.GetBounds" + count);

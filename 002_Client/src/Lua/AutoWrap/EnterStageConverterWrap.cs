@@ -62,7 +62,7 @@ namespace Lua.AutoWrap
             if (num == 0)
             {
                 global::Client.EnterStageConverter obj = new global::Client.EnterStageConverter();
-                global::Lua.LuaManager.Push(L, (object)obj);
+                global::Lua.LuaManager.Push(L, obj);
                 return 1;
             }
 
@@ -75,7 +75,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            global::Lua.LuaManager.Push(L, (object)typeof(global::Client.EnterStageConverter));
+            global::Lua.LuaManager.Push(L, typeof(global::Client.EnterStageConverter));
             return 1;
         }
 
@@ -463,7 +463,7 @@ namespace Lua.AutoWrap
             }
 
             global::Client.EnterStageConverter obj = (global::Client.EnterStageConverter)luaObject;
-            global::Lua.LuaManager.Push(L, (object)obj.playerInfoContainer);
+            global::Lua.LuaManager.Push(L, obj.playerInfoContainer);
             return 1;
         }
 
@@ -493,7 +493,7 @@ namespace Lua.AutoWrap
             }
 
             global::Client.EnterStageConverter obj = (global::Client.EnterStageConverter)luaObject;
-            global::Lua.LuaManager.Push(L, (object)obj.mapWorkConverter);
+            global::Lua.LuaManager.Push(L, obj.mapWorkConverter);
             return 1;
         }
 

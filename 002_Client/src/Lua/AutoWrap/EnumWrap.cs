@@ -113,7 +113,7 @@ namespace Lua.AutoWrap {
 				
 				// Lua has only doubles here, so the int result, which may be negative, zero or
 				// positive, is pushed as a number.
-				LuaDLL.lua_pushnumber(L, (double)ret);
+				LuaDLL.lua_pushnumber(L, ret);
 				
 				return 1;
 			} else {
@@ -186,7 +186,7 @@ namespace Lua.AutoWrap {
 				System.Enum obj = (System.Enum)LuaManager.GetNetObject(L, 1);
 				int ret = obj.GetHashCode();
 				
-				LuaDLL.lua_pushnumber(L, (double)ret);
+				LuaDLL.lua_pushnumber(L, ret);
 				
 				return 1;
 			} else {

@@ -62,7 +62,7 @@ namespace Lua.AutoWrap
 			else
 			    a1 = (p0) => 
 			    { 
-			        func.CallAction((Double)p0); 
+			        func.CallAction(p0); 
 			    };
 
 			obj.OnMiniteChanged += a1;

@@ -124,7 +124,7 @@ namespace Lua.AutoWrap
 				// Each LootData item is forwarded to the Lua function through CallAction. An error
 				// thrown inside the script surfaces during iteration, and the function is called
 				// once per item that IteratePickedItems visits.
-				global::Client.GameLootUtility.IteratePickedItems((luaFunction == null) ? ((global::System.Action<LootData>)null) : delegate(LootData p0)
+				global::Client.GameLootUtility.IteratePickedItems((luaFunction == null) ? null : delegate(LootData p0)
 				{
 					luaFunction.CallAction(p0);
 				});

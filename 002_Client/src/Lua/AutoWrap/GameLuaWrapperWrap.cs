@@ -31,7 +31,7 @@ namespace Lua.AutoWrap
         private static int GetClassType (System.IntPtr L) {
             // Pushes the Type object itself so scripts can pass the class type back to C# APIs
             // that expect one.
-            Lua.LuaManager.Push (L, (object) typeof (Client.GameLuaWrapper));
+            Lua.LuaManager.Push (L, typeof (Client.GameLuaWrapper));
             return 1;
         }
         [MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]

@@ -24,7 +24,7 @@ namespace Lua.AutoWrap
         }
         [MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
         private static int GetClassType (System.IntPtr L) {
-            Lua.LuaManager.Push (L, (object) typeof (Unique.GameMemProfiler.GameObjectProfilerInstance));
+            Lua.LuaManager.Push (L, typeof (Unique.GameMemProfiler.GameObjectProfilerInstance));
             return 1;
         }
         [MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]

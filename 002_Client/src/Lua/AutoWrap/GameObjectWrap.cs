@@ -296,7 +296,7 @@ namespace Lua.AutoWrap
         {
             // Takes no arguments and always pushes the GameObject Type, which scripts can pass to
             // the Type-based overloads.
-            LuaManager.Push(L, (object) typeof(GameObject));
+            LuaManager.Push(L, typeof(GameObject));
             return 1;
         }
 
@@ -612,7 +612,7 @@ namespace Lua.AutoWrap
             }
             GameObject obj2 = (GameObject) luaObject;
             // The scene value is boxed to object so it goes through the general push path.
-            LuaManager.Push(L, (object) obj2.scene);
+            LuaManager.Push(L, obj2.scene);
             return 1;
         }
 

@@ -99,7 +99,7 @@ namespace Lua.AutoWrap
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		static int GetClassType(IntPtr L)
 		{
-			Lua.LuaManager.Push(L, (object)typeof(Client.GameStageUtility));
+			Lua.LuaManager.Push(L, typeof(Client.GameStageUtility));
 			return 1;
 		}
 
@@ -201,7 +201,7 @@ namespace Lua.AutoWrap
 				// callee.
 				Client.Stages.LevelDifficulty _level = (Client.Stages.LevelDifficulty)(int)Lua.LuaManager.GetNumber(L, 1);
 				Metadata.ClientStageTemplate __cw_ret = Client.GameStageUtility.CalNextUnlock(_level, null);
-				Lua.LuaManager.Push(L, (object)__cw_ret);
+				Lua.LuaManager.Push(L, __cw_ret);
 				return 1;
 			}
 			if(count == 2)
@@ -211,7 +211,7 @@ namespace Lua.AutoWrap
 				// on in place of null.
 				System.Collections.Generic.List<System.Int32> _levels = Lua.LuaManager.GetList_Int32(L, 2);
 				Metadata.ClientStageTemplate __cw_ret = Client.GameStageUtility.CalNextUnlock(_level, _levels);
-				Lua.LuaManager.Push(L, (object)__cw_ret);
+				Lua.LuaManager.Push(L, __cw_ret);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "invalid arguments to method: Client.GameStageUtility.CalNextUnlock, args count = " + count);
@@ -259,7 +259,7 @@ namespace Lua.AutoWrap
 				int _id = (int)Lua.LuaManager.GetNumber(L, 1);
 				int _lvl = (int)Lua.LuaManager.GetNumber(L, 2);
 				Metadata.ClientStageTemplate __cw_ret = Client.GameStageUtility.GetClientStageTemplate(_id, _lvl);
-				Lua.LuaManager.Push(L, (object)__cw_ret);
+				Lua.LuaManager.Push(L, __cw_ret);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "invalid arguments to method: Client.GameStageUtility.GetClientStageTemplate, args count = " + count);
@@ -292,7 +292,7 @@ namespace Lua.AutoWrap
 				Client.CompletedStageData __cw_ret = Client.GameStageUtility.GetCompletedStatus(_curStageId);
 				// The result is pushed as a boxed object, so the script gets a userdata reference
 				// to the C# object.
-				Lua.LuaManager.Push(L, (object)__cw_ret);
+				Lua.LuaManager.Push(L, __cw_ret);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "invalid arguments to method: Client.GameStageUtility.GetCompletedStatus, args count = " + count);
@@ -320,7 +320,7 @@ namespace Lua.AutoWrap
 			if(count == 0)
 			{
 				Client.PlayerInfoContainer __cw_ret = Client.GameStageUtility.GetLastBattlePartners();
-				Lua.LuaManager.Push(L, (object)__cw_ret);
+				Lua.LuaManager.Push(L, __cw_ret);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "invalid arguments to method: Client.GameStageUtility.GetLastBattlePartners, args count = " + count);
@@ -376,7 +376,7 @@ namespace Lua.AutoWrap
 			{
 				Client.Stages.LevelDifficulty _level = (Client.Stages.LevelDifficulty)(int)Lua.LuaManager.GetNumber(L, 1);
 				Metadata.ClientStageTemplate __cw_ret = Client.GameStageUtility.GetMaxUnlockTemplate(_level, null);
-				Lua.LuaManager.Push(L, (object)__cw_ret);
+				Lua.LuaManager.Push(L, __cw_ret);
 				return 1;
 			}
 			if(count == 2)
@@ -384,7 +384,7 @@ namespace Lua.AutoWrap
 				Client.Stages.LevelDifficulty _level = (Client.Stages.LevelDifficulty)(int)Lua.LuaManager.GetNumber(L, 1);
 				System.Collections.Generic.List<System.Int32> _levels = Lua.LuaManager.GetList_Int32(L, 2);
 				Metadata.ClientStageTemplate __cw_ret = Client.GameStageUtility.GetMaxUnlockTemplate(_level, _levels);
-				Lua.LuaManager.Push(L, (object)__cw_ret);
+				Lua.LuaManager.Push(L, __cw_ret);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "invalid arguments to method: Client.GameStageUtility.GetMaxUnlockTemplate, args count = " + count);

@@ -163,7 +163,7 @@ namespace Lua.AutoWrap
 				long ret = vThis.GetCurUTCTimeMS();
 				// The long value goes back to Lua as a number. This is exact only up to 2^53,
 				// which millisecond timestamps stay well below.
-				LuaDLL.lua_pushnumber(L, (long)ret);
+				LuaDLL.lua_pushnumber(L, ret);
 				
 				return 1;                
 			}
@@ -214,7 +214,7 @@ namespace Lua.AutoWrap
 			{
 				Client.GameTimeManager vThis = (Client.GameTimeManager)LuaManager.GetNetObject(L, 1);
 				long ret = vThis.GetRoleCreateUTCForCalculateMs();
-				LuaDLL.lua_pushnumber(L, (long)ret);
+				LuaDLL.lua_pushnumber(L, ret);
 				
 				return 1;                
 			}
@@ -229,7 +229,7 @@ namespace Lua.AutoWrap
 			{
 				Client.GameTimeManager vThis = (Client.GameTimeManager)LuaManager.GetNetObject(L, 1);
 				long ret = vThis.GetServerStartUTCForCalculateMs();
-				LuaDLL.lua_pushnumber(L, (long)ret);
+				LuaDLL.lua_pushnumber(L, ret);
 				
 				return 1;                
 			}
@@ -256,7 +256,7 @@ namespace Lua.AutoWrap
 				int vMinute;
 				vMinute = (int)LuaManager.GetNumber(L, 6);
 				long ret = vThis.GetUTCMSByTimeInfoContainServerZone(vYear, vMonth, vDay, vHour, vMinute);
-				LuaDLL.lua_pushnumber(L, (long)ret);
+				LuaDLL.lua_pushnumber(L, ret);
 				
 				return 1;                
 			}

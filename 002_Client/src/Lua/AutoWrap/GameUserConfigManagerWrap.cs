@@ -57,7 +57,7 @@ namespace Lua.AutoWrap
                 int def = (int) Lua.LuaManager.GetNumber(L, 3);
                 int num5 = netObject.LoadRoleValue(key, def);
                 // Lua has one number type, so the int result goes back as a double.
-                LuaDLL.lua_pushnumber(L, (double) num5);
+                LuaDLL.lua_pushnumber(L, num5);
                 return 1;
             }
             if ((num == 3) && Lua.LuaManager.CheckTypes(L, 1, typeof(GameUserConfigManager), typeof(string), typeof(float)))
@@ -99,7 +99,7 @@ namespace Lua.AutoWrap
                 string key = Lua.LuaManager.GetString(L, 2);
                 int def = (int) Lua.LuaManager.GetNumber(L, 3);
                 int num5 = netObject.LoadValue(key, def);
-                LuaDLL.lua_pushnumber(L, (double) num5);
+                LuaDLL.lua_pushnumber(L, num5);
                 return 1;
             }
             if ((num == 3) && Lua.LuaManager.CheckTypes(L, 1, typeof(GameUserConfigManager), typeof(string), typeof(float)))

@@ -125,7 +125,7 @@ namespace Lua.AutoWrap
             {
                 // Returns the count as a Lua number. A template with no pet stats yields 0.
                 int num2 = ((GemEchoTemplate) Lua.LuaManager.GetNetObject(L, 1)).GetPetStatCount();
-                LuaDLL.lua_pushnumber(L, (double) num2);
+                LuaDLL.lua_pushnumber(L, num2);
                 return 1;
             }
             LuaDLL.luaL_error(L, "invalid arguments to method: Metadata.GemEchoTemplate.GetPetStatCount" + num);
@@ -158,7 +158,7 @@ namespace Lua.AutoWrap
             if (num == 1)
             {
                 int num2 = ((GemEchoTemplate) Lua.LuaManager.GetNetObject(L, 1)).GetPlayerStatCount();
-                LuaDLL.lua_pushnumber(L, (double) num2);
+                LuaDLL.lua_pushnumber(L, num2);
                 return 1;
             }
             LuaDLL.luaL_error(L, "invalid arguments to method: Metadata.GemEchoTemplate.GetPlayerStatCount" + num);
@@ -190,7 +190,7 @@ namespace Lua.AutoWrap
             if (num == 1)
             {
                 int num2 = ((GemEchoTemplate) Lua.LuaManager.GetNetObject(L, 1)).GetRoleSkill();
-                LuaDLL.lua_pushnumber(L, (double) num2);
+                LuaDLL.lua_pushnumber(L, num2);
                 return 1;
             }
             LuaDLL.luaL_error(L, "invalid arguments to method: Metadata.GemEchoTemplate.GetRoleSkill" + num);

@@ -196,7 +196,7 @@ namespace Lua.AutoWrap
 			// If index 2 is not a function, arg2 is null, the subscription adds null, and a null
 			// delegate is pushed back. Adding null to an event leaves the existing subscribers
 			// unchanged.
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				// Runs the Lua function with the sender and the reply object, in that order. Each
@@ -220,7 +220,7 @@ namespace Lua.AutoWrap
 		private static int add_OnChangePetEquipReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -238,7 +238,7 @@ namespace Lua.AutoWrap
 		private static int add_OnChangePetRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -257,7 +257,7 @@ namespace Lua.AutoWrap
 		private static int add_OnChangePetReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -275,7 +275,7 @@ namespace Lua.AutoWrap
 		private static int add_OnDecomposePetRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -293,7 +293,7 @@ namespace Lua.AutoWrap
 		private static int add_OnDecomposePetReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -311,7 +311,7 @@ namespace Lua.AutoWrap
 		private static int add_OnEatFish(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -329,7 +329,7 @@ namespace Lua.AutoWrap
 		private static int add_OnEatFishLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -349,7 +349,7 @@ namespace Lua.AutoWrap
 		private static int add_OnFishItemChanged(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.Stock.PlayerBag, Client.Stock.StockItem>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -368,7 +368,7 @@ namespace Lua.AutoWrap
 		private static int add_OnFishItemRemoved(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.Stock.PlayerBag, Client.Stock.StockItem>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -386,7 +386,7 @@ namespace Lua.AutoWrap
 		private static int add_OnGetNewPetRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -404,7 +404,7 @@ namespace Lua.AutoWrap
 		private static int add_OnGetNewPetReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -423,7 +423,7 @@ namespace Lua.AutoWrap
 		private static int add_OnPetActiveBlessLuaRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -441,7 +441,7 @@ namespace Lua.AutoWrap
 		private static int add_OnPetActiveBlessRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -459,7 +459,7 @@ namespace Lua.AutoWrap
 		private static int add_OnPetActiveSpiritRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -477,7 +477,7 @@ namespace Lua.AutoWrap
 		private static int add_OnPetActiveSpiritReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -495,7 +495,7 @@ namespace Lua.AutoWrap
 		private static int add_OnPetConstellationClearRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -513,7 +513,7 @@ namespace Lua.AutoWrap
 		private static int add_OnPetConstellationClearReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -531,7 +531,7 @@ namespace Lua.AutoWrap
 		private static int add_OnPetExchangeSpiritRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -549,7 +549,7 @@ namespace Lua.AutoWrap
 		private static int add_OnPetExchangeSpiritReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -567,7 +567,7 @@ namespace Lua.AutoWrap
 		private static int add_OnPetUpBlessRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -585,7 +585,7 @@ namespace Lua.AutoWrap
 		private static int add_OnPetUpBlessReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -603,7 +603,7 @@ namespace Lua.AutoWrap
 		private static int add_OnPetUpSpiritRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -621,7 +621,7 @@ namespace Lua.AutoWrap
 		private static int add_OnPetUpSpiritReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -640,7 +640,7 @@ namespace Lua.AutoWrap
 		private static int add_OnRebirthPetRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -658,7 +658,7 @@ namespace Lua.AutoWrap
 		private static int add_OnRebirthPetReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -677,7 +677,7 @@ namespace Lua.AutoWrap
 		private static int add_OnSyncPetExp(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -695,7 +695,7 @@ namespace Lua.AutoWrap
 		private static int add_OnSyncPetExpLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -713,7 +713,7 @@ namespace Lua.AutoWrap
 		private static int add_OnSyncPetInfo(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -731,7 +731,7 @@ namespace Lua.AutoWrap
 		private static int add_OnSyncPetInfoLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -749,7 +749,7 @@ namespace Lua.AutoWrap
 		private static int add_OnSyncRolePetCombatPower(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -767,7 +767,7 @@ namespace Lua.AutoWrap
 		private static int add_OnSyncRolePetCombatPowerLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -785,7 +785,7 @@ namespace Lua.AutoWrap
 		private static int add_OnUpgradeGradationRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -803,7 +803,7 @@ namespace Lua.AutoWrap
 		private static int add_OnUpgradeGradationReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -822,7 +822,7 @@ namespace Lua.AutoWrap
 		private static int add_OnUpgradeLevelRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -840,7 +840,7 @@ namespace Lua.AutoWrap
 		private static int add_OnUpgradeLevelReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -858,7 +858,7 @@ namespace Lua.AutoWrap
 		private static int add_OnUpgradeStarRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -876,7 +876,7 @@ namespace Lua.AutoWrap
 		private static int add_OnUpgradeStarReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -894,7 +894,7 @@ namespace Lua.AutoWrap
 		private static int add_OnUsePiecesRe(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, LanraRel.IBean>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -912,7 +912,7 @@ namespace Lua.AutoWrap
 		private static int add_OnUsePiecesReLua(IntPtr L)
 		{
 			Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
-			LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 2);
+			LuaFunction arg2 = LuaManager.GetFunction(L, 2);
 			var arg0 = arg2 == null ? null : (Action<Client.HostPlayerPetsInfo, Client.PetLuaBeanBase>)((p0, p1) =>
 			{
 				arg2.CallAction(p0, p1);
@@ -1473,7 +1473,7 @@ namespace Lua.AutoWrap
 				// The list must be a C# List<int> already created and passed in. A plain Lua table
 				// fails this cast.
 				System.Collections.Generic.List<System.Int32> arg0 = (System.Collections.Generic.List<System.Int32>)LuaManager.GetNetObject(L, 2);
-				LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 3);
+				LuaFunction arg2 = LuaManager.GetFunction(L, 3);
 				// A Lua filter that returns anything other than a boolean yields false through
 				// GetBoolean(false), which excludes that pet. If index 3 is not a function, the
 				// predicate is null and is passed on as null.
@@ -1493,7 +1493,7 @@ namespace Lua.AutoWrap
 			{
 				Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
 				System.Collections.Generic.List<System.Int32> arg0 = (System.Collections.Generic.List<System.Int32>)LuaManager.GetNetObject(L, 2);
-				LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 3);
+				LuaFunction arg2 = LuaManager.GetFunction(L, 3);
 				var arg1 = arg2 == null ? null : (Predicate<Client.SinglePetInfo>)((p0) =>
 				{
 					return arg2.CallFunc(p0).GetBoolean(false);
@@ -1510,7 +1510,7 @@ namespace Lua.AutoWrap
 			{
 				Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
 				System.Collections.Generic.List<System.Int32> arg0 = (System.Collections.Generic.List<System.Int32>)LuaManager.GetNetObject(L, 2);
-				LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 3);
+				LuaFunction arg2 = LuaManager.GetFunction(L, 3);
 				var arg1 = arg2 == null ? null : (Predicate<Client.SinglePetInfo>)((p0) =>
 				{
 					return arg2.CallFunc(p0).GetBoolean(false);
@@ -1528,7 +1528,7 @@ namespace Lua.AutoWrap
 			{
 				Client.HostPlayerPetsInfo obj = (Client.HostPlayerPetsInfo)LuaManager.GetNetObject(L, 1);
 				System.Collections.Generic.List<System.Int32> arg0 = (System.Collections.Generic.List<System.Int32>)LuaManager.GetNetObject(L, 2);
-				LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(L, 3);
+				LuaFunction arg2 = LuaManager.GetFunction(L, 3);
 				var arg1 = arg2 == null ? null : (Predicate<Client.SinglePetInfo>)((p0) =>
 				{
 					return arg2.CallFunc(p0).GetBoolean(false);

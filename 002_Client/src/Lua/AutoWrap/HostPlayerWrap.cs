@@ -72,7 +72,7 @@ namespace Lua.AutoWrap
 			System.Action<Client.Character.HostPlayer,Unique.Skill.StatusEffect> cb = (arg2!=null) ? delegate (Client.Character.HostPlayer p0,Unique.Skill.StatusEffect p1)
 			{
 				arg2.CallAction(p0, p1);
-			} : (System.Action<Client.Character.HostPlayer,Unique.Skill.StatusEffect>)null;
+			} : null;
 			obj.OnStatusEffectStarted += cb;
 			// The delegate is returned so the script can keep it and later pass the same object to
 			// the matching remove method; a fresh Lua function would not match and would not
@@ -89,7 +89,7 @@ namespace Lua.AutoWrap
 			System.Action<Client.Character.HostPlayer,Unique.Skill.StatusEffect> cb = (arg2!=null) ? delegate (Client.Character.HostPlayer p0,Unique.Skill.StatusEffect p1)
 			{
 				arg2.CallAction(p0, p1);
-			} : (System.Action<Client.Character.HostPlayer,Unique.Skill.StatusEffect>)null;
+			} : null;
 			obj.OnStatusEffectStopped += cb;
 			Lua.LuaManager.Push(L, cb);
 			return 1;

@@ -148,7 +148,7 @@ namespace Lua.AutoWrap
 					// The Lua function is held by the closure, so it stays referenced for as long
 					// as LoadUI keeps the delegate.
 					arg1.CallAction();
-				} : (System.Action)null);
+				} : null);
 				Lua.LuaManager.Push(L, o);
 				return 1;
 			}

@@ -44,7 +44,7 @@ namespace Lua.AutoWrap
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		private static int GetClassType(IntPtr L)
 		{
-			LuaManager.Push(L, (object)typeof(ILuaController));
+			LuaManager.Push(L, typeof(ILuaController));
 			return 1;
 		}
 
@@ -58,7 +58,7 @@ namespace Lua.AutoWrap
 			// null, which leaves the event unchanged.
 			Action<bool> handler = func == null ? null : new Action<bool>(visible => func.CallAction(visible));
 			controller.beforeVisibleChanged += handler;
-			LuaManager.Push(L, (object)handler);
+			LuaManager.Push(L, handler);
 			return 1;
 		}
 
@@ -67,9 +67,9 @@ namespace Lua.AutoWrap
 		{
 			ILuaController controller = (ILuaController)LuaManager.GetNetObject(L, 1);
 			LuaFunction func = LuaManager.GetFunction(L, 2);
-			Action<ILuaWindow> handler = func == null ? null : new Action<ILuaWindow>(window => func.CallAction((object)window));
+			Action<ILuaWindow> handler = func == null ? null : new Action<ILuaWindow>(window => func.CallAction(window));
 			controller.onWindowLoaded += handler;
-			LuaManager.Push(L, (object)handler);
+			LuaManager.Push(L, handler);
 			return 1;
 		}
 
@@ -103,7 +103,7 @@ namespace Lua.AutoWrap
 			{
 				ILuaController controller = (ILuaController)LuaManager.GetNetObject(L, 1);
 				ILuaWindow window = controller.GetWindow();
-				LuaManager.Push(L, (object)window);
+				LuaManager.Push(L, window);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "" + count);

@@ -41,7 +41,7 @@ namespace Lua.AutoWrap
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		private static int GetClassType(IntPtr L)
 		{
-			LuaManager.Push(L, (object)typeof(ILuaWindowBase));
+			LuaManager.Push(L, typeof(ILuaWindowBase));
 			return 1;
 		}
 
@@ -54,7 +54,7 @@ namespace Lua.AutoWrap
 			// remove_beforeVisibleChanged; it is the only handle that can unsubscribe.
 			Action<bool> handler = func == null ? null : new Action<bool>(visible => func.CallAction(visible));
 			window.beforeVisibleChanged += handler;
-			LuaManager.Push(L, (object)handler);
+			LuaManager.Push(L, handler);
 			return 1;
 		}
 
@@ -93,7 +93,7 @@ namespace Lua.AutoWrap
 				GameObject go = window.GetGameObject();
 				// Pushed through the UnityEngine.Object overload so Lua receives a Unity object
 				// reference rather than a generic boxed value.
-				LuaManager.Push(L, (UnityEngine.Object)go);
+				LuaManager.Push(L, go);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "" + count);

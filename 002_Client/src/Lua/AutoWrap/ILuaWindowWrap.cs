@@ -37,7 +37,7 @@ namespace Lua.AutoWrap
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		private static int GetClassType(IntPtr L)
 		{
-			LuaManager.Push(L, (object)typeof(ILuaWindow));
+			LuaManager.Push(L, typeof(ILuaWindow));
 			return 1;
 		}
 
@@ -51,7 +51,7 @@ namespace Lua.AutoWrap
 			{
 				ILuaWindow window = (ILuaWindow)LuaManager.GetNetObject(L, 1);
 				ILuaController controller = window.GetController();
-				LuaManager.Push(L, (object)controller);
+				LuaManager.Push(L, controller);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "" + count);

@@ -43,7 +43,7 @@ namespace Lua.AutoWrap
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		private static int GetClassType(IntPtr L)
 		{
-			LuaManager.Push(L, (object)typeof(IWebNode));
+			LuaManager.Push(L, typeof(IWebNode));
 			return 1;
 		}
 

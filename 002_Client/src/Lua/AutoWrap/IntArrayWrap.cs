@@ -37,7 +37,7 @@ namespace Lua.AutoWrap
 			if (count == 0)
 			{
 				IntArray intArray = new IntArray();
-				LuaManager.Push(L, (object)intArray);
+				LuaManager.Push(L, intArray);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "" + count);
@@ -47,7 +47,7 @@ namespace Lua.AutoWrap
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		private static int GetClassType(IntPtr L)
 		{
-			LuaManager.Push(L, (object)typeof(IntArray));
+			LuaManager.Push(L, typeof(IntArray));
 			return 1;
 		}
 

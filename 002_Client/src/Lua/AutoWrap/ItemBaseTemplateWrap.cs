@@ -73,7 +73,7 @@ namespace Lua.AutoWrap {
         /// </summary>
         [MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
         static int GetClassType(IntPtr L) {
-            Lua.LuaManager.Push(L, (object)typeof(Metadata.ItemBaseTemplate));
+            Lua.LuaManager.Push(L, typeof(Metadata.ItemBaseTemplate));
             return 1;
         }
         
@@ -108,7 +108,7 @@ namespace Lua.AutoWrap {
             if (count == 1) {
                 int arg0 = ((int)(LuaManager.GetNumber(L, 1)));
                 Metadata.ItemBaseTemplate o = Metadata.ItemBaseTemplate.GetTemplate(arg0);
-                LuaManager.Push(L, (object)o);
+                LuaManager.Push(L, o);
                 return 1;
             }
             LuaDLL.luaL_error(L, "invalid arguments to method: Metadata.ItemBaseTemplate.GetTemplate" + count);

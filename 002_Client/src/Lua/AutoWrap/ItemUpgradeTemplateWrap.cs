@@ -50,7 +50,7 @@ namespace Lua.AutoWrap {
             int count = LuaDLL.lua_gettop(L);
             if (count == 0) {
                 Metadata.ItemUpgradeTemplate obj = new Metadata.ItemUpgradeTemplate();
-                LuaManager.Push(L, (object)obj);		
+                LuaManager.Push(L, obj);		
                 return 1;
             }
             LuaDLL.luaL_error(L, "invalid arguments to method: Metadata.ItemUpgradeTemplate.New" + count);
@@ -59,7 +59,7 @@ namespace Lua.AutoWrap {
         
         [MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
         static int GetClassType(IntPtr L) {
-            Lua.LuaManager.Push(L, (object)typeof(Metadata.ItemUpgradeTemplate));
+            Lua.LuaManager.Push(L, typeof(Metadata.ItemUpgradeTemplate));
             return 1;
         }
 

@@ -34,7 +34,7 @@ namespace Lua.AutoWrap
 			if (count == 0)
 			{
 				UnityEngine.Light obj = new UnityEngine.Light();
-				LuaManager.Push(L, obj as UnityEngine.Object);
+				LuaManager.Push(L, obj);
 				return 1;
 			}
 			else

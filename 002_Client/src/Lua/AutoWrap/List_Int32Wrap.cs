@@ -69,7 +69,7 @@ namespace Lua.AutoWrap
         private static int GetClassType(IntPtr L)
         {
             // Pushes the Type object for List<int> itself, not an instance of the list.
-            LuaManager.Push(L, (object) typeof(List<int>));
+            LuaManager.Push(L, typeof(List<int>));
             return 1;
         }
 
@@ -94,7 +94,7 @@ namespace Lua.AutoWrap
             int index = (int) LuaManager.GetNumber(L, 2);
             int num = l[index];
             // The int is widened to a Lua number; every int fits exactly in a double.
-            LuaDLL.lua_pushnumber(L, (double) num);
+            LuaDLL.lua_pushnumber(L, num);
             return 1;
         }
 
@@ -160,7 +160,7 @@ namespace Lua.AutoWrap
                 // returns the bitwise complement of the insertion point: in {1, 3, 5}, searching 4
                 // gives ~2 = -3.
                 int num2 = l.BinarySearch(item);
-                LuaDLL.lua_pushnumber(L, (double) num2);
+                LuaDLL.lua_pushnumber(L, num2);
                 return 1;
             }
             if (num == 3)
@@ -169,7 +169,7 @@ namespace Lua.AutoWrap
                 int item = (int) LuaManager.GetNumber(L, 2);
                 IComparer<int> comparer = (IComparer<int>) LuaManager.GetNetObject(L, 3);
                 int num3 = l.BinarySearch(item, comparer);
-                LuaDLL.lua_pushnumber(L, (double) num3);
+                LuaDLL.lua_pushnumber(L, num3);
                 return 1;
             }
             // The five-argument form is index, count, item, comparer. There is no four-argument
@@ -182,7 +182,7 @@ namespace Lua.AutoWrap
                 int item = (int) LuaManager.GetNumber(L, 4);
                 IComparer<int> comparer = (IComparer<int>) LuaManager.GetNetObject(L, 5);
                 int num4 = l.BinarySearch(index, count, item, comparer);
-                LuaDLL.lua_pushnumber(L, (double) num4);
+                LuaDLL.lua_pushnumber(L, num4);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(479798), num));
@@ -288,7 +288,7 @@ namespace Lua.AutoWrap
                 // List.Find returns default(int), which is 0, when nothing matches. A script
                 // cannot tell "no match" from a stored 0; use FindIndex when that matters.
                 int num2 = l.Find(arg2 == null ? null : new Predicate<int>(p0 => arg2.CallFunc(p0).GetBoolean(false)));
-                LuaDLL.lua_pushnumber(L, (double) num2);
+                LuaDLL.lua_pushnumber(L, num2);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(480332), num));
@@ -321,7 +321,7 @@ namespace Lua.AutoWrap
                 LuaFunction arg2 = LuaManager.GetFunction(L, 2);
                 // Returns -1 when nothing matches.
                 int num2 = l.FindIndex(arg2 == null ? null : new Predicate<int>(p0 => arg2.CallFunc(p0).GetBoolean(false)));
-                LuaDLL.lua_pushnumber(L, (double) num2);
+                LuaDLL.lua_pushnumber(L, num2);
                 return 1;
             }
             if (num == 3)
@@ -332,7 +332,7 @@ namespace Lua.AutoWrap
                 // The search runs from startIndex to the end of the list. A startIndex above Count
                 // throws.
                 int num3 = l.FindIndex(startIndex, arg3 == null ? null : new Predicate<int>(p0 => arg3.CallFunc(p0).GetBoolean(false)));
-                LuaDLL.lua_pushnumber(L, (double) num3);
+                LuaDLL.lua_pushnumber(L, num3);
                 return 1;
             }
             if (num == 4)
@@ -342,7 +342,7 @@ namespace Lua.AutoWrap
                 int count = (int) LuaManager.GetNumber(L, 3);
                 LuaFunction arg4 = LuaManager.GetFunction(L, 4);
                 int num4 = l.FindIndex(startIndex, count, arg4 == null ? null : new Predicate<int>(p0 => arg4.CallFunc(p0).GetBoolean(false)));
-                LuaDLL.lua_pushnumber(L, (double) num4);
+                LuaDLL.lua_pushnumber(L, num4);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(480538), num));
@@ -358,7 +358,7 @@ namespace Lua.AutoWrap
                 List<int> l = LuaManager.GetList_Int32(L, 1);
                 LuaFunction arg2 = LuaManager.GetFunction(L, 2);
                 int num2 = l.FindLast(arg2 == null ? null : new Predicate<int>(p0 => arg2.CallFunc(p0).GetBoolean(false)));
-                LuaDLL.lua_pushnumber(L, (double) num2);
+                LuaDLL.lua_pushnumber(L, num2);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(480648), num));
@@ -374,7 +374,7 @@ namespace Lua.AutoWrap
                 List<int> l = LuaManager.GetList_Int32(L, 1);
                 LuaFunction arg2 = LuaManager.GetFunction(L, 2);
                 int num2 = l.FindLastIndex(arg2 == null ? null : new Predicate<int>(p0 => arg2.CallFunc(p0).GetBoolean(false)));
-                LuaDLL.lua_pushnumber(L, (double) num2);
+                LuaDLL.lua_pushnumber(L, num2);
                 return 1;
             }
             if (num == 3)
@@ -384,7 +384,7 @@ namespace Lua.AutoWrap
                 LuaFunction arg3 = LuaManager.GetFunction(L, 3);
                 // The search runs backward from startIndex toward index 0.
                 int num3 = l.FindLastIndex(startIndex, arg3 == null ? null : new Predicate<int>(p0 => arg3.CallFunc(p0).GetBoolean(false)));
-                LuaDLL.lua_pushnumber(L, (double) num3);
+                LuaDLL.lua_pushnumber(L, num3);
                 return 1;
             }
             if (num == 4)
@@ -396,7 +396,7 @@ namespace Lua.AutoWrap
                 // count reaches backward from startIndex, so the range is startIndex-count+1 to
                 // startIndex.
                 int num4 = l.FindLastIndex(startIndex, count, arg4 == null ? null : new Predicate<int>(p0 => arg4.CallFunc(p0).GetBoolean(false)));
-                LuaDLL.lua_pushnumber(L, (double) num4);
+                LuaDLL.lua_pushnumber(L, num4);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(480756), num));
@@ -413,7 +413,7 @@ namespace Lua.AutoWrap
                 LuaFunction arg2 = LuaManager.GetFunction(L, 2);
                 // Each item reaches the script as a Lua number. If the script function changes
                 // this list during the walk, ForEach throws InvalidOperationException.
-                l.ForEach(arg2 == null ? null : new Action<int>(p0 => arg2.CallAction((double) p0)));
+                l.ForEach(arg2 == null ? null : new Action<int>(p0 => arg2.CallAction(p0)));
                 return 0;
             }
             LuaDLL.luaL_error(L, string.Concat(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(480874), num));
@@ -430,7 +430,7 @@ namespace Lua.AutoWrap
                 // The enumerator is a struct, so boxing it pushes a copy. Advancing that copy does
                 // not affect any other copy, and it becomes invalid once the list is changed.
                 List<int>.Enumerator enumerator = l.GetEnumerator();
-                LuaManager.Push(L, (object) enumerator);
+                LuaManager.Push(L, enumerator);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(480980), num));
@@ -465,7 +465,7 @@ namespace Lua.AutoWrap
                 List<int> l = LuaManager.GetList_Int32(L, 1);
                 int item = (int) LuaManager.GetNumber(L, 2);
                 int num2 = l.IndexOf(item);
-                LuaDLL.lua_pushnumber(L, (double) num2);
+                LuaDLL.lua_pushnumber(L, num2);
                 return 1;
             }
             if (num == 3)
@@ -475,7 +475,7 @@ namespace Lua.AutoWrap
                 int index = (int) LuaManager.GetNumber(L, 3);
                 // The search runs from index to the end; a miss returns -1.
                 int num3 = l.IndexOf(item, index);
-                LuaDLL.lua_pushnumber(L, (double) num3);
+                LuaDLL.lua_pushnumber(L, num3);
                 return 1;
             }
             if (num == 4)
@@ -486,7 +486,7 @@ namespace Lua.AutoWrap
                 int count = (int) LuaManager.GetNumber(L, 4);
                 // The search covers count items starting at index.
                 int num4 = l.IndexOf(item, index, count);
-                LuaDLL.lua_pushnumber(L, (double) num4);
+                LuaDLL.lua_pushnumber(L, num4);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(481206), num));
@@ -536,7 +536,7 @@ namespace Lua.AutoWrap
                 List<int> l = LuaManager.GetList_Int32(L, 1);
                 int item = (int) LuaManager.GetNumber(L, 2);
                 int num2 = l.LastIndexOf(item);
-                LuaDLL.lua_pushnumber(L, (double) num2);
+                LuaDLL.lua_pushnumber(L, num2);
                 return 1;
             }
             if (num == 3)
@@ -546,7 +546,7 @@ namespace Lua.AutoWrap
                 int index = (int) LuaManager.GetNumber(L, 3);
                 // The search runs backward from index toward the start of the list.
                 int num3 = l.LastIndexOf(item, index);
-                LuaDLL.lua_pushnumber(L, (double) num3);
+                LuaDLL.lua_pushnumber(L, num3);
                 return 1;
             }
             if (num == 4)
@@ -557,7 +557,7 @@ namespace Lua.AutoWrap
                 int count = (int) LuaManager.GetNumber(L, 4);
                 // count reaches backward from index, not forward.
                 int num4 = l.LastIndexOf(item, index, count);
-                LuaDLL.lua_pushnumber(L, (double) num4);
+                LuaDLL.lua_pushnumber(L, num4);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(481530), num));
@@ -592,7 +592,7 @@ namespace Lua.AutoWrap
                 LuaFunction arg2 = LuaManager.GetFunction(L, 2);
                 // Returns how many items were removed; 0 when none matched.
                 int num2 = l.RemoveAll(arg2 == null ? null : new Predicate<int>(p0 => arg2.CallFunc(p0).GetBoolean(false)));
-                LuaDLL.lua_pushnumber(L, (double) num2);
+                LuaDLL.lua_pushnumber(L, num2);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(481748), num));

@@ -184,7 +184,7 @@ namespace Lua.AutoWrap
 				LuaFunction arg0 = LuaManager.GetFunction(L, 2);
 				// A nil or non-function argument passes null through, so the loader receives no
 				// callback rather than a no-op one.
-				obj.ShowLoadingController(arg0==null ? null : (Action<Unique.Web.WebGroup>)delegate (Unique.Web.WebGroup p0)
+				obj.ShowLoadingController(arg0==null ? null : delegate (Unique.Web.WebGroup p0)
 				{
 					// The delegate keeps the Lua function reference alive for as long as the
 					// loader holds the callback.
@@ -210,7 +210,7 @@ namespace Lua.AutoWrap
 				LuaFunction arg0 = LuaManager.GetFunction(L, 2);
 				// Same callback wrapping as ShowLoadingController: each WebGroup handed back is
 				// forwarded to the script function.
-				obj.StartLoading(arg0==null ? null : (Action<Unique.Web.WebGroup>)delegate (Unique.Web.WebGroup p0)
+				obj.StartLoading(arg0==null ? null : delegate (Unique.Web.WebGroup p0)
 				{
 					arg0.CallAction(p0);
 				});

@@ -63,7 +63,7 @@ namespace Lua.AutoWrap
                 LuaFunction arg2 = LuaManager.GetFunction(L, 3);
                 // Each Lua function is wrapped in a delegate that forwards the callback arguments.
                 // A nil or missing function becomes a null delegate rather than an empty one.
-                Unique.UIEngine.LongPressRecognize o = Unique.UIEngine.LongPressRecognize.Regist(arg0, arg1 == null ? null : new Unique.UIEngine.LongPressRecognize.OnClickDelegate((TheArg00) => { arg1.CallAction((UnityEngine.Object)TheArg00); }), arg2 == null ? null : new Unique.UIEngine.LongPressRecognize.OnLongPressDelegate((TheArg00, TheArg01) => { arg2.CallAction((object)TheArg00, (object)TheArg01); }));
+                Unique.UIEngine.LongPressRecognize o = Unique.UIEngine.LongPressRecognize.Regist(arg0, arg1 == null ? null : new Unique.UIEngine.LongPressRecognize.OnClickDelegate((TheArg00) => { arg1.CallAction(TheArg00); }), arg2 == null ? null : new Unique.UIEngine.LongPressRecognize.OnLongPressDelegate((TheArg00, TheArg01) => { arg2.CallAction(TheArg00, TheArg01); }));
                 LuaManager.Push(L, o);
                 return 1;
             }
@@ -77,7 +77,7 @@ namespace Lua.AutoWrap
                 LuaFunction arg3 = LuaManager.GetFunction(L, 4);
                 // This uses the same wrapping as the three-argument form, so the two overloads
                 // deliver the same callback arguments to Lua.
-                Unique.UIEngine.LongPressRecognize o = Unique.UIEngine.LongPressRecognize.Regist(arg0, arg1, arg2 == null ? null : new Unique.UIEngine.LongPressRecognize.OnClickDelegate((TheArg00) => { arg2.CallAction((UnityEngine.Object)TheArg00); }), arg3 == null ? null : new Unique.UIEngine.LongPressRecognize.OnLongPressDelegate((TheArg00, TheArg01) => { arg3.CallAction((object)TheArg00, (object)TheArg01); }));
+                Unique.UIEngine.LongPressRecognize o = Unique.UIEngine.LongPressRecognize.Regist(arg0, arg1, arg2 == null ? null : new Unique.UIEngine.LongPressRecognize.OnClickDelegate((TheArg00) => { arg2.CallAction(TheArg00); }), arg3 == null ? null : new Unique.UIEngine.LongPressRecognize.OnLongPressDelegate((TheArg00, TheArg01) => { arg3.CallAction(TheArg00, TheArg01); }));
                 LuaManager.Push(L, o);
                 return 1;
             }

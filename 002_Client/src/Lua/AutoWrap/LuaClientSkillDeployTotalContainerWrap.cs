@@ -17,13 +17,13 @@ namespace Lua.AutoWrap {
         /// </summary>
         public static void Register(IntPtr L) {
             Lua.LuaMethod[] reg = new Lua.LuaMethod[] {
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)157220), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.New)),
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)157230), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.GetClassType)),
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)158564), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.get_Item)),
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)339408), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.Add))};
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157220), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.New)),
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157230), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.GetClassType)),
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(158564), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.get_Item)),
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(339408), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.Add))};
             Lua.LuaField[] field = new Lua.LuaField[] {
-                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)378480), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.get_container), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.set_container)),
-                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)377756), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.get_Count), null)};
+                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(378480), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.get_container), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.set_container)),
+                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(377756), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalContainerWrap.get_Count), null)};
             Lua.LuaManager.RegisterLib(L, "Client.BattleFSM.LuaClientSkillDeployTotalContainer", typeof(Client.BattleFSM.LuaClientSkillDeployTotalContainer), reg, field, typeof(object));
         }
         
@@ -34,11 +34,11 @@ namespace Lua.AutoWrap {
             int count = LuaInterface.LuaDLL.lua_gettop(L);
             if ((count == 0)) {
                 Client.BattleFSM.LuaClientSkillDeployTotalContainer obj = new Client.BattleFSM.LuaClientSkillDeployTotalContainer();
-                Lua.LuaManager.Push(L, (object)obj);
+                Lua.LuaManager.Push(L, obj);
                 return 1;
             }
             else {
-                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)495396) + count));
+                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(495396) + count));
                 return 0;
             }
         }
@@ -60,7 +60,7 @@ namespace Lua.AutoWrap {
             // The index goes straight to the container's indexer with no range check here, so an
             // out-of-range index fails inside that indexer.
             Client.BattleFSM.LuaClientSkillDeployTotal o = obj[arg0];
-            Lua.LuaManager.Push(L, (object)o);
+            Lua.LuaManager.Push(L, o);
             return 1;
         }
         
@@ -76,7 +76,7 @@ namespace Lua.AutoWrap {
                 return 0;
             }
             else {
-                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)495550) + count));
+                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(495550) + count));
                 return 0;
             }
         }
@@ -86,7 +86,7 @@ namespace Lua.AutoWrap {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             // A missing or nil self is raised as a Lua error before the cast below is reached.
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)378790));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(378790));
             }
             Client.BattleFSM.LuaClientSkillDeployTotalContainer self = ((Client.BattleFSM.LuaClientSkillDeployTotalContainer)(o));
             Lua.LuaManager.Push<Client.BattleFSM.LuaClientSkillDeployTotal>(L, self.container);
@@ -97,7 +97,7 @@ namespace Lua.AutoWrap {
         private static int set_container(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)378872));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(378872));
             }
             ((Client.BattleFSM.LuaClientSkillDeployTotalContainer)(o)).container = ((System.Collections.Generic.List<Client.BattleFSM.LuaClientSkillDeployTotal>)(Lua.LuaManager.GetNetObject(L, 3)));
             return 0;
@@ -107,7 +107,7 @@ namespace Lua.AutoWrap {
         private static int get_Count(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)482776));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(482776));
             }
             Client.BattleFSM.LuaClientSkillDeployTotalContainer self = ((Client.BattleFSM.LuaClientSkillDeployTotalContainer)(o));
             Lua.LuaManager.Push(L, self.Count);

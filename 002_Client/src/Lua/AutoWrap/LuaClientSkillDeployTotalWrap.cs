@@ -13,13 +13,13 @@ namespace Lua.AutoWrap {
         
         public static void Register(IntPtr L) {
             Lua.LuaMethod[] reg = new Lua.LuaMethod[] {
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)157220), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.New)),
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)157230), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.GetClassType)),
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)339408), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.Add))};
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157220), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.New)),
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157230), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.GetClassType)),
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(339408), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.Add))};
             Lua.LuaField[] field = new Lua.LuaField[] {
-                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)495704), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.get_skillDeployValues), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.set_skillDeployValues)),
-                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)495742), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.get_skillDeployIndexs), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.set_skillDeployIndexs)),
-                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)495780), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.get_deployName), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.set_deployName))};
+                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(495704), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.get_skillDeployValues), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.set_skillDeployValues)),
+                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(495742), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.get_skillDeployIndexs), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.set_skillDeployIndexs)),
+                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(495780), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.get_deployName), new LuaInterface.LuaCSFunction(LuaClientSkillDeployTotalWrap.set_deployName))};
             Lua.LuaManager.RegisterLib(L, "Client.BattleFSM.LuaClientSkillDeployTotal", typeof(Client.BattleFSM.LuaClientSkillDeployTotal), reg, field, typeof(object));
         }
         
@@ -30,11 +30,11 @@ namespace Lua.AutoWrap {
             // argument count.
             if ((count == 0)) {
                 Client.BattleFSM.LuaClientSkillDeployTotal obj = new Client.BattleFSM.LuaClientSkillDeployTotal();
-                Lua.LuaManager.Push(L, (object)obj);
+                Lua.LuaManager.Push(L, obj);
                 return 1;
             }
             else {
-                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)495804) + count));
+                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(495804) + count));
                 return 0;
             }
         }
@@ -57,7 +57,7 @@ namespace Lua.AutoWrap {
                 return 0;
             }
             else {
-                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)495940) + count));
+                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(495940) + count));
                 return 0;
             }
         }
@@ -66,7 +66,7 @@ namespace Lua.AutoWrap {
         private static int get_skillDeployValues(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)496076));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(496076));
             }
             Client.BattleFSM.LuaClientSkillDeployTotal self = ((Client.BattleFSM.LuaClientSkillDeployTotal)(o));
             // Pushes the list through the generic list overload so Lua receives it as
@@ -79,7 +79,7 @@ namespace Lua.AutoWrap {
         private static int set_skillDeployValues(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)496174));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(496174));
             }
             ((Client.BattleFSM.LuaClientSkillDeployTotal)(o)).skillDeployValues = ((System.Collections.Generic.List<Client.BattleFSM.LuaSkillDeployInfo>)(Lua.LuaManager.GetNetObject(L, 3)));
             return 0;
@@ -89,7 +89,7 @@ namespace Lua.AutoWrap {
         private static int get_skillDeployIndexs(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)496272));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(496272));
             }
             Client.BattleFSM.LuaClientSkillDeployTotal self = ((Client.BattleFSM.LuaClientSkillDeployTotal)(o));
             Lua.LuaManager.Push(L, self.skillDeployIndexs);
@@ -100,7 +100,7 @@ namespace Lua.AutoWrap {
         private static int set_skillDeployIndexs(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)496370));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(496370));
             }
             ((Client.BattleFSM.LuaClientSkillDeployTotal)(o)).skillDeployIndexs = Lua.LuaManager.GetList_Int32(L, 3);
             return 0;
@@ -110,7 +110,7 @@ namespace Lua.AutoWrap {
         private static int get_deployName(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)496468));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(496468));
             }
             Client.BattleFSM.LuaClientSkillDeployTotal self = ((Client.BattleFSM.LuaClientSkillDeployTotal)(o));
             Lua.LuaManager.Push(L, self.deployName);
@@ -121,7 +121,7 @@ namespace Lua.AutoWrap {
         private static int set_deployName(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)496552));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(496552));
             }
             ((Client.BattleFSM.LuaClientSkillDeployTotal)(o)).deployName = Lua.LuaManager.GetString(L, 3);
             return 0;

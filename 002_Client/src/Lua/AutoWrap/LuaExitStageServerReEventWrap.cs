@@ -13,10 +13,10 @@ namespace Lua.AutoWrap {
         
         public static void Register(IntPtr L) {
             Lua.LuaMethod[] reg = new Lua.LuaMethod[] {
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)157220), new LuaInterface.LuaCSFunction(LuaExitStageServerReEventWrap.New)),
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)157230), new LuaInterface.LuaCSFunction(LuaExitStageServerReEventWrap.GetClassType))};
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157220), new LuaInterface.LuaCSFunction(LuaExitStageServerReEventWrap.New)),
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157230), new LuaInterface.LuaCSFunction(LuaExitStageServerReEventWrap.GetClassType))};
             Lua.LuaField[] field = new Lua.LuaField[] {
-                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)496636), new LuaInterface.LuaCSFunction(LuaExitStageServerReEventWrap.get_IsServerError), null)};
+                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(496636), new LuaInterface.LuaCSFunction(LuaExitStageServerReEventWrap.get_IsServerError), null)};
             Lua.LuaManager.RegisterLib(L, "Client.BattleFSM.LuaExitStageServerReEvent", typeof(Client.BattleFSM.LuaExitStageServerReEvent), reg, field, typeof(Client.BattleFSM.BattleFSMEvent));
         }
         
@@ -28,11 +28,11 @@ namespace Lua.AutoWrap {
             if ((count == 1)) {
                 bool arg0 = Lua.LuaManager.GetBoolean(L, 1);
                 Client.BattleFSM.LuaExitStageServerReEvent obj = new Client.BattleFSM.LuaExitStageServerReEvent(arg0);
-                Lua.LuaManager.Push(L, (object)obj);
+                Lua.LuaManager.Push(L, obj);
                 return 1;
             }
             else {
-                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)496666) + count));
+                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(496666) + count));
                 return 0;
             }
         }
@@ -47,7 +47,7 @@ namespace Lua.AutoWrap {
         private static int get_IsServerError(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)496802));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(496802));
             }
             Client.BattleFSM.LuaExitStageServerReEvent self = ((Client.BattleFSM.LuaExitStageServerReEvent)(o));
             Lua.LuaManager.Push(L, self.IsServerError);

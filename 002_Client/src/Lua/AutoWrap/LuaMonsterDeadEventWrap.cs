@@ -13,15 +13,15 @@ namespace Lua.AutoWrap {
         
         public static void Register(IntPtr L) {
             Lua.LuaMethod[] reg = new Lua.LuaMethod[] {
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)157220), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.New)),
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)157230), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.GetClassType)),
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)493878), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.Create)),
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)339798), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.Dispose)),
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)339816), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.DisposeEx)),
-                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)493894), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.OnPreRecycle))};
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157220), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.New)),
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157230), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.GetClassType)),
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(493878), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.Create)),
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(339798), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.Dispose)),
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(339816), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.DisposeEx)),
+                    new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(493894), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.OnPreRecycle))};
             Lua.LuaField[] field = new Lua.LuaField[] {
-                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)496892), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.get_NPCTemplateID), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.set_NPCTemplateID)),
-                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)496922), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.get_LastAttackerID), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.set_LastAttackerID))};
+                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(496892), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.get_NPCTemplateID), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.set_NPCTemplateID)),
+                    new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(496922), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.get_LastAttackerID), new LuaInterface.LuaCSFunction(LuaMonsterDeadEventWrap.set_LastAttackerID))};
             Lua.LuaManager.RegisterLib(L, "Client.BattleFSM.LuaMonsterDeadEvent", typeof(Client.BattleFSM.LuaMonsterDeadEvent), reg, field, typeof(Client.BattleFSM.BattleFSMEvent));
         }
         
@@ -31,7 +31,7 @@ namespace Lua.AutoWrap {
         /// </summary>
         [LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
         private static int New(IntPtr L) {
-            LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)496954));
+            LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(496954));
             return 0;
         }
         
@@ -50,11 +50,11 @@ namespace Lua.AutoWrap {
                 int arg0 = ((int)(Lua.LuaManager.GetNumber(L, 1)));
                 int arg1 = ((int)(Lua.LuaManager.GetNumber(L, 2)));
                 Client.BattleFSM.LuaMonsterDeadEvent o = Client.BattleFSM.LuaMonsterDeadEvent.Create(arg0, arg1);
-                Lua.LuaManager.Push(L, (object)o);
+                Lua.LuaManager.Push(L, o);
                 return 1;
             }
             else {
-                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)497116) + count));
+                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(497116) + count));
                 return 0;
             }
         }
@@ -72,7 +72,7 @@ namespace Lua.AutoWrap {
                 return 0;
             }
             else {
-                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)497246) + count));
+                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(497246) + count));
                 return 0;
             }
         }
@@ -88,7 +88,7 @@ namespace Lua.AutoWrap {
                 return 0;
             }
             else {
-                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)497378) + count));
+                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(497378) + count));
                 return 0;
             }
         }
@@ -103,7 +103,7 @@ namespace Lua.AutoWrap {
                 return 0;
             }
             else {
-                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)497514) + count));
+                LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(497514) + count));
                 return 0;
             }
         }
@@ -112,7 +112,7 @@ namespace Lua.AutoWrap {
         private static int get_NPCTemplateID(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)497656));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(497656));
             }
             Client.BattleFSM.LuaMonsterDeadEvent self = ((Client.BattleFSM.LuaMonsterDeadEvent)(o));
             Lua.LuaManager.Push(L, self.NPCTemplateID);
@@ -123,7 +123,7 @@ namespace Lua.AutoWrap {
         private static int set_NPCTemplateID(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)497746));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(497746));
             }
             ((Client.BattleFSM.LuaMonsterDeadEvent)(o)).NPCTemplateID = ((int)(Lua.LuaManager.GetNumber(L, 3)));
             return 0;
@@ -133,7 +133,7 @@ namespace Lua.AutoWrap {
         private static int get_LastAttackerID(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)497836));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(497836));
             }
             Client.BattleFSM.LuaMonsterDeadEvent self = ((Client.BattleFSM.LuaMonsterDeadEvent)(o));
             Lua.LuaManager.Push(L, self.LastAttackerID);
@@ -144,7 +144,7 @@ namespace Lua.AutoWrap {
         private static int set_LastAttackerID(IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)497928));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(497928));
             }
             ((Client.BattleFSM.LuaMonsterDeadEvent)(o)).LastAttackerID = ((int)(Lua.LuaManager.GetNumber(L, 3)));
             return 0;

@@ -49,7 +49,7 @@ namespace Lua.AutoWrap {
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L) {
-            LuaManager.Push(L, (object) typeof(LuaOtherRoleSkillInfo));
+            LuaManager.Push(L, typeof(LuaOtherRoleSkillInfo));
             return 1;
         }
 
@@ -97,7 +97,7 @@ namespace Lua.AutoWrap {
             LuaOtherRoleSkillInfo info2 = (LuaOtherRoleSkillInfo) luaObject;
             // The container is pushed as a plain object, so scripts see the container's own
             // wrapper and do not get a converted copy.
-            LuaManager.Push(L, (object) info2.skillDeployTotals);
+            LuaManager.Push(L, info2.skillDeployTotals);
             return 1;
         }
 
@@ -140,7 +140,7 @@ namespace Lua.AutoWrap {
             int num = LuaDLL.lua_gettop(L);
             if (num == 0) {
                 LuaOtherRoleSkillInfo info = new LuaOtherRoleSkillInfo();
-                LuaManager.Push(L, (object) info);
+                LuaManager.Push(L, info);
                 return 1;
             }
             LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(501390) + num);

@@ -23,7 +23,7 @@ namespace Lua.AutoWrap {
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L) {
-            LuaManager.Push(L, (object) typeof(LuaPVPStatisticsData));
+            LuaManager.Push(L, typeof(LuaPVPStatisticsData));
             return 1;
         }
 
@@ -57,7 +57,7 @@ namespace Lua.AutoWrap {
             int num = LuaDLL.lua_gettop(L);
             if (num == 0) {
                 LuaPVPStatisticsData info = new LuaPVPStatisticsData();
-                LuaManager.Push(L, (object) info);
+                LuaManager.Push(L, info);
                 return 1;
             }
             LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(502956) + num);

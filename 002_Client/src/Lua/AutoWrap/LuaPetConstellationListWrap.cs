@@ -46,7 +46,7 @@ namespace Lua.AutoWrap {
                 return 0;
             }
             int num2 = ((LuaPetConstellationList) LuaManager.GetNetObject(L, 1)).Count();
-            LuaDLL.lua_pushnumber(L, (double) num2);
+            LuaDLL.lua_pushnumber(L, num2);
             return 1;
         }
 
@@ -62,13 +62,13 @@ namespace Lua.AutoWrap {
             ConstellationInfo obj = netObject.Get(index);
             // The element is pushed as an object. A null result from Get is passed on to
             // LuaManager.Push unchanged.
-            LuaManager.Push(L, (object) obj);
+            LuaManager.Push(L, obj);
             return 1;
         }
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L) {
-            LuaManager.Push(L, (object) typeof(LuaPetConstellationList));
+            LuaManager.Push(L, typeof(LuaPetConstellationList));
             return 1;
         }
 
@@ -77,7 +77,7 @@ namespace Lua.AutoWrap {
             int num = LuaDLL.lua_gettop(L);
             if (num == 0) {
                 LuaPetConstellationList list = new LuaPetConstellationList();
-                LuaManager.Push(L, (object) list);
+                LuaManager.Push(L, list);
                 return 1;
             }
             LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(503408) + num);

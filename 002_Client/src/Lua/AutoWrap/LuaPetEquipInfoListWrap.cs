@@ -46,7 +46,7 @@ namespace Lua.AutoWrap {
                 return 0;
             }
             int num2 = ((LuaPetEquipInfoList) LuaManager.GetNetObject(L, 1)).Count();
-            LuaDLL.lua_pushnumber(L, (double) num2);
+            LuaDLL.lua_pushnumber(L, num2);
             return 1;
         }
 
@@ -60,13 +60,13 @@ namespace Lua.AutoWrap {
             LuaPetEquipInfoList netObject = (LuaPetEquipInfoList) LuaManager.GetNetObject(L, 1);
             int index = (int) LuaManager.GetNumber(L, 2);
             LuaOneTeamPetEquipInfo obj = netObject.Get(index);
-            LuaManager.Push(L, (object) obj);
+            LuaManager.Push(L, obj);
             return 1;
         }
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L) {
-            LuaManager.Push(L, (object) typeof(LuaPetEquipInfoList));
+            LuaManager.Push(L, typeof(LuaPetEquipInfoList));
             return 1;
         }
 
@@ -75,7 +75,7 @@ namespace Lua.AutoWrap {
             int num = LuaDLL.lua_gettop(L);
             if (num == 0) {
                 LuaPetEquipInfoList list = new LuaPetEquipInfoList();
-                LuaManager.Push(L, (object) list);
+                LuaManager.Push(L, list);
                 return 1;
             }
             LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(504076) + num);

@@ -49,7 +49,7 @@ namespace Lua.AutoWrap
                 Unique.UIEngine.MBUIManifest obj = new Unique.UIEngine.MBUIManifest();
                 // The object is pushed as a UnityEngine.Object so the Unity-object Push overload
                 // is used.
-                LuaManager.Push(L, (UnityEngine.Object)obj);
+                LuaManager.Push(L, obj);
                 return 1;
             }
             LuaDLL.luaL_error(L, EncryptedStrings.Get(524762) + argCount);
@@ -73,7 +73,7 @@ namespace Lua.AutoWrap
             }
             Unique.UIEngine.MBUIManifest luaMBUIManifest = (Unique.UIEngine.MBUIManifest)target;
             // The (object) cast selects the general Push overload for the manifest value.
-            LuaManager.Push(L, (object)luaMBUIManifest.manifest);
+            LuaManager.Push(L, luaMBUIManifest.manifest);
             return 1;
         }
         [MonoPInvokeCallback(typeof(LuaCSFunction))]

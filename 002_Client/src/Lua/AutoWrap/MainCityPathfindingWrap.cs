@@ -120,7 +120,7 @@ namespace Lua.AutoWrap
                 result = luaMainCityPathfinding.Update(deltaTime);
                 // The int returned by Update is pushed back to the script as a Lua number, giving
                 // one return value.
-                LuaDLL.lua_pushnumber(L, (double)result);
+                LuaDLL.lua_pushnumber(L, result);
                 return 1;
             }
             LuaDLL.luaL_error(L, EncryptedStrings.Get(526438) + argCount);

@@ -182,7 +182,7 @@ namespace Lua.AutoWrap
                 LuaFunction gen_param_callback = LuaManager.GetFunction(L, 4);
                 // A nil Lua function becomes a null delegate; otherwise the lambda captures the
                 // LuaFunction and forwards the clicked button value p0 to it.
-                Client.UI.MessageBox.Show(gen_param_title, gen_param_desc, gen_param_audioName, gen_param_callback == null ? (Client.UI.OnClickMessageBoxButton)null : (p0) => { gen_param_callback.CallAction(p0); }, null);
+                Client.UI.MessageBox.Show(gen_param_title, gen_param_desc, gen_param_audioName, gen_param_callback == null ? null : (p0) => { gen_param_callback.CallAction(p0); }, null);
                 return 0;
             }
             else if (gen_param_count == 5 && LuaManager.CheckTypes(L, 1, typeof(string), typeof(string), typeof(string), typeof(string), typeof(bool)))
@@ -202,7 +202,7 @@ namespace Lua.AutoWrap
                 string gen_param_audioName = LuaManager.GetString(L, 3);
                 string gen_param_okButtonText = LuaManager.GetString(L, 4);
                 LuaFunction gen_param_callback = LuaManager.GetFunction(L, 5);
-                Client.UI.MessageBox.Show(gen_param_title, gen_param_desc, gen_param_audioName, gen_param_okButtonText, gen_param_callback == null ? (Client.UI.OnClickMessageBoxButton)null : (p0) => { gen_param_callback.CallAction(p0); }, null);
+                Client.UI.MessageBox.Show(gen_param_title, gen_param_desc, gen_param_audioName, gen_param_okButtonText, gen_param_callback == null ? null : (p0) => { gen_param_callback.CallAction(p0); }, null);
                 return 0;
             }
             else if (gen_param_count == 5)
@@ -212,7 +212,7 @@ namespace Lua.AutoWrap
                 string gen_param_audioName = LuaManager.GetString(L, 3);
                 LuaFunction gen_param_callback = LuaManager.GetFunction(L, 4);
                 string gen_param_signature = LuaManager.GetString(L, 5);
-                Client.UI.MessageBox.Show(gen_param_title, gen_param_desc, gen_param_audioName, gen_param_callback == null ? (Client.UI.OnClickMessageBoxButton)null : (p0) => { gen_param_callback.CallAction(p0); }, gen_param_signature);
+                Client.UI.MessageBox.Show(gen_param_title, gen_param_desc, gen_param_audioName, gen_param_callback == null ? null : (p0) => { gen_param_callback.CallAction(p0); }, gen_param_signature);
                 return 0;
             }
             else if (gen_param_count == 6 && LuaManager.CheckTypes(L, 1, typeof(string), typeof(string), typeof(string), typeof(string), typeof(bool), typeof(LuaInterface.LuaFunction)))
@@ -223,7 +223,7 @@ namespace Lua.AutoWrap
                 string gen_param_okButtonText = LuaManager.GetString(L, 4);
                 bool gen_param_showCloseButton = LuaManager.GetBoolean(L, 5);
                 LuaFunction gen_param_callback = LuaManager.GetFunction(L, 6);
-                Client.UI.MessageBox.Show(gen_param_title, gen_param_desc, gen_param_audioName, gen_param_okButtonText, gen_param_showCloseButton, gen_param_callback == null ? (Client.UI.OnClickMessageBoxButton)null : (p0) => { gen_param_callback.CallAction(p0); }, null);
+                Client.UI.MessageBox.Show(gen_param_title, gen_param_desc, gen_param_audioName, gen_param_okButtonText, gen_param_showCloseButton, gen_param_callback == null ? null : (p0) => { gen_param_callback.CallAction(p0); }, null);
                 return 0;
             }
             else if (gen_param_count == 6)
@@ -234,7 +234,7 @@ namespace Lua.AutoWrap
                 string gen_param_okButtonText = LuaManager.GetString(L, 4);
                 LuaFunction gen_param_callback = LuaManager.GetFunction(L, 5);
                 string gen_param_signature = LuaManager.GetString(L, 6);
-                Client.UI.MessageBox.Show(gen_param_title, gen_param_desc, gen_param_audioName, gen_param_okButtonText, gen_param_callback == null ? (Client.UI.OnClickMessageBoxButton)null : (p0) => { gen_param_callback.CallAction(p0); }, gen_param_signature);
+                Client.UI.MessageBox.Show(gen_param_title, gen_param_desc, gen_param_audioName, gen_param_okButtonText, gen_param_callback == null ? null : (p0) => { gen_param_callback.CallAction(p0); }, gen_param_signature);
                 return 0;
             }
             else if (gen_param_count == 7)
@@ -246,7 +246,7 @@ namespace Lua.AutoWrap
                 bool gen_param_showCloseButton = LuaManager.GetBoolean(L, 5);
                 LuaFunction gen_param_callback = LuaManager.GetFunction(L, 6);
                 string gen_param_signature = LuaManager.GetString(L, 7);
-                Client.UI.MessageBox.Show(gen_param_title, gen_param_desc, gen_param_audioName, gen_param_okButtonText, gen_param_showCloseButton, gen_param_callback == null ? (Client.UI.OnClickMessageBoxButton)null : (p0) => { gen_param_callback.CallAction(p0); }, gen_param_signature);
+                Client.UI.MessageBox.Show(gen_param_title, gen_param_desc, gen_param_audioName, gen_param_okButtonText, gen_param_showCloseButton, gen_param_callback == null ? null : (p0) => { gen_param_callback.CallAction(p0); }, gen_param_signature);
                 return 0;
             }
             LuaDLL.luaL_error(L, "invalid arguments to method: Client.UI.MessageBox.Show, cnt:" + gen_param_count);

@@ -46,7 +46,7 @@ namespace Lua.AutoWrap {
 			{
 				UnityEngine.MonoBehaviour obj = new UnityEngine.MonoBehaviour();
 				// Pushed as UnityEngine.Object, so the Object overload of Push handles it.
-				LuaManager.Push(L, obj as UnityEngine.Object);
+				LuaManager.Push(L, obj);
 				return 1;
 			}
 			else

@@ -180,7 +180,7 @@ namespace Lua.AutoWrap
                 // The cast to UnityEngine.Object selects the Unity-object overload of Push, so a
                 // destroyed or missing bone reaches Lua through that overload's handling rather
                 // than as a plain CLR object.
-                LuaManager.Push(L, (UnityEngine.Object)ret);
+                LuaManager.Push(L, ret);
                 return 1;
             }
             else
@@ -400,7 +400,7 @@ namespace Lua.AutoWrap
             Client.StageUnits.Monster self = (Client.StageUnits.Monster)o;
             // The cast to object forces the generic Push overload regardless of the field's
             // declared type.
-            LuaManager.Push(L, (object)self.npc);
+            LuaManager.Push(L, self.npc);
             return 1;
         }
 
@@ -447,7 +447,7 @@ namespace Lua.AutoWrap
             }
 
             Client.StageUnits.Monster self = (Client.StageUnits.Monster)o;
-            LuaManager.Push(L, (object)self.NPCTemplate);
+            LuaManager.Push(L, self.NPCTemplate);
             return 1;
         }
     }

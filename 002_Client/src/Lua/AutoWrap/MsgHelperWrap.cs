@@ -87,7 +87,7 @@ namespace Lua.AutoWrap
             LuaFunction func = LuaManager.GetFunction(L, 2);
             // A nil Lua function yields a null delegate, and adding null to an event leaves it
             // unchanged. The int is widened to double because Lua numbers are doubles.
-            System.Action<System.Int32> arg0 = func == null ? null : new System.Action<System.Int32>(value => func.CallAction((double)value));
+            System.Action<System.Int32> arg0 = func == null ? null : new System.Action<System.Int32>(value => func.CallAction(value));
             obj.urlClickItemHandler += arg0;
             // The wrapper delegate is returned so the script can keep it. Removing a handler needs
             // this exact object, since a fresh lambda over the same function would not match.

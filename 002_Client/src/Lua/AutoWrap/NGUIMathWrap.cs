@@ -422,7 +422,7 @@ namespace Lua.AutoWrap
 				char o = NGUIMath.DecimalToHexChar(num);
 				// The char result reaches Lua as its numeric code, not as a one-character string.
 				// For example, a result of 'A' arrives as 65.
-				LuaDLL.lua_pushnumber(L, (char)o);
+				LuaDLL.lua_pushnumber(L, o);
 				return 1;
 			}
 

@@ -174,7 +174,7 @@ namespace Lua.AutoWrap
             int d = nextObject.GetUpgradeStarPiecesNum();
             // The int is widened to double because Lua numbers are doubles. Every int converts
             // exactly, so no value is lost.
-            LuaDLL.lua_pushnumber(L, (double) d);
+            LuaDLL.lua_pushnumber(L, d);
             return 1;
         }
 

@@ -55,7 +55,7 @@ namespace Lua.AutoWrap
 			{
 				// Casting through object lets a mismatched argument fail as an
 				// InvalidCastException rather than as a compile-time conversion.
-				LanraRel.Bean.PetActiveSpiritRe arg0 = (LanraRel.Bean.PetActiveSpiritRe)(object)LuaManager.GetNetObject(L, 1);
+				LanraRel.Bean.PetActiveSpiritRe arg0 = (LanraRel.Bean.PetActiveSpiritRe)LuaManager.GetNetObject(L, 1);
 				Client.PetLuaBean_PetActiveSpiritRe obj = new Client.PetLuaBean_PetActiveSpiritRe(arg0);
 				LuaManager.Push(L, obj);
 

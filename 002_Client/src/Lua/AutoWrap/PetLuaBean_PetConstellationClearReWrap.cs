@@ -43,7 +43,7 @@ namespace Lua.AutoWrap
 			// reported in a Lua error.
 			if (count == 1)
 			{
-				LanraRel.Bean.PetConstellationClearRe arg0 = (LanraRel.Bean.PetConstellationClearRe)(object)LuaManager.GetNetObject(L, 1);
+				LanraRel.Bean.PetConstellationClearRe arg0 = (LanraRel.Bean.PetConstellationClearRe)LuaManager.GetNetObject(L, 1);
 				Client.PetLuaBean_PetConstellationClearRe obj = new Client.PetLuaBean_PetConstellationClearRe(arg0);
 				LuaManager.Push(L, obj);
 

@@ -48,7 +48,7 @@ namespace Lua.AutoWrap
 			if (count == 1)
 			{
 				// A wrong argument type surfaces as an InvalidCastException from this cast.
-				LanraRel.Bean.PetExchangeSpiritRe arg0 = (LanraRel.Bean.PetExchangeSpiritRe)(object)LuaManager.GetNetObject(L, 1);
+				LanraRel.Bean.PetExchangeSpiritRe arg0 = (LanraRel.Bean.PetExchangeSpiritRe)LuaManager.GetNetObject(L, 1);
 				Client.PetLuaBean_PetExchangeSpiritRe obj = new Client.PetLuaBean_PetExchangeSpiritRe(arg0);
 				LuaManager.Push(L, obj);
 

@@ -131,7 +131,7 @@ namespace Lua.AutoWrap
                 LuaFunction arg2 = LuaManager.GetFunction(L, 3);
                 // A nil third argument becomes a null Action rather than a wrapper, so PetManager
                 // sees the same input as in the two-argument form.
-                bool o = arg0.DestroyPet(arg1, arg2 == null ? (System.Action<Client.Character.Pet>)null : new System.Action<Client.Character.Pet>(
+                bool o = arg0.DestroyPet(arg1, arg2 == null ? null : new System.Action<Client.Character.Pet>(
                     (Client.Character.Pet p0) =>
                     {
                         arg2.CallAction(p0); 

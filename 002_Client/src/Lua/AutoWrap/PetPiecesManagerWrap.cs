@@ -118,7 +118,7 @@ namespace Lua.AutoWrap
 			{
 				Client.PetPiecesManager obj = (Client.PetPiecesManager)Lua.LuaManager.GetNetObject(L, 1);
 				// The count crosses to Lua as a number.
-				int o = (int)obj.GetBagGeneralPiecesNum();
+				int o = obj.GetBagGeneralPiecesNum();
 				LuaInterface.LuaDLL.lua_pushnumber(L, o);
 				return 1;
 			}
@@ -139,7 +139,7 @@ namespace Lua.AutoWrap
 				// in this class is read this way.
 				int arg0 = (int)Lua.LuaManager.GetNumber(L, 2);
 				// Whatever the manager returns is pushed unchanged, including null.
-				Client.PetPieces o = (Client.PetPieces)obj.GetPetCardItem(arg0);
+				Client.PetPieces o = obj.GetPetCardItem(arg0);
 				Lua.LuaManager.Push(L, o);
 				return 1;
 			}
@@ -157,7 +157,7 @@ namespace Lua.AutoWrap
 			{
 				Client.PetPiecesManager obj = (Client.PetPiecesManager)Lua.LuaManager.GetNetObject(L, 1);
 				int arg0 = (int)Lua.LuaManager.GetNumber(L, 2);
-				int o = (int)obj.GetPetCardItemId(arg0);
+				int o = obj.GetPetCardItemId(arg0);
 				LuaInterface.LuaDLL.lua_pushnumber(L, o);
 				return 1;
 			}
@@ -175,7 +175,7 @@ namespace Lua.AutoWrap
 			{
 				Client.PetPiecesManager obj = (Client.PetPiecesManager)Lua.LuaManager.GetNetObject(L, 1);
 				int arg0 = (int)Lua.LuaManager.GetNumber(L, 2);
-				int o = (int)obj.GetPetIdFromPetCard(arg0);
+				int o = obj.GetPetIdFromPetCard(arg0);
 				LuaInterface.LuaDLL.lua_pushnumber(L, o);
 				return 1;
 			}
@@ -193,7 +193,7 @@ namespace Lua.AutoWrap
 			{
 				Client.PetPiecesManager obj = (Client.PetPiecesManager)Lua.LuaManager.GetNetObject(L, 1);
 				int arg0 = (int)Lua.LuaManager.GetNumber(L, 2);
-				int o = (int)obj.GetPetIdFromPetPiece(arg0);
+				int o = obj.GetPetIdFromPetPiece(arg0);
 				LuaInterface.LuaDLL.lua_pushnumber(L, o);
 				return 1;
 			}
@@ -211,7 +211,7 @@ namespace Lua.AutoWrap
 			{
 				Client.PetPiecesManager obj = (Client.PetPiecesManager)Lua.LuaManager.GetNetObject(L, 1);
 				int arg0 = (int)Lua.LuaManager.GetNumber(L, 2);
-				Client.PetPieces o = (Client.PetPieces)obj.GetPetPieceItem(arg0);
+				Client.PetPieces o = obj.GetPetPieceItem(arg0);
 				Lua.LuaManager.Push(L, o);
 				return 1;
 			}
@@ -229,7 +229,7 @@ namespace Lua.AutoWrap
 			{
 				Client.PetPiecesManager obj = (Client.PetPiecesManager)Lua.LuaManager.GetNetObject(L, 1);
 				int arg0 = (int)Lua.LuaManager.GetNumber(L, 2);
-				int o = (int)obj.GetPetPieceItemId(arg0);
+				int o = obj.GetPetPieceItemId(arg0);
 				LuaInterface.LuaDLL.lua_pushnumber(L, o);
 				return 1;
 			}
@@ -249,7 +249,7 @@ namespace Lua.AutoWrap
 			{
 				Client.PetPiecesManager obj = (Client.PetPiecesManager)Lua.LuaManager.GetNetObject(L, 1);
 				int arg0 = (int)Lua.LuaManager.GetNumber(L, 2);
-				Client.StorePiecesItem o = (Client.StorePiecesItem)obj.GetStorePiecesItem(arg0);
+				Client.StorePiecesItem o = obj.GetStorePiecesItem(arg0);
 				Lua.LuaManager.Push(L, o);
 				return 1;
 			}
@@ -264,7 +264,7 @@ namespace Lua.AutoWrap
 				LuaInterface.LuaFunction arg1 = Lua.LuaManager.GetFunction(L, 3);
 				// Each element is handed to the Lua function. A result that is not a boolean
 				// counts as false, so that element fails the filter.
-				obj.GetStorePiecesItem(ref arg0, arg1 == null ? null : (System.Predicate<Client.StorePiecesItem>)delegate(Client.StorePiecesItem p0) { return arg1.CallFunc(p0).GetBoolean(false);});
+				obj.GetStorePiecesItem(ref arg0, arg1 == null ? null : delegate(Client.StorePiecesItem p0) { return arg1.CallFunc(p0).GetBoolean(false);});
 				// The generic Push overload is used because the value is a list of
 				// StorePiecesItem.
 				Lua.LuaManager.Push<Client.StorePiecesItem>(L, arg0);
@@ -283,7 +283,7 @@ namespace Lua.AutoWrap
 			if (count == 1)
 			{
 				Client.PetPiecesManager obj = (Client.PetPiecesManager)Lua.LuaManager.GetNetObject(L, 1);
-				int o = (int)obj.GetStorePiecesNum();
+				int o = obj.GetStorePiecesNum();
 				LuaInterface.LuaDLL.lua_pushnumber(L, o);
 				return 1;
 			}
@@ -318,7 +318,7 @@ namespace Lua.AutoWrap
 				Client.PetPiecesManager obj = (Client.PetPiecesManager)Lua.LuaManager.GetNetObject(L, 1);
 				int arg0 = (int)Lua.LuaManager.GetNumber(L, 2);
 				// The result goes back to Lua as a boolean, not a number.
-				bool o = (bool)obj.IsGeneralPiecesItem(arg0);
+				bool o = obj.IsGeneralPiecesItem(arg0);
 				LuaInterface.LuaDLL.lua_pushboolean(L, o);
 				return 1;
 			}
@@ -336,7 +336,7 @@ namespace Lua.AutoWrap
 			{
 				Client.PetPiecesManager obj = (Client.PetPiecesManager)Lua.LuaManager.GetNetObject(L, 1);
 				int arg0 = (int)Lua.LuaManager.GetNumber(L, 2);
-				bool o = (bool)obj.IsPetCardItem(arg0);
+				bool o = obj.IsPetCardItem(arg0);
 				LuaInterface.LuaDLL.lua_pushboolean(L, o);
 				return 1;
 			}
@@ -354,7 +354,7 @@ namespace Lua.AutoWrap
 			{
 				Client.PetPiecesManager obj = (Client.PetPiecesManager)Lua.LuaManager.GetNetObject(L, 1);
 				int arg0 = (int)Lua.LuaManager.GetNumber(L, 2);
-				bool o = (bool)obj.IsPetPiecesItem(arg0);
+				bool o = obj.IsPetPiecesItem(arg0);
 				LuaInterface.LuaDLL.lua_pushboolean(L, o);
 				return 1;
 			}

@@ -68,7 +68,7 @@ namespace Lua.AutoWrap
                 // Lua numbers are doubles, so the cast truncates toward zero. For example, 2.9
                 // becomes team id 2.
                 int teamId = (int)LuaManager.GetNumber(L, 1);
-                PlayerInfo arg1 = (PlayerInfo)(object)LuaManager.GetNetObject(L, 2);
+                PlayerInfo arg1 = (PlayerInfo)LuaManager.GetNetObject(L, 2);
                 PetTeamInfo obj = new PetTeamInfo(teamId, arg1);
                 LuaManager.Push(L, obj);
                 return 1;
@@ -89,8 +89,8 @@ namespace Lua.AutoWrap
         {
             PetTeamInfo obj;
             Action<PetTeamInfo, EquipLocation> arg0;
-            obj = (PetTeamInfo)(PetTeamInfo)LuaManager.GetNetObject(l, 1);
-            LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(l, 2);
+            obj = (PetTeamInfo)LuaManager.GetNetObject(l, 1);
+            LuaFunction arg2 = LuaManager.GetFunction(l, 2);
             // A nil Lua function leaves arg0 null, so the += below adds nothing and nil is pushed
             // back to the script.
             arg0 = arg2 == null ? null : new Action<PetTeamInfo, EquipLocation>(delegate(PetTeamInfo p0, EquipLocation p1)
@@ -110,8 +110,8 @@ namespace Lua.AutoWrap
         {
             PetTeamInfo obj;
             Action<PetTeamInfo, SpellShelf> arg0;
-            obj = (PetTeamInfo)(PetTeamInfo)LuaManager.GetNetObject(l, 1);
-            LuaFunction arg2 = (LuaFunction)LuaManager.GetFunction(l, 2);
+            obj = (PetTeamInfo)LuaManager.GetNetObject(l, 1);
+            LuaFunction arg2 = LuaManager.GetFunction(l, 2);
             // Same pattern as the equip handler. Keep the returned delegate in order to
             // unsubscribe later.
             arg0 = arg2 == null ? null : new Action<PetTeamInfo, SpellShelf>(delegate(PetTeamInfo p0, SpellShelf p1)
@@ -128,10 +128,10 @@ namespace Lua.AutoWrap
         {
             PetTeamInfo obj;
             Action<PetTeamInfo, EquipLocation> arg0;
-            obj = (PetTeamInfo)(PetTeamInfo)LuaManager.GetNetObject(l, 1);
+            obj = (PetTeamInfo)LuaManager.GetNetObject(l, 1);
             // Argument 2 must be the delegate that add_OnEquipChanged returned. Removing any other
             // delegate leaves the event unchanged.
-            arg0 = (Action<PetTeamInfo, EquipLocation>)(Action<PetTeamInfo, EquipLocation>)LuaManager.GetNetObject(l, 2);
+            arg0 = (Action<PetTeamInfo, EquipLocation>)LuaManager.GetNetObject(l, 2);
             obj.OnEquipChanged -= arg0;
             return 0;
         }
@@ -141,9 +141,9 @@ namespace Lua.AutoWrap
         {
             PetTeamInfo obj;
             Action<PetTeamInfo, SpellShelf> arg0;
-            obj = (PetTeamInfo)(PetTeamInfo)LuaManager.GetNetObject(l, 1);
+            obj = (PetTeamInfo)LuaManager.GetNetObject(l, 1);
             // Argument 2 must be the delegate that add_OnSpellChanged returned.
-            arg0 = (Action<PetTeamInfo, SpellShelf>)(Action<PetTeamInfo, SpellShelf>)LuaManager.GetNetObject(l, 2);
+            arg0 = (Action<PetTeamInfo, SpellShelf>)LuaManager.GetNetObject(l, 2);
             obj.OnSpellChanged -= arg0;
             return 0;
         }
@@ -159,7 +159,7 @@ namespace Lua.AutoWrap
             {
                 PetTeamInfo self = (PetTeamInfo)LuaManager.GetNetObject(L, 1);
                 EquipLocation arg0 = (EquipLocation)(int)LuaManager.GetNumber(L, 2);
-                PetEquipInfo arg1 = (PetEquipInfo)(object)LuaManager.GetNetObject(L, 3);
+                PetEquipInfo arg1 = (PetEquipInfo)LuaManager.GetNetObject(L, 3);
                 self.ChangeEquip(arg0, arg1);
                 return 0;
             }
@@ -167,7 +167,7 @@ namespace Lua.AutoWrap
             {
                 PetTeamInfo self = (PetTeamInfo)LuaManager.GetNetObject(L, 1);
                 EquipLocation arg0 = (EquipLocation)(int)LuaManager.GetNumber(L, 2);
-                BagItem arg1 = (BagItem)(object)LuaManager.GetNetObject(L, 3);
+                BagItem arg1 = (BagItem)LuaManager.GetNetObject(L, 3);
                 self.ChangeEquip(arg0, arg1, true);
                 return 0;
             }
@@ -175,7 +175,7 @@ namespace Lua.AutoWrap
             {
                 PetTeamInfo self = (PetTeamInfo)LuaManager.GetNetObject(L, 1);
                 EquipLocation arg0 = (EquipLocation)(int)LuaManager.GetNumber(L, 2);
-                BagItem arg1 = (BagItem)(object)LuaManager.GetNetObject(L, 3);
+                BagItem arg1 = (BagItem)LuaManager.GetNetObject(L, 3);
                 bool arg2 = LuaManager.GetBoolean(L, 4);
                 self.ChangeEquip(arg0, arg1, arg2);
                 return 0;

@@ -204,7 +204,7 @@ namespace Lua.AutoWrap
             Metadata.PetTemplate obj = (Metadata.PetTemplate)o;
             // The explicit object cast sends this value through the general Push(object) overload
             // rather than a type-specific one, and the same holds for pentagon and label_group.
-            LuaManager.Push(L, (object)obj.multi);
+            LuaManager.Push(L, obj.multi);
             return 1;
         }
 
@@ -219,7 +219,7 @@ namespace Lua.AutoWrap
             }
 
             Metadata.PetTemplate obj = (Metadata.PetTemplate)o;
-            LuaManager.Push(L, (object)obj.pentagon);
+            LuaManager.Push(L, obj.pentagon);
             return 1;
         }
 
@@ -234,7 +234,7 @@ namespace Lua.AutoWrap
             }
 
             Metadata.PetTemplate obj = (Metadata.PetTemplate)o;
-            LuaManager.Push(L, (object)obj.label_group);
+            LuaManager.Push(L, obj.label_group);
             return 1;
         }
     }

@@ -184,8 +184,8 @@ namespace Lua.AutoWrap
                     // The int payload goes to Lua as a double, because Lua numbers cross the
                     // bridge in that form.
                     function.CallAction(
-                        (double)p0);
-                } : (Action<int>)null;
+                        p0);
+                } : null;
             petUnit.AfterPetDie += action;
             // The wrapping delegate is pushed back because it is the only handle that can later
             // take this handler off the event. Passing the original Lua function to the matching
@@ -209,8 +209,8 @@ namespace Lua.AutoWrap
                 delegate(int p0)
                 {
                     function.CallAction(
-                        (double)p0);
-                } : (Action<int>)null;
+                        p0);
+                } : null;
             petUnit.BeforePetDie += action;
             LuaManager.Push(
                 L, 
@@ -231,8 +231,8 @@ namespace Lua.AutoWrap
                 delegate(int p0)
                 {
                     function.CallAction(
-                        (double)p0);
-                } : (Action<int>)null;
+                        p0);
+                } : null;
             petUnit.OnRebuildPetData += action;
             LuaManager.Push(
                 L, 
@@ -255,8 +255,8 @@ namespace Lua.AutoWrap
                 delegate(int p0)
                 {
                     function.CallAction(
-                        (double)p0);
-                } : (Action<int>)null;
+                        p0);
+                } : null;
             petUnit.PetRevive += action;
             LuaManager.Push(
                 L, 

@@ -111,7 +111,7 @@ namespace Lua.AutoWrap
 			    LuaDLL.lua_pushboolean(L, o);
 				LuaManager.Push(L, arg1);
 				LuaManager.Push(L, arg2);
-				LuaManager.Push(L, (object)arg3);
+				LuaManager.Push(L, arg3);
 				LuaManager.Push(L, arg4);
 			    return 5;
 			} 

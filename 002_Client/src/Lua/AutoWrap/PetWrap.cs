@@ -148,7 +148,7 @@ namespace Lua.AutoWrap
 			{
 				global::Client.Character.Pet pet = (global::Client.Character.Pet)LuaManager.GetNetObject(L, 1);
 				int aiId = pet.GetAiId();
-				LuaDLL.lua_pushnumber(L, (double)aiId);
+				LuaDLL.lua_pushnumber(L, aiId);
 				return 1;
 			}
 			// Two arguments select the GetAiId(PetAiEnum) overload. The number is truncated to int
@@ -159,7 +159,7 @@ namespace Lua.AutoWrap
 				global::Client.Character.Pet pet2 = (global::Client.Character.Pet)LuaManager.GetNetObject(L, 1);
 				PetAiEnum petAIState = (PetAiEnum)((int)LuaManager.GetNumber(L, 2));
 				int aiId2 = pet2.GetAiId(petAIState);
-				LuaDLL.lua_pushnumber(L, (double)aiId2);
+				LuaDLL.lua_pushnumber(L, aiId2);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "invalid arguments to method: Client.Character.Pet.GetAiId" + num);
@@ -191,7 +191,7 @@ namespace Lua.AutoWrap
 			{
 				global::Client.Character.Pet pet = (global::Client.Character.Pet)LuaManager.GetNetObject(L, 1);
 				int skillParticipantType = pet.GetSkillParticipantType();
-				LuaDLL.lua_pushnumber(L, (double)skillParticipantType);
+				LuaDLL.lua_pushnumber(L, skillParticipantType);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, "invalid arguments to method: Client.Character.Pet.GetSkillParticipantType" + num);
@@ -395,7 +395,7 @@ namespace Lua.AutoWrap
 			global::Client.Character.Pet pet = (global::Client.Character.Pet)luaObject;
 			// The object overload of Push is chosen explicitly so the SinglePetInfo reaches Lua as
 			// a wrapped object, not as a value of a more specific overload.
-			LuaManager.Push(L, (object)pet.singlePetInfo);
+			LuaManager.Push(L, pet.singlePetInfo);
 			return 1;
 		}
 
@@ -478,7 +478,7 @@ namespace Lua.AutoWrap
 			}
 			global::Client.Character.Pet pet = (global::Client.Character.Pet)luaObject;
 			// Pushed as object, like singlePetInfo, so scripts get the template instance.
-			LuaManager.Push(L, (object)pet.transformPetStarTemplate);
+			LuaManager.Push(L, pet.transformPetStarTemplate);
 			return 1;
 		}
 
@@ -491,7 +491,7 @@ namespace Lua.AutoWrap
 				LuaDLL.luaL_error(L, "attempt to index transformPetResourceTemplate on a nil value");
 			}
 			global::Client.Character.Pet pet = (global::Client.Character.Pet)luaObject;
-			LuaManager.Push(L, (object)pet.transformPetResourceTemplate);
+			LuaManager.Push(L, pet.transformPetResourceTemplate);
 			return 1;
 		}
 	}

@@ -67,7 +67,7 @@ namespace Lua.AutoWrap
 			if (count == 0)
 			{
 				Unique.Physics.PhysicsObject obj = new Unique.Physics.PhysicsObject();
-				LuaManager.Push(L, (object)obj);
+				LuaManager.Push(L, obj);
 				return 1;
 			}
 
@@ -79,7 +79,7 @@ namespace Lua.AutoWrap
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		static int GetClassType(IntPtr L)
 		{
-			LuaManager.Push(L, (object)typeof(Unique.Physics.PhysicsObject));
+			LuaManager.Push(L, typeof(Unique.Physics.PhysicsObject));
 			return 1;
 		}
 
@@ -245,7 +245,7 @@ namespace Lua.AutoWrap
 
 			Unique.Physics.PhysicsObject objRet = (Unique.Physics.PhysicsObject)obj;
 			// The cast to UnityEngine.Object picks the Push overload meant for Unity objects.
-			LuaManager.Push(L, (UnityEngine.Object)objRet.Controller);
+			LuaManager.Push(L, objRet.Controller);
 			return 1;
 		}
 

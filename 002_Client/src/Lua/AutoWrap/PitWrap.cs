@@ -306,7 +306,7 @@ namespace Lua.AutoWrap
                 var result = obj.GetCharacterId(arg0);
                 // Lua numbers are doubles. Every Int32 result converts to double exactly, so no id
                 // is rounded.
-                LuaDLL.lua_pushnumber(L, (double)result);
+                LuaDLL.lua_pushnumber(L, result);
                 return 1;
             }
             else if(count == 3)
@@ -315,7 +315,7 @@ namespace Lua.AutoWrap
                 System.Int32 arg0 = (Int32)LuaManager.GetNumber(L, 2);
                 System.Int32 arg1 = (Int32)LuaManager.GetNumber(L, 3);
                 var result = obj.GetCharacterId(arg0,arg1);
-                LuaDLL.lua_pushnumber(L, (double)result);
+                LuaDLL.lua_pushnumber(L, result);
                 return 1;
             }
             
@@ -350,7 +350,7 @@ namespace Lua.AutoWrap
                 Client.StageUnits.Pit obj = (Client.StageUnits.Pit)LuaManager.GetNetObject(L, 1);
                 System.Int32 arg0 = (Int32)LuaManager.GetNumber(L, 2);
                 var result = obj.GetPetIndex(arg0);
-                LuaDLL.lua_pushnumber(L, (double)result);
+                LuaDLL.lua_pushnumber(L, result);
                 return 1;
             }
             
@@ -435,7 +435,7 @@ namespace Lua.AutoWrap
                 Client.StageUnits.Pit obj = (Client.StageUnits.Pit)LuaManager.GetNetObject(L, 1);
                 System.Int32 arg0 = (Int32)LuaManager.GetNumber(L, 2);
                 var result = obj.GetTeamId(arg0);
-                LuaDLL.lua_pushnumber(L, (double)result);
+                LuaDLL.lua_pushnumber(L, result);
                 return 1;
             }
             

@@ -92,7 +92,7 @@ namespace Lua.AutoWrap
             obj.OnPlayerInfoAdded += arg0;
             // The wrapper is handed back to Lua. Only this exact object can later remove the
             // subscription, so scripts must keep it.
-            LuaManager.Push(L, (object)arg0);
+            LuaManager.Push(L, arg0);
             return 1;
         }
 
@@ -109,7 +109,7 @@ namespace Lua.AutoWrap
             }
 
             obj.OnPlayerInfoChanged += arg0;
-            LuaManager.Push(L, (object)arg0);
+            LuaManager.Push(L, arg0);
             return 1;
         }
 
@@ -128,7 +128,7 @@ namespace Lua.AutoWrap
             }
 
             obj.OnPlayerInfoRemoved += arg0;
-            LuaManager.Push(L, (object)arg0);
+            LuaManager.Push(L, arg0);
             return 1;
         }
 

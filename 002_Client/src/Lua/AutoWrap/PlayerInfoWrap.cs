@@ -157,7 +157,7 @@ namespace Lua.AutoWrap
 			PlayerInfo obj = (PlayerInfo)LuaManager.GetNetObject(L, 1);
 			LuaFunction arg1 = LuaManager.GetFunction(L, 2);
 			// The int is widened to double before the call because Lua numbers are doubles.
-			Action<int> del = arg1 == null ? null : (p1)=>{ arg1.CallAction((double)p1); };
+			Action<int> del = arg1 == null ? null : (p1)=>{ arg1.CallAction(p1); };
             obj.OnGodStoneChanged += del;
 			LuaManager.Push(L, del);
 			return 1;
@@ -180,7 +180,7 @@ namespace Lua.AutoWrap
 		{
 			PlayerInfo obj = (PlayerInfo)LuaManager.GetNetObject(L, 1);
 			LuaFunction arg1 = LuaManager.GetFunction(L, 2);
-			Action<int> del = arg1 == null ? null : (p1)=>{ arg1.CallAction((double)p1); };
+			Action<int> del = arg1 == null ? null : (p1)=>{ arg1.CallAction(p1); };
             obj.OnGodStoneSympathy += del;
 			LuaManager.Push(L, del);
 			return 1;

@@ -121,7 +121,7 @@ namespace Lua.AutoWrap
 				};
 				// A nil third argument gives a null function, and then no delegate is passed, the
 				// same as the two-argument form.
-				System.Boolean o = obj.DestroyPlayer(arg0, arg1 == null ? (System.Action<Client.Character.Player>)null : new System.Action<Client.Character.Player>(a0));
+				System.Boolean o = obj.DestroyPlayer(arg0, arg1 == null ? null : new System.Action<Client.Character.Player>(a0));
 				LuaDLL.lua_pushboolean(L, o);
 				return 1;
 			}

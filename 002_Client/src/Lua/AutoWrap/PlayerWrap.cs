@@ -25,7 +25,7 @@ namespace Lua.AutoWrap
 			Lua.LuaMethod[] methods = new Lua.LuaMethod[] {new Lua.LuaMethod(StringTable.Decoder.Get(157220), new LuaInterface.LuaCSFunction(New)), new Lua.LuaMethod(StringTable.Decoder.Get(157230), new LuaInterface.LuaCSFunction(GetClassType)), new Lua.LuaMethod(StringTable.Decoder.Get(665262), new LuaInterface.LuaCSFunction(add_OnStopTransformation)), new Lua.LuaMethod(StringTable.Decoder.Get(665314), new LuaInterface.LuaCSFunction(add_OnTransformation)), new Lua.LuaMethod(StringTable.Decoder.Get(665358), new LuaInterface.LuaCSFunction(remove_OnStopTransformation)), new Lua.LuaMethod(StringTable.Decoder.Get(665416), new LuaInterface.LuaCSFunction(remove_OnTransformation)), new Lua.LuaMethod(StringTable.Decoder.Get(73634), new LuaInterface.LuaCSFunction(CastNormalAttack)), new Lua.LuaMethod(StringTable.Decoder.Get(665466), new LuaInterface.LuaCSFunction(CastProfessionalSkill)), new Lua.LuaMethod(StringTable.Decoder.Get(665512), new LuaInterface.LuaCSFunction(CastStopTransformSkill)), new Lua.LuaMethod(StringTable.Decoder.Get(665560), new LuaInterface.LuaCSFunction(CastTransformSkill)), new Lua.LuaMethod(StringTable.Decoder.Get(665600), new LuaInterface.LuaCSFunction(CastWeaponPower)), new Lua.LuaMethod(StringTable.Decoder.Get(117040), new LuaInterface.LuaCSFunction(Destroy)), new Lua.LuaMethod(StringTable.Decoder.Get(264880), new LuaInterface.LuaCSFunction(DoCastPassiveSkillEffecting)), new Lua.LuaMethod(StringTable.Decoder.Get(264938), new LuaInterface.LuaCSFunction(DoCastSkillEffecting)), new Lua.LuaMethod(StringTable.Decoder.Get(612800), new LuaInterface.LuaCSFunction(Exile)), new Lua.LuaMethod(StringTable.Decoder.Get(265512), new LuaInterface.LuaCSFunction(GetCommonActionName)), new Lua.LuaMethod(StringTable.Decoder.Get(665634), new LuaInterface.LuaCSFunction(GetNormalAttackSkills)), new Lua.LuaMethod(StringTable.Decoder.Get(631096), new LuaInterface.LuaCSFunction(GetPlayerInfo)), new Lua.LuaMethod(StringTable.Decoder.Get(665680), new LuaInterface.LuaCSFunction(GetProfessionalSkill)), new Lua.LuaMethod(StringTable.Decoder.Get(265808), new LuaInterface.LuaCSFunction(GetRelationship)), new Lua.LuaMethod(StringTable.Decoder.Get(665724), new LuaInterface.LuaCSFunction(GetSkillList)), new Lua.LuaMethod(StringTable.Decoder.Get(266356), new LuaInterface.LuaCSFunction(GetSkillParticipantType)), new Lua.LuaMethod(StringTable.Decoder.Get(665752), new LuaInterface.LuaCSFunction(GetStopTransformSkill)), new Lua.LuaMethod(StringTable.Decoder.Get(665798), new LuaInterface.LuaCSFunction(GetTransformSkill)), new Lua.LuaMethod(StringTable.Decoder.Get(266512), new LuaInterface.LuaCSFunction(GetVariableValue)), new Lua.LuaMethod(StringTable.Decoder.Get(665836), new LuaInterface.LuaCSFunction(GetWeaponActionPostfix)), new Lua.LuaMethod(StringTable.Decoder.Get(665884), new LuaInterface.LuaCSFunction(GetWeaponPower)), new Lua.LuaMethod(StringTable.Decoder.Get(266568), new LuaInterface.LuaCSFunction(HideModelOnDead)), new Lua.LuaMethod(StringTable.Decoder.Get(268106), new LuaInterface.LuaCSFunction(RebuildCharacterDefaultWeapon)), new Lua.LuaMethod(StringTable.Decoder.Get(612906), new LuaInterface.LuaCSFunction(ReloadSkill)), new Lua.LuaMethod(StringTable.Decoder.Get(665916), new LuaInterface.LuaCSFunction(SetDisappearable)), new Lua.LuaMethod(StringTable.Decoder.Get(665952), new LuaInterface.LuaCSFunction(SetHideModelOnDead)), new Lua.LuaMethod(StringTable.Decoder.Get(665992), new LuaInterface.LuaCSFunction(SetPlayerInfo)), new Lua.LuaMethod(StringTable.Decoder.Get(666022), new LuaInterface.LuaCSFunction(SetPositionForLua)), new Lua.LuaMethod(StringTable.Decoder.Get(268790), new LuaInterface.LuaCSFunction(ShouldDisappear)), new Lua.LuaMethod(StringTable.Decoder.Get(666060), new LuaInterface.LuaCSFunction(ShowEquipGfx)), new Lua.LuaMethod(StringTable.Decoder.Get(461254), new LuaInterface.LuaCSFunction(StartPassiveSkills)), new Lua.LuaMethod(StringTable.Decoder.Get(666088), new LuaInterface.LuaCSFunction(StopPassiveSkills)), new Lua.LuaMethod(StringTable.Decoder.Get(666126), new LuaInterface.LuaCSFunction(StopProfessionalSkill)), new Lua.LuaMethod(StringTable.Decoder.Get(666172), new LuaInterface.LuaCSFunction(StopTransformSkill)), new Lua.LuaMethod(StringTable.Decoder.Get(666212), new LuaInterface.LuaCSFunction(StopWeaponPower)), new Lua.LuaMethod(StringTable.Decoder.Get(38868), new LuaInterface.LuaCSFunction(Tick))};
 			// Only the wings config has a setter. The other properties are read-only from Lua
 			// because their setter slot is null.
-			Lua.LuaField[] fields = new Lua.LuaField[] {new Lua.LuaField(StringTable.Decoder.Get(666246), new LuaInterface.LuaCSFunction(get__wingsModelConfig), new LuaInterface.LuaCSFunction(set__wingsModelConfig)), new Lua.LuaField(StringTable.Decoder.Get(270034), new LuaInterface.LuaCSFunction(get_GetSFXRTPCValue), (LuaInterface.LuaCSFunction)null), new Lua.LuaField(StringTable.Decoder.Get(613078), new LuaInterface.LuaCSFunction(get_RoleID), (LuaInterface.LuaCSFunction)null), new Lua.LuaField(StringTable.Decoder.Get(633912), new LuaInterface.LuaCSFunction(get_GSID), (LuaInterface.LuaCSFunction)null), new Lua.LuaField(StringTable.Decoder.Get(633860), new LuaInterface.LuaCSFunction(get_Name), (LuaInterface.LuaCSFunction)null), new Lua.LuaField(StringTable.Decoder.Get(553126), new LuaInterface.LuaCSFunction(get_Level), (LuaInterface.LuaCSFunction)null), new Lua.LuaField(StringTable.Decoder.Get(7370), new LuaInterface.LuaCSFunction(get_Gender), (LuaInterface.LuaCSFunction)null), new Lua.LuaField(StringTable.Decoder.Get(634050), new LuaInterface.LuaCSFunction(get_Career), (LuaInterface.LuaCSFunction)null), new Lua.LuaField(StringTable.Decoder.Get(634066), new LuaInterface.LuaCSFunction(get_SkinStyle), (LuaInterface.LuaCSFunction)null), new Lua.LuaField(StringTable.Decoder.Get(12048), new LuaInterface.LuaCSFunction(get_WeaponType), (LuaInterface.LuaCSFunction)null)};
+			Lua.LuaField[] fields = new Lua.LuaField[] {new Lua.LuaField(StringTable.Decoder.Get(666246), new LuaInterface.LuaCSFunction(get__wingsModelConfig), new LuaInterface.LuaCSFunction(set__wingsModelConfig)), new Lua.LuaField(StringTable.Decoder.Get(270034), new LuaInterface.LuaCSFunction(get_GetSFXRTPCValue), null), new Lua.LuaField(StringTable.Decoder.Get(613078), new LuaInterface.LuaCSFunction(get_RoleID), null), new Lua.LuaField(StringTable.Decoder.Get(633912), new LuaInterface.LuaCSFunction(get_GSID), null), new Lua.LuaField(StringTable.Decoder.Get(633860), new LuaInterface.LuaCSFunction(get_Name), null), new Lua.LuaField(StringTable.Decoder.Get(553126), new LuaInterface.LuaCSFunction(get_Level), null), new Lua.LuaField(StringTable.Decoder.Get(7370), new LuaInterface.LuaCSFunction(get_Gender), null), new Lua.LuaField(StringTable.Decoder.Get(634050), new LuaInterface.LuaCSFunction(get_Career), null), new Lua.LuaField(StringTable.Decoder.Get(634066), new LuaInterface.LuaCSFunction(get_SkinStyle), null), new Lua.LuaField(StringTable.Decoder.Get(12048), new LuaInterface.LuaCSFunction(get_WeaponType), null)};
 			// The methods and fields arrays must be fully built before this call, since it
 			// consumes them here.
 			Lua.LuaManager.RegisterLib(L, "Client.Character.Player", typeof(Client.Character.Player), methods, fields, typeof(Client.Character.Character));
@@ -39,7 +39,7 @@ namespace Lua.AutoWrap
 			{
 				Client.Character.Player player;
 				player = new Client.Character.Player();
-				Lua.LuaManager.Push(L, (object) player);
+				Lua.LuaManager.Push(L, player);
 				return 1;
 			}
 			else
@@ -54,7 +54,7 @@ namespace Lua.AutoWrap
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 		private static int GetClassType (System.IntPtr L)
 		{
-			Lua.LuaManager.Push(L, (object) typeof(Client.Character.Player));
+			Lua.LuaManager.Push(L, typeof(Client.Character.Player));
 			return 1;
 		}
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
@@ -69,11 +69,11 @@ namespace Lua.AutoWrap
 			closure.function = Lua.LuaManager.GetFunction(L, 2);
 			// If argument 2 is not a function, the handler is null. Adding null to an event does
 			// nothing, and null is pushed back to the caller.
-			handler = (object) closure.function == null ? (System.Action<Client.Character.Player>) null : new System.Action<Client.Character.Player>(closure.Invoke);
+			handler = closure.function == null ? null : new System.Action<Client.Character.Player>(closure.Invoke);
 			player.OnStopTransformation += handler;
 			// The caller must keep this value. Removal only matches this delegate instance, not
 			// the Lua function.
-			Lua.LuaManager.Push(L, (object) handler);
+			Lua.LuaManager.Push(L, handler);
 			return 1;
 		}
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
@@ -84,9 +84,9 @@ namespace Lua.AutoWrap
 			PlayerWrap.TransformationHandler closure = new PlayerWrap.TransformationHandler();
 			player = (Client.Character.Player) Lua.LuaManager.GetNetObject(L, 1);
 			closure.function = Lua.LuaManager.GetFunction(L, 2);
-			handler = (object) closure.function == null ? (System.Action<Client.Character.Player>) null : new System.Action<Client.Character.Player>(closure.Invoke);
+			handler = closure.function == null ? null : new System.Action<Client.Character.Player>(closure.Invoke);
 			player.OnTransformation += handler;
-			Lua.LuaManager.Push(L, (object) handler);
+			Lua.LuaManager.Push(L, handler);
 			return 1;
 		}
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
@@ -148,7 +148,7 @@ namespace Lua.AutoWrap
 				LuaInterface.LuaDLL.lua_pushnumber(L, (double) ((int) result));
 				// Pushed after the call, so the script receives whatever CastProfessionalSkill
 				// left in the ref variable.
-				Lua.LuaManager.Push(L, (object) skill);
+				Lua.LuaManager.Push(L, skill);
 				return 2;
 			}
 			else
@@ -171,7 +171,7 @@ namespace Lua.AutoWrap
 				skill = (Unique.Skill.Skill) Lua.LuaManager.GetNetObject(L, 2);
 				result = player.CastStopTransformSkill(ref skill);
 				LuaInterface.LuaDLL.lua_pushnumber(L, (double) ((int) result));
-				Lua.LuaManager.Push(L, (object) skill);
+				Lua.LuaManager.Push(L, skill);
 				return 2;
 			}
 			else
@@ -196,7 +196,7 @@ namespace Lua.AutoWrap
 				skill = (Unique.Skill.Skill) Lua.LuaManager.GetNetObject(L, 3);
 				result = player.CastTransformSkill(index, ref skill);
 				LuaInterface.LuaDLL.lua_pushnumber(L, (double) ((int) result));
-				Lua.LuaManager.Push(L, (object) skill);
+				Lua.LuaManager.Push(L, skill);
 				return 2;
 			}
 			else
@@ -221,7 +221,7 @@ namespace Lua.AutoWrap
 				skill = (Unique.Skill.Skill) Lua.LuaManager.GetNetObject(L, 3);
 				result = player.CastWeaponPower(index, ref skill);
 				LuaInterface.LuaDLL.lua_pushnumber(L, (double) ((int) result));
-				Lua.LuaManager.Push(L, (object) skill);
+				Lua.LuaManager.Push(L, skill);
 				return 2;
 			}
 			else
@@ -365,7 +365,7 @@ namespace Lua.AutoWrap
 				player = (Client.Character.Player) Lua.LuaManager.GetNetObject(L, 1);
 				index = (int) Lua.LuaManager.GetNumber(L, 2);
 				skill = player.GetNormalAttackSkills(index);
-				Lua.LuaManager.Push(L, (object) skill);
+				Lua.LuaManager.Push(L, skill);
 				return 1;
 			}
 			else
@@ -385,7 +385,7 @@ namespace Lua.AutoWrap
 				Client.PlayerInfo info;
 				player = (Client.Character.Player) Lua.LuaManager.GetNetObject(L, 1);
 				info = player.GetPlayerInfo();
-				Lua.LuaManager.Push(L, (object) info);
+				Lua.LuaManager.Push(L, info);
 				return 1;
 			}
 			else
@@ -407,7 +407,7 @@ namespace Lua.AutoWrap
 				player = (Client.Character.Player) Lua.LuaManager.GetNetObject(L, 1);
 				index = (int) Lua.LuaManager.GetNumber(L, 2);
 				skill = player.GetProfessionalSkill(index);
-				Lua.LuaManager.Push(L, (object) skill);
+				Lua.LuaManager.Push(L, skill);
 				return 1;
 			}
 			else
@@ -447,7 +447,7 @@ namespace Lua.AutoWrap
 				Client.Character.PlayerSkillList skillList;
 				player = (Client.Character.Player) Lua.LuaManager.GetNetObject(L, 1);
 				skillList = player.GetSkillList();
-				Lua.LuaManager.Push(L, (object) skillList);
+				Lua.LuaManager.Push(L, skillList);
 				return 1;
 			}
 			else
@@ -467,7 +467,7 @@ namespace Lua.AutoWrap
 				int participantType;
 				player = (Client.Character.Player) Lua.LuaManager.GetNetObject(L, 1);
 				participantType = player.GetSkillParticipantType();
-				LuaInterface.LuaDLL.lua_pushnumber(L, (double) participantType);
+				LuaInterface.LuaDLL.lua_pushnumber(L, participantType);
 				return 1;
 			}
 			else
@@ -487,7 +487,7 @@ namespace Lua.AutoWrap
 				Unique.Skill.Skill skill;
 				player = (Client.Character.Player) Lua.LuaManager.GetNetObject(L, 1);
 				skill = player.GetStopTransformSkill();
-				Lua.LuaManager.Push(L, (object) skill);
+				Lua.LuaManager.Push(L, skill);
 				return 1;
 			}
 			else
@@ -509,7 +509,7 @@ namespace Lua.AutoWrap
 				player = (Client.Character.Player) Lua.LuaManager.GetNetObject(L, 1);
 				index = (int) Lua.LuaManager.GetNumber(L, 2);
 				skill = player.GetTransformSkill(index);
-				Lua.LuaManager.Push(L, (object) skill);
+				Lua.LuaManager.Push(L, skill);
 				return 1;
 			}
 			else
@@ -575,7 +575,7 @@ namespace Lua.AutoWrap
 				player = (Client.Character.Player) Lua.LuaManager.GetNetObject(L, 1);
 				index = (int) Lua.LuaManager.GetNumber(L, 2);
 				skill = player.GetWeaponPower(index);
-				Lua.LuaManager.Push(L, (object) skill);
+				Lua.LuaManager.Push(L, skill);
 				return 1;
 			}
 			else
@@ -814,7 +814,7 @@ namespace Lua.AutoWrap
 				skill = (Unique.Skill.Skill) Lua.LuaManager.GetNetObject(L, 3);
 				result = player.StopProfessionalSkill(index, ref skill);
 				LuaInterface.LuaDLL.lua_pushnumber(L, (double) ((int) result));
-				Lua.LuaManager.Push(L, (object) skill);
+				Lua.LuaManager.Push(L, skill);
 				return 2;
 			}
 			else
@@ -839,7 +839,7 @@ namespace Lua.AutoWrap
 				skill = (Unique.Skill.Skill) Lua.LuaManager.GetNetObject(L, 3);
 				result = player.StopTransformSkill(index, ref skill);
 				LuaInterface.LuaDLL.lua_pushnumber(L, (double) ((int) result));
-				Lua.LuaManager.Push(L, (object) skill);
+				Lua.LuaManager.Push(L, skill);
 				return 2;
 			}
 			else
@@ -864,7 +864,7 @@ namespace Lua.AutoWrap
 				skill = (Unique.Skill.Skill) Lua.LuaManager.GetNetObject(L, 3);
 				result = player.StopWeaponPower(index, ref skill);
 				LuaInterface.LuaDLL.lua_pushnumber(L, (double) ((int) result));
-				Lua.LuaManager.Push(L, (object) skill);
+				Lua.LuaManager.Push(L, skill);
 				return 2;
 			}
 			else
@@ -896,7 +896,7 @@ namespace Lua.AutoWrap
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 		private static int get__wingsModelConfig (System.IntPtr L)
 		{
-			Lua.LuaManager.Push(L, (object) Client.Character.Player._wingsModelConfig);
+			Lua.LuaManager.Push(L, Client.Character.Player._wingsModelConfig);
 			return 1;
 		}
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
@@ -1037,7 +1037,7 @@ namespace Lua.AutoWrap
 			/// </summary>
 			internal void Invoke (Client.Character.Player player)
 			{
-				this.function.CallAction((object) player);
+				this.function.CallAction(player);
 			}
 		}
 		/// <summary>
@@ -1054,7 +1054,7 @@ namespace Lua.AutoWrap
 			/// </summary>
 			internal void Invoke (Client.Character.Player player)
 			{
-				this.function.CallAction((object) player);
+				this.function.CallAction(player);
 			}
 		}
 	}

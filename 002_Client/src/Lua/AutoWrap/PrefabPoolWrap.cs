@@ -402,7 +402,7 @@ namespace Lua.AutoWrap
             Unique.PrefabPool XXX = (Unique.PrefabPool)LuaObject;
             // mainAsset is pushed as UnityEngine.Object, which picks the Push overload for Unity
             // objects.
-            Lua.LuaManager.Push(L, (UnityEngine.Object)XXX.mainAsset);
+            Lua.LuaManager.Push(L, XXX.mainAsset);
             return 1;
         }
         #endregion

@@ -21,28 +21,28 @@ namespace Lua.AutoWrap
 			// match the number of entries listed.
 			var luaMethod = new Lua.LuaMethod[11]
 			{
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(157220), (LuaInterface.LuaCSFunction)New),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(157230), (LuaInterface.LuaCSFunction)GetClassType),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(54038), (LuaInterface.LuaCSFunction)__tostring),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(682030), (LuaInterface.LuaCSFunction)ClearRecipeTemplateBuffer),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(682084), (LuaInterface.LuaCSFunction)GetRecipeItemFieldForLua),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(682136), (LuaInterface.LuaCSFunction)GetRecipeItemsCount),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(682178), (LuaInterface.LuaCSFunction)GetRecipesOfGroup),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(470598), (LuaInterface.LuaCSFunction)IsRecipeContainStockItem),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(682216), (LuaInterface.LuaCSFunction)IsRecipeItemBetterThan),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(682264), (LuaInterface.LuaCSFunction)IsRecipeItemEmpty),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(470650), (LuaInterface.LuaCSFunction)IsRecipeItemMatchStockItem)
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(157220), New),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(157230), GetClassType),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(54038), __tostring),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(682030), ClearRecipeTemplateBuffer),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(682084), GetRecipeItemFieldForLua),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(682136), GetRecipeItemsCount),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(682178), GetRecipesOfGroup),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(470598), IsRecipeContainStockItem),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(682216), IsRecipeItemBetterThan),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(682264), IsRecipeItemEmpty),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(470650), IsRecipeItemMatchStockItem)
 			};
 			// Every setter slot is null, so these fields are read-only from Lua.
 			var luaField = new Lua.LuaField[7]
 			{
-				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682302), (LuaInterface.LuaCSFunction)get_recipe_group_id, null),
-				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682336), (LuaInterface.LuaCSFunction)get_items, null),
-				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682350), (LuaInterface.LuaCSFunction)get_loot_id, null),
-				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682368), (LuaInterface.LuaCSFunction)get_gold_need, null),
-				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682390), (LuaInterface.LuaCSFunction)get_success_rate, null),
-				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682418), (LuaInterface.LuaCSFunction)get_expo_product_id, null),
-				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682452), (LuaInterface.LuaCSFunction)get_expo_product_count, null)
+				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682302), get_recipe_group_id, null),
+				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682336), get_items, null),
+				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682350), get_loot_id, null),
+				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682368), get_gold_need, null),
+				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682390), get_success_rate, null),
+				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682418), get_expo_product_id, null),
+				new Lua.LuaField(StringDecryptor.Strings.Decrypt(682452), get_expo_product_count, null)
 			};
 			// Passing Metadata.Template as the base type lets Lua objects of this class also
 			// resolve members registered for Template.
@@ -125,7 +125,7 @@ namespace Lua.AutoWrap
 				fieldName = Lua.LuaManager.GetString(L, 2);
 				int num2 = Metadata.RecipeTemplate.GetRecipeItemFieldForLua(field, fieldName);
 				// The int result goes to Lua as a double, which holds every int exactly.
-				LuaInterface.LuaDLL.lua_pushnumber(L, (double)num2);
+				LuaInterface.LuaDLL.lua_pushnumber(L, num2);
 				return 1;
 			}
 			LuaInterface.LuaDLL.luaL_error(L, StringDecryptor.Strings.Decrypt(682942) + num);
@@ -143,7 +143,7 @@ namespace Lua.AutoWrap
 				// The count comes from the Client-side extension rather than from the items array,
 				// so it need not equal the array's length.
 				int num2 = Client.ExtendedRecipeTemplate.GetRecipeItemsCount(recipe);
-				LuaInterface.LuaDLL.lua_pushnumber(L, (double)num2);
+				LuaInterface.LuaDLL.lua_pushnumber(L, num2);
 				return 1;
 			}
 			LuaInterface.LuaDLL.luaL_error(L, StringDecryptor.Strings.Decrypt(683098) + num);

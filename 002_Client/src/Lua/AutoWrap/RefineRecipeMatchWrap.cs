@@ -15,12 +15,12 @@ namespace Lua.AutoWrap
 		{
 			var luaMethod = new Lua.LuaMethod[6]
 			{
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(157220), (LuaInterface.LuaCSFunction)New),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(157230), (LuaInterface.LuaCSFunction)GetClassType),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(684606), (LuaInterface.LuaCSFunction)CheckRecipeGroupMaterialEnough2),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(684672), (LuaInterface.LuaCSFunction)FindHighestMatchedRecipe),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(684724), (LuaInterface.LuaCSFunction)IsRecipeNeedAttention),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(684770), (LuaInterface.LuaCSFunction)PreInit)
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(157220), New),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(157230), GetClassType),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(684606), CheckRecipeGroupMaterialEnough2),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(684672), FindHighestMatchedRecipe),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(684724), IsRecipeNeedAttention),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(684770), PreInit)
 			};
 			// There are no fields to expose; only the static functions are published.
 			var luaField = new Lua.LuaField[0];
@@ -73,7 +73,7 @@ namespace Lua.AutoWrap
 				var recipeTemplate = Client.Refine.RefineRecipeMatch.FindHighestMatchedRecipe(recipeGroup, ingredientIndexList);
 				// The result is pushed boxed as object, so whatever FindHighestMatchedRecipe
 				// returns is passed to Lua as it stands.
-				Lua.LuaManager.Push(L, (object)recipeTemplate);
+				Lua.LuaManager.Push(L, recipeTemplate);
 				return 1;
 			}
 			LuaInterface.LuaDLL.luaL_error(L, StringDecryptor.Strings.Decrypt(685116) + num);

@@ -14,19 +14,19 @@ namespace Lua.AutoWrap
 		{
 			var luaMethod = new Lua.LuaMethod[3]
 			{
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(157220), (LuaInterface.LuaCSFunction)New),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(157230), (LuaInterface.LuaCSFunction)GetClassType),
-				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(54038), (LuaInterface.LuaCSFunction)__tostring)
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(157220), New),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(157230), GetClassType),
+				new Lua.LuaMethod(StringDecryptor.Strings.Decrypt(54038), __tostring)
 			};
 			// All five fields have null setters, so Lua can read RequirePetStar data but never
 			// change it.
 			var luaField = new Lua.LuaField[5]
 			{
-				new Lua.LuaField(StringDecryptor.Strings.Decrypt(685562), (LuaInterface.LuaCSFunction)get_require_id, null),
-				new Lua.LuaField(StringDecryptor.Strings.Decrypt(685586), (LuaInterface.LuaCSFunction)get_friend_stat_description, null),
-				new Lua.LuaField(StringDecryptor.Strings.Decrypt(685636), (LuaInterface.LuaCSFunction)get_friend_stat_name, null),
-				new Lua.LuaField(StringDecryptor.Strings.Decrypt(685672), (LuaInterface.LuaCSFunction)get_detailed_description, null),
-				new Lua.LuaField(StringDecryptor.Strings.Decrypt(685716), (LuaInterface.LuaCSFunction)get_stat_up, null)
+				new Lua.LuaField(StringDecryptor.Strings.Decrypt(685562), get_require_id, null),
+				new Lua.LuaField(StringDecryptor.Strings.Decrypt(685586), get_friend_stat_description, null),
+				new Lua.LuaField(StringDecryptor.Strings.Decrypt(685636), get_friend_stat_name, null),
+				new Lua.LuaField(StringDecryptor.Strings.Decrypt(685672), get_detailed_description, null),
+				new Lua.LuaField(StringDecryptor.Strings.Decrypt(685716), get_stat_up, null)
 			};
 			// The base type is object, so this class inherits no members registered for another
 			// type.

@@ -631,7 +631,7 @@ namespace Lua.AutoWrap
             Client.Account.Role o = (Client.Account.Role)obj;
             // The cast to object picks the generic object overload of Push for
             // SelectedRoleShowInfo.
-            LuaManager.Push(L, (object)o.SelectedRoleShowInfo);
+            LuaManager.Push(L, o.SelectedRoleShowInfo);
             return 1;
         }
 

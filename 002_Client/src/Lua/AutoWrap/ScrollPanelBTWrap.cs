@@ -72,7 +72,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            LuaManager.Push(L, (object) typeof(global::ScrollPanelBT));
+            LuaManager.Push(L, typeof(global::ScrollPanelBT));
             return 1;
         }
 

@@ -73,7 +73,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            LuaManager.Push(L, (object) typeof(Metadata.ServerInformationTemplate));
+            LuaManager.Push(L, typeof(Metadata.ServerInformationTemplate));
             return 1;
         }
 

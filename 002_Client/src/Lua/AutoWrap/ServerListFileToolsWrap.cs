@@ -62,7 +62,7 @@ namespace Lua.AutoWrap
                 LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(0xaa026));
             }
             global::Unique.ServerListFileTools tools = (global::Unique.ServerListFileTools) luaObject;
-            LuaManager.Push(L, (object) tools.serverConfig);
+            LuaManager.Push(L, tools.serverConfig);
             return 1;
         }
 
@@ -75,7 +75,7 @@ namespace Lua.AutoWrap
                 LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(0xa9fca));
             }
             global::Unique.ServerListFileTools tools = (global::Unique.ServerListFileTools) luaObject;
-            LuaManager.Push(L, (object) tools.ServerListFile);
+            LuaManager.Push(L, tools.ServerListFile);
             return 1;
         }
 
@@ -95,7 +95,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            LuaManager.Push(L, (object) typeof(global::Unique.ServerListFileTools));
+            LuaManager.Push(L, typeof(global::Unique.ServerListFileTools));
             return 1;
         }
 

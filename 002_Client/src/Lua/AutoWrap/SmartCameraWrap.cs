@@ -88,7 +88,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            LuaManager.Push(L, ((object)(typeof(SmartCamera))));
+            LuaManager.Push(L, typeof(SmartCamera));
             return 1;
         }
         
@@ -192,7 +192,7 @@ namespace Lua.AutoWrap
                 Camera o = obj.GetCamera();
                 // The cast to UnityEngine.Object selects the Push overload for Unity objects
                 // rather than the plain object one.
-                LuaManager.Push(L, ((UnityEngine.Object)(o)));
+                LuaManager.Push(L, o);
                 return 1;
             }
             else
@@ -341,7 +341,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
         private static int get_Instance(IntPtr L)
         {
-            LuaManager.Push(L, ((object)(SmartCamera.Instance)));
+            LuaManager.Push(L, SmartCamera.Instance);
             return 1;
         }
         
@@ -395,7 +395,7 @@ namespace Lua.AutoWrap
                 LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(716202));
             }
             SmartCamera ret = ((SmartCamera)(obj));
-            LuaManager.Push(L, ((object)(ret.FollowTarget)));
+            LuaManager.Push(L, ret.FollowTarget);
             return 1;
         }
         
@@ -840,7 +840,7 @@ namespace Lua.AutoWrap
                 LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(719344));
             }
             SmartCamera ret = ((SmartCamera)(obj));
-            LuaManager.Push(L, ((object)(ret.ZoomContent)));
+            LuaManager.Push(L, ret.ZoomContent);
             return 1;
         }
         

@@ -287,7 +287,7 @@ namespace Lua.AutoWrap
             SpellAdvancePropertyTemplate o = (SpellAdvancePropertyTemplate)obj;
             // The stats value is pushed as an object, so scripts receive a reference to it rather
             // than a number or string.
-            LuaManager.Push(L, (object)o.player_stats);
+            LuaManager.Push(L, o.player_stats);
             return 1;
         }
 
@@ -304,7 +304,7 @@ namespace Lua.AutoWrap
             SpellAdvancePropertyTemplate o = (SpellAdvancePropertyTemplate)obj;
             // Like player_stats, this is pushed as an object, so scripts receive a reference to it
             // rather than a plain value.
-            LuaManager.Push(L, (object)o.pet_stats);
+            LuaManager.Push(L, o.pet_stats);
             return 1;
         }
     }

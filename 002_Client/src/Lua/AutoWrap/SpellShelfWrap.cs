@@ -210,7 +210,7 @@ namespace Lua.AutoWrap
 			{
 				// The number is cast to SpellType unchecked; for example 2.7 becomes type value 2.
 				int newGetCountByType = ((SpellShelf)LuaManager.GetNetObject(L, 1)).GetNewGetCountByType((SpellType)((int)LuaManager.GetNumber(L, 2)));
-				LuaDLL.lua_pushnumber(L, (double)newGetCountByType);
+				LuaDLL.lua_pushnumber(L, newGetCountByType);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, string.Concat("invalid arguments to method: ", num));
@@ -266,7 +266,7 @@ namespace Lua.AutoWrap
 			if (num == 1)
 			{
 				int spellCount = ((SpellShelf)LuaManager.GetNetObject(L, 1)).GetSpellCount();
-				LuaDLL.lua_pushnumber(L, (double)spellCount);
+				LuaDLL.lua_pushnumber(L, spellCount);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, string.Concat("invalid arguments to method: ", num));
@@ -314,13 +314,13 @@ namespace Lua.AutoWrap
 				// With two arguments the second parameter of GetSpellSkill defaults to false;
 				// passing a third boolean argument overrides it.
 				int spellSkill = ((SpellShelf)LuaManager.GetNetObject(L, 1)).GetSpellSkill((SpellSlotType)((int)LuaManager.GetNumber(L, 2)), false);
-				LuaDLL.lua_pushnumber(L, (double)spellSkill);
+				LuaDLL.lua_pushnumber(L, spellSkill);
 				return 1;
 			}
 			if (num == 3)
 			{
 				int obj = ((SpellShelf)LuaManager.GetNetObject(L, 1)).GetSpellSkill((SpellSlotType)((int)LuaManager.GetNumber(L, 2)), LuaManager.GetBoolean(L, 3));
-				LuaDLL.lua_pushnumber(L, (double)obj);
+				LuaDLL.lua_pushnumber(L, obj);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, string.Concat("invalid arguments to method: ", num));

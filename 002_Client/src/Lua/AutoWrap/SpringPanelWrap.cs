@@ -177,7 +177,7 @@ namespace Lua.AutoWrap
 			global::SpringPanel obj = (global::SpringPanel)o;
 			// The delegate is boxed as object so it is pushed as an opaque reference rather than
 			// converted to a Lua function.
-			LuaManager.Push(L, (object)obj.onFinished);
+			LuaManager.Push(L, obj.onFinished);
 			return 1;
 		}
 

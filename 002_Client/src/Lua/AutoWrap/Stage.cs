@@ -42,7 +42,7 @@ namespace Lua.AutoWrap
             if (count == 0)
             {
                 LuaSkillDeployInfo info = new LuaSkillDeployInfo();
-                LuaManager.Push(L, (object)info);
+                LuaManager.Push(L, info);
                 return 1;
             }
             // The returned 0 is never reached after luaL_error, but the method still has to return
@@ -54,7 +54,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            LuaManager.Push(L, (object)typeof(LuaSkillDeployInfo));
+            LuaManager.Push(L, typeof(LuaSkillDeployInfo));
             return 1;
         }
 
@@ -146,7 +146,7 @@ namespace Lua.AutoWrap
             if (count == 0)
             {
                 LuaStagePlayCompleteAnimEvent evt = new LuaStagePlayCompleteAnimEvent();
-                LuaManager.Push(L, (object)evt);
+                LuaManager.Push(L, evt);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(EncryptedStrings.Get(521900), count));
@@ -156,7 +156,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            LuaManager.Push(L, (object)typeof(LuaStagePlayCompleteAnimEvent));
+            LuaManager.Push(L, typeof(LuaStagePlayCompleteAnimEvent));
             return 1;
         }
     }
@@ -194,7 +194,7 @@ namespace Lua.AutoWrap
                 // target object in front of its arguments.
                 bool isComplete = LuaManager.GetBoolean(L, 1);
                 LuaStageStateChangedEvent evt = new LuaStageStateChangedEvent(isComplete);
-                LuaManager.Push(L, (object)evt);
+                LuaManager.Push(L, evt);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(EncryptedStrings.Get(522044), count));
@@ -204,7 +204,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            LuaManager.Push(L, (object)typeof(LuaStageStateChangedEvent));
+            LuaManager.Push(L, typeof(LuaStageStateChangedEvent));
             return 1;
         }
 
@@ -254,7 +254,7 @@ namespace Lua.AutoWrap
             if (count == 0)
             {
                 LuaStatisticsData data = new LuaStatisticsData();
-                LuaManager.Push(L, (object)data);
+                LuaManager.Push(L, data);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(EncryptedStrings.Get(522372), count));
@@ -264,7 +264,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            LuaManager.Push(L, (object)typeof(LuaStatisticsData));
+            LuaManager.Push(L, typeof(LuaStatisticsData));
             return 1;
         }
 
@@ -435,7 +435,7 @@ namespace Lua.AutoWrap
             if (count == 0)
             {
                 LuaTrainingData data = new LuaTrainingData();
-                LuaManager.Push(L, (object)data);
+                LuaManager.Push(L, data);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(EncryptedStrings.Get(523328), count));
@@ -445,7 +445,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            LuaManager.Push(L, (object)typeof(LuaTrainingData));
+            LuaManager.Push(L, typeof(LuaTrainingData));
             return 1;
         }
 

@@ -64,7 +64,7 @@ namespace Lua.AutoWrap
                 Metadata.StatUp statUp1 = (Metadata.StatUp)Lua.LuaManager.GetNetObject(L, 1);
                 // Casting to object first runs whatever ToString the StatUp type provides, and the
                 // result is handed back to Lua as a plain string.
-                string string1 = ((object)statUp1).ToString();
+                string string1 = statUp1.ToString();
                 LuaInterface.LuaDLL.lua_pushstring(L, string1);
                 return 1;
             }

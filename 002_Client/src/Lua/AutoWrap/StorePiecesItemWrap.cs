@@ -288,7 +288,7 @@ namespace Lua.AutoWrap
 			Client.StorePiecesItem obj = (Client.StorePiecesItem)o;
 			// The cast to object selects the general Push overload so the template goes to Lua as
 			// a wrapped object.
-			LuaManager.Push(L, (object)obj.template);
+			LuaManager.Push(L, obj.template);
 			return 1;
 		}
 

@@ -113,7 +113,7 @@ namespace Lua.AutoWrap {
                 Unique.ITransformObject arg1 = (Unique.ITransformObject)LuaManager.GetNetObject(L, 3);
                 // Slot 4 goes through GetVector3 rather than GetNetObject, so it is read as a
                 // vector, not looked up as an object.
-                UnityEngine.Vector3 arg2 = (UnityEngine.Vector3)LuaManager.GetVector3(L, 4);
+                UnityEngine.Vector3 arg2 = LuaManager.GetVector3(L, 4);
                 obj.Init(arg0,arg1,arg2);
                 return 0;
             }

@@ -189,7 +189,7 @@ namespace Lua.AutoWrap
                 Unique.TransformObject netObject = (Unique.TransformObject) LuaManager.GetNetObject(L, 1);
                 int childCount = netObject.GetChildCount();
                 // Lua numbers are doubles, so every int child count converts exactly.
-                LuaDLL.lua_pushnumber(L, (double) childCount);
+                LuaDLL.lua_pushnumber(L, childCount);
                 return 1;
             }
             LuaDLL.luaL_error(L, "invalid arguments to method: Unique.TransformObject.GetChildCount" + count);
@@ -248,7 +248,7 @@ namespace Lua.AutoWrap
                 int instanceID = netObject.GetInstanceID();
                 // The int ID is pushed as a double without loss. Scripts compare it as a plain
                 // number.
-                LuaDLL.lua_pushnumber(L, (double) instanceID);
+                LuaDLL.lua_pushnumber(L, instanceID);
                 return 1;
             }
             LuaDLL.luaL_error(L, "invalid arguments to method: Unique.TransformObject.GetInstanceID" + count);

@@ -99,7 +99,7 @@ namespace Lua.AutoWrap
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		static int GetClassType(IntPtr L)
 		{
-			LuaManager.Push(L, (object)typeof(UnityEngine.Transform));
+			LuaManager.Push(L, typeof(UnityEngine.Transform));
 			return 1;
 		}
 
@@ -294,7 +294,7 @@ namespace Lua.AutoWrap
 			{
 				UnityEngine.Transform obj = (UnityEngine.Transform)LuaManager.GetNetObject(L, 1);
 				System.Collections.IEnumerator o = obj.GetEnumerator();
-				LuaManager.Push(L, (object)o);
+				LuaManager.Push(L, o);
 				return 1;
 			}
 
@@ -1232,7 +1232,7 @@ namespace Lua.AutoWrap
 
 			// The matrix is boxed as a plain object, so scripts get an opaque userdata rather than
 			// a table.
-			LuaManager.Push(L, (object)obj.worldToLocalMatrix);
+			LuaManager.Push(L, obj.worldToLocalMatrix);
 			return 1;
 		}
 
@@ -1247,7 +1247,7 @@ namespace Lua.AutoWrap
 				LuaDLL.luaL_error(L, "attempt to index localToWorldMatrix a nil value");
 			}
 
-			LuaManager.Push(L, (object)obj.localToWorldMatrix);
+			LuaManager.Push(L, obj.localToWorldMatrix);
 			return 1;
 		}
 

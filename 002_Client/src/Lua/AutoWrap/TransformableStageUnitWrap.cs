@@ -33,7 +33,7 @@ namespace Lua.AutoWrap
 		[MonoPInvokeCallback(typeof(LuaCSFunction))]
 		private static int GetClassType(IntPtr L)
 		{
-			LuaManager.Push(L, (object)typeof(TransformableStageUnit));
+			LuaManager.Push(L, typeof(TransformableStageUnit));
 			return 1;
 		}
 
@@ -136,7 +136,7 @@ namespace Lua.AutoWrap
 				int childCount = ((TransformableStageUnit)LuaManager.GetNetObject(L, 1)).GetChildCount();
 				// The count is pushed as a Lua number (a double), which represents any int
 				// exactly.
-				LuaDLL.lua_pushnumber(L, (double)childCount);
+				LuaDLL.lua_pushnumber(L, childCount);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, string.Concat("invalid arguments to method: Unique.StageUnits.TransformableStageUnit.GetChildCount", num));
@@ -190,7 +190,7 @@ namespace Lua.AutoWrap
 			if (num == 1)
 			{
 				int instanceID = ((TransformableStageUnit)LuaManager.GetNetObject(L, 1)).GetInstanceID();
-				LuaDLL.lua_pushnumber(L, (double)instanceID);
+				LuaDLL.lua_pushnumber(L, instanceID);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, string.Concat("invalid arguments to method: Unique.StageUnits.TransformableStageUnit.GetInstanceID", num));
@@ -206,7 +206,7 @@ namespace Lua.AutoWrap
 				Matrix4x4 localToWorldMatrix = ((TransformableStageUnit)LuaManager.GetNetObject(L, 1)).GetLocalToWorldMatrix();
 				// The matrix is boxed and pushed as a userdata object rather than converted to a
 				// Lua table.
-				LuaManager.Push(L, (object)localToWorldMatrix);
+				LuaManager.Push(L, localToWorldMatrix);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, string.Concat("invalid arguments to method: Unique.StageUnits.TransformableStageUnit.GetLocalToWorldMatrix", num));
@@ -256,7 +256,7 @@ namespace Lua.AutoWrap
 			{
 				GameObject root = ((TransformableStageUnit)LuaManager.GetNetObject(L, 1)).GetRoot();
 				// The cast to UnityEngine.Object picks the Push overload for Unity objects.
-				LuaManager.Push(L, (UnityEngine.Object)root);
+				LuaManager.Push(L, root);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, string.Concat("invalid arguments to method: Unique.StageUnits.TransformableStageUnit.GetRoot", num));
@@ -316,7 +316,7 @@ namespace Lua.AutoWrap
 				// The result is pushed by its interface reference, so Lua sees the concrete object
 				// the unit returns.
 				ITransformObject transformObject = ((TransformableStageUnit)LuaManager.GetNetObject(L, 1)).GetTransformObject();
-				LuaManager.Push(L, (object)transformObject);
+				LuaManager.Push(L, transformObject);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, string.Concat("invalid arguments to method: Unique.StageUnits.TransformableStageUnit.GetTransformObject", num));
@@ -344,7 +344,7 @@ namespace Lua.AutoWrap
 			if (num == 1)
 			{
 				Matrix4x4 worldToLocalMatrix = ((TransformableStageUnit)LuaManager.GetNetObject(L, 1)).GetWorldToLocalMatrix();
-				LuaManager.Push(L, (object)worldToLocalMatrix);
+				LuaManager.Push(L, worldToLocalMatrix);
 				return 1;
 			}
 			LuaDLL.luaL_error(L, string.Concat("invalid arguments to method: Unique.StageUnits.TransformableStageUnit.GetWorldToLocalMatrix", num));

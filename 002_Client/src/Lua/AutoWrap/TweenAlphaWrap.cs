@@ -53,7 +53,7 @@ namespace Lua.AutoWrap
 				TweenAlpha o = new TweenAlpha();
 				// The object is pushed as a UnityEngine.Object, so the push overload for Unity
 				// objects is used.
-				Lua.LuaManager.Push(L, (UnityEngine.Object)o);
+				Lua.LuaManager.Push(L, o);
 				result = 1;
 			}
 			else
@@ -87,7 +87,7 @@ namespace Lua.AutoWrap
 				// The tween returned by TweenAlpha.Begin is pushed back, so the script can adjust
 				// it further.
 				TweenAlpha o = TweenAlpha.Begin(go, tweenDuration, alphaTo);
-				Lua.LuaManager.Push(L, (UnityEngine.Object)o);
+				Lua.LuaManager.Push(L, o);
 				result = 1;
 			}
 			else

@@ -48,7 +48,7 @@ namespace Lua.AutoWrap
 			if (num == 0)
 			{
 				TweenColor o = new TweenColor();
-				Lua.LuaManager.Push(L, (UnityEngine.Object)o);
+				Lua.LuaManager.Push(L, o);
 				result = 1;
 			}
 			else
@@ -81,7 +81,7 @@ namespace Lua.AutoWrap
 				Color colorTo = Lua.LuaManager.GetColor(L, 3);
 				// The created or reused tween is returned, so one result is pushed.
 				TweenColor o = TweenColor.Begin(go, tweenDuration, colorTo);
-				Lua.LuaManager.Push(L, (UnityEngine.Object)o);
+				Lua.LuaManager.Push(L, o);
 				result = 1;
 			}
 			else

@@ -154,7 +154,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            LuaManager.Push(L, (object) typeof(TweenPosition));
+            LuaManager.Push(L, typeof(TweenPosition));
             return 1;
         }
 

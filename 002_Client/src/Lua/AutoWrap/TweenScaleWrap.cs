@@ -32,7 +32,7 @@ namespace Lua.AutoWrap
 			if (count == 0)
 			{
 				TweenScale obj = new TweenScale();
-				LuaManager.Push(L, obj as UnityEngine.Object);
+				LuaManager.Push(L, obj);
 				return 1;
 			}
 			else

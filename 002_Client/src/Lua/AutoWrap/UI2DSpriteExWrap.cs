@@ -433,7 +433,7 @@ namespace Lua.AutoWrap
 			global::UI2DSpriteEx obj = (global::UI2DSpriteEx)o;
 			// uvRect is a value type. It is boxed to object before being pushed, so Lua gets a
 			// copy, and changing it in Lua does not alter the widget.
-			LuaManager.Push(L, (object)obj.uvRect);
+			LuaManager.Push(L, obj.uvRect);
 		
 			return 1;
 		}

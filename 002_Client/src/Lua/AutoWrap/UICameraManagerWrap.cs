@@ -106,7 +106,7 @@ namespace Lua.AutoWrap
 				System.Collections.Generic.List<UnityEngine.Camera> cameras = (System.Collections.Generic.List<UnityEngine.Camera>)Lua.LuaManager.GetNetObject(L, 3);
 				int num2 = uICameraManager.GetUICameras(layerMask, cameras);
 				// The count from GetUICameras goes back to the script as a Lua number (a double).
-				LuaInterface.LuaDLL.lua_pushnumber(L, (double)num2);
+				LuaInterface.LuaDLL.lua_pushnumber(L, num2);
 				return 1;
 			}
 			LuaInterface.LuaDLL.luaL_error(L, "invalid arguments to method: Unique.UIEngine.UICameraManager.GetUICameras" + num);

@@ -235,7 +235,7 @@ namespace Lua.AutoWrap
                 UnityEngine.Transform o = arg0.GetTransformByIndex(arg1);
                 // The cast to UnityEngine.Object selects the Push overload for Unity objects
                 // rather than the general object overload.
-                Lua.LuaManager.Push(L, (UnityEngine.Object)o);
+                Lua.LuaManager.Push(L, o);
                 return 1;
             }
 
@@ -384,7 +384,7 @@ namespace Lua.AutoWrap
             Unique.UIEngine.UIEasyGrid obj = (Unique.UIEngine.UIEasyGrid)o;
             // The cast picks the Unity-object Push overload. A null or destroyed item still
             // reaches Lua through that overload.
-            Lua.LuaManager.Push(L, (UnityEngine.Object)obj.item);
+            Lua.LuaManager.Push(L, obj.item);
             return 1;
         }
 

@@ -65,7 +65,7 @@ namespace Lua.AutoWrap
                 // A nil script function is passed on as a null delegate rather than wrapped, so
                 // the registrar receives null. A non-null function is captured by the lambda,
                 // which calls it with the clicked object cast to UnityEngine.Object.
-                UIEventRegister.RegisterInfoBase pushObject = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onClick(target, (func == null) ? null : new global::UIEventListener.VoidDelegate(go => func.CallAction((UnityEngine.Object) go)));
+                UIEventRegister.RegisterInfoBase pushObject = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onClick(target, (func == null) ? null : new global::UIEventListener.VoidDelegate(go => func.CallAction(go)));
                 // The registration record is returned to the script so that it can later be passed
                 // to Remove.
                 LuaManager.Push(L, pushObject);
@@ -78,7 +78,7 @@ namespace Lua.AutoWrap
                 // Component.
                 Component component = (Component) LuaManager.GetNetObject(L, 2);
                 LuaFunction function2 = LuaManager.GetFunction(L, 3);
-                UIEventRegister.RegisterInfoBase info2 = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onClick(component, (function2 == null) ? null : new global::UIEventListener.VoidDelegate(go => function2.CallAction((UnityEngine.Object) go)));
+                UIEventRegister.RegisterInfoBase info2 = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onClick(component, (function2 == null) ? null : new global::UIEventListener.VoidDelegate(go => function2.CallAction(go)));
                 LuaManager.Push(L, info2);
                 return 1;
             }
@@ -89,7 +89,7 @@ namespace Lua.AutoWrap
                 Transform transform = (Transform) LuaManager.GetNetObject(L, 2);
                 string str = LuaManager.GetString(L, 3);
                 LuaFunction function3 = LuaManager.GetFunction(L, 4);
-                UIEventRegister.RegisterInfoBase info3 = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onClick(transform, str, (function3 == null) ? null : new global::UIEventListener.VoidDelegate(go => function3.CallAction((UnityEngine.Object) go)));
+                UIEventRegister.RegisterInfoBase info3 = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onClick(transform, str, (function3 == null) ? null : new global::UIEventListener.VoidDelegate(go => function3.CallAction(go)));
                 LuaManager.Push(L, info3);
                 return 1;
             }
@@ -131,7 +131,7 @@ namespace Lua.AutoWrap
             {
                 GameObject target = (GameObject) LuaManager.GetNetObject(L, 2);
                 LuaFunction func = LuaManager.GetFunction(L, 3);
-                UIEventRegister.RegisterInfoBase pushObject = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onDragEnd(target, (func == null) ? null : new global::UIEventListener.VoidDelegate(go => func.CallAction((UnityEngine.Object) go)));
+                UIEventRegister.RegisterInfoBase pushObject = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onDragEnd(target, (func == null) ? null : new global::UIEventListener.VoidDelegate(go => func.CallAction(go)));
                 LuaManager.Push(L, pushObject);
                 return 1;
             }
@@ -139,7 +139,7 @@ namespace Lua.AutoWrap
             {
                 Component component = (Component) LuaManager.GetNetObject(L, 2);
                 LuaFunction function2 = LuaManager.GetFunction(L, 3);
-                UIEventRegister.RegisterInfoBase info2 = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onDragEnd(component, (function2 == null) ? null : new global::UIEventListener.VoidDelegate(go => function2.CallAction((UnityEngine.Object) go)));
+                UIEventRegister.RegisterInfoBase info2 = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onDragEnd(component, (function2 == null) ? null : new global::UIEventListener.VoidDelegate(go => function2.CallAction(go)));
                 LuaManager.Push(L, info2);
                 return 1;
             }
@@ -155,7 +155,7 @@ namespace Lua.AutoWrap
             {
                 GameObject target = (GameObject) LuaManager.GetNetObject(L, 2);
                 LuaFunction func = LuaManager.GetFunction(L, 3);
-                UIEventRegister.RegisterInfoBase pushObject = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onDragStart(target, (func == null) ? null : new global::UIEventListener.VoidDelegate(go => func.CallAction((UnityEngine.Object) go)));
+                UIEventRegister.RegisterInfoBase pushObject = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onDragStart(target, (func == null) ? null : new global::UIEventListener.VoidDelegate(go => func.CallAction(go)));
                 LuaManager.Push(L, pushObject);
                 return 1;
             }
@@ -163,7 +163,7 @@ namespace Lua.AutoWrap
             {
                 Component component = (Component) LuaManager.GetNetObject(L, 2);
                 LuaFunction function2 = LuaManager.GetFunction(L, 3);
-                UIEventRegister.RegisterInfoBase info2 = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onDragStart(component, (function2 == null) ? null : new global::UIEventListener.VoidDelegate(go => function2.CallAction((UnityEngine.Object) go)));
+                UIEventRegister.RegisterInfoBase info2 = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).onDragStart(component, (function2 == null) ? null : new global::UIEventListener.VoidDelegate(go => function2.CallAction(go)));
                 LuaManager.Push(L, info2);
                 return 1;
             }
@@ -249,7 +249,7 @@ namespace Lua.AutoWrap
                 LuaFunction func = LuaManager.GetFunction(L, 3);
                 // setOnClick mirrors onClick's argument handling but calls the registrar's
                 // setOnClick, and it has no Transform-plus-string form.
-                UIEventRegister.RegisterInfoBase pushObject = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).setOnClick(target, (func == null) ? null : new global::UIEventListener.VoidDelegate(go => func.CallAction((UnityEngine.Object) go)));
+                UIEventRegister.RegisterInfoBase pushObject = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).setOnClick(target, (func == null) ? null : new global::UIEventListener.VoidDelegate(go => func.CallAction(go)));
                 LuaManager.Push(L, pushObject);
                 return 1;
             }
@@ -257,7 +257,7 @@ namespace Lua.AutoWrap
             {
                 Component component = (Component) LuaManager.GetNetObject(L, 2);
                 LuaFunction function2 = LuaManager.GetFunction(L, 3);
-                UIEventRegister.RegisterInfoBase info2 = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).setOnClick(component, (function2 == null) ? null : new global::UIEventListener.VoidDelegate(go => function2.CallAction((UnityEngine.Object) go)));
+                UIEventRegister.RegisterInfoBase info2 = ((UIEventRegister) LuaManager.GetNetObject(L, 1)).setOnClick(component, (function2 == null) ? null : new global::UIEventListener.VoidDelegate(go => function2.CallAction(go)));
                 LuaManager.Push(L, info2);
                 return 1;
             }

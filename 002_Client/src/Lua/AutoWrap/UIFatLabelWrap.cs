@@ -112,7 +112,7 @@ namespace Lua.AutoWrap {
                 UILabel obj = fatLabel.GetLabel();
                 // The result is cast to UnityEngine.Object so the Push overload for Unity objects
                 // is chosen.
-                Lua.LuaManager.Push(L, (UnityEngine.Object)obj);
+                Lua.LuaManager.Push(L, obj);
                 return 1;
             }
             LuaInterface.LuaDLL.luaL_error(L, (ObfuscationRuntime.StringTable.Get(807402) + count));

@@ -197,7 +197,7 @@ namespace Lua.AutoWrap
                 Int32 o = obj.GetIndex(arg0);
                 // The index returned by UIGrid is pushed as a Lua number. Scripts get whatever
                 // value UIGrid returns, including one it uses for a transform that is not a child.
-                LuaDLL.lua_pushnumber(L, (double)o);
+                LuaDLL.lua_pushnumber(L, o);
                 return 1;
             }
             else
@@ -265,7 +265,7 @@ namespace Lua.AutoWrap
                 Int32 o = UIGrid.SortByName(arg0, arg1);
                 // The comparison result keeps its sign: negative means arg0 sorts first, zero
                 // means equal, positive means arg1 sorts first.
-                LuaDLL.lua_pushnumber(L, (double)o);
+                LuaDLL.lua_pushnumber(L, o);
                 return 1;
             }
             else
@@ -285,7 +285,7 @@ namespace Lua.AutoWrap
                 UnityEngine.Transform arg0 = (UnityEngine.Transform)LuaManager.GetNetObject(L, 1);
                 UnityEngine.Transform arg1 = (UnityEngine.Transform)LuaManager.GetNetObject(L, 2);
                 Int32 o = UIGrid.SortHorizontal(arg0, arg1);
-                LuaDLL.lua_pushnumber(L, (double)o);
+                LuaDLL.lua_pushnumber(L, o);
                 return 1;
             }
             else
@@ -305,7 +305,7 @@ namespace Lua.AutoWrap
                 UnityEngine.Transform arg0 = (UnityEngine.Transform)LuaManager.GetNetObject(L, 1);
                 UnityEngine.Transform arg1 = (UnityEngine.Transform)LuaManager.GetNetObject(L, 2);
                 Int32 o = UIGrid.SortVertical(arg0, arg1);
-                LuaDLL.lua_pushnumber(L, (double)o);
+                LuaDLL.lua_pushnumber(L, o);
                 return 1;
             }
             else

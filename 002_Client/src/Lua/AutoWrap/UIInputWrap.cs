@@ -53,13 +53,13 @@ namespace Lua.AutoWrap
             fileArray[15] = new LuaField("onChange", new LuaCSFunction(UIInputWrap.get_onChange), new LuaCSFunction(UIInputWrap.set_onChange));
             fileArray[16] = new LuaField("onValidate", new LuaCSFunction(UIInputWrap.get_onValidate), new LuaCSFunction(UIInputWrap.set_onValidate));
             fileArray[17] = new LuaField("defaultText", new LuaCSFunction(UIInputWrap.get_defaultText), new LuaCSFunction(UIInputWrap.set_defaultText));
-            fileArray[18] = new LuaField("inputShouldBeHidden", new LuaCSFunction(UIInputWrap.get_inputShouldBeHidden), (LuaCSFunction) null);
+            fileArray[18] = new LuaField("inputShouldBeHidden", new LuaCSFunction(UIInputWrap.get_inputShouldBeHidden), null);
             fileArray[19] = new LuaField("value", new LuaCSFunction(UIInputWrap.get_value), new LuaCSFunction(UIInputWrap.set_value));
             fileArray[20] = new LuaField("isSelected", new LuaCSFunction(UIInputWrap.get_isSelected), new LuaCSFunction(UIInputWrap.set_isSelected));
             fileArray[21] = new LuaField("cursorPosition", new LuaCSFunction(UIInputWrap.get_cursorPosition), new LuaCSFunction(UIInputWrap.set_cursorPosition));
             fileArray[22] = new LuaField("selectionStart", new LuaCSFunction(UIInputWrap.get_selectionStart), new LuaCSFunction(UIInputWrap.set_selectionStart));
             fileArray[23] = new LuaField("selectionEnd", new LuaCSFunction(UIInputWrap.get_selectionEnd), new LuaCSFunction(UIInputWrap.set_selectionEnd));
-            fileArray[24] = new LuaField("caret", new LuaCSFunction(UIInputWrap.get_caret), (LuaCSFunction) null);
+            fileArray[24] = new LuaField("caret", new LuaCSFunction(UIInputWrap.get_caret), null);
             // Setters passed as null make inputShouldBeHidden and caret read-only from Lua. The
             // base type lets Lua scripts reach inherited MonoBehaviour members through UIInput.
             LuaManager.RegisterLib(L, "UIInput", typeof(UIInput), methodArray, fileArray, typeof(UnityEngine.MonoBehaviour));
@@ -188,7 +188,7 @@ namespace Lua.AutoWrap
                 // is wrapped in a closure that keeps the reference for as long as the delegate
                 // lives. Each callback casts its argument to UnityEngine.Object before calling
                 // into Lua.
-                Unique.UIEngine.ExtendedUIInput.SetOnChange(a, func == null ? null : new UIEventListener.VoidDelegate(p0 => func.CallAction((UnityEngine.Object)p0)));
+                Unique.UIEngine.ExtendedUIInput.SetOnChange(a, func == null ? null : new UIEventListener.VoidDelegate(p0 => func.CallAction(p0)));
                 return 0;
             }
             else
@@ -684,7 +684,7 @@ namespace Lua.AutoWrap
             UIInput obj = (UIInput)arg0;
             // Casting to object picks the general Push overload, so Lua receives the delegate as a
             // wrapped .NET object it can hand back to set_onValidate.
-            LuaManager.Push(L, (object)obj.onValidate);
+            LuaManager.Push(L, obj.onValidate);
             return 1;
         }
 

@@ -118,7 +118,7 @@ namespace Lua.AutoWrap
                 int count = netObject.CalculateOffsetToFit(cachedString);
                 // The int result is widened to double because Lua numbers are doubles. This is
                 // exact for every int value.
-                LuaDLL.lua_pushnumber(L, (double) count);
+                LuaDLL.lua_pushnumber(L, count);
                 return 1;
             }
             LuaDLL.luaL_error(L, ("invalid arguments to method: UILabel.CalculateOffsetToFit") + num);
@@ -138,7 +138,7 @@ namespace Lua.AutoWrap
                 // the number names a defined key.
                 KeyCode key = (KeyCode) ((int) LuaManager.GetNumber(L, 3));
                 int num3 = netObject.GetCharacterIndex(currentIndex, key);
-                LuaDLL.lua_pushnumber(L, (double) num3);
+                LuaDLL.lua_pushnumber(L, num3);
                 return 1;
             }
             LuaDLL.luaL_error(L, ("invalid arguments to method: UILabel.GetCharacterIndex") + num);
@@ -158,7 +158,7 @@ namespace Lua.AutoWrap
                 Vector2 cachedStruct = LuaManager.GetVector2(L, 2);
                 bool precise = LuaManager.GetBoolean(L, 3);
                 int num3 = netObject.GetCharacterIndexAtPosition(cachedStruct, precise);
-                LuaDLL.lua_pushnumber(L, (double) num3);
+                LuaDLL.lua_pushnumber(L, num3);
                 return 1;
             }
             // Reached when slot 2 is not a table, or when slot 1 or slot 3 fails the type check.
@@ -169,7 +169,7 @@ namespace Lua.AutoWrap
                 Vector3 vector2 = LuaManager.GetVector3(L, 2);
                 bool flag2 = LuaManager.GetBoolean(L, 3);
                 int num4 = netObject.GetCharacterIndexAtPosition(vector2, flag2);
-                LuaDLL.lua_pushnumber(L, (double) num4);
+                LuaDLL.lua_pushnumber(L, num4);
                 return 1;
             }
             LuaDLL.luaL_error(L, ("invalid arguments to method: UILabel.GetCharacterIndexAtPosition") + num);
@@ -186,7 +186,7 @@ namespace Lua.AutoWrap
                 // Delegates to the extension class. The label is passed as an ordinary argument,
                 // not read from a property.
                 int num2 = Unique.UIEngine.ExtendedUILabel.GetLineHeightEx(label);
-                LuaDLL.lua_pushnumber(L, (double) num2);
+                LuaDLL.lua_pushnumber(L, num2);
                 return 1;
             }
             LuaDLL.luaL_error(L, ("invalid arguments to method: UILabel.GetLineHeightEx") + num);
@@ -807,7 +807,7 @@ namespace Lua.AutoWrap
         {
             // Takes no arguments and ignores any that are passed. It pushes the Type object for
             // UILabel itself.
-            LuaManager.Push(L, (object) typeof(UILabel));
+            LuaManager.Push(L, typeof(UILabel));
             return 1;
         }
 

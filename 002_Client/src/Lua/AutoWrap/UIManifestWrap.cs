@@ -188,7 +188,7 @@ namespace Lua.AutoWrap
 			}
 
 			UIManifest o = (UIManifest)obj;
-			LuaManager.Push(L, (object)o.tHandler);
+			LuaManager.Push(L, o.tHandler);
 			return 1;
 		}
 
@@ -326,7 +326,7 @@ namespace Lua.AutoWrap
 			}
 
 			UIManifest o = (UIManifest)obj;
-			LuaManager.Push(L, (object)o.subManifest);
+			LuaManager.Push(L, o.subManifest);
 			return 1;
 		}
 

@@ -47,7 +47,7 @@ namespace Lua.AutoWrap {
 		
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 		private static int GetClassType(IntPtr L) {
-			Lua.LuaManager.Push(L, (object)typeof(Client.UI.UIMask));
+			Lua.LuaManager.Push(L, typeof(Client.UI.UIMask));
 			return 1;
 		}
 		

@@ -134,7 +134,7 @@ namespace Lua.AutoWrap
 		{
 			// Takes no arguments and ignores any that are passed. The Type is pushed as a plain
 			// object.
-			Lua.LuaManager.Push(L,(object)typeof(UIPanel));
+			Lua.LuaManager.Push(L,typeof(UIPanel));
 			return 1;
 		}
 		
@@ -275,7 +275,7 @@ namespace Lua.AutoWrap
 				LuaDLL.lua_pushboolean(L, o);
 				// The changed Bounds is returned as a second result after the boolean, so scripts
 				// receive (ok, bounds) in that order.
-				Lua.LuaManager.Push(L,(object)arg1);
+				Lua.LuaManager.Push(L,arg1);
 				return 2;
 			}
 			
@@ -674,7 +674,7 @@ namespace Lua.AutoWrap
 			UIPanel o = (UIPanel)obj;
 			// The delegate is boxed and pushed as an object, so Lua receives a handle rather than
 			// a callable Lua function.
-			Lua.LuaManager.Push(L,(object)o.onGeometryUpdated);
+			Lua.LuaManager.Push(L,o.onGeometryUpdated);
 			return 1;
 		}
 		
@@ -1047,7 +1047,7 @@ namespace Lua.AutoWrap
 			UIPanel o = (UIPanel)obj;
 			// Matrix4x4 is a struct. It is boxed to be pushed, so Lua holds a copy, and changing
 			// that copy does not alter the panel.
-			Lua.LuaManager.Push(L,(object)o.worldToLocal);
+			Lua.LuaManager.Push(L,o.worldToLocal);
 			return 1;
 		}
 		
@@ -1109,7 +1109,7 @@ namespace Lua.AutoWrap
 				LuaDLL.luaL_error(L, "attempt to index onClipMove on a nil value");
 			}
 			UIPanel o = (UIPanel)obj;
-			Lua.LuaManager.Push(L,(object)o.onClipMove);
+			Lua.LuaManager.Push(L,o.onClipMove);
 			return 1;
 		}
 		

@@ -59,7 +59,7 @@ namespace Lua.AutoWrap
 				global::UIPlayTween obj = new global::UIPlayTween();
 				// The cast to UnityEngine.Object chooses the Push overload for engine objects,
 				// rather than the one for plain objects.
-				LuaManager.Push(L, (UnityEngine.Object)obj);
+				LuaManager.Push(L, obj);
 				return 1;
 			}
 
@@ -74,7 +74,7 @@ namespace Lua.AutoWrap
 		{
 			// The cast to object makes the Type go through the generic object push and come back
 			// as userdata.
-			LuaManager.Push(L, (object)typeof(global::UIPlayTween));
+			LuaManager.Push(L, typeof(global::UIPlayTween));
 			return 1;
 		}
 
@@ -129,7 +129,7 @@ namespace Lua.AutoWrap
 			}
 
 			global::UIPlayTween obj = (global::UIPlayTween)o;
-			LuaManager.Push(L, (UnityEngine.Object)obj.tweenTarget);
+			LuaManager.Push(L, obj.tweenTarget);
 			return 1;
 		}
 

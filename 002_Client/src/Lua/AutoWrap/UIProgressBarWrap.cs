@@ -188,7 +188,7 @@ namespace Lua.AutoWrap
             {
                 LuaDLL.luaL_error(L, "attempt to index onDragFinished on a nil value");
             }
-            LuaManager.Push(L, (object) luaObject.onDragFinished);
+            LuaManager.Push(L, luaObject.onDragFinished);
             return 1;
         }
 
@@ -221,7 +221,7 @@ namespace Lua.AutoWrap
         {
             // Pushes the Type object itself, so scripts can compare or pass it where a System.Type
             // is expected.
-            LuaManager.Push(L, (object) typeof(UIProgressBar));
+            LuaManager.Push(L, typeof(UIProgressBar));
             return 1;
         }
 

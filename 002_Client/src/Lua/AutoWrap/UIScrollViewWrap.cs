@@ -47,7 +47,7 @@ namespace Lua.AutoWrap {
                 UIScrollView o = new UIScrollView();
                 // The cast to UnityEngine.Object picks the Push overload for Unity objects instead
                 // of the plain CLR object overload.
-                LuaManager.Push(L, (Object)o);
+                LuaManager.Push(L, o);
                 return 1;
             }
             else {
@@ -62,7 +62,7 @@ namespace Lua.AutoWrap {
         static int GetClassType(IntPtr L) {
             // Pushes the System.Type itself, not an instance, so scripts can use it wherever a
             // type argument is expected.
-            LuaManager.Push(L, (object)typeof(UIScrollView));
+            LuaManager.Push(L, typeof(UIScrollView));
             return 1;
         }
 
@@ -266,7 +266,7 @@ namespace Lua.AutoWrap {
                 // The cast to object forces a reference comparison with null, bypassing any ==
                 // operator LuaFunction may define. The delegate captures arg1, which keeps the Lua
                 // function reference alive for as long as the delegate is held.
-                ExtendedUIScrollView.SetOnDragStartedEx(arg0, (object)arg1 == null ? null : new global::UIScrollView.OnDragNotification(delegate() {
+                ExtendedUIScrollView.SetOnDragStartedEx(arg0, arg1 == null ? null : new global::UIScrollView.OnDragNotification(delegate() {
                     // The notification carries no arguments, so the Lua function is called with
                     // none. Whatever it returns is discarded.
                     arg1.CallAction();
@@ -287,7 +287,7 @@ namespace Lua.AutoWrap {
                 LuaFunction arg1 = LuaManager.GetFunction(L, 2);
                 // Same wrapping as SetOnDragStartedEx, including the nil-to-null case. The
                 // delegate type is also OnDragNotification.
-                ExtendedUIScrollView.SetOnStopMovingEx(arg0, (object)arg1 == null ? null : new global::UIScrollView.OnDragNotification(delegate() {
+                ExtendedUIScrollView.SetOnStopMovingEx(arg0, arg1 == null ? null : new global::UIScrollView.OnDragNotification(delegate() {
                     arg1.CallAction();
                 }));
                 return 0;
@@ -340,7 +340,7 @@ namespace Lua.AutoWrap {
         /// </summary>
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int get_list(IntPtr L) {
-            LuaManager.Push(L, (object)UIScrollView.list);
+            LuaManager.Push(L, UIScrollView.list);
             return 1;
         }
 
@@ -545,7 +545,7 @@ namespace Lua.AutoWrap {
             UIScrollView obj = (UIScrollView)o;
             // The cast to UnityEngine.Object selects the Unity overload of Push, so a destroyed
             // button is pushed through that overload's handling rather than as a plain CLR object.
-            LuaManager.Push(L, (Object)obj.buttonPrior);
+            LuaManager.Push(L, obj.buttonPrior);
             return 1;
         }
 
@@ -568,7 +568,7 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, EncryptedStrings.Get(871914));
             }
             UIScrollView obj = (UIScrollView)o;
-            LuaManager.Push(L, (Object)obj.buttonNext);
+            LuaManager.Push(L, obj.buttonNext);
             return 1;
         }
 
@@ -613,7 +613,7 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, EncryptedStrings.Get(872238));
             }
             UIScrollView obj = (UIScrollView)o;
-            LuaManager.Push(L, (Object)obj.horizontalScrollBar);
+            LuaManager.Push(L, obj.horizontalScrollBar);
             return 1;
         }
 
@@ -637,7 +637,7 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, EncryptedStrings.Get(872442));
             }
             UIScrollView obj = (UIScrollView)o;
-            LuaManager.Push(L, (Object)obj.verticalScrollBar);
+            LuaManager.Push(L, obj.verticalScrollBar);
             return 1;
         }
 
@@ -732,7 +732,7 @@ namespace Lua.AutoWrap {
             UIScrollView obj = (UIScrollView)o;
             // The raw delegate is pushed as a CLR object. A Lua function wrapped by
             // SetOnDragStartedEx comes back as that delegate, not as the original function.
-            LuaManager.Push(L, (object)obj.onDragStarted);
+            LuaManager.Push(L, obj.onDragStarted);
             return 1;
         }
 
@@ -756,7 +756,7 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, EncryptedStrings.Get(861452));
             }
             UIScrollView obj = (UIScrollView)o;
-            LuaManager.Push(L, (object)obj.onDragFinished);
+            LuaManager.Push(L, obj.onDragFinished);
             return 1;
         }
 
@@ -780,7 +780,7 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, EncryptedStrings.Get(873362));
             }
             UIScrollView obj = (UIScrollView)o;
-            LuaManager.Push(L, (object)obj.onMomentumMove);
+            LuaManager.Push(L, obj.onMomentumMove);
             return 1;
         }
 
@@ -803,7 +803,7 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, EncryptedStrings.Get(873546));
             }
             UIScrollView obj = (UIScrollView)o;
-            LuaManager.Push(L, (object)obj.onStoppedMoving);
+            LuaManager.Push(L, obj.onStoppedMoving);
             return 1;
         }
 
@@ -917,7 +917,7 @@ namespace Lua.AutoWrap {
                 LuaDLL.luaL_error(L, EncryptedStrings.Get(874446));
             }
             UIScrollView obj = (UIScrollView)o;
-            LuaManager.Push(L, (Object)obj.centerOnChild);
+            LuaManager.Push(L, obj.centerOnChild);
             return 1;
         }
 
@@ -966,7 +966,7 @@ namespace Lua.AutoWrap {
             UIScrollView obj = (UIScrollView)o;
             // Read-only: no setter is registered. The panel is returned through the Unity object
             // overload.
-            LuaManager.Push(L, (Object)obj.panel);
+            LuaManager.Push(L, obj.panel);
             return 1;
         }
 
@@ -990,7 +990,7 @@ namespace Lua.AutoWrap {
             UIScrollView obj = (UIScrollView)o;
             // The value is pushed boxed as a plain object, so scripts receive a copy and changes
             // to it do not affect the view.
-            LuaManager.Push(L, (object)obj.bounds);
+            LuaManager.Push(L, obj.bounds);
             return 1;
         }
 

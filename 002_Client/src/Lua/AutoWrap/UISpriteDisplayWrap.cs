@@ -201,7 +201,7 @@ namespace Lua.AutoWrap
 				UISprite gen_ret = cSelf.GetSprite(  );
 				// The sprite is pushed as a UnityEngine.Object so the Unity-object overload of
 				// Push is chosen.
-				Lua.LuaManager.Push( L, (UnityEngine.Object)gen_ret );
+				Lua.LuaManager.Push( L, gen_ret );
                 return 1;
             }
 			
@@ -288,7 +288,7 @@ namespace Lua.AutoWrap
 				// A nil 4th argument yields a null delegate, so Load behaves as in the 3-argument
 				// form; otherwise the Lua function is wrapped and receives the display when the
 				// callback fires.
-				Unique.Web.IWebNode gen_ret = cSelf.Load( arg0, arg1,arg2 == null ? ((System.Action<Unique.UIEngine.UISpriteDisplay>)null): delegate(Unique.UIEngine.UISpriteDisplay p0){arg2.CallAction(p0);} );
+				Unique.Web.IWebNode gen_ret = cSelf.Load( arg0, arg1,arg2 == null ? null: delegate(Unique.UIEngine.UISpriteDisplay p0){arg2.CallAction(p0);} );
 				Lua.LuaManager.Push( L, gen_ret );
                 return 1;
             }
@@ -319,7 +319,7 @@ namespace Lua.AutoWrap
 				LuaInterface.LuaFunction arg3 = Lua.LuaManager.GetFunction( L, 4 );
 				// As in Load, a nil callback becomes a null delegate; a given function is invoked
 				// with the display once loading finishes.
-				ExtendedUISpriteDisplay.LoadEx( arg0, arg1, arg2,arg3 == null ? ((System.Action<Unique.UIEngine.UISpriteDisplay>)null): delegate(Unique.UIEngine.UISpriteDisplay p0){arg3.CallAction(p0);} );
+				ExtendedUISpriteDisplay.LoadEx( arg0, arg1, arg2,arg3 == null ? null: delegate(Unique.UIEngine.UISpriteDisplay p0){arg3.CallAction(p0);} );
 				return 0;
 			}
 			
@@ -347,7 +347,7 @@ namespace Lua.AutoWrap
 				string arg1 = Lua.LuaManager.GetString( L, 2 );
 				string arg2 = Lua.LuaManager.GetString( L, 3 );
 				LuaInterface.LuaFunction arg3 = Lua.LuaManager.GetFunction( L, 4 );
-				ExtendedUISpriteDisplay.LoadExAndSnap( arg0, arg1, arg2,arg3 == null ? ((System.Action<Unique.UIEngine.UISpriteDisplay>)null): delegate(Unique.UIEngine.UISpriteDisplay p0){arg3.CallAction(p0);} );
+				ExtendedUISpriteDisplay.LoadExAndSnap( arg0, arg1, arg2,arg3 == null ? null: delegate(Unique.UIEngine.UISpriteDisplay p0){arg3.CallAction(p0);} );
 				return 0;
 			}
 			

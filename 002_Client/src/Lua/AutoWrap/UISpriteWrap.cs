@@ -52,7 +52,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            LuaManager.Push(L, (object) typeof(UISprite));
+            LuaManager.Push(L, typeof(UISprite));
             return 1;
         }
 
@@ -70,7 +70,7 @@ namespace Lua.AutoWrap
             }
             UISprite netObject = (UISprite) LuaManager.GetNetObject(L, 1);
             UIAtlas obj = ExtendedUISprite.GetAtlasEx(netObject);
-            LuaManager.Push(L, obj as UnityEngine.Object);
+            LuaManager.Push(L, obj);
             return 1;
         }
 
@@ -88,7 +88,7 @@ namespace Lua.AutoWrap
             }
             UISprite netObject = (UISprite) LuaManager.GetNetObject(L, 1);
             UISpriteData data = netObject.GetAtlasSprite();
-            LuaManager.Push(L, (object) data);
+            LuaManager.Push(L, data);
             return 1;
         }
 
@@ -249,7 +249,7 @@ namespace Lua.AutoWrap
                 LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(881228));
             }
             UISprite sprite = (UISprite) luaObject;
-            LuaManager.Push(L, (UnityEngine.Object) sprite.atlas);
+            LuaManager.Push(L, sprite.atlas);
             return 1;
         }
 
@@ -317,7 +317,7 @@ namespace Lua.AutoWrap
                 LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(321262));
             }
             UISprite sprite = (UISprite) luaObject;
-            LuaManager.Push(L, (UnityEngine.Object) sprite.material);
+            LuaManager.Push(L, sprite.material);
             return 1;
         }
 

@@ -269,7 +269,7 @@ namespace Lua.AutoWrap
 			
 			// The prefab is pushed as a UnityEngine.Object so that the UnityEngine.Object overload
 			// of Push is used.
-			LuaManager.Push(L, (UnityEngine.Object)gen_to_be_invoked.CellPrefab);
+			LuaManager.Push(L, gen_to_be_invoked.CellPrefab);
 			return 1;
 		}
 		

@@ -73,7 +73,7 @@ namespace Lua.AutoWrap
                 UITextureDisplay(texture);
                 // The new display is pushed as a plain object reference, and its one result is
                 // returned to the script.
-                Lua.LuaManager.Push(L, (object)display);
+                Lua.LuaManager.Push(L, display);
                 return 1;
             }
             // luaL_error raises a Lua error and does not return normally, so the "return 0" after
@@ -202,7 +202,7 @@ namespace Lua.AutoWrap
                 global::UITexture texture = display.GetTexture();
                 // The texture is pushed as a UnityEngine.Object, not a plain object, so the script
                 // receives it as a Unity object.
-                Lua.LuaManager.Push(L, (UnityEngine.Object)texture);
+                Lua.LuaManager.Push(L, texture);
                 return 1;
             }
             LuaInterface.LuaDLL.luaL_error(L, "invalid arguments to method: Unique.UIEngine.UITextureDisplay.GetTexture"
@@ -253,7 +253,7 @@ namespace Lua.AutoWrap
                 // The loaded node is returned to the script as an object reference, so the caller
                 // can keep hold of it.
                 Unique.Web.IWebNode node = display.Load(name);
-                Lua.LuaManager.Push(L, (object)node);
+                Lua.LuaManager.Push(L, node);
                 return 1;
             }
             LuaInterface.LuaDLL.luaL_error(L, "invalid arguments to method: Unique.UIEngine.UITextureDisplay.Load"

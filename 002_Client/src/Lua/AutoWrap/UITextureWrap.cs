@@ -45,7 +45,7 @@ namespace Lua.AutoWrap {
 			// straight after the message text.
 			if (count == 0) {
 				UITexture obj = new UITexture();
-				LuaManager.Push(L, (Object)obj);
+				LuaManager.Push(L, obj);
 				return 1;
 			} else {
 				LuaDLL.luaL_error(L, "invalid arguments to method: UITexture.New" + count);
@@ -151,7 +151,7 @@ namespace Lua.AutoWrap {
 			}
 
 			UITexture targetObj = (UITexture)obj;
-			LuaManager.Push(L, (Object)targetObj.mainTexture);
+			LuaManager.Push(L, targetObj.mainTexture);
 			return 1;
 		}
 		
@@ -179,7 +179,7 @@ namespace Lua.AutoWrap {
 			}
 
 			UITexture targetObj = (UITexture)obj;
-			LuaManager.Push(L, (Object)targetObj.material);
+			LuaManager.Push(L, targetObj.material);
 			return 1;
 		}
 		
@@ -205,7 +205,7 @@ namespace Lua.AutoWrap {
 			}
 
 			UITexture targetObj = (UITexture)obj;
-			LuaManager.Push(L, (Object)targetObj.shader);
+			LuaManager.Push(L, targetObj.shader);
 			return 1;
 		}
 		
@@ -274,7 +274,7 @@ namespace Lua.AutoWrap {
 			UITexture targetObj = (UITexture)obj;
 			// Rect is a struct, so it is boxed to go through the generic object push; the setter
 			// unboxes it with a direct cast.
-			LuaManager.Push(L, (object)targetObj.uvRect);
+			LuaManager.Push(L, targetObj.uvRect);
 			return 1;
 		}
 		

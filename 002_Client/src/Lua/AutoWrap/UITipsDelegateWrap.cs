@@ -40,7 +40,7 @@ namespace Lua.AutoWrap {
 
 			if (count == 0) {
 				Client.LuaDelegate.UITipsDelegate obj = new Client.LuaDelegate.UITipsDelegate();
-				LuaManager.Push(L, (object)obj);
+				LuaManager.Push(L, obj);
 				return 1;
 			} else {
 				LuaDLL.luaL_error(L, "invalid arguments to method: Client.LuaDelegate.UITipsDelegate.New" + count);
@@ -66,13 +66,13 @@ namespace Lua.AutoWrap {
 			// handlers as they were.
 			UIEventListener.VoidDelegate arg0 = func == null ? null : new UIEventListener.VoidDelegate((p0)=>
 			{
-				func.CallAction((Object)p0);
+				func.CallAction(p0);
 			});
 			obj.OnConsumeTipsAirTicketClicked += arg0;
 			// The wrapper delegate is pushed back to Lua because removal needs this same instance;
 			// wrapping the Lua function a second time would create a different delegate that does
 			// not match.
-			LuaManager.Push(L, (object)arg0);
+			LuaManager.Push(L, arg0);
 			return 1;
 		}
 		
@@ -82,10 +82,10 @@ namespace Lua.AutoWrap {
 			LuaFunction func = LuaManager.GetFunction(L, 2);
 			UIEventListener.VoidDelegate arg0 = func == null ? null : new UIEventListener.VoidDelegate((p0)=>
 			{
-				func.CallAction((Object)p0);
+				func.CallAction(p0);
 			});
 			obj.OnConsumeTipsUseBtnClicked += arg0;
-			LuaManager.Push(L, (object)arg0);
+			LuaManager.Push(L, arg0);
 			return 1;
 		}
 		
@@ -180,7 +180,7 @@ namespace Lua.AutoWrap {
 		[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
 		static int get_Instance(IntPtr L) {
 			// Instance is read-only from Lua, since it is registered without a setter.
-			LuaManager.Push(L, (object)Client.LuaDelegate.UITipsDelegate.Instance);
+			LuaManager.Push(L, Client.LuaDelegate.UITipsDelegate.Instance);
 			return 1;
 		}
 	}

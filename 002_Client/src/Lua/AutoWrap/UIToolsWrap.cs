@@ -71,7 +71,7 @@ namespace Lua.AutoWrap
         {
             // Pushes the System.Type object, not an instance, so scripts can pass the type on to
             // other bound APIs.
-            LuaManager.Push(L, (object)typeof(Unique.UIEngine.UITools));
+            LuaManager.Push(L, typeof(Unique.UIEngine.UITools));
             return 1;
         }
 

@@ -114,7 +114,7 @@ namespace Lua.AutoWrap
 				// A nil function is passed on as a null callback rather than as a delegate that
 				// calls nothing. The lambda keeps a reference to the LuaFunction for as long as
 				// the tweener holds the callback.
-				argThis.AddOnFinished(null==arg1?(global::EventDelegate.Callback)null: () => {
+				argThis.AddOnFinished(null==arg1?null: () => {
   				arg1.CallAction();
   			}
 			);
@@ -141,7 +141,7 @@ namespace Lua.AutoWrap
 				arg1 = LuaManager.GetFunction(L, 2);
 				// The Ex variants forward to ExtendedUITweener helpers instead of calling
 				// UITweener members directly.
-				ExtendedUITweener.AddOnFinishedEx(arg0, null==arg1?(System.Action)null: () => {
+				ExtendedUITweener.AddOnFinishedEx(arg0, null==arg1?null: () => {
   				arg1.CallAction();
   			}
 			);
@@ -331,7 +331,7 @@ namespace Lua.AutoWrap
 				argThis =  (global::UITweener)LuaManager.GetNetObject(L, 1);
 				arg1 = LuaManager.GetFunction(L, 2);
 				// A nil Lua function becomes a null callback here as well.
-				argThis.SetOnFinished(null==arg1?(global::EventDelegate.Callback)null: () => {
+				argThis.SetOnFinished(null==arg1?null: () => {
   				arg1.CallAction();
   			}
 			);
@@ -463,7 +463,7 @@ namespace Lua.AutoWrap
             global::UITweener tolua_obj = (global::UITweener)obj;
             // The curve is pushed as a plain object, so Lua holds a reference to it rather than a
             // copy made here.
-            LuaManager.Push(L, (object)tolua_obj.animationCurve);
+            LuaManager.Push(L, tolua_obj.animationCurve);
             return 1;
         }
 		
@@ -663,7 +663,7 @@ namespace Lua.AutoWrap
             global::UITweener tolua_obj = (global::UITweener)obj;
             // The cast to UnityEngine.Object selects the Unity-object Push overload, as for
             // current.
-            LuaManager.Push(L, (UnityEngine.Object)tolua_obj.eventReceiver);
+            LuaManager.Push(L, tolua_obj.eventReceiver);
             return 1;
         }
 		

@@ -160,7 +160,7 @@ namespace Lua.AutoWrap
         private static int GetClassType(IntPtr L)
         {
             // Pushes the System.Type for UIUtility itself, not for this wrapper class.
-            LuaManager.Push(L, (object) typeof(UIUtility));
+            LuaManager.Push(L, typeof(UIUtility));
             return 1;
         }
 
@@ -189,7 +189,7 @@ namespace Lua.AutoWrap
                 int type = (int) LuaManager.GetNumber(L, 1);
                 GameObject inObj = (GameObject) LuaManager.GetNetObject(L, 2);
                 int uIOrder = UIUtility.GetUIOrder(type, inObj);
-                LuaDLL.lua_pushnumber(L, (double) uIOrder);
+                LuaDLL.lua_pushnumber(L, uIOrder);
                 return 1;
             }
             LuaDLL.luaL_error(L, StringDecryptor.Get(899296) + num);
@@ -206,7 +206,7 @@ namespace Lua.AutoWrap
                 // included, is pushed as is.
                 string typeName = LuaManager.GetString(L, 1);
                 System.Type uIType = UIUtility.GetUIType(typeName);
-                LuaManager.Push(L, (object) uIType);
+                LuaManager.Push(L, uIType);
                 return 1;
             }
             LuaDLL.luaL_error(L, StringDecryptor.Get(899414) + num);
@@ -413,7 +413,7 @@ namespace Lua.AutoWrap
         {
             // Boxed to object before pushing, so it goes through the general object push path
             // rather than a numeric one.
-            LuaManager.Push(L, (object) UIUtility.UIPanel);
+            LuaManager.Push(L, UIUtility.UIPanel);
             return 1;
         }
 
@@ -421,7 +421,7 @@ namespace Lua.AutoWrap
         private static int get_UIRenderDepth(IntPtr L)
         {
             // Also boxed before pushing, like UIPanel.
-            LuaManager.Push(L, (object) UIUtility.UIRenderDepth);
+            LuaManager.Push(L, UIUtility.UIRenderDepth);
             return 1;
         }
 

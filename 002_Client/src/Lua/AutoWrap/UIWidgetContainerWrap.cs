@@ -39,7 +39,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(IntPtr L)
         {
-            LuaManager.Push(L, (object) typeof (UIWidgetContainer));
+            LuaManager.Push(L, typeof (UIWidgetContainer));
             return 1;
         }
 
@@ -106,7 +106,7 @@ namespace Lua.AutoWrap
                 // no GameObject.
                 UIWidgetContainer obj = new UIWidgetContainer();
                 // The cast to UnityEngine.Object selects the Push overload for Unity objects.
-                LuaManager.Push(L, (UnityEngine.Object) obj);
+                LuaManager.Push(L, obj);
                 return 1;
             }
             LuaDLL.luaL_error(L, "invalid arguments to method: UIWidgetContainer.New" + nNum);

@@ -151,7 +151,7 @@ namespace Lua.AutoWrap
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 		static int GetClassType(IntPtr L)
 		{
-			LuaManager.Push(L, (object)typeof(global::UIWidget));
+			LuaManager.Push(L, typeof(global::UIWidget));
 			return 1;
 		}
 
@@ -171,7 +171,7 @@ namespace Lua.AutoWrap
 				global::UIWidget obj = (global::UIWidget)LuaManager.GetNetObject(L, 1);
 				Bounds o = obj.CalculateBounds();
 				// Bounds is a struct, so it is boxed before the generic Push.
-				LuaManager.Push(L, (object)o);
+				LuaManager.Push(L, o);
 				return 1;
 			}
             else if (count == 2)
@@ -179,7 +179,7 @@ namespace Lua.AutoWrap
 				global::UIWidget obj = (global::UIWidget)LuaManager.GetNetObject(L, 1);
 				Transform arg0 = (Transform)LuaManager.GetNetObject(L, 2);
 				Bounds o = obj.CalculateBounds(arg0);
-				LuaManager.Push(L, (object)o);
+				LuaManager.Push(L, o);
 				return 1;
 			}
             else
@@ -827,7 +827,7 @@ namespace Lua.AutoWrap
 			}
 
 			global::UIWidget obj = (global::UIWidget)o;
-			LuaManager.Push(L, (object)obj.onChange);
+			LuaManager.Push(L, obj.onChange);
 			return 1;
 		}
 		/// <summary>
@@ -861,7 +861,7 @@ namespace Lua.AutoWrap
 			}
 
 			global::UIWidget obj = (global::UIWidget)o;
-			LuaManager.Push(L, (object)obj.onPostFill);
+			LuaManager.Push(L, obj.onPostFill);
 			return 1;
 		}
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
@@ -890,7 +890,7 @@ namespace Lua.AutoWrap
 			}
 
 			global::UIWidget obj = (global::UIWidget)o;
-			LuaManager.Push(L, (object)obj.mOnRender);
+			LuaManager.Push(L, obj.mOnRender);
 			return 1;
 		}
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
@@ -1037,7 +1037,7 @@ namespace Lua.AutoWrap
 			}
 
 			global::UIWidget obj = (global::UIWidget)o;
-			LuaManager.Push(L, (object)obj.hitCheck);
+			LuaManager.Push(L, obj.hitCheck);
 			return 1;
 		}
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
@@ -1095,7 +1095,7 @@ namespace Lua.AutoWrap
 			}
 
 			global::UIWidget obj = (global::UIWidget)o;
-			LuaManager.Push(L, (object)obj.geometry);
+			LuaManager.Push(L, obj.geometry);
 			return 1;
 		}
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
@@ -1179,7 +1179,7 @@ namespace Lua.AutoWrap
 			}
 
 			global::UIWidget obj = (global::UIWidget)o;
-			LuaManager.Push(L, (object)obj.onRender);
+			LuaManager.Push(L, obj.onRender);
 			return 1;
 		}
 		[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]

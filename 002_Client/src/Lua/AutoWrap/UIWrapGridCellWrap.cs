@@ -11,19 +11,19 @@ namespace Lua.AutoWrap {
             // Method names must match the names the scripts call, and each one is bound to the
             // handler beside it.
             Lua.LuaMethod[] methods = new Lua.LuaMethod[] { 
-            new Lua.LuaMethod(((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157220))), new LuaInterface.LuaCSFunction(New)), 
-            new Lua.LuaMethod(((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157230))), new LuaInterface.LuaCSFunction(GetClassType)), 
-            new Lua.LuaMethod(((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(54038))), new LuaInterface.LuaCSFunction(__tostring)), 
-            new Lua.LuaMethod(((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(797276))), new LuaInterface.LuaCSFunction(ClearDisplayObject)), 
-            new Lua.LuaMethod(((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(464508))), new LuaInterface.LuaCSFunction(GetGameObject)), 
-            new Lua.LuaMethod(((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(797316))), new LuaInterface.LuaCSFunction(GetGridIndex)), 
-            new Lua.LuaMethod(((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(797344))), new LuaInterface.LuaCSFunction(GetTransform))};
+            new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157220), new LuaInterface.LuaCSFunction(New)), 
+            new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157230), new LuaInterface.LuaCSFunction(GetClassType)), 
+            new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(54038), new LuaInterface.LuaCSFunction(__tostring)), 
+            new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(797276), new LuaInterface.LuaCSFunction(ClearDisplayObject)), 
+            new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(464508), new LuaInterface.LuaCSFunction(GetGameObject)), 
+            new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(797316), new LuaInterface.LuaCSFunction(GetGridIndex)), 
+            new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(797344), new LuaInterface.LuaCSFunction(GetTransform))};
             // IsVisible and Area take null for their setter, so scripts can read them but not
             // assign them. Only DisplayObject can be written.
             Lua.LuaField[] fields = new Lua.LuaField[] { 
-            new Lua.LuaField(((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(797372))), new LuaInterface.LuaCSFunction(get_DisplayObject), new LuaInterface.LuaCSFunction(set_DisplayObject)), 
-            new Lua.LuaField(((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(535078))), new LuaInterface.LuaCSFunction(get_IsVisible), null), 
-            new Lua.LuaField(((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(473716))), new LuaInterface.LuaCSFunction(get_Area), null)};
+            new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(797372), new LuaInterface.LuaCSFunction(get_DisplayObject), new LuaInterface.LuaCSFunction(set_DisplayObject)), 
+            new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(535078), new LuaInterface.LuaCSFunction(get_IsVisible), null), 
+            new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(473716), new LuaInterface.LuaCSFunction(get_Area), null)};
             // The type is registered under this full Lua name. The last argument names object as
             // its base type, so the wrapper exposes no inherited members beyond object's.
             Lua.LuaManager.RegisterLib(L, "Unique.UIEngine.UIWrapGridCell", typeof(Unique.UIEngine.UIWrapGridCell), methods, fields, typeof(object));
@@ -33,7 +33,7 @@ namespace Lua.AutoWrap {
         private static int New(System.IntPtr L) {
             // Raises an error whenever a script calls New. Cells can only come from C#, and the
             // return below is never reached.
-            LuaInterface.LuaDLL.luaL_error(L, ((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(909212))));
+            LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(909212));
             return 0;
         }
 
@@ -57,7 +57,7 @@ namespace Lua.AutoWrap {
             }
             // Every method takes exactly one argument, the cell itself. Any other count raises an
             // error and appends the count it got, so a call with "." instead of ":" reports 0.
-            LuaInterface.LuaDLL.luaL_error(L, (((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(909362))) + num));
+            LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(909362) + num));
             return 0;
         }
 
@@ -70,7 +70,7 @@ namespace Lua.AutoWrap {
                 // Returns 0 because nothing is pushed. The script sees no result value.
                 return 0;
             }
-            LuaInterface.LuaDLL.luaL_error(L, (((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(909490))) + num));
+            LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(909490) + num));
             return 0;
         }
 
@@ -82,10 +82,10 @@ namespace Lua.AutoWrap {
                 UnityEngine.GameObject o = obj.GetGameObject();
                 // The cast to UnityEngine.Object selects the Push overload for Unity objects,
                 // which handles a destroyed object differently from a plain object reference.
-                Lua.LuaManager.Push(L, (UnityEngine.Object)o);
+                Lua.LuaManager.Push(L, o);
                 return 1;
             }
-            LuaInterface.LuaDLL.luaL_error(L, (((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(909634))) + num));
+            LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(909634) + num));
             return 0;
         }
 
@@ -100,7 +100,7 @@ namespace Lua.AutoWrap {
                 LuaInterface.LuaDLL.lua_pushnumber(L, num1);
                 return 1;
             }
-            LuaInterface.LuaDLL.luaL_error(L, (((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(909768))) + num));
+            LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(909768) + num));
             return 0;
         }
 
@@ -112,10 +112,10 @@ namespace Lua.AutoWrap {
                 UnityEngine.Transform o = obj.GetTransform();
                 // Same overload choice as GetGameObject, so the Transform goes through the Unity
                 // object path.
-                Lua.LuaManager.Push(L, (UnityEngine.Object)o);
+                Lua.LuaManager.Push(L, o);
                 return 1;
             }
-            LuaInterface.LuaDLL.luaL_error(L, (((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(909900))) + num));
+            LuaInterface.LuaDLL.luaL_error(L, (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(909900) + num));
             return 0;
         }
 
@@ -125,7 +125,7 @@ namespace Lua.AutoWrap {
             // count, because property access always places the receiver there.
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, ((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(797932))));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(797932));
             }
             Unique.UIEngine.UIWrapGridCell obj = ((Unique.UIEngine.UIWrapGridCell)(o));
             Lua.LuaManager.Push(L, obj.DisplayObject);
@@ -138,7 +138,7 @@ namespace Lua.AutoWrap {
             // return, so the cast below never runs on null.
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, ((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(798022))));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(798022));
             }
             Unique.UIEngine.UIWrapGridCell obj = ((Unique.UIEngine.UIWrapGridCell)(o));
             // Property setters are called with the cell at stack index 1, the field name at 2 and
@@ -152,7 +152,7 @@ namespace Lua.AutoWrap {
         private static int get_IsVisible(System.IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, ((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910032))));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910032));
             }
             Unique.UIEngine.UIWrapGridCell obj = ((Unique.UIEngine.UIWrapGridCell)(o));
             Lua.LuaManager.Push(L, obj.IsVisible);
@@ -163,7 +163,7 @@ namespace Lua.AutoWrap {
         private static int get_Area(System.IntPtr L) {
             object o = Lua.LuaManager.GetLuaObject(L, 1);
             if ((o == null)) {
-                LuaInterface.LuaDLL.luaL_error(L, ((string) (JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910114))));
+                LuaInterface.LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910114));
             }
             Unique.UIEngine.UIWrapGridCell obj = ((Unique.UIEngine.UIWrapGridCell)(o));
             Lua.LuaManager.Push(L, obj.Area);

@@ -24,36 +24,36 @@ namespace Lua.AutoWrap
         {
             Lua.LuaMethod[] methods = new Lua.LuaMethod[]
             {
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)157220), new LuaCSFunction(New)),
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)157230), new LuaCSFunction(GetClassType)),
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)798112), new LuaCSFunction(add_OnRefreshCell)),
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)798150), new LuaCSFunction(remove_OnRefreshCell)),
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)881622), new LuaCSFunction(AttachToPanel)),
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910186), new LuaCSFunction(CenterOnLine)),
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)57140), new LuaCSFunction(Clear)),
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)881652), new LuaCSFunction(DetachFromPanel)),
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910214), new LuaCSFunction(GetCellTransformForGridIndex)),
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910274), new LuaCSFunction(InsideScrollView)),
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910310), new LuaCSFunction(isUsable)),
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)523732), new LuaCSFunction(Refresh)),
-                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)866884), new LuaCSFunction(ResetPosition)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157220), new LuaCSFunction(New)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(157230), new LuaCSFunction(GetClassType)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(798112), new LuaCSFunction(add_OnRefreshCell)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(798150), new LuaCSFunction(remove_OnRefreshCell)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(881622), new LuaCSFunction(AttachToPanel)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910186), new LuaCSFunction(CenterOnLine)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(57140), new LuaCSFunction(Clear)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(881652), new LuaCSFunction(DetachFromPanel)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910214), new LuaCSFunction(GetCellTransformForGridIndex)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910274), new LuaCSFunction(InsideScrollView)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910310), new LuaCSFunction(isUsable)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(523732), new LuaCSFunction(Refresh)),
+                new Lua.LuaMethod(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(866884), new LuaCSFunction(ResetPosition)),
             };
             
             // Fields with a null setter are read-only from Lua. Only GridSize, Root and
             // DisableDragIfFits can be assigned.
             Lua.LuaField[] fields = new Lua.LuaField[]
             {
-                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910330), new LuaCSFunction(get_GridSize), new LuaCSFunction(set_GridSize)),
-                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910350), new LuaCSFunction(get_Panel), null),
-                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910364), new LuaCSFunction(get_Rows), null),
-                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910376), new LuaCSFunction(get_Columns), null),
-                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910394), new LuaCSFunction(get_CellWidth), null),
-                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910416), new LuaCSFunction(get_CellHeight), null),
-                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910440), new LuaCSFunction(get_VisibleArea), null),
-                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)798194), new LuaCSFunction(get_Cells), null),
-                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)353684), new LuaCSFunction(get_Root), new LuaCSFunction(set_Root)),
-                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910466), new LuaCSFunction(get_IsVertical), null),
-                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910490), new LuaCSFunction(get_DisableDragIfFits), new LuaCSFunction(set_DisableDragIfFits)),
+                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910330), new LuaCSFunction(get_GridSize), new LuaCSFunction(set_GridSize)),
+                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910350), new LuaCSFunction(get_Panel), null),
+                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910364), new LuaCSFunction(get_Rows), null),
+                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910376), new LuaCSFunction(get_Columns), null),
+                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910394), new LuaCSFunction(get_CellWidth), null),
+                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910416), new LuaCSFunction(get_CellHeight), null),
+                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910440), new LuaCSFunction(get_VisibleArea), null),
+                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(798194), new LuaCSFunction(get_Cells), null),
+                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(353684), new LuaCSFunction(get_Root), new LuaCSFunction(set_Root)),
+                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910466), new LuaCSFunction(get_IsVertical), null),
+                new Lua.LuaField(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910490), new LuaCSFunction(get_DisableDragIfFits), new LuaCSFunction(set_DisableDragIfFits)),
             };
         
             LuaManager.RegisterLib(L, "Unique.UIEngine.UIWrapGrid", typeof(Unique.UIEngine.UIWrapGrid), methods, fields, typeof(System.Object));
@@ -124,7 +124,7 @@ namespace Lua.AutoWrap
             {
                 // luaL_error raises a Lua error and does not return normally, so the return below
                 // is never reached. The message ends with the argument count that was received.
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910528) + count);
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910528) + count);
                 return 0;
             }
         }
@@ -192,7 +192,7 @@ namespace Lua.AutoWrap
             }
             else
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910634) + count);
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910634) + count);
                 return 0;
             }
         }
@@ -245,7 +245,7 @@ namespace Lua.AutoWrap
             }
             else
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910760) + count);
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910760) + count);
                 return 0;
             }
         }
@@ -263,7 +263,7 @@ namespace Lua.AutoWrap
             }
             else
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910884) + count);
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910884) + count);
                 return 0;
             }
         }
@@ -281,7 +281,7 @@ namespace Lua.AutoWrap
             }
             else
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)910994) + count);
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(910994) + count);
                 return 0;
             }
         }
@@ -302,12 +302,12 @@ namespace Lua.AutoWrap
                 UnityEngine.Transform o = obj.GetCellTransformForGridIndex(arg0);
                 // The cast to UnityEngine.Object makes sure the Unity-object overload of Push is
                 // chosen for the returned Transform.
-                LuaManager.Push(L, (UnityEngine.Object)o);
+                LuaManager.Push(L, o);
                 return 1;
             }
             else
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)911124) + count);
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(911124) + count);
                 return 0;
             }
         }
@@ -339,7 +339,7 @@ namespace Lua.AutoWrap
             }
             else
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)911280) + count);
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(911280) + count);
                 return 0;
             }
         }
@@ -358,7 +358,7 @@ namespace Lua.AutoWrap
             }
             else
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)911412) + count);
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(911412) + count);
                 return 0;
             }
         }
@@ -376,7 +376,7 @@ namespace Lua.AutoWrap
             }
             else
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)911528) + count);
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(911528) + count);
                 return 0;
             }
         }
@@ -394,7 +394,7 @@ namespace Lua.AutoWrap
             }
             else
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)911642) + count);
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(911642) + count);
                 return 0;
             }
         }
@@ -410,7 +410,7 @@ namespace Lua.AutoWrap
 
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)911768));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(911768));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
@@ -429,7 +429,7 @@ namespace Lua.AutoWrap
             
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)911848));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(911848));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
@@ -446,13 +446,13 @@ namespace Lua.AutoWrap
 
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)911928));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(911928));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
             // Panel and Root are cast to UnityEngine.Object so they go through the Unity-object
             // Push path.
-            LuaManager.Push(L, (UnityEngine.Object)obj.Panel);
+            LuaManager.Push(L, obj.Panel);
             return 1;
         }
         
@@ -463,7 +463,7 @@ namespace Lua.AutoWrap
 
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)912002));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(912002));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
@@ -478,7 +478,7 @@ namespace Lua.AutoWrap
 
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)912074));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(912074));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
@@ -493,7 +493,7 @@ namespace Lua.AutoWrap
 
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)912152));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(912152));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
@@ -508,7 +508,7 @@ namespace Lua.AutoWrap
 
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)912234));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(912234));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
@@ -523,7 +523,7 @@ namespace Lua.AutoWrap
 
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)912318));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(912318));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
@@ -538,7 +538,7 @@ namespace Lua.AutoWrap
 
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)798432));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(798432));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
@@ -556,11 +556,11 @@ namespace Lua.AutoWrap
 
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)912404));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(912404));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
-            LuaManager.Push(L, (UnityEngine.Object)obj.Root);
+            LuaManager.Push(L, obj.Root);
             return 1;
         }
         
@@ -571,7 +571,7 @@ namespace Lua.AutoWrap
 
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)912476));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(912476));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
@@ -588,7 +588,7 @@ namespace Lua.AutoWrap
 
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)912548));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(912548));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
@@ -603,7 +603,7 @@ namespace Lua.AutoWrap
 
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)912632));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(912632));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;
@@ -618,7 +618,7 @@ namespace Lua.AutoWrap
             
             if (o == null)
             {
-                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T((int)912730));
+                LuaDLL.luaL_error(L, JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(912730));
             }
             
             Unique.UIEngine.UIWrapGrid obj = (Unique.UIEngine.UIWrapGrid)o;

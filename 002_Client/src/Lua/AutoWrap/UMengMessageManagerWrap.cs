@@ -30,7 +30,7 @@ namespace Lua.AutoWrap
 			};
 			Lua.LuaField[] fields = new Lua.LuaField[1]
 			{
-				new Lua.LuaField(StringDecryptor.Strings.Get(184008), new LuaInterface.LuaCSFunction(get_Instance), (LuaInterface.LuaCSFunction)(null))
+				new Lua.LuaField(StringDecryptor.Strings.Get(184008), new LuaInterface.LuaCSFunction(get_Instance), null)
 			};
 			// The type is registered under its full dotted name with object as base, so Lua
 			// scripts reach it as Client.UMengMessageManager.

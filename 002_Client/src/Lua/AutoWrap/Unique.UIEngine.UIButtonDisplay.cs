@@ -40,7 +40,7 @@ namespace Lua.AutoWrap
 				Unique.UIEngine.UIButtonDisplay UIButtonDisplay = new Unique.UIEngine.UIButtonDisplay(Obj);
 				// Pushed as object, so the script receives the display wrapper itself and can call
 				// the methods registered above on it.
-				LuaManager.Push(L, (object)UIButtonDisplay);
+				LuaManager.Push(L, UIButtonDisplay);
 				return 1;
 			}
 			else
@@ -58,7 +58,7 @@ namespace Lua.AutoWrap
 		{
 			// Ignores any arguments and always returns the type, so scripts can call it with or
 			// without an instance.
-			LuaManager.Push(L, (object)typeof(Unique.UIEngine.UIButtonDisplay));
+			LuaManager.Push(L, typeof(Unique.UIEngine.UIButtonDisplay));
 			return 1;
 		}
 
@@ -163,7 +163,7 @@ namespace Lua.AutoWrap
 				UIButton UIButton = IntProxy.GetButton();
 				// The cast to UnityEngine.Object picks the Unity-object overload of Push, which
 				// differs from the plain object overload used for the wrapper in New.
-				LuaManager.Push(L, (UnityEngine.Object)UIButton);
+				LuaManager.Push(L, UIButton);
 				return 1;
 			}
 			else
@@ -253,7 +253,7 @@ namespace Lua.AutoWrap
 			{
 				Unique.UIEngine.UIButtonDisplay IntProxy = (Unique.UIEngine.UIButtonDisplay)LuaManager.GetNetObject(L, 1);
 				UIButton uIButtonEx = ExtendedUIButtonDisplay.GetUIButtonEx(IntProxy);
-				LuaManager.Push(L, (UnityEngine.Object)uIButtonEx);
+				LuaManager.Push(L, uIButtonEx);
 				return 1;
 			}
 			else
@@ -295,7 +295,7 @@ namespace Lua.AutoWrap
 				// The returned web node is handed back to Lua so the script can follow the load.
 				// LoadEx discards any result and returns nothing to the script.
 				Unique.Web.IWebNode webNode = IntProxy.Load(str, str1);
-				LuaManager.Push(L, (object)webNode);
+				LuaManager.Push(L, webNode);
 				return 1;
 			}
 			else

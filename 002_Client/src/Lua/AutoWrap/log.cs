@@ -47,7 +47,7 @@ namespace Lua.AutoWrap
             if (count == 0)
             {
                 DemoNPCManager manager = new DemoNPCManager();
-                LuaManager.Push(L, (object)manager);
+                LuaManager.Push(L, manager);
                 return 1;
             }
             // luaL_error unwinds out of this callback and never returns, so "return 0" only
@@ -60,7 +60,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(System.IntPtr L)
         {
-            LuaManager.Push(L, (object)typeof(DemoNPCManager));
+            LuaManager.Push(L, typeof(DemoNPCManager));
             return 1;
         }
 
@@ -104,7 +104,7 @@ namespace Lua.AutoWrap
             {
                 DemoNPCManager manager = (DemoNPCManager)LuaManager.GetNetObject(L, 1);
                 DemoNPC npc = manager.GetDemoNPC();
-                LuaManager.Push(L, (object)npc);
+                LuaManager.Push(L, npc);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(ProtectedStrings.Table.Get(340224), count));
@@ -133,7 +133,7 @@ namespace Lua.AutoWrap
         {
             // The field has no setter, so scripts can read Instance but an assignment has no
             // handler.
-            LuaManager.Push(L, (object)DemoNPCManager.Instance);
+            LuaManager.Push(L, DemoNPCManager.Instance);
             return 1;
         }
     }
@@ -163,7 +163,7 @@ namespace Lua.AutoWrap
             if (count == 0)
             {
                 DemoNPC npc = new DemoNPC();
-                LuaManager.Push(L, (object)npc);
+                LuaManager.Push(L, npc);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(ProtectedStrings.Table.Get(340500), count));
@@ -173,7 +173,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(System.IntPtr L)
         {
-            LuaManager.Push(L, (object)typeof(DemoNPC));
+            LuaManager.Push(L, typeof(DemoNPC));
             return 1;
         }
 
@@ -206,7 +206,7 @@ namespace Lua.AutoWrap
                 int arg3 = (int)LuaManager.GetNumber(L, 4);
                 int result = npc.OnShow(arg1, arg2, arg3);
                 // OnShow returns an int, which goes back to Lua as a double.
-                LuaDLL.lua_pushnumber(L, (double)result);
+                LuaDLL.lua_pushnumber(L, result);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(ProtectedStrings.Table.Get(340706), count));
@@ -262,7 +262,7 @@ namespace Lua.AutoWrap
             if (count == 0)
             {
                 DemoPetManager manager = new DemoPetManager();
-                LuaManager.Push(L, (object)manager);
+                LuaManager.Push(L, manager);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(ProtectedStrings.Table.Get(341154), count));
@@ -272,7 +272,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int GetClassType(System.IntPtr L)
         {
-            LuaManager.Push(L, (object)typeof(DemoPetManager));
+            LuaManager.Push(L, typeof(DemoPetManager));
             return 1;
         }
 
@@ -370,7 +370,7 @@ namespace Lua.AutoWrap
             {
                 DemoPetManager manager = (DemoPetManager)LuaManager.GetNetObject(L, 1);
                 DemoPet pet = manager.GetDemoPet();
-                LuaManager.Push(L, (object)pet);
+                LuaManager.Push(L, pet);
                 return 1;
             }
             LuaDLL.luaL_error(L, string.Concat(ProtectedStrings.Table.Get(342084), count));
@@ -395,7 +395,7 @@ namespace Lua.AutoWrap
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         private static int get_Instance(System.IntPtr L)
         {
-            LuaManager.Push(L, (object)DemoPetManager.Instance);
+            LuaManager.Push(L, DemoPetManager.Instance);
             return 1;
         }
 

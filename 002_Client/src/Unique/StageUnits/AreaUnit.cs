@@ -19,7 +19,7 @@ namespace Unique.StageUnits
         }
         public override int type
         {
-            get { return (int)StageUnitType.Area; }
+            get { return StageUnitType.Area; }
         }
         override protected StageUnitDescriptor _Create()
         {
@@ -47,7 +47,7 @@ namespace Unique.StageUnits
 		}
 		public override int type
 		{
-			get { return (int)StageUnitType.Area; }
+			get { return StageUnitType.Area; }
 		}
 		override protected void _InitialseImpl(StageUnitDescriptor desc_)
 		{

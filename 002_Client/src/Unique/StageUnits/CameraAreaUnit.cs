@@ -56,7 +56,7 @@ namespace Unique.StageUnits {
     // 二维平面圆柱变量
     private Circle2DVar _circleVar;
 
-    override public int type { get { return (int)StageUnitType.CAMERA_AREA; } }
+    override public int type { get { return StageUnitType.CAMERA_AREA; } }
 
     /// <summary>
     /// The shape is assumed to be either a Cube or a Cylinder; any other shape fails the cast.

@@ -20,7 +20,7 @@ namespace Unique.StageUnits
         }
         public override int type
         {
-            get { return (int)StageUnitType.CameraArea; }
+            get { return StageUnitType.CameraArea; }
         }
         override protected StageUnitDescriptor _Create()
         {

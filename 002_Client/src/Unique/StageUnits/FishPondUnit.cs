@@ -100,7 +100,7 @@ namespace Unique.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitSubType.FishPondUnit; }
+            get { return StageUnitSubType.FishPondUnit; }
         }
 
         public FishPondUnitDescriptor Descriptor

@@ -26,7 +26,7 @@ namespace Unique.StageUnits
 
         public override int type
         {
-            get { return (int)StageUnitSubType.FishPondUnit; }
+            get { return StageUnitSubType.FishPondUnit; }
         }
 
         protected override StageUnitDescriptor _Create()

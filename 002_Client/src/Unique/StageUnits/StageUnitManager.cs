@@ -101,7 +101,7 @@ namespace Unique.StageUnits
 
         public void DestroyStageUnit(int type)
         {
-            DestroyStageUnit(type, (Action<StageUnit>)null);
+            DestroyStageUnit(type, null);
         }
 
         public virtual void DestroyAllStageUnit()

@@ -17,7 +17,7 @@ namespace Unique.UIEngine
 
             // The cast makes the check use Unity's null test, so a destroyed button counts as null
             // too; the field then stays null and later calls must cope with that.
-            if (null != (Object)button)
+            if (null != button)
                 _button = button;
             else
                 Console.Error.WriteLine("_button = null");
@@ -89,7 +89,7 @@ namespace Unique.UIEngine
         /// </summary>
         public IWebNode Load(string atlasPath, string spriteName)
         {
-            if (null == (Object)_button)
+            if (null == _button)
                 return EmptyWebNode.Instance;
 
             _atlasPool = null;
@@ -132,7 +132,7 @@ namespace Unique.UIEngine
 
             GameObject asset = pool.mainAsset;
             UIAtlas atlas = ExtendedGameObject.GetComponentEx(asset, typeof(UIAtlas)) as UIAtlas;
-            if (null == (Object)atlas)
+            if (null == atlas)
                 return;
 
             // The pool is kept only once an atlas is found, which is what HasAtlas reports.
@@ -168,7 +168,7 @@ namespace Unique.UIEngine
 
         public void SetColorChange(bool isChangeColor)
         {
-            if (null != (Object)_button)
+            if (null != _button)
                 _button.IsChangeColor = isChangeColor;
         }
 

@@ -222,7 +222,7 @@ namespace Unique.UIEngine
             newcamera.rect = new UnityEngine.Rect(0f, 0f, 1f, 1f);
             // Lower layers draw first: layer UILayer_Min + 5 gets depth 5 and draws over
             // UILayer_Min + 2 at depth 2.
-            newcamera.depth = (float)index;
+            newcamera.depth = index;
             newcamera.renderingPath = UnityEngine.RenderingPath.VertexLit;
             newcamera.targetTexture = null;
             newcamera.useOcclusionCulling = true;

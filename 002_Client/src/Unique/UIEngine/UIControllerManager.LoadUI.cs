@@ -16,7 +16,7 @@ namespace Unique.UIEngine
             {
                 return EmptyWebNode.Instance;
             }
-            return controller.LoadUI(onLoaded == null ? null : (Action)delegate { onLoaded(controller); });
+            return controller.LoadUI(onLoaded == null ? null : delegate { onLoaded(controller); });
         }
     }
 }

@@ -110,7 +110,7 @@ namespace Unique.UIEngine
 
         public RegisterInfoBase onClick(Component component, UIEventListener.VoidDelegate handler)
         {
-            if (null != (Object)component)
+            if (null != component)
                 return onClick(component.gameObject, handler);
 
             Console.Error.WriteLine("onClick: component = null");
@@ -118,7 +118,7 @@ namespace Unique.UIEngine
         }
         public RegisterInfoBase setOnClick(Component component, UIEventListener.VoidDelegate handler)
         {
-            if (null != (Object)component)
+            if (null != component)
                 return setOnClick(component.gameObject, handler);
 
             Console.Error.WriteLine("onClick: component = null");
@@ -131,7 +131,7 @@ namespace Unique.UIEngine
         /// </summary>
         public RegisterInfoBase onClick(GameObject gameObject, UIEventListener.VoidDelegate handler)
         {
-            if (null != (Object)gameObject)
+            if (null != gameObject)
             {
                 if (null != handler)
                 {
@@ -155,7 +155,7 @@ namespace Unique.UIEngine
         /// </summary>
         public RegisterInfoBase setOnClick(GameObject gameObject, UIEventListener.VoidDelegate handler)
         {
-            if (null != (Object)gameObject)
+            if (null != gameObject)
             {
                 if (null != handler)
                 {
@@ -177,7 +177,7 @@ namespace Unique.UIEngine
 
         public RegisterInfoBase onPress(Component component, UIEventListener.BoolDelegate handler)
         {
-            if (null != (Object)component)
+            if (null != component)
                 return onPress(component.gameObject, handler);
 
             Console.Error.WriteLine("onClick: component = null");
@@ -186,7 +186,7 @@ namespace Unique.UIEngine
 
         public RegisterInfoBase onPress(GameObject gameObject, UIEventListener.BoolDelegate handler)
         {
-            if (null != (Object)gameObject)
+            if (null != gameObject)
             {
                 if (null != handler)
                 {
@@ -203,7 +203,7 @@ namespace Unique.UIEngine
 
         public RegisterInfoBase onScroll(Component component, UIEventListener.FloatDelegate handler)
         {
-            if (null != (Object)component)
+            if (null != component)
                 return onScroll(component.gameObject, handler);
 
             Console.Error.WriteLine("onClick: component = null");
@@ -212,7 +212,7 @@ namespace Unique.UIEngine
 
         public RegisterInfoBase onScroll(GameObject gameObject, UIEventListener.FloatDelegate handler)
         {
-            if (null != (Object)gameObject)
+            if (null != gameObject)
             {
                 if (null != handler)
                 {
@@ -229,7 +229,7 @@ namespace Unique.UIEngine
 
         public RegisterInfoBase onDrag(Component component, UIEventListener.VectorDelegate handler)
         {
-            if (null != (Object)component)
+            if (null != component)
                 return onDrag(component.gameObject, handler);
 
             Console.Error.WriteLine("onClick: component = null");
@@ -238,7 +238,7 @@ namespace Unique.UIEngine
 
         public RegisterInfoBase onDrag(GameObject gameObject, UIEventListener.VectorDelegate handler)
         {
-            if (null != (Object)gameObject)
+            if (null != gameObject)
             {
                 if (null != handler)
                 {
@@ -255,7 +255,7 @@ namespace Unique.UIEngine
 
         public RegisterInfoBase onDragStart(Component component, UIEventListener.VoidDelegate handler)
         {
-            if (null != (Object)component)
+            if (null != component)
                 return onDragStart(component.gameObject, handler);
 
             Console.Error.WriteLine("onClick: component = null");
@@ -264,7 +264,7 @@ namespace Unique.UIEngine
 
         public RegisterInfoBase onDragStart(GameObject gameObject, UIEventListener.VoidDelegate handler)
         {
-            if (null != (Object)gameObject)
+            if (null != gameObject)
             {
                 if (null != handler)
                 {
@@ -281,7 +281,7 @@ namespace Unique.UIEngine
 
         public RegisterInfoBase onDragEnd(Component component, UIEventListener.VoidDelegate handler)
         {
-            if (null != (Object)component)
+            if (null != component)
                 return onDragEnd(component.gameObject, handler);
 
             Console.Error.WriteLine("onClick: component = null");
@@ -290,7 +290,7 @@ namespace Unique.UIEngine
 
         public RegisterInfoBase onDragEnd(GameObject gameObject, UIEventListener.VoidDelegate handler)
         {
-            if (null != (Object)gameObject)
+            if (null != gameObject)
             {
                 if (null != handler)
                 {

@@ -21,7 +21,7 @@ namespace Unique.UIEngine
         public UIFatLabel(UILabel label, TextAlign textAlign = TextAlign.Left)
         {
             _sbText = new StringBuilder(16);
-            if (null != (Object)label)
+            if (null != label)
             {
                 label.gameObject.SetActive(true);
                 label.supportEncoding = true;
@@ -71,7 +71,7 @@ namespace Unique.UIEngine
         public int AddLine(string text)
         {
             UILabel label = GetLabel();
-            if (null != (Object)label && string.IsNullOrEmpty(text) == false)
+            if (null != label && string.IsNullOrEmpty(text) == false)
             {
                 label.gameObject.SetActive(true);
                 label.ProcessText();
@@ -127,7 +127,7 @@ namespace Unique.UIEngine
 
         public void Clear()
         {
-            if (null != (Object)_label)
+            if (null != _label)
             {
                 _label.gameObject.SetActive(false);
                 _sbText.Length = 0;
@@ -146,7 +146,7 @@ namespace Unique.UIEngine
 
         private int _GetLineHeight()
         {
-            if (null != (Object)_label)
+            if (null != _label)
             {
                 int lineHeight = _label.fontSize + _label.spacingY;
                 return lineHeight;

@@ -11,7 +11,7 @@ namespace Unique.UIEngine
         public UIProgressBarProxy(UIProgressBar target)
         {
             _target = target;
-            if (null != (Object)target)
+            if (null != target)
             {
                 // The cache starts from the bar's current state; with no target both cached values
                 // stay 0.
@@ -32,7 +32,7 @@ namespace Unique.UIEngine
                 if (!_IsEqual(_alpha, value))
                 {
                     _alpha = value;
-                    if (null != (Object)_target)
+                    if (null != _target)
                         _target.alpha = value;
                 }
             }
@@ -49,7 +49,7 @@ namespace Unique.UIEngine
                 if (!_IsEqual(_value, value))
                 {
                     _value = value;
-                    if (null != (Object)_target)
+                    if (null != _target)
                         _target.value = value;
                 }
             }

@@ -64,7 +64,7 @@ namespace Unique.UIEngine
             CellWidth = (int)grid.cellWidth;
             CellHeight = (int)grid.cellHeight;
 
-            _behaviour = _isVertical ? (RingBehaviour)new RingBehaviourV(this) : (RingBehaviour)new RingBehaviourH(this);
+            _behaviour = _isVertical ? new RingBehaviourV(this) : new RingBehaviourH(this);
 
             // The prefab itself becomes cell 0; the others are copies.
             int extendedCellCount = _GetCellCount(minCellCount);

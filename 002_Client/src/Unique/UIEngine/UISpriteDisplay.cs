@@ -14,7 +14,7 @@ namespace Unique.UIEngine
     {
         public UISpriteDisplay(UISprite sprite)
         {
-            if (null != (Object)sprite)
+            if (null != sprite)
             {
                 _sprite = sprite;
                 _sprite.gameObject.SetActive(true);
@@ -51,7 +51,7 @@ namespace Unique.UIEngine
 
         public IWebNode Load(string atlasPath, string spriteName, Action<UISpriteDisplay> handler = null)
         {
-            if (null == (Object)_sprite)
+            if (null == _sprite)
                 return EmptyWebNode.Instance;
 
             _atlasPool = null;
@@ -107,7 +107,7 @@ namespace Unique.UIEngine
                 return;
 
             UIAtlas atlas = pool.mainAsset.GetComponent(typeof(UIAtlas)) as UIAtlas;
-            if (null == (Object)atlas)
+            if (null == atlas)
                 return;
 
             _atlasPool = pool;
@@ -135,7 +135,7 @@ namespace Unique.UIEngine
             _atlasPath = null;
             _spriteName = null;
 
-            if (null != (Object)_sprite)
+            if (null != _sprite)
             {
                 _sprite.atlas = null;
                 _sprite.spriteName = string.Empty;

@@ -102,7 +102,7 @@ namespace Unique.UIEngine
             CellHeight = (int)grid.cellHeight;
             //  gridSite转换的位置，回弹值，和panel大小的关系。
             Transform cellsRoot = cellPrefab.transform.parent;
-            _behaviour = _isVertical ? (WrapGridBehaviour)new WrapGridBehaviourV(this, cellsRoot) : new WrapGridBehaviourH(this, cellsRoot);
+            _behaviour = _isVertical ? new WrapGridBehaviourV(this, cellsRoot) : new WrapGridBehaviourH(this, cellsRoot);
             // 创建需要的cells
             int cellsCount = _GetCellCount(minCellCount);
             _cells = new UIWrapGridCell[cellsCount];
@@ -271,7 +271,7 @@ namespace Unique.UIEngine
             Transform cellsRoot = _grid.transform;
             if (null == _behaviour)
             {
-                _behaviour = _isVertical ? (WrapGridBehaviour)new WrapGridBehaviourV(this, cellsRoot) : new WrapGridBehaviourH(this, cellsRoot);
+                _behaviour = _isVertical ? new WrapGridBehaviourV(this, cellsRoot) : new WrapGridBehaviourH(this, cellsRoot);
             }
             else
                 _behaviour.ReAttach(this, cellsRoot);

@@ -228,7 +228,7 @@ namespace Client.UI.Controller
             {
                 if (dotIndex-- == 0)
                 {
-                    this._spriteIndices[--index] = this._window.MapSpriteIndex((int)(UIHpChangedConstants.dotIndex + numberBase));
+                    this._spriteIndices[--index] = this._window.MapSpriteIndex(UIHpChangedConstants.dotIndex + numberBase);
                 }
                 else
                 {

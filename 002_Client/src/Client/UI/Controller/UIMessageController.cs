@@ -24,7 +24,7 @@ namespace Client.UI.Controller
                 {
                     _prefab = GameObjectCreator.Instantiate(pPfbGameObj, "UIMessageController.Instance");
                     _prefab.name = _windowName;
-                    _window = _prefab.AddComponent<UIMessageWindow>() as UIMessageWindow;
+                    _window = _prefab.AddComponent<UIMessageWindow>();
                     _window.Initialize(_prefab);
                 }
                 else

@@ -213,7 +213,7 @@ namespace Client.UI.Controller
 			
 			// Clones the window's hidden prefab, which already carries a UIPlayerHeadboard
 			// component, and re-activates the copy.
-			GameObject go = GameObjectCreator.Instantiate<GameObject>((_window.Prefab as Transform).gameObject,UIPlayerHeadboardWindow.Layout.InstanceTag);
+			GameObject go = GameObjectCreator.Instantiate<GameObject>(_window.Prefab.gameObject,UIPlayerHeadboardWindow.Layout.InstanceTag);
 			go.name = "Player_Headboard_" + player.ID;
 			go.SetActive(true);
 			UIPlayerHeadboard headboard =go.GetComponent(typeof(UIPlayerHeadboard)) as UIPlayerHeadboard;

@@ -246,7 +246,7 @@ namespace Client.UI.Controller
                         break;
                     case InteractTypeDef.Encounter:
                         {
-                            EncounterUnit enc = ClientStageUnitManager.Instance.GetStageUnit((int)StageUnitType.Gadget, ClientStageUnitManager.GetEncounterGadgetID()) as EncounterUnit;
+                            EncounterUnit enc = ClientStageUnitManager.Instance.GetStageUnit(StageUnitType.Gadget, ClientStageUnitManager.GetEncounterGadgetID()) as EncounterUnit;
                             if (enc != null)
                             {
                                 enc.EncounterRevive();
@@ -323,7 +323,7 @@ namespace Client.UI.Controller
                     break;
                 case InteractTypeDef.Encounter:
                     {
-                        EncounterUnit enc = ClientStageUnitManager.Instance.GetStageUnit((int)StageUnitType.Gadget, ClientStageUnitManager.GetEncounterGadgetID()) as EncounterUnit;
+                        EncounterUnit enc = ClientStageUnitManager.Instance.GetStageUnit(StageUnitType.Gadget, ClientStageUnitManager.GetEncounterGadgetID()) as EncounterUnit;
                         if (enc != null)
                         {
                             enc.EncounterRevive();

@@ -28,7 +28,7 @@ namespace Client.UI.Controller
                 {
                     _prefab = GameObjectCreator.Instantiate(pPfbGameObj, "UIUnpackController.Instance");
                     _prefab.name = _windowName;
-                    _window = _prefab.AddComponent<UIUnpackWindow>() as UIUnpackWindow;
+                    _window = _prefab.AddComponent<UIUnpackWindow>();
                     _window.Initialize(_prefab);
                 }
                 else

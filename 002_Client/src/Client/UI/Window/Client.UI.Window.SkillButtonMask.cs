@@ -43,7 +43,7 @@ namespace Client.UI.Window
 				// The window's layer selects the UI camera, so regions land in that camera's
 				// screen pixels.
 				Camera uICamera = UICameraManager.Instance.GetUICamera((Unique.UIEngine.UILayer)window.layer);
-				for (int i = 0; i < (int)colliders.Length; i++)
+				for (int i = 0; i < colliders.Length; i++)
 				{
 					Collider collider = colliders[i];
 					if (collider is BoxCollider)
@@ -151,11 +151,11 @@ namespace Client.UI.Window
 			List<Vector2> points = new List<Vector2>();
 			// 36 segments gives a 10 degree step around the circle.
 			int segments = 36;
-			float step = 6.28318548f / (float)segments;
+			float step = 6.28318548f / segments;
 			for (int i = 0; i < segments; i++)
 			{
-				float cos = Mathf.Cos((float)i * step);
-				float sin = Mathf.Sin((float)i * step);
+				float cos = Mathf.Cos(i * step);
+				float sin = Mathf.Sin(i * step);
 				Vector2 point = new Vector2(cos, sin) * radius + center;
 				points.Add(point);
 			}

@@ -303,7 +303,7 @@ namespace Client.UI.Window
                     // Progress is the current sum over the next threshold, for example 7 / 10
                     // gives 0.7 and the label "7/10". At or above the maximum sum, the bar is full
                     // and shows "MAX" instead.
-                    value = (float)viceStarLevelSum / (float)nextViceStarLevelSum;
+                    value = viceStarLevelSum / (float)nextViceStarLevelSum;
                     text = viceStarLevelSum.ToString() + "/" + nextViceStarLevelSum.ToString();
                 }
 

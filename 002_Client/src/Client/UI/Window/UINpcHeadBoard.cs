@@ -663,7 +663,7 @@ namespace Client.UI.Window
                     var reseizeCD = InGameFSM.GuildWarStateUtility.Instance.GetMaxReseizeCD();
                     // The fill is the share of the maximum re-seize cooldown that remains. For
                     // example, 30 seconds left of 60 gives 0.5.
-                    this._guildWarCdSprite.fillAmount = (float)leftSeconds / (float)reseizeCD;
+                    this._guildWarCdSprite.fillAmount = leftSeconds / (float)reseizeCD;
                     // Whole seconds are shown. Once the finish time is passed, the label is
                     // cleared but the fill is still set from the negative value.
                     this._guildWarCdLabel.SetTextEx(leftSeconds <= 0 ? string.Empty : leftSeconds.ToString());

@@ -317,7 +317,7 @@ namespace Client.UI.Window
             _expLabel.SetTextEx(string.Format("{0}/{1}", exp.ToString(), _TotalExp(level).ToString()));
 
             // Fill is the fraction of this level's total, e.g. 30 of 120 gives 0.25.
-            float value = (float)exp / (float)_TotalExp(level);
+            float value = exp / (float)_TotalExp(level);
             _levelProgress.SetValueEx(value);
         }
 
@@ -382,12 +382,12 @@ namespace Client.UI.Window
                     {
                         _current.Lvl++;
                         _progress--;
-                        _progress = Mathf.Min(_progress, (float)_target.Exp / (float)_TotalExp(_target.Lvl));
+                        _progress = Mathf.Min(_progress, _target.Exp / (float)_TotalExp(_target.Lvl));
                     }
                 }
                 else
                 {
-                    _progress = Mathf.Min(_progress, (float)_target.Exp / (float)_TotalExp(_target.Lvl));
+                    _progress = Mathf.Min(_progress, _target.Exp / (float)_TotalExp(_target.Lvl));
                 }
 
                 // Shown experience is derived back from the fill, e.g. 0.5 of 120 gives 60,

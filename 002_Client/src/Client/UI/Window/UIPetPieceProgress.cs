@@ -30,7 +30,7 @@ namespace Client.UI.Window
         {
             // Progress is shards over shards needed, e.g. 30/50 gives 0.6; a BornPiecesNum of 0
             // gives infinity or NaN.
-            _SetSlider((float)_singlePetInfo.PiecesNum / (float)_singlePetInfo.BornPiecesNum);
+            _SetSlider(_singlePetInfo.PiecesNum / (float)_singlePetInfo.BornPiecesNum);
             string str = _singlePetInfo.PiecesNum + "/" + _singlePetInfo.BornPiecesNum;
             _labelProgress.SetTextEx(str);
             ExtendedComponent.SetActiveEx(_spriteProgress, true);

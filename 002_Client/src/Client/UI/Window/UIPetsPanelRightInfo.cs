@@ -632,7 +632,7 @@ namespace Client.UI.Window
                 // 50 gives 0.6.
                 if (_totalPiecesNum > 0 && _currentPiecesNum < _totalPiecesNum)
                 {
-                    value = (float)_currentPiecesNum / (float)_totalPiecesNum;
+                    value = _currentPiecesNum / (float)_totalPiecesNum;
                 }
                 _piecesProgress.SetValueEx(value);
 

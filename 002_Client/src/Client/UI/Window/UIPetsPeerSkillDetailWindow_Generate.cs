@@ -129,7 +129,7 @@ namespace Client.UI.Window
             // shows the max note and the content label is emptied and disabled.
             if (combineSkill.combine_skill_level < PetCfg.PetCombineSkillLevelMax)
             {
-                string nextLevelSkillDesc = SkillDisplayTemplate.GetSkillDescription((int)skillId, skillLevel + 1);
+                string nextLevelSkillDesc = SkillDisplayTemplate.GetSkillDescription(skillId, skillLevel + 1);
                 _nextLevelTitleLabel.SetTextEx(_localeConfig.combine_skill_next_level);
                 _nextLevelContentLabel.SetTextEx(nextLevelSkillDesc);
                 _nextLevelContentLabel.SetEnabledEx(true);

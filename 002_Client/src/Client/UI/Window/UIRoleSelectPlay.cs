@@ -142,7 +142,7 @@ namespace Client.UI.Window
 		private void _IterateTransformObjects()
 		{
 			var objectTypes = new System.Collections.Generic.List<int>();
-			objectTypes.Add((int)ObjectType.ROLEOTHER);
+			objectTypes.Add(ObjectType.ROLEOTHER);
 			GameStageUnitManager.Instance.IterateTransformObjects(objectTypes, _action);
 		}
 
@@ -152,7 +152,7 @@ namespace Client.UI.Window
 		private bool _action(Unique.ITransformObject transformObject)
 		{
 			var battleStageUnit = transformObject as BattleStageUnit;
-			if (battleStageUnit.ObjectData.objectType == (int)ObjectType.ROLEOTHER)
+			if (battleStageUnit.ObjectData.objectType == ObjectType.ROLEOTHER)
 			{
 				// Matching role objects are moved to negative infinity, which takes them out of
 				// view.
