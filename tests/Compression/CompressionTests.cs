@@ -40,7 +40,7 @@ namespace Tests.Compression
 			Assert.True(packed.Length < data.Length / 2);
 			// header: lc=3 lp=0 pb=2, 8 MiB dictionary, then the size
 			Assert.Equal(new byte[] { 93, 0, 0, 128, 0 }, packed[..5]);
-			Assert.Equal((long)data.Length, BitConverter.ToInt64(packed, 5));
+			Assert.Equal(data.Length, BitConverter.ToInt64(packed, 5));
 			Assert.Equal(data, Unpack(packed));
 		}
 

@@ -16,11 +16,11 @@ namespace Tests.Plugins
 				RalneRiaMovieTexture movie = go.AddComponent<RalneRiaMovieTexture>();
 				go.GetComponent<Renderer>().sharedMaterial = new Material((Shader)null);
 				bool loadAnswered = false, playAnswered = false;
-				movie.LoadAsync("Movie/title.mp4", (AbstractMovieTextureComponent.DelegateOnLoadCompleted)((result, description) => loadAnswered = true));
+				movie.LoadAsync("Movie/title.mp4", (result, description) => loadAnswered = true);
 				PlayerLoop.Step(1f / 30f);
 				// What a camera's render calls after drawing; the load request runs here.
 				PlayerLoop.Invoke(movie, "OnRenderObject", null);
-				movie.Play((AbstractMovieTextureComponent.DelegateOnPlayCompleted)(completed => playAnswered = true));
+				movie.Play(completed => playAnswered = true);
 				PlayerLoop.Step(1f / 30f);
 
 				Texture2D texture = go.GetComponent<Renderer>().material.mainTexture as Texture2D;

@@ -35,7 +35,7 @@ namespace Tests.UI
 			var savedIds = new List<int>();
 			for (int i = 0; i < GameServerLoader.ServerMax; i++)
 				savedIds.Add(GameServerLoader.LoadServerId(i));
-			string savedAccount = GameUserConfigManager.Instance.LoadValue(UserConfigs.Account, (string)null);
+			string savedAccount = GameUserConfigManager.Instance.LoadValue(UserConfigs.Account, null);
 			using (StandInServer server = new StandInServer())
 			{
 				// The server list as Preloading takes it in, its one server on the port the stand-in bound.

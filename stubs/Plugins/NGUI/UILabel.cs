@@ -140,7 +140,7 @@ public class UILabel : UIWidget
 
     public Object ambigiousFont
     {
-        get { return mFont != null ? (Object)mFont : mTrueTypeFont; }
+        get { return mFont != null ? mFont : mTrueTypeFont; }
         set
         {
             UIFont bf = value as UIFont;
