@@ -48,9 +48,9 @@ namespace LanraRel
 		{
 			if (min > max)
 			{
-				int num = min;
+				int oldMin = min;
 				min = max;
-				max = num;
+				max = oldMin;
 			}
 			// Both bounds are inclusive.
 			return (int)((long)(nextInt() & int.MaxValue) * (max - min + 1) >> 31) + min;
@@ -69,18 +69,18 @@ namespace LanraRel
 		public Octets nextOctets(Octets oct, int size)
 		{
 			oct.resize(size);
-			byte[] array = oct.array();
+			byte[] bytes = oct.array();
 			int i = 0;
 			while (i < size)
 			{
-				int num = nextInt();
-				int num2 = Math.Min(size - i, 4);
+				int draw = nextInt();
+				int bytesFromDraw = Math.Min(size - i, 4);
 				// Bytes are written low byte first, four per draw. A final draw for a short tail
 				// uses only its low bytes.
-				while (--num2 >= 0)
+				while (--bytesFromDraw >= 0)
 				{
-					array[i++] = (byte)num;
-					num >>= 8;
+					bytes[i++] = (byte)draw;
+					draw >>= 8;
 				}
 			}
 			return oct;
