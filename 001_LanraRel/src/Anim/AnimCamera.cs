@@ -398,9 +398,9 @@ namespace Anim
 						if (ex_res != null)
 							AttachToOtherResource(ex_res, param.attachBone);
 
-						AnimCamera camera2 = storyBoard.Context.GetResource<AnimCamera>(param.attachTarget);
-						if (null != camera2)
-							_AttachToCamera(camera2);
+						AnimCamera targetCamera = storyBoard.Context.GetResource<AnimCamera>(param.attachTarget);
+						if (null != targetCamera)
+							_AttachToCamera(targetCamera);
 					}
 					break;
 				case AnimCameraEventType.CameraEventDetach:

@@ -201,8 +201,8 @@ namespace Anim
 		public virtual Metadata.AnimKeyFrameMetadata ConvertToMetadata()
 		{
 			Metadata.AnimKeyFrameMetadata metadata = null;
-			var t1 = typeof(T);
-			if(t1 == typeof(Vector3))
+			var valueType = typeof(T);
+			if(valueType == typeof(Vector3))
 			{
 				var self = this as AnimKeyFrame<Vector3>;
 				metadata = new Metadata.AnimKeyFrame_Vector3{
@@ -212,7 +212,7 @@ namespace Anim
 					isCareerPosOffset = self.isCareerPosOffset
 				};
 			}
-			else if(t1 == typeof(float))
+			else if(valueType == typeof(float))
 			{
 				var self = this as AnimKeyFrame<float>;
 				metadata = new Metadata.AnimKeyFrame_Float{
@@ -221,7 +221,7 @@ namespace Anim
 					outTangent = self.outTangent
 				};
 			}
-			else if(t1 == typeof(CameraEffectParam))
+			else if(valueType == typeof(CameraEffectParam))
 			{
 				var self = this as AnimKeyFrame<CameraEffectParam>;
 
@@ -255,7 +255,7 @@ namespace Anim
 			}
 			else
 			{
-				throw new Exception(string.Format("unknown animKeyFrame<T> type, T : {0}", t1));
+				throw new Exception(string.Format("unknown animKeyFrame<T> type, T : {0}", valueType));
 			}
 
 			metadata.time = time;

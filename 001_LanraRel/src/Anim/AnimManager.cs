@@ -83,16 +83,16 @@ namespace Anim
         /// controllers.
         /// </summary>
         public List<AnimController> GetPlayingControllers(Func<AnimController, bool> condition) {
-            List<AnimController> list = new List<AnimController>();
+            List<AnimController> matches = new List<AnimController>();
             for (int i = 0; i < this.controllers.Count; i++)
             {
                 AnimController ctrl = this.controllers[i];
                 if (condition(ctrl))
                 {
-                    list.Add(ctrl);
+                    matches.Add(ctrl);
                 }
             }
-            return list;
+            return matches;
         }
 
         public void Load(StoryBoard storyBoard, AnimUnit unit, Action<AnimResource> onLoaded)

@@ -33,9 +33,9 @@ namespace Anim
 		/// </summary>
 		public TimelineEventMetadata Clone()
 		{
-			var obj = MemberwiseClone() as TimelineEventMetadata;
-			obj.param = (param != null) ? param.Clone() : null;
-			return obj;
+			var copy = MemberwiseClone() as TimelineEventMetadata;
+			copy.param = (param != null) ? param.Clone() : null;
+			return copy;
 		}
 
 		protected void CopyValueToMetadata (Metadata.TimelineEventMetadataMetadata metadata)
