@@ -305,9 +305,9 @@ namespace Lua
 			int top = LuaDLL.lua_gettop(L);
 			LuaDLL.lua_getglobal(L, "debug");
 			LuaDLL.lua_getfield(L, -1, "traceback");
-			string text = LuaDLL.lua_pcall(L, 0, 1, 0) == 0 ? LuaDLL.lua_tostring(L, -1) : null;
+			string traceback = LuaDLL.lua_pcall(L, 0, 1, 0) == 0 ? LuaDLL.lua_tostring(L, -1) : null;
 			LuaDLL.lua_settop(L, top);
-			return text;
+			return traceback;
 		}
 	}
 }

@@ -234,8 +234,7 @@ namespace LuaInterface {
         private static readonly Func<IntPtr, int, int> _lpfnIntListGetter = _IntListGetter;
         private static int _IntListGetter(IntPtr L, int index) {
             // Elements are truncated like TryGetInt: 3.7 becomes 3.
-            int value = (int)LuaDLL.lua_tonumber(L, index);
-            return value;
+            return (int)LuaDLL.lua_tonumber(L, index);
         }
 
         /// <summary>

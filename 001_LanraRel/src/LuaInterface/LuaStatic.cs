@@ -69,24 +69,24 @@ namespace LuaInterface {
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         public static int print(IntPtr L) {
-            string ret = _CollectPrintText(L, false);
-            Console.WriteLine(ret);
+            string message = _CollectPrintText(L, false);
+            Console.WriteLine(message);
             return 0;
         }
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         public static int editor_print(IntPtr L) {
             if (Unique.os.isEditorMode) {
-                string ret = _CollectPrintText(L, true);
-                Console.WriteLine(ret);
+                string message = _CollectPrintText(L, true);
+                Console.WriteLine(message);
             }
             return 0;
         }
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         public static int pause(IntPtr L) {
-            string ret = _CollectPrintText(L, true);
-            Console.WriteLine(ret);
+            string message = _CollectPrintText(L, true);
+            Console.WriteLine(message);
             // Debug.Break pauses the game in the Unity editor after the message is logged.
             UnityEngine.Debug.Break();
             return 0;
@@ -94,24 +94,24 @@ namespace LuaInterface {
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         public static int warning(IntPtr L) {
-            string ret = _CollectPrintText(L, true);
-            LuaInterface.Console.Warning.WriteLine(ret);
+            string message = _CollectPrintText(L, true);
+            LuaInterface.Console.Warning.WriteLine(message);
             return 0;
         }
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         public static int editor_warning(IntPtr L) {
             if (Unique.os.isEditorMode) {
-                string ret = _CollectPrintText(L, true);
-                LuaInterface.Console.Warning.WriteLine(ret);
+                string message = _CollectPrintText(L, true);
+                LuaInterface.Console.Warning.WriteLine(message);
             }
             return 0;
         }
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         public static int error(IntPtr L) {
-            string ret = _CollectPrintText(L, true);
-            Console.Error.WriteLine(ret);
+            string message = _CollectPrintText(L, true);
+            Console.Error.WriteLine(message);
             return 0;
         }
 
