@@ -32,9 +32,9 @@ namespace Metadata
 		/// </summary>
 		public string GetReason(int reason)
 		{
-			bool flag = this.CastSkillReason != null && 0 <= reason && reason < this.CastSkillReason.Length;
+			bool inRange = this.CastSkillReason != null && 0 <= reason && reason < this.CastSkillReason.Length;
 			string arg;
-			if (flag)
+			if (inRange)
 			{
 				// The explicit cast to string relies on a conversion defined on LocaleText.
 				arg = (string)this.CastSkillReason[reason];

@@ -92,8 +92,8 @@ namespace Metadata {
                 // only when list 2 has no match, so the bonus is never added twice.
                 if (itemsetId != 0) {
                     if (template.itemset_ids_2 != null) {
-                        int[] array = template.itemset_ids_2;
-                        foreach (int setId in array) {
+                        int[] itemsetIds2 = template.itemset_ids_2;
+                        foreach (int setId in itemsetIds2) {
                             if (setId == itemsetId) {
                                 itemsetFound = true;
                                 grade += 2;
@@ -103,8 +103,8 @@ namespace Metadata {
                     }
 
                     if (!itemsetFound && template.itemset_ids_1 != null) {
-                        int[] array2 = template.itemset_ids_1;
-                        foreach (int setId in array2) {
+                        int[] itemsetIds1 = template.itemset_ids_1;
+                        foreach (int setId in itemsetIds1) {
                             if (setId == itemsetId) {
                                 itemsetFound = true;
                                 grade++;

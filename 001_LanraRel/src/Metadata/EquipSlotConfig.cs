@@ -24,12 +24,12 @@ namespace Metadata {
                 EquipSlotConfig config = MetadataManager.Instance.GetConfig<EquipSlotConfig>(true);
                 if (config != null) {
                     EquipSlotConfig._configItemTable = new SortedTable<int, EquipSlotConfig.ConfigItem>();
-                    EquipSlotConfig.ConfigItem[] array = config.config_items;
+                    EquipSlotConfig.ConfigItem[] configItems = config.config_items;
                     // Entries are read directly with no null check, so an entry with a false
                     // presence flag would fail here. Duplicate locations depend on
                     // SortedTable.Add.
-                    for (int i = 0; i < array.Length; i++) {
-                        EquipSlotConfig.ConfigItem configItem = array[i];
+                    for (int i = 0; i < configItems.Length; i++) {
+                        EquipSlotConfig.ConfigItem configItem = configItems[i];
                         EquipSlotConfig._configItemTable.Add(configItem.equip_location, configItem);
                     }
                 }
@@ -37,8 +37,7 @@ namespace Metadata {
 
             if (EquipSlotConfig._configItemTable != null) {
                 // What comes back for an unknown location depends on SortedTable.GetEx.
-                EquipSlotConfig.ConfigItem result = EquipSlotConfig._configItemTable.GetEx(equipLocation);
-                return result;
+                return EquipSlotConfig._configItemTable.GetEx(equipLocation);
             }
 
             return null;

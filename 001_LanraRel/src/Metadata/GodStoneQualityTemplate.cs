@@ -24,16 +24,16 @@ namespace Metadata
                 GodStoneQualityTemplate template = MetadataManager.Instance.GetTemplate<GodStoneQualityTemplate>(god_stone_id);
                 if (template != null && template.quality_items != null)
                 {
-                    int num = 0;
+                    int maxQuality = 0;
                     QualityItem[] qualityItems = template.quality_items;
                     foreach (var item in qualityItems)
                     {
-                        if (item != null && item.quality > num)
+                        if (item != null && item.quality > maxQuality)
                         {
-                            num = item.quality;
+                            maxQuality = item.quality;
                         }
                     }
-                    return num;
+                    return maxQuality;
                 }
             }
             return 0;

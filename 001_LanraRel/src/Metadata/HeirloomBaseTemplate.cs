@@ -217,8 +217,7 @@ namespace Metadata
                 // returns 0.
                 if (index >= 0 && index < maxIndex)
                 {
-                    int currentLevel = upgrades[index];
-                    return currentLevel;
+                    return upgrades[index];
                 }
             }
             Console.Error.WriteLine("HeirloomBaseTemplate Error!");
@@ -261,8 +260,7 @@ namespace Metadata
                 // Clamping makes levels at or beyond the last upgrade return the last upgrade; an
                 // empty array clamps to -1 and the read throws.
                 index = UnityEngine.Mathf.Clamp(index, 0, upgrades.Length - 1);
-                int currentLevel = upgrades[index];
-                return currentLevel;
+                return upgrades[index];
             }
             
             Console.Error.WriteLine("HeirloomBaseTemplate Error!");

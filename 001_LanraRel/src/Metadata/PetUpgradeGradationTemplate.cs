@@ -107,17 +107,17 @@ namespace Metadata
         public override void Load(IOctetsReader reader)
         {
             // Element count prefix. Each element is preceded by a presence flag.
-            var num = reader.ReadInt32();
+            var count = reader.ReadInt32();
             if (null == gradation)
             {
-                gradation = new List<GradationUpFishGroup>(num);
+                gradation = new List<GradationUpFishGroup>(count);
             }
             else
             {
                 // Reuses the existing list so repeated loads do not keep stale entries.
                 gradation.Clear();
             }
-            for (var i = 0; i < num; i++)
+            for (var i = 0; i < count; i++)
             {
                 // A slot is added even when the flag is false, so indices stay aligned with the
                 // data and absent entries stay null.

@@ -41,16 +41,16 @@ namespace Metadata
         {
             // The count prefix is followed by a presence flag per entry. A null slot is kept for
             // each absent entry, so positions match the data.
-            var num = reader.ReadInt32();
+            var count = reader.ReadInt32();
             if (null == star)
             {
-                star = new List<PetUpgradeStar>(num);
+                star = new List<PetUpgradeStar>(count);
             }
             else
             {
                 star.Clear();
             }
-            for (var i = 0; i < num; i++)
+            for (var i = 0; i < count; i++)
             {
                 star.Add(null);
                 if (reader.ReadBoolean())

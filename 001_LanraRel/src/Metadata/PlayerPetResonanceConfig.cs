@@ -14,16 +14,16 @@ namespace Metadata
         /// </summary>
         public override void Load(IOctetsReader reader)
         {
-            var num = reader.ReadInt32();
+            var count = reader.ReadInt32();
             if (this.player_pet_resonance == null)
             {
-                this.player_pet_resonance = new List<PlayerPetResonance>(num);
+                this.player_pet_resonance = new List<PlayerPetResonance>(count);
             }
             else
             {
                 this.player_pet_resonance.Clear();
             }
-            for (var i = 0; i < num; i++)
+            for (var i = 0; i < count; i++)
             {
                 // A placeholder is added first so absent entries stay null at their index.
                 this.player_pet_resonance.Add(null);

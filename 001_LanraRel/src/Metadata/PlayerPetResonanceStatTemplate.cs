@@ -16,16 +16,16 @@ namespace Metadata
             // with the StatUp metadata type, so the factory must map that type to StatUp or the
             // cast fails.
             description = reader.ReadString();
-            var num = reader.ReadInt32();
+            var count = reader.ReadInt32();
             if (null == stat_up)
             {
-                stat_up = new List<StatUp>(num);
+                stat_up = new List<StatUp>(count);
             }
             else
             {
                 stat_up.Clear();
             }
-            for (var i = 0; i < num; i++)
+            for (var i = 0; i < count; i++)
             {
                 stat_up.Add(null);
                 if (reader.ReadBoolean())

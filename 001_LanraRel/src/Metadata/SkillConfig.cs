@@ -265,8 +265,7 @@ namespace Metadata
                 Console.Error.WriteLine("Invalid SkillCoreConfig = {0}", configKey);
                 return null;
             }
-            var config = sortedSkillConfigs[index];
-            return config;
+            return sortedSkillConfigs[index];
         }
 
         /// <summary>
@@ -351,8 +350,7 @@ namespace Metadata
                 Console.Error.WriteLine("Invalid PassiveSkillCoreConfig = {0}", configKey);
                 return null;
             }
-            var config = sortedSkillConfigs[index];
-            return config;
+            return sortedSkillConfigs[index];
         }
 //hook: EXTEND MEMBER FUNCTION
 

@@ -157,8 +157,7 @@ namespace Metadata
 				Console.Warning.WriteLine("Invalid SpellAdvancePropertyKeyConfig = {0}", key);
 				return null;
 			}
-			var cfg = cfgs[index];
-			return cfg;
+			return cfgs[index];
 		}
 		public static SpellAdvancePropertyConfig.SpellAdvancePropertyKeyConfig[] GetSortedConfigs()
 		{
@@ -172,11 +171,11 @@ namespace Metadata
 				var config = global::Metadata.MetadataManager.Instance.GetConfig<global::Metadata.SpellAdvancePropertyConfig>(false);
 				if (config != null)
 				{
-					SpellAdvancePropertyConfig.SpellAdvancePropertyKeyConfig[] tmp = config.property_key_configs;
-					if (tmp != null)
+					SpellAdvancePropertyConfig.SpellAdvancePropertyKeyConfig[] keyConfigs = config.property_key_configs;
+					if (keyConfigs != null)
 					{
-						Array.Sort(tmp, SpellAdvancePropertyKeyComparer.Instance);
-						_sortedConfigs = tmp;
+						Array.Sort(keyConfigs, SpellAdvancePropertyKeyComparer.Instance);
+						_sortedConfigs = keyConfigs;
 					}
 				}
 			}

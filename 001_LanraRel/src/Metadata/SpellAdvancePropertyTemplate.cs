@@ -114,8 +114,7 @@ namespace Metadata
 			int id = GetSpellAdvancePropertyTemplateID(spellId, spellStar);
 			if (id > 0)
 			{
-				var cfg = global::Metadata.MetadataManager.Instance.GetTemplate<global::Metadata.SpellAdvancePropertyTemplate>(id);
-				return cfg;
+				return global::Metadata.MetadataManager.Instance.GetTemplate<global::Metadata.SpellAdvancePropertyTemplate>(id);
 			}
 			else
 			{

@@ -44,28 +44,28 @@ namespace Metadata
 		{
 			// When the flag is false, no bytes of that career are read, and the constructor's
 			// default object is kept.
-			bool flag = reader.ReadBoolean();
-			if (flag)
+			bool hasEmberblade = reader.ReadBoolean();
+			if (hasEmberblade)
 			{
 				// Type 10077 is CareerSkillButtonLocaleConfig's own type number. If the factory
 				// returned another type, this cast would throw.
 				this.emberblade = (global::Metadata.CareerSkillButtonLocaleConfig)global::Metadata.MetaFactory.Create(10077);
 				this.emberblade.Load(reader);
 			}
-			bool flag2 = reader.ReadBoolean();
-			if (flag2)
+			bool hasKitsune = reader.ReadBoolean();
+			if (hasKitsune)
 			{
 				this.kitsune = (global::Metadata.CareerSkillButtonLocaleConfig)global::Metadata.MetaFactory.Create(10077);
 				this.kitsune.Load(reader);
 			}
-			bool flag3 = reader.ReadBoolean();
-			if (flag3)
+			bool hasEngineer = reader.ReadBoolean();
+			if (hasEngineer)
 			{
 				this.engineer = (global::Metadata.CareerSkillButtonLocaleConfig)global::Metadata.MetaFactory.Create(10077);
 				this.engineer.Load(reader);
 			}
-			bool flag4 = reader.ReadBoolean();
-			if (flag4)
+			bool hasDoll = reader.ReadBoolean();
+			if (hasDoll)
 			{
 				this.doll = (global::Metadata.CareerSkillButtonLocaleConfig)global::Metadata.MetaFactory.Create(10077);
 				this.doll.Load(reader);

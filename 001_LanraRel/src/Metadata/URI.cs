@@ -28,9 +28,9 @@ namespace Metadata
 		/// </summary>
 		public static implicit operator string(global::Metadata.URI obj)
 		{
-			bool flag = obj == null;
+			bool isNull = obj == null;
 			string result;
-			if (flag)
+			if (isNull)
 			{
 				result = null;
 			}
@@ -47,9 +47,9 @@ namespace Metadata
 		/// </summary>
 		public static implicit operator global::Metadata.URI(string obj)
 		{
-			bool flag = obj == null;
+			bool isNull = obj == null;
 			global::Metadata.URI result;
-			if (flag)
+			if (isNull)
 			{
 				result = null;
 			}
