@@ -48,9 +48,7 @@ namespace Unique
                 cryptoStream.Write( inputBuffer, 0, inputBuffer.Length );
                 cryptoStream.FlushFinalBlock();
                 
-                var result = memoryStream.ToArray();
-                
-                return result;
+                return memoryStream.ToArray();
 			}
 		}
 		
@@ -87,22 +85,21 @@ namespace Unique
 		private int _ReadInt32(Stream stream)
 		{
 			_FillBuffer( stream, 4 );
-			int result = _buffer[0] | _buffer[1] << 0x08 | _buffer[2] << 0x10 | _buffer[3] << 0x18;
-			return result;
+			return _buffer[0] | _buffer[1] << 0x08 | _buffer[2] << 0x10 | _buffer[3] << 0x18;
 		}
 
 		private void _FillBuffer(Stream stream, int numBytes)
 		{
-			int num;
+			int bytesRead;
 			int offset = 0;
 			while (offset < numBytes)
 			{
-				num = stream.Read(_buffer, offset, numBytes - offset);
-				if (num == 0)
+				bytesRead = stream.Read(_buffer, offset, numBytes - offset);
+				if (bytesRead == 0)
 				{
 					throw new EndOfStreamException();
 				}
-				offset += num;
+				offset += bytesRead;
 			}
 		}
 	} 

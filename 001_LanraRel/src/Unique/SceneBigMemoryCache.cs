@@ -43,21 +43,21 @@ namespace Unique
 			{
 				if (null != webPrefab.userdata)
 				{
-					var obj = webPrefab.userdata as GameObject;
-					obj.SetActive( true );
+					var cachedClone = webPrefab.userdata as GameObject;
+					cachedClone.SetActive( true );
 					fromCached = true;
-					return obj;
+					return cachedClone;
 				}
 				
-				var obj2 = webPrefab.CloneMainAsset( true );
-				obj2.name = webPrefab.mainAsset.name;
+				var clone = webPrefab.CloneMainAsset( true );
+				clone.name = webPrefab.mainAsset.name;
 				
 				if( _IsCacheable( webPrefab.localPath ) )
 				{
-					webPrefab.userdata = obj2;
+					webPrefab.userdata = clone;
 				}
 				
-				return obj2;
+				return clone;
 			}
 			
 			return null;

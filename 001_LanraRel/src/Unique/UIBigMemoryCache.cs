@@ -19,8 +19,7 @@ namespace Unique
 		protected override bool _IsCacheable(string localPath)
 		{
 			//只有在“大内存加载模式”时，同时满足caceable条件的才能进入cache资源的逻辑。
-			bool isCacheable = isBigMemoryMode;
-			return isCacheable;
+			return isBigMemoryMode;
 		}
 	}
 }

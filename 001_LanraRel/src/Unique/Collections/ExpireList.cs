@@ -55,8 +55,7 @@ namespace Unique.Collections
 				if( index >= 0 && index < count_ )
 				{
 					var item = _expireItems[index] as ExpireItem;
-					var result = item.target;
-					return result;
+					return item.target;
 				}
 				return null;
 			}

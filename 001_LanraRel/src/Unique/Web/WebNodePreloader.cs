@@ -62,12 +62,12 @@ namespace Unique.Web
 
 		private void _AddGroupNode(WebGroup group)
 		{
-			var array = group.nodes;
+			var children = group.nodes;
 
-			for (int g = 0, size = array.Count; g < size; g++)
+			for (int g = 0, size = children.Count; g < size; g++)
 			{
 				// Children are added without localPath, so each is keyed by its own path.
-				Add(array[g]);
+				Add(children[g]);
 			}
 		}
 
