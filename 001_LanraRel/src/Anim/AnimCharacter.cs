@@ -200,7 +200,7 @@ namespace Anim
 		/// </summary>
 		private int FindActionInQueue(PlayQueuedActionParam param, int startIndex, float delay, out string actionName, out float startTime, out float nextActionTime) {
 			int i = startIndex;
-			float p = delay;
+			float remainingDelay = delay;
 
 			nextActionTime = 0f;
 			actionName = null;
@@ -208,15 +208,15 @@ namespace Anim
 
 			// Stops at the shorter of queue and builtin, so if the arrays have different lengths
 			// the extra entries are ignored.
-			while (p >= 0 && i < param.queue.Length && i < param.builtin.Length) {
+			while (remainingDelay >= 0 && i < param.queue.Length && i < param.builtin.Length) {
 				PlayActionParam action = param.queue[i];
 				if (action != null) {
 					actionName = ParseActionName(action.actionName, param.builtin[i]);
 					float length = implement.GetActionLength(actionName);
 					startTime = Mathf.Min(action.startTime, length);
-					if (startTime + p <= length || action.loop) {
+					if (startTime + remainingDelay <= length || action.loop) {
 						nextActionTime = length - startTime;
-						startTime += p;
+						startTime += remainingDelay;
 						if (startTime > length) {
 							// For looping entries, wraps the start time back into one cycle.
 							// Example: start 7 with length 3 becomes 1.
@@ -224,7 +224,7 @@ namespace Anim
 						}
 						return i;
 					} else {
-						p -= length - startTime;
+						remainingDelay -= length - startTime;
 					}
 				}
 				i++;

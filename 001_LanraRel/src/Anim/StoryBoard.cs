@@ -171,13 +171,13 @@ namespace Anim
         {
             if ( template.stick_to_start_unit )
             {
-                AnimResource stItem = null;
-                stItem = Context.GetResource<AnimResource>(template.start_unit_guid);
-                if (stItem != null && false == stItem is AnimStage)
+                AnimResource startUnit = null;
+                startUnit = Context.GetResource<AnimResource>(template.start_unit_guid);
+                if (startUnit != null && false == startUnit is AnimStage)
                 {
-                    if (stItem.UnityGameObject != null)
+                    if (startUnit.UnityGameObject != null)
                     {
-                        gameObject.transform.position = stItem.UnityGameObject.transform.position;
+                        gameObject.transform.position = startUnit.UnityGameObject.transform.position;
                     }
                 }
             }

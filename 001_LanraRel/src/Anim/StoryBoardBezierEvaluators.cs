@@ -264,7 +264,7 @@ namespace Anim
         private float SpeedCurveTime(Array keys, float time)
         {
             int i = -1;
-            AnimCurveSpeedFeature fea = null;
+            AnimCurveSpeedFeature speedFeature = null;
             for (int k = 0; k < keys.Length; ++k)
             {
                 int sign = time.CompareTo(KeyTime(keys, k));
@@ -272,17 +272,17 @@ namespace Anim
                 {
                     break;
                 }
-                AnimCurveSpeedFeature tmp = GetSpeedFeature(KeyFeatures(keys, k));
-                if (tmp != null && tmp.speed != null)
+                AnimCurveSpeedFeature feature = GetSpeedFeature(KeyFeatures(keys, k));
+                if (feature != null && feature.speed != null)
                 {
                     i = k;
-                    fea = tmp;
+                    speedFeature = feature;
                 }
             }
-            if (fea != null && i >= 0)
+            if (speedFeature != null && i >= 0)
             {
                 float leftTime = KeyTime(keys, i);
-                int j = Math.Min(fea.span + i, keys.Length - 1);
+                int j = Math.Min(speedFeature.span + i, keys.Length - 1);
                 float rightTime = KeyTime(keys, j);
                 // i != j keeps rightTime - leftTime nonzero when span is 0 or i is the last key.
                 if (leftTime <= time && time <= rightTime && i != j)
@@ -290,7 +290,7 @@ namespace Anim
                     float ratio = (time - leftTime) / (rightTime - leftTime);
                     // The speed curve is evaluated with ignoreSpeed true so it is not remapped in
                     // turn.
-                    ratio = FloatBezierEvaluator.Evaluator.Evaluate(fea.speed, ratio, true, ratio);
+                    ratio = FloatBezierEvaluator.Evaluator.Evaluate(speedFeature.speed, ratio, true, ratio);
                     return Mathf.Clamp(ratio * (rightTime - leftTime) + leftTime, leftTime, rightTime);
                 }
             }
