@@ -95,12 +95,12 @@ namespace LuaInterface {
             }
 
             // Error results skip the stack entirely; _CallFunction already reset it.
-            double _result;
-            bool br = this.TryGetDouble(out _result, defaultValue);
+            double number;
+            bool success = this.TryGetDouble(out number, defaultValue);
             // Truncates toward zero: 2.9 gives 2, -2.9 gives -2. Values outside the int range give
             // an unspecified int.
-            result = (int)_result;
-            return br;
+            result = (int)number;
+            return success;
         }
 
         /// <summary>

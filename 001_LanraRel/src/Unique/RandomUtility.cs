@@ -16,7 +16,7 @@ namespace Unique
 			if (weightList == null || weightList.Count == 0)
 				return -1;
 
-			int rslt = -1;
+			int chosenIndex = -1;
 			int sum = 0;
 			//remove negative
 			for (int i = 0; i < weightList.Count; i++)
@@ -39,11 +39,11 @@ namespace Unique
 				sum += weightList[i];
 				if (random < sum)
 				{
-					rslt = i;
+					chosenIndex = i;
 					break;
 				}
 			}
-			return rslt;
+			return chosenIndex;
 		}
 
 		/// <summary>
