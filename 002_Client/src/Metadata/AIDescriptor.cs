@@ -25,16 +25,16 @@ namespace Metadata
 				this.normalAI = (AISubFSMDescriptor)MetaFactory.Create(10023);
 				this.normalAI.Load(reader);
 			}
-			int num = reader.ReadInt32();
+			int specialAICount = reader.ReadInt32();
 			if (this.specialAI == null)
 			{
-				this.specialAI = new List<AISubFSMDescriptor>(num);
+				this.specialAI = new List<AISubFSMDescriptor>(specialAICount);
 			}
 			else
 			{
 				this.specialAI.Clear();
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < specialAICount; i++)
 			{
 				// A null placeholder keeps index i lined up with the stream, so an absent entry
 				// stays null.

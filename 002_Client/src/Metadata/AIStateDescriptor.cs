@@ -25,16 +25,16 @@ namespace Metadata
 			this.text = reader.ReadString();
 			// Stored as a ushort in the stream and cast to the enum without a range check.
 			this.stateTemplateType = (AIStateTemplateType)reader.ReadUInt16();
-			int num = reader.ReadInt32();
+			int targetStatesCount = reader.ReadInt32();
 			if (this.targetStates == null)
 			{
-				this.targetStates = new List<TargetStateDescriptor>(num);
+				this.targetStates = new List<TargetStateDescriptor>(targetStatesCount);
 			}
 			else
 			{
 				this.targetStates.Clear();
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < targetStatesCount; i++)
 			{
 				// Absent entries stay null; later readers must allow for null items.
 				this.targetStates.Add(null);
@@ -44,16 +44,16 @@ namespace Metadata
 					this.targetStates[i].Load(reader);
 				}
 			}
-			int num2 = reader.ReadInt32();
+			int actorDataCount = reader.ReadInt32();
 			if (this.actorData == null)
 			{
-				this.actorData = new List<ActorData>(num2);
+				this.actorData = new List<ActorData>(actorDataCount);
 			}
 			else
 			{
 				this.actorData.Clear();
 			}
-			for (int j = 0; j < num2; j++)
+			for (int j = 0; j < actorDataCount; j++)
 			{
 				this.actorData.Add(null);
 				if (reader.ReadBoolean())

@@ -19,16 +19,16 @@ namespace Metadata
 		{
 			// startStateIndex is read as-is and not checked against the states count.
 			this.startStateIndex = reader.ReadInt32();
-			int num = reader.ReadInt32();
+			int statesCount = reader.ReadInt32();
 			if (this.states == null)
 			{
-				this.states = new List<AIStateDescriptor>(num);
+				this.states = new List<AIStateDescriptor>(statesCount);
 			}
 			else
 			{
 				this.states.Clear();
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < statesCount; i++)
 			{
 				this.states.Add(null);
 				if (reader.ReadBoolean())

@@ -17,16 +17,16 @@ namespace Metadata
 				this.actor = (ObjectData)MetaFactory.Create(10436);
 				this.actor.Load(reader);
 			}
-			int num = reader.ReadInt32();
+			int actionsCount = reader.ReadInt32();
 			if (this.actions == null)
 			{
-				this.actions = new List<ActionDescriptor>(num);
+				this.actions = new List<ActionDescriptor>(actionsCount);
 			}
 			else
 			{
 				this.actions.Clear();
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < actionsCount; i++)
 			{
 				this.actions.Add(null);
 				if (reader.ReadBoolean())

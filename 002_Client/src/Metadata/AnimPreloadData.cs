@@ -20,32 +20,32 @@ namespace Metadata
 		public void Load(IOctetsReader reader)
 		{
 			this.difficulty = reader.ReadInt32();
-			int num = reader.ReadInt32();
+			int playOnceNPCTemplateIDsCount = reader.ReadInt32();
 			if (this.playOnceNPCTemplateIDs == null)
 			{
-				this.playOnceNPCTemplateIDs = new List<int>(num);
+				this.playOnceNPCTemplateIDs = new List<int>(playOnceNPCTemplateIDsCount);
 			}
 			else
 			{
 				this.playOnceNPCTemplateIDs.Clear();
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < playOnceNPCTemplateIDsCount; i++)
 			{
 				// Add then set keeps the loop in the same shape as the object lists; the result is
 				// one int read per slot.
 				this.playOnceNPCTemplateIDs.Add(0);
 				this.playOnceNPCTemplateIDs[i] = reader.ReadInt32();
 			}
-			int num2 = reader.ReadInt32();
+			int playAlwaysNPCTemplateIDsCount = reader.ReadInt32();
 			if (this.playAlwaysNPCTemplateIDs == null)
 			{
-				this.playAlwaysNPCTemplateIDs = new List<int>(num2);
+				this.playAlwaysNPCTemplateIDs = new List<int>(playAlwaysNPCTemplateIDsCount);
 			}
 			else
 			{
 				this.playAlwaysNPCTemplateIDs.Clear();
 			}
-			for (int j = 0; j < num2; j++)
+			for (int j = 0; j < playAlwaysNPCTemplateIDsCount; j++)
 			{
 				this.playAlwaysNPCTemplateIDs.Add(0);
 				this.playAlwaysNPCTemplateIDs[j] = reader.ReadInt32();

@@ -17,16 +17,16 @@ namespace Metadata
 		}
 		public override void Load(IOctetsReader reader)
 		{
-			int num = reader.ReadInt32();
+			int dataCount = reader.ReadInt32();
 			if (this.data == null)
 			{
-				this.data = new List<AnimPreloadData>(num);
+				this.data = new List<AnimPreloadData>(dataCount);
 			}
 			else
 			{
 				this.data.Clear();
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < dataCount; i++)
 			{
 				this.data.Add(null);
 				if (reader.ReadBoolean())
@@ -47,46 +47,46 @@ namespace Metadata
 		/// </summary>
 		public static AnimPreloadTemplate GetAnimPreloadGroup(int stageTemplateID)
 		{
-			List<int> list = new List<int>();
+			List<int> animIDs = new List<int>();
 			StageTemplate template = MetadataManager.Instance.GetTemplate<StageTemplate>(stageTemplateID);
 			if (template != null)
 			{
 				// _UniqueAdd keeps the first-seen order and drops repeat cutscene ids gathered
 				// across sources.
-				AnimPreloadTemplate._UniqueAdd(ref list, AnimPreloadTemplate._GetAnimIDs(template.AI));
-				List<StageUnitMetadata> list2 = template.GetList(StageUnitMetadataType.NormalMonster);
-				for (int i = 0; i < list2.Count; i++)
+				AnimPreloadTemplate._UniqueAdd(ref animIDs, AnimPreloadTemplate._GetAnimIDs(template.AI));
+				List<StageUnitMetadata> normalMonsters = template.GetList(StageUnitMetadataType.NormalMonster);
+				for (int i = 0; i < normalMonsters.Count; i++)
 				{
-					NPCTemplate template2 = list2[i].GetTemplate<NPCTemplate>();
-					if (template2 != null)
+					NPCTemplate normalMonsterTemplate = normalMonsters[i].GetTemplate<NPCTemplate>();
+					if (normalMonsterTemplate != null)
 					{
-						AnimPreloadTemplate._UniqueAdd(ref list, AnimPreloadTemplate._GetAnimIDs(template2.attribute.AI));
+						AnimPreloadTemplate._UniqueAdd(ref animIDs, AnimPreloadTemplate._GetAnimIDs(normalMonsterTemplate.attribute.AI));
 					}
 				}
-				List<StageUnitMetadata> list3 = template.GetList(StageUnitMetadataType.MonsterBirthPoint);
-				for (int j = 0; j < list3.Count; j++)
+				List<StageUnitMetadata> monsterBirthPoints = template.GetList(StageUnitMetadataType.MonsterBirthPoint);
+				for (int j = 0; j < monsterBirthPoints.Count; j++)
 				{
-					MonsterBirthPointTemplate template3 = list3[j].GetTemplate<MonsterBirthPointTemplate>();
-					if (template3 != null)
+					MonsterBirthPointTemplate birthPointTemplate = monsterBirthPoints[j].GetTemplate<MonsterBirthPointTemplate>();
+					if (birthPointTemplate != null)
 					{
-						for (int k = 0; k < template3.monsterList.Count; k++)
+						for (int k = 0; k < birthPointTemplate.monsterList.Count; k++)
 						{
-							int npcTemplateID = template3.monsterList[k].npcTemplateID;
-							NPCTemplate template4 = MetadataManager.Instance.GetTemplate<NPCTemplate>(npcTemplateID);
-							if (template4 != null)
+							int npcTemplateID = birthPointTemplate.monsterList[k].npcTemplateID;
+							NPCTemplate monsterTemplate = MetadataManager.Instance.GetTemplate<NPCTemplate>(npcTemplateID);
+							if (monsterTemplate != null)
 							{
-								AnimPreloadTemplate._UniqueAdd(ref list, AnimPreloadTemplate._GetAnimIDs(template4.attribute.AI));
+								AnimPreloadTemplate._UniqueAdd(ref animIDs, AnimPreloadTemplate._GetAnimIDs(monsterTemplate.attribute.AI));
 							}
 						}
 					}
 				}
-				List<StageUnitMetadata> list4 = template.GetList(StageUnitMetadataType.PalletUnit);
-				for (int l = 0; l < list4.Count; l++)
+				List<StageUnitMetadata> pallets = template.GetList(StageUnitMetadataType.PalletUnit);
+				for (int l = 0; l < pallets.Count; l++)
 				{
-					PalletTemplate template5 = list4[l].GetTemplate<PalletTemplate>();
-					if (template5 != null)
+					PalletTemplate palletTemplate = pallets[l].GetTemplate<PalletTemplate>();
+					if (palletTemplate != null)
 					{
-						AnimPreloadTemplate._UniqueAdd(ref list, AnimPreloadTemplate._GetAnimIDs(template5.attribute.AI));
+						AnimPreloadTemplate._UniqueAdd(ref animIDs, AnimPreloadTemplate._GetAnimIDs(palletTemplate.attribute.AI));
 					}
 				}
 			}
@@ -96,11 +96,11 @@ namespace Metadata
 				id = stageTemplateID,
 				data = 
 				{
-					AnimPreloadTemplate._CreateAnimPreloadData(LevelDifficulty.Normal, list),
-					AnimPreloadTemplate._CreateAnimPreloadData(LevelDifficulty.Hard, list),
-					AnimPreloadTemplate._CreateAnimPreloadData(LevelDifficulty.Extreme, list),
-					AnimPreloadTemplate._CreateAnimPreloadData(LevelDifficulty.AdventureHard, list),
-					AnimPreloadTemplate._CreateAnimPreloadData(LevelDifficulty.AdventureAdmin, list)
+					AnimPreloadTemplate._CreateAnimPreloadData(LevelDifficulty.Normal, animIDs),
+					AnimPreloadTemplate._CreateAnimPreloadData(LevelDifficulty.Hard, animIDs),
+					AnimPreloadTemplate._CreateAnimPreloadData(LevelDifficulty.Extreme, animIDs),
+					AnimPreloadTemplate._CreateAnimPreloadData(LevelDifficulty.AdventureHard, animIDs),
+					AnimPreloadTemplate._CreateAnimPreloadData(LevelDifficulty.AdventureAdmin, animIDs)
 				}
 			};
 		}
@@ -109,21 +109,21 @@ namespace Metadata
 		/// </summary>
 		private static AnimPreloadData _CreateAnimPreloadData(LevelDifficulty difficulty, List<int> animIDs)
 		{
-			List<int> list = new List<int>();
-			List<int> list2 = new List<int>();
+			List<int> playOnceIDs = new List<int>();
+			List<int> playAlwaysIDs = new List<int>();
 			foreach (int current in animIDs)
 			{
 				List<int> adds;
 				List<int> other;
 				AnimPreloadTemplate._GetNpcTemplateIDs(current, difficulty, out adds, out other);
-				AnimPreloadTemplate._UniqueAdd(ref list, adds);
-				AnimPreloadTemplate._UniqueAdd(ref list2, other);
+				AnimPreloadTemplate._UniqueAdd(ref playOnceIDs, adds);
+				AnimPreloadTemplate._UniqueAdd(ref playAlwaysIDs, other);
 			}
 			return new AnimPreloadData
 			{
 				difficulty = (int)difficulty,
-				playAlwaysNPCTemplateIDs = list2,
-				playOnceNPCTemplateIDs = list
+				playAlwaysNPCTemplateIDs = playAlwaysIDs,
+				playOnceNPCTemplateIDs = playOnceIDs
 			};
 		}
 		/// <summary>
@@ -132,7 +132,7 @@ namespace Metadata
 		/// </summary>
 		private static List<int> _GetAnimIDs(int AITemplateID)
 		{
-			List<int> list = new List<int>();
+			List<int> animIDs = new List<int>();
 			IEnumerator<AIActionDescriptorTraversalAid.AIActionInfo> enumerator = AIActionDescriptorTraversalAid.ForeachAIAction(AITemplateID);
 			while (enumerator.MoveNext())
 			{
@@ -141,10 +141,10 @@ namespace Metadata
 				PlayCutSceneAnimDescriptor playCutSceneAnimDescriptor = action as PlayCutSceneAnimDescriptor;
 				if (playCutSceneAnimDescriptor != null)
 				{
-					list.Add(playCutSceneAnimDescriptor.id);
+					animIDs.Add(playCutSceneAnimDescriptor.id);
 				}
 			}
-			return list;
+			return animIDs;
 		}
 		private static void _GetNpcTemplateIDs(int animID, LevelDifficulty difficulty, out List<int> playOnce, out List<int> playAlways)
 		{
@@ -155,8 +155,8 @@ namespace Metadata
 			// this test to pick one level.
 			if (template != null && (template.difficulty_mask & (int)difficulty) != 0)
 			{
-				int num = template.units.Length;
-				for (int i = 0; i < num; i++)
+				int unitCount = template.units.Length;
+				for (int i = 0; i < unitCount; i++)
 				{
 					AnimUnitMetadata animUnitMetadata = template.units[i];
 					if (animUnitMetadata == null)
@@ -166,8 +166,8 @@ namespace Metadata
 					switch (animUnitMetadata.type)
 					{
 					// Only unit types 3 and 4 add NPC ids; all other unit types are ignored.
-					case 3:
-					case 4:
+					case (int)AnimUnitType.AnimUnitNPC:
+					case (int)AnimUnitType.AnimUnitMonster:
 						// use_once_always true puts ids in playOnce and false in playAlways,
 						// whatever the name suggests.
 						if (template.use_once_always)

@@ -330,17 +330,17 @@ namespace Metadata
                 offset.Load(reader);
             }
 
-            int num = reader.ReadInt32();
+            int posesCount = reader.ReadInt32();
             if (poses == null)
             {
-                poses = new List<CameraPose>(num);
+                poses = new List<CameraPose>(posesCount);
             }
             else
             {
                 poses.Clear();
             }
 
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < posesCount; i++)
             {
                 // A slot stays null when its presence flag is false, so consumers must handle null
                 // entries.

@@ -23,16 +23,16 @@ namespace Metadata
         /// </summary>
         public void Load(IOctetsReader reader)
         {
-            int num = reader.ReadInt32();
+            int conditionsCount = reader.ReadInt32();
             if (this.conditions == null)
             {
-                this.conditions = new List<ConditionDescriptor>(num);
+                this.conditions = new List<ConditionDescriptor>(conditionsCount);
             }
             else
             {
                 this.conditions.Clear();
             }
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < conditionsCount; i++)
             {
                 // Adding a null placeholder first keeps index i valid for the assignment, and
                 // leaves null where the presence flag is false.
@@ -45,16 +45,16 @@ namespace Metadata
                     this.conditions[i].Load(reader);
                 }
             }
-            int num2 = reader.ReadInt32();
+            int resultExpressesCount = reader.ReadInt32();
             if (this.resultExpresses == null)
             {
-                this.resultExpresses = new List<ResultExpress>(num2);
+                this.resultExpresses = new List<ResultExpress>(resultExpressesCount);
             }
             else
             {
                 this.resultExpresses.Clear();
             }
-            for (int j = 0; j < num2; j++)
+            for (int j = 0; j < resultExpressesCount; j++)
             {
                 this.resultExpresses.Add(null);
                 if (reader.ReadBoolean())

@@ -29,16 +29,16 @@ namespace Metadata
         {
             showTime = reader.ReadSingle();
             hideTime = reader.ReadSingle();
-            int num = reader.ReadInt32();
+            int pathListCount = reader.ReadInt32();
             if (pathList == null)
             {
-                pathList = new List<GuidePathMetadata>(num);
+                pathList = new List<GuidePathMetadata>(pathListCount);
             }
             else
             {
                 pathList.Clear();
             }
-            for(int i = 0; i < num; i++)
+            for(int i = 0; i < pathListCount; i++)
             {
                 pathList.Add(default(GuidePathMetadata));
                 if (reader.ReadBoolean())
@@ -75,16 +75,16 @@ namespace Metadata
         {
             pathID = reader.ReadInt32();
             // A non-positive count leaves the list empty.
-            int num = reader.ReadInt32();
+            int pointIndexListCount = reader.ReadInt32();
             if(pointIndexList == null)
             {
-                pointIndexList = new List<int>(num);
+                pointIndexList = new List<int>(pointIndexListCount);
             }
             else
             {
                 pointIndexList.Clear();
             }
-            for(int i = 0; i < num; i++)
+            for(int i = 0; i < pointIndexListCount; i++)
             {
                 pointIndexList.Add(default(int));
                 pointIndexList[i] = reader.ReadInt32();

@@ -211,19 +211,19 @@ namespace Metadata
         public override void Load(IOctetsReader reader)
         {
             // A negative count skips the loop and leaves the list empty.
-            int num = reader.ReadInt32();
+            int spawnedGroupsCount = reader.ReadInt32();
 
             // Reuses the existing list so a reload replaces entries rather than appending to them.
             if (spawnedGroups == null)
             {
-                spawnedGroups = new System.Collections.Generic.List<int>(num);
+                spawnedGroups = new System.Collections.Generic.List<int>(spawnedGroupsCount);
             }
             else
             {
                 spawnedGroups.Clear();
             }
 
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < spawnedGroupsCount; i++)
             {
                 // The add-then-assign pattern keeps index i valid for the read below.
                 spawnedGroups.Add(default(int));

@@ -53,8 +53,8 @@ namespace Metadata
         {
             for (int i = 0; i < this.groups.Length; i++)
             {
-                int num = this.groups[i];
-                List<StageUnitMetadata> stageUnitMetadataList = stageTemplate.GetStageUnitMetadataList(num);
+                int group = this.groups[i];
+                List<StageUnitMetadata> stageUnitMetadataList = stageTemplate.GetStageUnitMetadataList(group);
                 for (int j = 0; j < stageUnitMetadataList.Count; j++)
                 {
                     StageUnitMetadata stageUnitMetadata = stageUnitMetadataList[j];

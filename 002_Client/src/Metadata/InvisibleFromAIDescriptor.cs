@@ -27,17 +27,17 @@ namespace Metadata
         {
             this.levelDifficultyMask = reader.ReadInt32();
             this.invisible = reader.ReadBoolean();
-            int num = reader.ReadInt32();
+            int metaListCount = reader.ReadInt32();
             // An existing list is reused and cleared so other holders see the reloaded contents.
             if (this.metaList == null)
             {
-                this.metaList = new List<ObjectMeta>(num);
+                this.metaList = new List<ObjectMeta>(metaListCount);
             }
             else
             {
                 this.metaList.Clear();
             }
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < metaListCount; i++)
             {
                 // The placeholder keeps index i valid; it stays null if the flag is false.
                 this.metaList.Add(null);

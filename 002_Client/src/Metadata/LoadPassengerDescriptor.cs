@@ -37,18 +37,18 @@ namespace Metadata
 		public override void Load(IOctetsReader reader)
 		{
 			this.load = reader.ReadBoolean();
-			int num = reader.ReadInt32();
+			int typesCount = reader.ReadInt32();
 			// Reuse the existing list so that loading again replaces its contents instead of
 			// appending to them.
 			if (this.types == null)
 			{
-				this.types = new List<int>(num);
+				this.types = new List<int>(typesCount);
 			}
 			else
 			{
 				this.types.Clear();
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < typesCount; i++)
 			{
 				// Add a slot and then fill it, so that index i always exists when it is assigned.
 				this.types.Add(0);

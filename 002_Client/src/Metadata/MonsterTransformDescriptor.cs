@@ -27,15 +27,15 @@ namespace Metadata
             StageUnitMetadata data = stageTemplate.GetStageUnitMetadata(meta);
             if (data is MonsterBirthPointMetadata)
             {
-                Metadata.MonsterBirthPointTemplate temp =
+                Metadata.MonsterBirthPointTemplate birthPointTemplate =
                     Metadata.MetadataManager.Instance.GetTemplate<Metadata.MonsterBirthPointTemplate>(data.TemplateID);
-                if (temp != null)
+                if (birthPointTemplate != null)
                 {
                     // A birth point counts if any entry in its monster list uses the target
                     // template.
-                    for (int i = 0; i < temp.monsterList.Count; ++i)
+                    for (int i = 0; i < birthPointTemplate.monsterList.Count; ++i)
                     {
-                        if (temp.monsterList[i] != null && temp.monsterList[i].npcTemplateID == this.npcTemplateID)
+                        if (birthPointTemplate.monsterList[i] != null && birthPointTemplate.monsterList[i].npcTemplateID == this.npcTemplateID)
                         {
                             return true;
                         }

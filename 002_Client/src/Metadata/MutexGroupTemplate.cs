@@ -423,12 +423,12 @@ namespace Metadata
 		{
 			if (level != null && level.group.Count > 0)
 			{
-				string text = level.group[0].ToString();
+				string groupIds = level.group[0].ToString();
 				for (int i = 1; i < level.group.Count; i++)
 				{
-					text = text + "|" + level.group[i].ToString();
+					groupIds = groupIds + "|" + level.group[i].ToString();
 				}
-				return text;
+				return groupIds;
 			}
 			return string.Empty;
 		}
@@ -439,12 +439,12 @@ namespace Metadata
 		/// </summary>
 		private static string _GetDesignParam(StageUnitMetadata sut)
 		{
-			string text = string.Empty;
+			string designParam = string.Empty;
 			if (sut != null)
 			{
 				if (sut.type == StageUnitMetadataType.NormalMonster)
 				{
-					text = sut.GetTemplate<NPCTemplate>().designerCustomParam.param1.ToString();
+					designParam = sut.GetTemplate<NPCTemplate>().designerCustomParam.param1.ToString();
 				}
 				else if (sut.type == StageUnitMetadataType.MonsterBirthPoint)
 				{
@@ -454,20 +454,20 @@ namespace Metadata
 						NPCTemplate firstTemplate = MetadataManager.Instance.GetTemplate<NPCTemplate>(birthPointTemplate.monsterList[0].npcTemplateID);
 						if (firstTemplate != null)
 						{
-							text = firstTemplate.designerCustomParam.param1.ToString();
+							designParam = firstTemplate.designerCustomParam.param1.ToString();
 						}
 						for (int i = 1; i < birthPointTemplate.monsterList.Count; i++)
 						{
 							NPCTemplate npcTemplate = MetadataManager.Instance.GetTemplate<NPCTemplate>(birthPointTemplate.monsterList[i].npcTemplateID);
 							if (npcTemplate != null)
 							{
-								text = text + "|" + npcTemplate.designerCustomParam.param1;
+								designParam = designParam + "|" + npcTemplate.designerCustomParam.param1;
 							}
 						}
 					}
 				}
 			}
-			return text;
+			return designParam;
 		}
 
 		/// <summary>

@@ -9,16 +9,16 @@ namespace Metadata
 		{
 			// Reloading reuses the list. Clearing it first keeps old entries from surviving a
 			// second Load.
-			int num = reader.ReadInt32();
+			int bubbleItemsCount = reader.ReadInt32();
 			if (this.bubbleItems == null)
 			{
-				this.bubbleItems = new List<PetBubbleMetadata.RandomPetBubbleItem>(num);
+				this.bubbleItems = new List<PetBubbleMetadata.RandomPetBubbleItem>(bubbleItemsCount);
 			}
 			else
 			{
 				this.bubbleItems.Clear();
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < bubbleItemsCount; i++)
 			{
 				// A null placeholder is added before the flag check so that the index i always
 				// exists; absent items remain null.

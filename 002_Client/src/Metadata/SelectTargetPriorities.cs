@@ -37,36 +37,36 @@ namespace Metadata
 		/// </summary>
 		public int ToMask()
 		{
-			int num = 0;
+			int mask = 0;
 			if (!Mathf.Approximately(this.monsterPriority, 0f))
 			{
-				num |= 1;
+				mask |= 1;
 			}
 			if (!Mathf.Approximately(this.breakablePriority, 0f))
 			{
-				num |= 2;
+				mask |= 2;
 			}
 			if (!Mathf.Approximately(this.chestPriority, 0f))
 			{
-				num |= 4;
+				mask |= 4;
 			}
 			if (!Mathf.Approximately(this.playerPriority, 0f))
 			{
-				num |= 8;
+				mask |= 8;
 			}
 			if (!Mathf.Approximately(this.petPriority, 0f))
 			{
-				num |= 16;
+				mask |= 16;
 			}
 			if (!Mathf.Approximately(this.healthGlobePriority, 0f))
 			{
-				num |= 32;
+				mask |= 32;
 			}
 			if (!Mathf.Approximately(this.bossPriority, 0f))
 			{
-				num |= 64;
+				mask |= 64;
 			}
-			return num;
+			return mask;
 		}
 
 		/// <summary>

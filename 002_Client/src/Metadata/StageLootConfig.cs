@@ -19,10 +19,10 @@ namespace Metadata
 		/// </summary>
 		public int GetStageExp(int id)
 		{
-			StageLootConfig.StageLootItem[] array = this.lootItem;
-			for (int i = 0; i < array.Length; i++)
+			StageLootConfig.StageLootItem[] items = this.lootItem;
+			for (int i = 0; i < items.Length; i++)
 			{
-				StageLootConfig.StageLootItem stageLootItem = array[i];
+				StageLootConfig.StageLootItem stageLootItem = items[i];
 				if (stageLootItem.id == id)
 				{
 					return stageLootItem.exp;

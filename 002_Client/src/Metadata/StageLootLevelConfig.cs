@@ -25,10 +25,10 @@ namespace Metadata
 			{
 				if (config.levelItems != null)
 				{
-					StageLootLevelConfig.StageLootLevelItem[] array = config.levelItems;
-					for (int i = 0; i < array.Length; i++)
+					StageLootLevelConfig.StageLootLevelItem[] items = config.levelItems;
+					for (int i = 0; i < items.Length; i++)
 					{
-						StageLootLevelConfig.StageLootLevelItem stageLootLevelItem = array[i];
+						StageLootLevelConfig.StageLootLevelItem stageLootLevelItem = items[i];
 						// Null slots are skipped. Only the first entry matching both stageID and
 						// difficulty is used.
 						if (stageLootLevelItem != null && stageLootLevelItem.stageID == stageID && stageLootLevelItem.difficulty == difficulty)
@@ -64,10 +64,10 @@ namespace Metadata
 			{
 				if (config.levelItems != null)
 				{
-					StageLootLevelConfig.StageLootLevelItem[] array = config.levelItems;
-					for (int i = 0; i < array.Length; i++)
+					StageLootLevelConfig.StageLootLevelItem[] items = config.levelItems;
+					for (int i = 0; i < items.Length; i++)
 					{
-						StageLootLevelConfig.StageLootLevelItem stageLootLevelItem = array[i];
+						StageLootLevelConfig.StageLootLevelItem stageLootLevelItem = items[i];
 						if (stageLootLevelItem != null && stageLootLevelItem.stageID == stageID && stageLootLevelItem.difficulty == difficulty)
 						{
 							if (stageLootLevelItem.isActivity == 0)

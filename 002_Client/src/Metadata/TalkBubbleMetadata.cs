@@ -18,16 +18,16 @@ namespace Metadata
 		{
 			// An entry count of zero leaves the list empty. An existing list is cleared and
 			// reused.
-			int num = reader.ReadInt32();
+			int bubbleItemsCount = reader.ReadInt32();
 			if (this.bubbleItems == null)
 			{
-				this.bubbleItems = new List<TalkBubbleMetadata.RandomBubbleItem>(num);
+				this.bubbleItems = new List<TalkBubbleMetadata.RandomBubbleItem>(bubbleItemsCount);
 			}
 			else
 			{
 				this.bubbleItems.Clear();
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < bubbleItemsCount; i++)
 			{
 				// The slot is added as null first. It stays null when the entry's presence flag is
 				// false, so readers must handle null items.
