@@ -80,8 +80,7 @@ namespace Unique.UIEngine
             WebArgument arg = new WebArgument();
             arg.localPath = name;
             arg.flags = Unique.Web.WebFlags.CacheWeak | Unique.Web.WebFlags.Delay;
-            WebItem wi = WebManager.LoadWebItem(arg, _OnCreateTexture);
-            return wi;
+            return WebManager.LoadWebItem(arg, _OnCreateTexture);
         }
 
         private void _OnCreateTexture(WebItem webItem)
@@ -183,8 +182,7 @@ namespace Unique.UIEngine
             arg.localPath = localPath;
             arg.flags = Unique.Web.WebFlags.CacheWeak |
                 Unique.Web.WebFlags.Delay;
-            WebItem wi = WebManager.LoadWebItem(arg);
-            return wi;
+            return WebManager.LoadWebItem(arg);
         }
 
 
@@ -195,37 +193,37 @@ namespace Unique.UIEngine
 
             // The stored paths act as a cache key. A group is requested only when a path differs
             // from the last call, so repeated calls with the same paths load nothing.
-            String[] array2 = _GetIconPaths();
+            String[] paths = _GetIconPaths();
             if ((String.IsNullOrEmpty(border_path) &&
                 String.IsNullOrEmpty(borderMask_path))) {
                 // The icon-mask slot is compared here, and stored border paths force a reload
                 // so a bordered material is replaced. The border slots take the empty values.
-                if (array2[(Int32)IconPEnum.IconMaskP] !=
+                if (paths[(Int32)IconPEnum.IconMaskP] !=
                     iconMask_path
-                    || !String.IsNullOrEmpty(array2[(Int32)IconPEnum.BorderP])
-                    || !String.IsNullOrEmpty(array2[(Int32)IconPEnum.BorderMaskP])) {
-                    array2[(Int32)IconPEnum.IconMaskP] =
+                    || !String.IsNullOrEmpty(paths[(Int32)IconPEnum.BorderP])
+                    || !String.IsNullOrEmpty(paths[(Int32)IconPEnum.BorderMaskP])) {
+                    paths[(Int32)IconPEnum.IconMaskP] =
                         iconMask_path;
-                    array2[(Int32)IconPEnum.BorderP] = border_path;
-                    array2[(Int32)IconPEnum.BorderMaskP] = borderMask_path;
-                    WebItem[] array0 = new WebItem[1] {
-                        _LoadWeakCacheWebItem(array2[(Int32)IconPEnum.IconMaskP])
+                    paths[(Int32)IconPEnum.BorderP] = border_path;
+                    paths[(Int32)IconPEnum.BorderMaskP] = borderMask_path;
+                    WebItem[] webItems = new WebItem[1] {
+                        _LoadWeakCacheWebItem(paths[(Int32)IconPEnum.IconMaskP])
                     };
-                    WebManager.CreateWebGroup(array0, _OnNoBorderTextLoaded);
+                    WebManager.CreateWebGroup(webItems, _OnNoBorderTextLoaded);
                 }
             }
-            else if (array2[(Int32)IconPEnum.IconMaskP] != iconMask_path 
-                || array2[(Int32)IconPEnum.BorderP] != border_path 
-                || array2[(Int32)IconPEnum.BorderMaskP] != borderMask_path) {
-                array2[(Int32)IconPEnum.IconMaskP] = iconMask_path;
-                array2[(Int32)IconPEnum.BorderP] = border_path;
-                array2[(Int32)IconPEnum.BorderMaskP] = borderMask_path;
-                WebItem[] array0 = new WebItem[3] {
-                    _LoadWeakCacheWebItem(array2[(Int32)IconPEnum.IconMaskP]),
-                    _LoadWeakCacheWebItem(array2[(Int32)IconPEnum.BorderP])
-                    ,_LoadWeakCacheWebItem(array2[(Int32)IconPEnum.BorderMaskP])
+            else if (paths[(Int32)IconPEnum.IconMaskP] != iconMask_path 
+                || paths[(Int32)IconPEnum.BorderP] != border_path 
+                || paths[(Int32)IconPEnum.BorderMaskP] != borderMask_path) {
+                paths[(Int32)IconPEnum.IconMaskP] = iconMask_path;
+                paths[(Int32)IconPEnum.BorderP] = border_path;
+                paths[(Int32)IconPEnum.BorderMaskP] = borderMask_path;
+                WebItem[] webItems = new WebItem[3] {
+                    _LoadWeakCacheWebItem(paths[(Int32)IconPEnum.IconMaskP]),
+                    _LoadWeakCacheWebItem(paths[(Int32)IconPEnum.BorderP])
+                    ,_LoadWeakCacheWebItem(paths[(Int32)IconPEnum.BorderMaskP])
                 };
-                WebManager.CreateWebGroup(array0, _OnMaskTextLoaded);
+                WebManager.CreateWebGroup(webItems, _OnMaskTextLoaded);
             }
             // The gray alpha is applied on every call, whether or not anything was reloaded.
             if (_texture != null) {
@@ -240,28 +238,28 @@ namespace Unique.UIEngine
             String borderMask_path,
             String pieces_path,
             String piecesMask_path, bool isGray = false) {
-            String[] array2 = _GetIconPaths();
+            String[] paths = _GetIconPaths();
 
             // Five slots are compared here. The BorderExP, BorderExMaskP, BackP and BackMaskP
             // slots are neither checked nor changed.
-            if (array2[(Int32)IconPEnum.IconMaskP] != iconMask_path
-                || array2[(Int32)IconPEnum.BorderP] != border_path
-                || array2[(Int32)IconPEnum.BorderMaskP] != borderMask_path
-                || array2[(Int32)IconPEnum.BorderP2] != pieces_path
-                || array2[(Int32)IconPEnum.BorderMaskP2] != piecesMask_path) {
-                array2[(Int32)IconPEnum.IconMaskP] = iconMask_path;
-                array2[(Int32)IconPEnum.BorderP] = border_path;
-                array2[(Int32)IconPEnum.BorderMaskP] = borderMask_path;
-                array2[(Int32)IconPEnum.BorderP2] = pieces_path;
-                array2[(Int32)IconPEnum.BorderMaskP2] = piecesMask_path;
-                WebItem[] array0 = new WebItem[5] {
-                        _LoadWeakCacheWebItem(array2[(Int32)IconPEnum.IconMaskP]),
-                        _LoadWeakCacheWebItem(array2[(Int32)IconPEnum.BorderP]),
-                        _LoadWeakCacheWebItem(array2[(Int32)IconPEnum.BorderMaskP]),
-                        _LoadWeakCacheWebItem(array2[(Int32)IconPEnum.BorderP2]),
-                        _LoadWeakCacheWebItem(array2[(Int32)IconPEnum.BorderMaskP2])
+            if (paths[(Int32)IconPEnum.IconMaskP] != iconMask_path
+                || paths[(Int32)IconPEnum.BorderP] != border_path
+                || paths[(Int32)IconPEnum.BorderMaskP] != borderMask_path
+                || paths[(Int32)IconPEnum.BorderP2] != pieces_path
+                || paths[(Int32)IconPEnum.BorderMaskP2] != piecesMask_path) {
+                paths[(Int32)IconPEnum.IconMaskP] = iconMask_path;
+                paths[(Int32)IconPEnum.BorderP] = border_path;
+                paths[(Int32)IconPEnum.BorderMaskP] = borderMask_path;
+                paths[(Int32)IconPEnum.BorderP2] = pieces_path;
+                paths[(Int32)IconPEnum.BorderMaskP2] = piecesMask_path;
+                WebItem[] webItems = new WebItem[5] {
+                        _LoadWeakCacheWebItem(paths[(Int32)IconPEnum.IconMaskP]),
+                        _LoadWeakCacheWebItem(paths[(Int32)IconPEnum.BorderP]),
+                        _LoadWeakCacheWebItem(paths[(Int32)IconPEnum.BorderMaskP]),
+                        _LoadWeakCacheWebItem(paths[(Int32)IconPEnum.BorderP2]),
+                        _LoadWeakCacheWebItem(paths[(Int32)IconPEnum.BorderMaskP2])
                     };
-                WebManager.CreateWebGroup(array0, _OnEquipPiecesTextLoaded);
+                WebManager.CreateWebGroup(webItems, _OnEquipPiecesTextLoaded);
             }
             if (_texture != null)
             {
@@ -275,10 +273,10 @@ namespace Unique.UIEngine
         {
             // Items come back in the order they were put into the group, so index 0 is the icon
             // mask, then border, border mask, piece, piece mask.
-            WebItem[] array = group.nodes as WebItem[];
-            for (Int32 j = 0; j < array.Length; j++)
+            WebItem[] items = group.nodes as WebItem[];
+            for (Int32 j = 0; j < items.Length; j++)
             {
-                WebItem webItem = array[j];
+                WebItem webItem = items[j];
                 // One failed item drops the whole group. Nothing is held and the current material
                 // stays as it was.
                 if (webItem.error != null)
@@ -294,11 +292,11 @@ namespace Unique.UIEngine
             if (_texture != null)
             {
                 Material mat = this._NewMaterial("Unlit/maskwithalpha");
-                Texture2D mainMask = array[0].texture; //smaile
-                Texture2D border = array[1].texture;  //kuang1
-                Texture2D borderMask = array[2].texture;
-                Texture2D borderTex2 = array[3].texture;
-                Texture2D borderTexMask2 = array[4].texture;
+                Texture2D mainMask = items[0].texture; //smaile
+                Texture2D border = items[1].texture;  //kuang1
+                Texture2D borderMask = items[2].texture;
+                Texture2D borderTex2 = items[3].texture;
+                Texture2D borderTexMask2 = items[4].texture;
                 // The picture already on the widget becomes _MainTex. If Load has not finished
                 // yet, _MainTex stays unset on this material.
                 _SetMaskTextWith2Boder(mat, _texture.mainTexture, mainMask, border, borderMask,borderTex2,borderTexMask2);
@@ -306,17 +304,17 @@ namespace Unique.UIEngine
         }
 
         private void _OnMaskTextLoaded(WebGroup group) {
-            WebItem[] array = group.nodes as WebItem[];
+            WebItem[] items = group.nodes as WebItem[];
             String[] paths = _GetIconPaths();
-            if (array[0].localPath != paths[(Int32)IconPEnum.IconMaskP]
-                || array[1].localPath != paths[(Int32)IconPEnum.BorderP]
-                || array[2].localPath != paths[(Int32)IconPEnum.BorderMaskP])
+            if (items[0].localPath != paths[(Int32)IconPEnum.IconMaskP]
+                || items[1].localPath != paths[(Int32)IconPEnum.BorderP]
+                || items[2].localPath != paths[(Int32)IconPEnum.BorderMaskP])
             {
                 return;
             }
-            for (Int32 j = 0; j < array.Length; j++)
+            for (Int32 j = 0; j < items.Length; j++)
             {
-                WebItem webItem = array[j];
+                WebItem webItem = items[j];
                 if (webItem.error != null)
                 {
                     global::Console.Error.WriteLine("web error: {0}", new Object[]
@@ -330,9 +328,9 @@ namespace Unique.UIEngine
             if (_texture != null)
             {
                 Material mat = _NewMaterial("Unlit/maskwithalpha");
-                Texture2D mainMask = array[0].texture; //smaile
-                Texture2D border = array[1].texture;  //kuang1
-                Texture2D borderMask = array[2].texture;
+                Texture2D mainMask = items[0].texture; //smaile
+                Texture2D border = items[1].texture;  //kuang1
+                Texture2D borderMask = items[2].texture;
                 _SetMaskText(mat, _texture.mainTexture, mainMask, border, borderMask,
                         null, null,
                         null, null);
@@ -443,17 +441,17 @@ namespace Unique.UIEngine
 
 
         private void _OnNoBorderTextLoaded(WebGroup group) {
-            WebItem[] array = group.nodes as WebItem[];
+            WebItem[] items = group.nodes as WebItem[];
             String[] paths = _GetIconPaths();
-            if (array[0].localPath != paths[(Int32)IconPEnum.IconMaskP]
+            if (items[0].localPath != paths[(Int32)IconPEnum.IconMaskP]
                 || !String.IsNullOrEmpty(paths[(Int32)IconPEnum.BorderP])
                 || !String.IsNullOrEmpty(paths[(Int32)IconPEnum.BorderMaskP]))
             {
                 return;
             }
-            for (Int32 j = 0; j < array.Length; j++)
+            for (Int32 j = 0; j < items.Length; j++)
             {
-                WebItem webItem = array[j];
+                WebItem webItem = items[j];
                 if (webItem.error != null)
                 {
                     global::Console.Error.WriteLine("web error: {0}", new Object[]
@@ -468,7 +466,7 @@ namespace Unique.UIEngine
             _holdWebGroup = group;
             if (_texture != null) {
                 Material mat = _NewMaterial("Unlit/maskwithalpha");
-                Texture2D mainMask = array[0].texture; //smaile
+                Texture2D mainMask = items[0].texture; //smaile
                 _SetMaskText( mat, _texture.mainTexture, mainMask, null ,null,
                     null, null,
                     null, null
@@ -491,47 +489,47 @@ namespace Unique.UIEngine
             //需要维持cache key 才能弱缓存 才不会释放(只要这个mask还在使用就不会被释放掉)
             //CacheWeak , web自动释放, web内部有引用计数
 
-            String[] array2 = _GetIconPaths();
-            if (array2[(Int32)IconPEnum.IconMaskP] != iconMask_path
-                || array2[(Int32)IconPEnum.BorderP] != border_path
-                || array2[(Int32)IconPEnum.BorderMaskP] != borderMask_path
-                || array2[(Int32)IconPEnum.BorderExP] != borderEx_path
-                || array2[(Int32)IconPEnum.BorderExMaskP] != borderExMask_path
-                || array2[(Int32)IconPEnum.BackP] != back_path
-                || array2[(Int32)IconPEnum.BackMaskP] != backMask_path) {
-                array2[(Int32)IconPEnum.IconMaskP] = iconMask_path;
-                array2[(Int32)IconPEnum.BorderP] = border_path;
-                array2[(Int32)IconPEnum.BorderMaskP] = borderMask_path;
-                array2[(Int32)IconPEnum.BorderExP] = borderEx_path;
-                array2[(Int32)IconPEnum.BorderExMaskP] = borderExMask_path;
-                array2[(Int32)IconPEnum.BackP] = back_path;
-                array2[(Int32)IconPEnum.BackMaskP] = backMask_path;
+            String[] paths = _GetIconPaths();
+            if (paths[(Int32)IconPEnum.IconMaskP] != iconMask_path
+                || paths[(Int32)IconPEnum.BorderP] != border_path
+                || paths[(Int32)IconPEnum.BorderMaskP] != borderMask_path
+                || paths[(Int32)IconPEnum.BorderExP] != borderEx_path
+                || paths[(Int32)IconPEnum.BorderExMaskP] != borderExMask_path
+                || paths[(Int32)IconPEnum.BackP] != back_path
+                || paths[(Int32)IconPEnum.BackMaskP] != backMask_path) {
+                paths[(Int32)IconPEnum.IconMaskP] = iconMask_path;
+                paths[(Int32)IconPEnum.BorderP] = border_path;
+                paths[(Int32)IconPEnum.BorderMaskP] = borderMask_path;
+                paths[(Int32)IconPEnum.BorderExP] = borderEx_path;
+                paths[(Int32)IconPEnum.BorderExMaskP] = borderExMask_path;
+                paths[(Int32)IconPEnum.BackP] = back_path;
+                paths[(Int32)IconPEnum.BackMaskP] = backMask_path;
                 // The array order must match the indices read in _OnMaskExTextLoaded.
-                WebItem[] array0 = new WebItem[7] {
+                WebItem[] webItems = new WebItem[7] {
                         _LoadWeakCacheWebItem
-                    (array2[(Int32)IconPEnum.IconMaskP]),
+                    (paths[(Int32)IconPEnum.IconMaskP]),
                         _LoadWeakCacheWebItem
-                    (array2[(Int32)IconPEnum.BorderP]),
+                    (paths[(Int32)IconPEnum.BorderP]),
                         _LoadWeakCacheWebItem
-                    (array2[(Int32)IconPEnum.BorderMaskP]),
+                    (paths[(Int32)IconPEnum.BorderMaskP]),
                         _LoadWeakCacheWebItem
-                        (array2[(Int32)IconPEnum.BorderExP]),
+                        (paths[(Int32)IconPEnum.BorderExP]),
                         _LoadWeakCacheWebItem
-                        (array2[(Int32)IconPEnum.BorderExMaskP]),
+                        (paths[(Int32)IconPEnum.BorderExMaskP]),
                         _LoadWeakCacheWebItem
-                        (array2[(Int32)IconPEnum.BackP]),
+                        (paths[(Int32)IconPEnum.BackP]),
                         _LoadWeakCacheWebItem
-                        (array2[(Int32)IconPEnum.BackMaskP])
+                        (paths[(Int32)IconPEnum.BackMaskP])
                     };
-                WebManager.CreateWebGroup(array0, _OnMaskExTextLoaded);
+                WebManager.CreateWebGroup(webItems, _OnMaskExTextLoaded);
             }
         }
 
         private void _OnMaskExTextLoaded(WebGroup group) {
-            WebItem[] array = group.nodes as WebItem[];
-            for (Int32 j = 0; j < array.Length; j++)
+            WebItem[] items = group.nodes as WebItem[];
+            for (Int32 j = 0; j < items.Length; j++)
             {
-                WebItem webItem = array[j];
+                WebItem webItem = items[j];
                 if (webItem.error != null)
                 {
                     global::Console.Error.WriteLine("web error: {0}", new Object[]
@@ -544,13 +542,13 @@ namespace Unique.UIEngine
             _holdWebGroup = group;
             if (_texture != null) {
                 Material mat = _NewMaterial("Unlit/7maskwithalpha");
-                Texture2D mainMask = array[0].texture; //smaile
-                Texture2D border = array[1].texture;  //kuang1
-                Texture2D borderMask = array[2].texture;
-                Texture2D borderEx = array[3].texture;
-                Texture2D borderExMask = array[4].texture;
-                Texture2D backTex = array[5].texture;
-                Texture2D backMask = array[6].texture;
+                Texture2D mainMask = items[0].texture; //smaile
+                Texture2D border = items[1].texture;  //kuang1
+                Texture2D borderMask = items[2].texture;
+                Texture2D borderEx = items[3].texture;
+                Texture2D borderExMask = items[4].texture;
+                Texture2D backTex = items[5].texture;
+                Texture2D backMask = items[6].texture;
 
                  _SetMaskText( mat, _texture.mainTexture, mainMask, border, borderMask,
                        borderEx, borderExMask,
