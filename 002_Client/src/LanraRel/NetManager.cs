@@ -76,10 +76,10 @@ namespace LanraRel
 		private static bool _IsNoWatchBean(IBean bean)
 		{
 			switch(bean.Type()) {
-				case 66:
-				case 68:
-				case 1257:
-				case 1302:
+				case GetCDInfo.BEAN_TYPE:
+				case GetOtherRoleInfos.BEAN_TYPE:
+				case UpdateBossHp.BEAN_TYPE:
+				case BuySaleGoods.BEAN_TYPE:
 						return true;
 					
 				default:
@@ -297,23 +297,23 @@ namespace LanraRel
 		private static bool _IsLoginBean(IBean bean)
 		{	
 			int type	=	bean.Type();
-			return (type == 11 
-					|| type == 13);
+			return (type == Response.BEAN_TYPE 
+					|| type == UserLogin.BEAN_TYPE);
 		}
 		private static bool _IsRoleLoginBean(IBean bean)
 		{
 
 			int type	=	bean.Type();
-			return (type == 24
-			        || type == 21
-                    || type == 16
+			return (type == RoleLogin.BEAN_TYPE
+			        || type == CreateRole.BEAN_TYPE
+                    || type == GetRoleNum.BEAN_TYPE
 
-                    || type == 26
-                    || type == 751
-                    || type == 36
+                    || type == GetRoleList.BEAN_TYPE
+                    || type == GetNotice.BEAN_TYPE
+                    || type == RoleChangeName.BEAN_TYPE
 
-                    || type == 30
-					|| type == 32);
+                    || type == GetRandomName.BEAN_TYPE
+					|| type == DeleteRole.BEAN_TYPE);
 		}
 		/// <summary>
 		/// Only cached beans wait for ConfirmPIndex and are resent after reconnect; type 1, login,
@@ -322,7 +322,7 @@ namespace LanraRel
 		private static bool _IsCachableBean(IBean bean)
 		{
 			int type	=	bean.Type();
-			if (type	==	1 
+			if (type	==	KeepAlive.BEAN_TYPE 
 					|| _IsLoginBean(bean)
 					|| _IsRoleLoginBean(bean)
 					|| _IsNoWatchBean(bean)){
@@ -406,10 +406,10 @@ namespace LanraRel
 			}
 			
 			int type	=	bean.Type();
-			if (type == 11
-				|| type == 13
-				|| type == 24
-				|| type == 81){
+			if (type == Response.BEAN_TYPE
+				|| type == UserLogin.BEAN_TYPE
+				|| type == RoleLogin.BEAN_TYPE
+				|| type == EnterStage.BEAN_TYPE){
 				return;
 			}
 			
