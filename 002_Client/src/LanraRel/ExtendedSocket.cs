@@ -23,8 +23,8 @@ namespace LanraRel
                 // Non-blocking mode keeps the probe from stalling the caller while the send buffer
                 // is full.
                 sock.Blocking = false;
-                byte[] array = new byte[1];
-                sock.Send(array, 0, 0, 0, out SocketError err);
+                byte[] probe = new byte[1];
+                sock.Send(probe, 0, 0, 0, out SocketError err);
 
                 switch (err)
                 {

@@ -94,13 +94,11 @@ namespace LanraRel
 		}
 		public static LuaBean create()
 		{
-			LuaBean result = new LuaBean();
-			return result;
+			return new LuaBean();
 		}
 		public static IBean createIBean()
 		{
-			IBean result = new LuaBean();
-			return result;
+			return new LuaBean();
 		}
 		public OctetsStream marshal(OctetsStream s)
 		{

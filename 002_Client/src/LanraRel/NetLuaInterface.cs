@@ -54,8 +54,7 @@ namespace LanraRel {
         public static bool isLuaBean(int typeId) {
             if (_isLuaProcessFunction != null) {
                 // A nil or non-boolean result from Lua is read as false.
-                bool isLuaProcess = _isLuaProcessFunction.CallFunc(typeId).GetBoolean(false);
-                return isLuaProcess;
+                return _isLuaProcessFunction.CallFunc(typeId).GetBoolean(false);
             }
 
             return false;
