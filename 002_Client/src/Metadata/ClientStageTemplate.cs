@@ -140,7 +140,7 @@ namespace Metadata
 
         public bool IsChallegeLevel()
         {
-            return this.type == 2;
+            return this.type == (int)ClientStageType.BattleChallege;
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace Metadata
         /// </summary>
         public bool IsNormalLevel()
         {
-            return this.type == 0 || this.type == 3 || this.type == 1;
+            return this.type == (int)ClientStageType.BattleMainChain || this.type == (int)ClientStageType.BattlePhase || this.type == (int)ClientStageType.BattlePrologue;
         }
 
         /// <summary>

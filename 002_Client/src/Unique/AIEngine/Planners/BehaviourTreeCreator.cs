@@ -894,7 +894,7 @@ namespace Unique.AIEngine.Planners
 			SpawnMonsterInfo info = new SpawnMonsterInfo();
 			if (_GetSpawnInfo(goalMeta, ref info))
 			{
-				if (goalMeta.metaType == 0)
+				if (goalMeta.metaType == StageUnitMetadataType.NormalMonster)
 				{
 					StageUnitGoal goal = new StageUnitGoal();
 					newSubgoal = goal;

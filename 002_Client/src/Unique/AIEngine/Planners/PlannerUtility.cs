@@ -44,7 +44,7 @@ namespace Unique.AIEngine.Planners
 					for (int j = 0; j < 成就模板.datas.Length; j++)
 					{
 						StageAchievementTemplate.AchievementData data = 成就模板.datas[j];
-						if (data.type == 4)
+						if (data.type == (int)Client.Achievement.ClientSubAchievementType.KillMonster_ID)
 						{
 							ObjectMeta objMeta = new ObjectMeta();
 							objMeta.metaType = StageUnitMetadataType.NormalMonster;
