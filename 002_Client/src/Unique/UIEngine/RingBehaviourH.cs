@@ -25,8 +25,7 @@ namespace Unique.UIEngine
             float minX = GetMovedDistance();
             float maxX = minX + _gridWidth;
 
-            Vector2 visibleArea = new Vector2(minX, maxX);
-            return visibleArea;
+            return new Vector2(minX, maxX);
         }
 
         public override Vector2 GetGridCellArea(int siteIndex)
@@ -36,8 +35,7 @@ namespace Unique.UIEngine
             int minX = siteIndex / _ring.Rows * cellWidth;
             int maxX = minX + cellWidth;
 
-            Vector2 area = new Vector2(minX, maxX);
-            return area;
+            return new Vector2(minX, maxX);
         }
 
         public override int SetGridSize(int candidateSize)

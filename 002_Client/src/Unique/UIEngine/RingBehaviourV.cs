@@ -26,8 +26,7 @@ namespace Unique.UIEngine
             // Y decreases downward, so the visible span extends below the moved distance.
             float minY = maxY - _gridHeight;
 
-            Vector2 visibleArea = new Vector2(minY, maxY);
-            return visibleArea;
+            return new Vector2(minY, maxY);
         }
 
         public override Vector2 GetGridCellArea(int siteIndex)
@@ -38,8 +37,7 @@ namespace Unique.UIEngine
             int minY = (-siteIndex) / _ring.Columns * cellHeight;
             int maxY = minY - cellHeight;
 
-            Vector2 area = new Vector2(maxY, minY);
-            return area;
+            return new Vector2(maxY, minY);
         }
 
         public override int SetGridSize(int candidateSize)

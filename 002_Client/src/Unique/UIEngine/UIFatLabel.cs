@@ -148,8 +148,7 @@ namespace Unique.UIEngine
         {
             if (null != _label)
             {
-                int lineHeight = _label.fontSize + _label.spacingY;
-                return lineHeight;
+                return _label.fontSize + _label.spacingY;
             }
 
             // 20 is the fallback line height used when there is no label.

@@ -129,10 +129,9 @@ namespace Unique.UIEngine
             // Channels are expected in 0..1, and each is truncated to 0..255. Example: (1, 0.5, 0)
             // gives 255, 127, 0, which makes "[FF7F00]text[-]". Values outside 0..1 spill into the
             // neighboring byte.
-            Int32 i = (Int32)(color.r * 255) << 16 | (Int32)(color.g * 255) << 8 | (Int32)(color.b * 255);
+            Int32 rgb = (Int32)(color.r * 255) << 16 | (Int32)(color.g * 255) << 8 | (Int32)(color.b * 255);
             // Null text still yields the color tags, with nothing between them.
-            String str = "[" + i.ToString("X6") + "]" + (text ?? String.Empty) + "[-]";
-            return str;
+            return "[" + rgb.ToString("X6") + "]" + (text ?? String.Empty) + "[-]";
         }
 
         /// <summary>

@@ -180,8 +180,7 @@ namespace Unique.UIEngine
             int _second = time - _hour * 60;
             _time2StringFormat[3] = (char)(_second / 10 + '0');
             _time2StringFormat[4] = (char)(_second % 10 + '0');
-            string _time = new string(_time2StringFormat);
-            return _time;
+            return new string(_time2StringFormat);
         }
 
         public static void SetParent(Transform child, Transform parent)

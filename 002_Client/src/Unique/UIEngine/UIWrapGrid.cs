@@ -839,8 +839,7 @@ namespace Unique.UIEngine
                 // Returns the first match, or null when no cell currently shows that index.
                 if (cell.GetGridIndex() == gridIndex)
                 {
-                    var component = cell.GetTransform();
-                    return component;
+                    return cell.GetTransform();
                 }
             }
             return null;

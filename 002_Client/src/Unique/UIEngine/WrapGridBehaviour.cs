@@ -131,8 +131,7 @@ namespace Unique.UIEngine
 			// ReAttach. With a scroll bar, the position comes from _ratio and the bar value.
 			float min = !(null != _scrollBar) ? _panel.clipOffset.x - _deltaLeftBound : _ratio * _scrollBar.value;
 			float max = min + _gridWidth;
-			Vector2 range = new Vector2(min, max);
-			return range;
+			return new Vector2(min, max);
 		}
 
 		/// <summary>单元格在滚动区域中的偏移值</summary>
@@ -143,8 +142,7 @@ namespace Unique.UIEngine
 			// Column of the cell, because cells fill each column first. For example, index 7, 3
 			// rows and width 100 give column 2, so the range is (200, 300).
 			int offset = (gridIndex / grid.Rows) * width;
-			Vector2 range = new Vector2(offset, offset + width);
-			return range;
+			return new Vector2(offset, offset + width);
 		}
 
 		/// <summary>设置卷轴宽度</summary>
@@ -239,8 +237,7 @@ namespace Unique.UIEngine
 			// The top edge comes first here, and the visible band extends downward from it.
 			float max = !(null != _scrollBar) ? _panel.clipOffset.y - _deltaTopBound : _ratio * _scrollBar.value;
 			float min = max - _gridHeight;
-			Vector2 range = new Vector2(min, max);
-			return range;
+			return new Vector2(min, max);
 		}
 
 		/// <summary>单元格在滚动区域中的偏移值</summary>
@@ -252,8 +249,7 @@ namespace Unique.UIEngine
 			// equals -(gridIndex / Columns). For example, index 4, 3 columns and height 50 give
 			// -50, so the range is (-100, -50). Rows grow downward.
 			int offset = (-gridIndex / grid.Columns) * height;
-			Vector2 range = new Vector2(offset - height, offset);
-			return range;
+			return new Vector2(offset - height, offset);
 		}
 
 		/// <summary>设置卷轴高度</summary>

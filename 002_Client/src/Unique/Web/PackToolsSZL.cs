@@ -97,8 +97,7 @@ namespace Unique.Web
             {
                 Console.WriteLine("使用 obb zip资源。" + obbPath);
 
-                var value = obbPath;
-                return value;
+                return obbPath;
             }
 
             var apkPath = PathTools.ApkPath;
