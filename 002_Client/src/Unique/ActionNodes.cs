@@ -370,19 +370,19 @@ namespace Unique
                         Vector3 destination = AIHelper.GetPositionEx(stageUnit);
                         if (stageUnit is AreaUnit)
                         {
-                            MathUtility.IShape s3 = ((stageUnit as AreaUnit).Descriptor as AreaUnitDescriptor).shape;
-                            if (s3 is Cube)
+                            MathUtility.IShape shape = ((stageUnit as AreaUnit).Descriptor as AreaUnitDescriptor).shape;
+                            if (shape is Cube)
                             {
                                 // 暂时以中心为目标
-                                destination = (s3 as Cube).center;
+                                destination = (shape as Cube).center;
                             }
-                            else if (s3 is AxisAlignCube)
+                            else if (shape is AxisAlignCube)
                             {
-                                destination = (s3 as AxisAlignCube).center;
+                                destination = (shape as AxisAlignCube).center;
                             }
-                            else if (s3 is Cylinder)
+                            else if (shape is Cylinder)
                             {
-                                destination = (s3 as Cylinder).center;
+                                destination = (shape as Cylinder).center;
                             }
                         }
 
@@ -395,10 +395,10 @@ namespace Unique
                         if (!_arrived && stageUnit is AreaUnit)
                         {
                             // 优化：区域中心的关系
-                            MathUtility.IShape s3 = ((stageUnit as AreaUnit).Descriptor as AreaUnitDescriptor).shape;
+                            MathUtility.IShape shape = ((stageUnit as AreaUnit).Descriptor as AreaUnitDescriptor).shape;
                             
                             Vector3 pos = _host.GetPosition(Space.World);
-                            _arrived = MathUtility.PointInRegion(ref pos, s3);
+                            _arrived = MathUtility.PointInRegion(ref pos, shape);
                         }
                     }
 

@@ -85,10 +85,10 @@ namespace Unique
             var conf_file = ConfigFileTools.Instance.ConfigFile;
             if (conf_file != null)
             {
-                var list = conf_file.NoticePaths;
-                if (list != null && list.Count > _notice_index && list[_notice_index].Length >= 10)
+                var noticePaths = conf_file.NoticePaths;
+                if (noticePaths != null && noticePaths.Count > _notice_index && noticePaths[_notice_index].Length >= 10)
                 {
-                    return list[_notice_index];
+                    return noticePaths[_notice_index];
                 }
             }
             return string.Empty;
@@ -98,9 +98,9 @@ namespace Unique
             var conf_file = ConfigFileTools.Instance.ConfigFile;
             if (conf_file != null)
             {
-                var list = conf_file.NoticePaths;
+                var noticePaths = conf_file.NoticePaths;
                 _notice_index++;
-                if (list == null || _notice_index >= list.Count)
+                if (noticePaths == null || _notice_index >= noticePaths.Count)
                 {
                     _notice_index = 0;
                 }
@@ -114,10 +114,10 @@ namespace Unique
             var conf_file = ConfigFileTools.Instance.ConfigFile;
             if (conf_file != null)
             {
-                var list = conf_file.ServerListPaths;
-                if (list != null && list.Count > _svlist_index && list[_svlist_index].Length >= 10)
+                var serverListPaths = conf_file.ServerListPaths;
+                if (serverListPaths != null && serverListPaths.Count > _svlist_index && serverListPaths[_svlist_index].Length >= 10)
                 {
-                    return list[_svlist_index];
+                    return serverListPaths[_svlist_index];
                 }
             }
             return string.Empty;
@@ -127,9 +127,9 @@ namespace Unique
             var conf_file = ConfigFileTools.Instance.ConfigFile;
             if (conf_file != null)
             {
-                var list = conf_file.ServerListPaths;
+                var serverListPaths = conf_file.ServerListPaths;
                 _svlist_index++;
-                if (list == null || _svlist_index >= list.Count)
+                if (serverListPaths == null || _svlist_index >= serverListPaths.Count)
                 {
                     _svlist_index = 0;
                 }
@@ -142,7 +142,7 @@ namespace Unique
     {
         public static string GetStringEx(this Dictionary<string, object> obj, string key)
         {
-            var temp = string.Empty;
+            var value = string.Empty;
             object src = null;
             if (key != null)
             {
@@ -150,36 +150,36 @@ namespace Unique
                 {
                     if (obj.TryGetValue(key, out src))
                     {
-                        temp = src.ToString();
+                        value = src.ToString();
                     }
                 }
             }
 
-            return temp;
+            return value;
         }
 
         public static float GetFloatEx(this Dictionary<string, object> obj, string key, float _default = 0)
         {
             object src = null;
-            var temp = _default;
+            var value = _default;
             if (key != null)
             {
                 if (obj != null)
                 {
                     if (obj.TryGetValue(key, out src))
                     {
-                        temp = Convert.ToSingle(src);
+                        value = Convert.ToSingle(src);
                     }
                 }
             }
 
-            return temp;
+            return value;
         }
 
 
         public static bool GetBoolEx(this Dictionary<string, object> obj, string key)
         {
-            var temp = false;
+            var value = false;
             object src = null;
             if (key != null)
             {
@@ -187,17 +187,17 @@ namespace Unique
                 {
                     if (obj.TryGetValue(key, out src))
                     {
-                        temp = Convert.ToBoolean(src);
+                        value = Convert.ToBoolean(src);
                     }
                 }
             }
 
-            return temp;
+            return value;
         }
 
         public static int GetInt32Ex(this Dictionary<string, object> obj, string key)
         {
-            var temp = -1;
+            var value = -1;
             object src = null;
             if (key != null)
             {
@@ -205,17 +205,17 @@ namespace Unique
                 {
                     if (obj.TryGetValue(key, out src))
                     {
-                        temp = Convert.ToInt32(src);
+                        value = Convert.ToInt32(src);
                     }
                 }
             }
 
-            return temp;
+            return value;
         }
 
         public static List<object> GetListEx(this Dictionary<string, object> obj, string key)
         {
-            List<object> temp = null;
+            List<object> value = null;
             object src = null;
             if (key != null)
             {
@@ -223,12 +223,12 @@ namespace Unique
                 {
                     if (obj.TryGetValue(key, out src))
                     {
-                        temp = src as List<object>;
+                        value = src as List<object>;
                     }
                 }
             }
 
-            return temp;
+            return value;
         }
 
     }

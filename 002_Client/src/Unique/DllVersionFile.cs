@@ -93,16 +93,16 @@ namespace Unique
 
         private string _GetMd5(string key)
         {
-            string temp = string.Empty;
+            string md5 = string.Empty;
             for (int i = 0; i < _keys.Count; ++i)
             {
                 if (_keys[i] == key && _md5s.Count > i)
                 {
-                    temp = _md5s[i];
+                    md5 = _md5s[i];
                     break;
                 }
             }
-            return temp;
+            return md5;
         }
 
         public List<string> Keys 

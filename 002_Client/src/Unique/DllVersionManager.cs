@@ -91,25 +91,25 @@ namespace Unique
             {
                 return new string[0] { };
             }
-            var temp = new List<string>();
+            var needDownload = new List<string>();
             for (int i = 0; i < _dllVersionFile.Count; ++i)
             {
                 var key = _dllVersionFile.Keys[i];
                 var path = _GetDllSavePath(key);
                 if (!File.Exists(path) || !_dllVersionFile.VerifyFileDigest(path, key))
                 {
-                    temp.Add(key);
+                    needDownload.Add(key);
                 }
             }
-            return temp.ToArray();
+            return needDownload.ToArray();
         }
 
         public List<long> GetNeedDownloadDllsSize(string[] needDownloadDlls)
         {
-            var temp = new List<Int64>();
+            var sizes = new List<Int64>();
             if (needDownloadDlls == null || needDownloadDlls.Length == 0)
             {
-                return temp;
+                return sizes;
             }
             for (int i = 0; i < needDownloadDlls.Length; ++i)
             {
@@ -118,12 +118,12 @@ namespace Unique
                 {
                     if (_dllVersionFile.Keys[j] == key)
                     {
-                        temp.Add(_dllVersionFile.Sizes[j]);
+                        sizes.Add(_dllVersionFile.Sizes[j]);
                         break;
                     }
                 }
             }
-            return temp;
+            return sizes;
         }
 
         public List<long> GetDllsSize()
@@ -147,8 +147,7 @@ namespace Unique
             {
                 dll_path = @"Source/Product/cs/";
             }
-            string root = DownloadUtility.ProductRootUrl + dll_path + "/";
-            return root;
+            return DownloadUtility.ProductRootUrl + dll_path + "/";
         }
 
         public string GetDllVersionFileUrl(int version)

@@ -57,10 +57,10 @@ namespace Unique
             for (int i = 0; i < conditionCount; ++i)
             {
                 ConditionDescriptor desc = _metadata.conditions[i];
-                Condition obj = ConditionFactory.Instance.Create(desc);
+                Condition condition = ConditionFactory.Instance.Create(desc);
                 // 添加AIState指针
-                obj.SetAIState(state);
-                _conditions[i] = new ConditionStub(desc.id, obj);
+                condition.SetAIState(state);
+                _conditions[i] = new ConditionStub(desc.id, condition);
             }
         }
 

@@ -278,8 +278,7 @@ namespace Unique
 
         public Product Create(TypeT type)
         {
-            var product = _factoryMethods[type]();
-            return product;
+            return _factoryMethods[type]();
         }
     }
 

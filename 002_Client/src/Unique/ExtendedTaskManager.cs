@@ -12,8 +12,7 @@ namespace Unique
 		{
 			if (manager != null)
 			{
-				bool flag = manager.SendMessage((int)taskType, (int)messageType, state);
-				return flag;
+				return manager.SendMessage((int)taskType, (int)messageType, state);
 			}
 			return false;
 		}

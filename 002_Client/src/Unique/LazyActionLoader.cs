@@ -89,11 +89,10 @@ namespace Unique
                 startTime = startTime
             };
 
-            bool ret1 = HasActionClip(action);
-            if (ret1)
+            bool hasClip = HasActionClip(action);
+            if (hasClip)
             {
-                bool ret2 = _PlayAction(argument);
-                return ret2;
+                return _PlayAction(argument);
             }
 
             if (_pathGetter != null)
@@ -301,8 +300,7 @@ namespace Unique
 
         public bool HasActionClip(string action)
         {
-            bool ret = !string.IsNullOrEmpty(action) && _clips.ContainsKey(action);
-            return ret;
+            return !string.IsNullOrEmpty(action) && _clips.ContainsKey(action);
         }
 
         public bool AddActionClip(AnimationClip clip, string actionName)

@@ -256,8 +256,7 @@ namespace Unique
     {
       if (!string.IsNullOrEmpty(action))
       {
-        string actionPath = GFXActionDataManager.Instance.GetActionPath(ResourceInstanceKey, action);
-        return actionPath;
+        return GFXActionDataManager.Instance.GetActionPath(ResourceInstanceKey, action);
       }
 
       return string.Empty;

@@ -85,12 +85,12 @@ namespace Unique
         /// </summary>
         private  void _Json2ServerGroup(Dictionary<string,object> jsonObjects, string node,ref List<ResServerEssential> group)
         {
-            List<object> temp = jsonObjects.GetListEx(node);
-            if(temp != null)
+            List<object> servers = jsonObjects.GetListEx(node);
+            if(servers != null)
             {
-                for(int i = 0; i < temp.Count; i++)
+                for(int i = 0; i < servers.Count; i++)
                 {
-                    Dictionary<string,object> serverDetail = temp[i] as Dictionary<string,object>;
+                    Dictionary<string,object> serverDetail = servers[i] as Dictionary<string,object>;
                     if(serverDetail != null)
                     {
                         ResServerEssential server = new ResServerEssential();

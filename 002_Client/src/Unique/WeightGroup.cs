@@ -51,11 +51,11 @@ namespace Unique
         {
             if (_items != null && _items.ContainsKey(group))
             {
-                List<IWeightElement> temp = _items[group];
-                if (temp != null && temp.Count > 0)
+                List<IWeightElement> groupItems = _items[group];
+                if (groupItems != null && groupItems.Count > 0)
                 {
-                    int idx = _RandomIndex(temp);
-                    return temp[idx];
+                    int idx = _RandomIndex(groupItems);
+                    return groupItems[idx];
                 }
             }
             // 为了避免空元素的判断成本，直接返回假空对象
@@ -68,18 +68,18 @@ namespace Unique
         /// </summary>
         public void Add(IWeightElement item)
         {
-            List<IWeightElement> temp = null;
+            List<IWeightElement> groupItems = null;
             if (!_items.ContainsKey(item.group))
             {
                 List<IWeightElement> list = new List<IWeightElement>(4);
                 _items[item.group] = list;
-                temp = list;
+                groupItems = list;
             }
             else
             {
-                temp = _items[item.group];
+                groupItems = _items[item.group];
             }
-            temp.Add(item);
+            groupItems.Add(item);
             _hasElement = true;
         }
 

@@ -41,8 +41,7 @@ namespace Unique.Achievement {
         /// </summary>
         public SubAchievement Create(StageSubAchievementDescriptor data) {
             if (_methods.ContainsKey(data.type)) {
-                SubAchievement ret = _methods[data.type](data);
-                return ret;
+                return _methods[data.type](data);
             }
             Console.Error.WriteLine("Unknown achievement type : " + data.type);
             return null;

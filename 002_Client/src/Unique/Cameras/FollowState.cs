@@ -83,25 +83,25 @@ namespace Unique.Cameras
             {
 				// Position is not driven in this branch; the camera only turns toward the offset
 				// target point.
-				Vector3 vector = followTarget.GetPosition() - Content.GetPosition() ;
+				Vector3 lookDirection = followTarget.GetPosition() - Content.GetPosition() ;
 				if (Content.FollowRelativeTargetRotation)
 				{
-					vector += followTarget.GetRotation() * Content.FollowRelativePosition;
+					lookDirection += followTarget.GetRotation() * Content.FollowRelativePosition;
 				}
 				else
 				{
-					vector += Content.FollowRelativePosition;
+					lookDirection += Content.FollowRelativePosition;
 				}
 
-                // up is built orthogonal to the view. If vector points straight up or down, both
+                // up is built orthogonal to the view. If lookDirection points straight up or down, both
                 // crosses are zero and up stays zero.
-                Vector3 right = Vector3.Cross(Vector3.up, vector);
-                Vector3 up = Vector3.Cross(vector, right);
+                Vector3 right = Vector3.Cross(Vector3.up, lookDirection);
+                Vector3 up = Vector3.Cross(lookDirection, right);
 
-                vector.Normalize();
+                lookDirection.Normalize();
                 up.Normalize();
 
-				Content.RotateTo(vector, up, Content.FollowSmoothTime);
+				Content.RotateTo(lookDirection, up, Content.FollowSmoothTime);
             }
 
             return this;

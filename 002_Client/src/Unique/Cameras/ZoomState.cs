@@ -120,24 +120,24 @@ namespace Unique.Cameras
 			}
 			else
 			{
-				Vector3 vector = followTarget.GetPosition() - Content.GetPosition() ;
+				Vector3 lookDirection = followTarget.GetPosition() - Content.GetPosition() ;
 
 				if (Content.FollowRelativeTargetRotation)
 				{
-					vector += followTarget.GetRotation() * _currentPose.FollowRelativePosition;
+					lookDirection += followTarget.GetRotation() * _currentPose.FollowRelativePosition;
 				}
 				else
 				{
-					vector += _currentPose.FollowRelativePosition;
+					lookDirection += _currentPose.FollowRelativePosition;
 				}
 
-				Vector3 right = Vector3.Cross(Vector3.up, vector);
-				Vector3 up = Vector3.Cross(vector, right);
+				Vector3 right = Vector3.Cross(Vector3.up, lookDirection);
+				Vector3 up = Vector3.Cross(lookDirection, right);
 
-				vector.Normalize();
+				lookDirection.Normalize();
 				up.Normalize();
 
-				Content.RotateTo(vector, up, Content.FollowSmoothTime);
+				Content.RotateTo(lookDirection, up, Content.FollowSmoothTime);
 			}
 
 			return this;

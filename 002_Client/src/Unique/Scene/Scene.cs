@@ -169,8 +169,7 @@ namespace Unique.Scene
                 return EmptyWebNode.Instance;
             }
 
-            IWebNode node = WebManager.LoadWebItem(navmeshName, _OnLoadNavmesh);
-            return node;
+            return WebManager.LoadWebItem(navmeshName, _OnLoadNavmesh);
         }
 
         private void _OnLoadNavmesh(WebItem item)

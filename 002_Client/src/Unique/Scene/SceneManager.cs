@@ -614,18 +614,18 @@ namespace Unique.Scene
             {
                 return null;
             }
-            GameObject obj = GameObject.Find(name);
-            if (obj == null)
+            GameObject go = GameObject.Find(name);
+            if (go == null)
             {
-                obj = GameObjectCreator.New(name, "Effect");
-                comp = obj.AddComponent<T>();
+                go = GameObjectCreator.New(name, "Effect");
+                comp = go.AddComponent<T>();
             }
             else
             {
-                comp = obj.GetComponentEx(typeof(T)) as T;
+                comp = go.GetComponentEx(typeof(T)) as T;
                 if (comp == null)
                 {
-                    comp = obj.AddComponent<T>();
+                    comp = go.AddComponent<T>();
                 }
             }
             return comp;

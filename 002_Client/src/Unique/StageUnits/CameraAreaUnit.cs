@@ -101,8 +101,7 @@ namespace Unique.StageUnits {
 
     private bool _CheckSelfInside() {
       Vector3 p = Descriptor.target.GetPosition(Space.World);
-      bool bInside = MathUtility.PointInRegion(ref p, Descriptor.shape);
-      return bInside;
+      return MathUtility.PointInRegion(ref p, Descriptor.shape);
     }
 
     /// <summary>
@@ -169,9 +168,9 @@ namespace Unique.StageUnits {
           Vector3 dir3 = new Vector3(_circleVar.dir.x, 0, _circleVar.dir.y);
           Vector3 left3 = Vector3.Cross(dir3, Vector3.up);
           Vector2 left = new Vector2(left3.x, left3.z);
-          float flag = Vector2.Dot(dirn, left);
+          float side = Vector2.Dot(dirn, left);
           // Side of the axis the target is on, passed as Lerp's leftArea flag.
-          bool fromLeft = flag > 0;
+          bool fromLeft = side > 0;
           _Larp(_dt, false, fromLeft);
         }
       }

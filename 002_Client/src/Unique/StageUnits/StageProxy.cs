@@ -75,10 +75,10 @@ namespace Unique.StageUnits
         public void ControlCamera(ObjectMeta areaUnit)
         {
             // Only area metadata is acted on; other types are ignored.
-            StageUnitMetadata obj = _stage.template.GetStageUnitMetadata(areaUnit.metaType, areaUnit.id);
-            if (obj is AreaUnitMetadata)
+            StageUnitMetadata unitMetadata = _stage.template.GetStageUnitMetadata(areaUnit.metaType, areaUnit.id);
+            if (unitMetadata is AreaUnitMetadata)
             {
-                AreaUnitMetadata targetObj = obj as AreaUnitMetadata;
+                AreaUnitMetadata targetObj = unitMetadata as AreaUnitMetadata;
                 targetObj.CreateShape();
             }
         }

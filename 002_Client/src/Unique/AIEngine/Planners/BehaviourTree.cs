@@ -197,10 +197,10 @@ namespace Unique.AIEngine.Planners
 
             _IterateTree((int level, NodeBase node2) =>
             {
-                string text = string.Empty;
+                string indent = string.Empty;
                 for (int i = 0; i < level; i++)
                 {
-                    text += "   ";
+                    indent += "   ";
                 }
 
                 int childrenCount = 0;
@@ -215,7 +215,7 @@ namespace Unique.AIEngine.Planners
                         childrenCount = (node2 as DecorateNode).children.Count;
                     }
                 }
-                sb.Append(string.Format("{0}{1} -- {2}\n", text, node2.ToString(), childrenCount));
+                sb.Append(string.Format("{0}{1} -- {2}\n", indent, node2.ToString(), childrenCount));
             }, depth, target);
         }
 
@@ -238,9 +238,9 @@ namespace Unique.AIEngine.Planners
                     else
                     {
                         List<NodeBase> children = (node as DecorateNode).children;
-                        foreach (NodeBase val in children)
+                        foreach (NodeBase child in children)
                         {
-                            _IterateTree(action, depth + 1, val);
+                            _IterateTree(action, depth + 1, child);
                         }
                     }
                 }
@@ -316,9 +316,9 @@ namespace Unique.AIEngine.Planners
         {
             if (!node.HasChildNode())
             {
-                List<NodeBase> temp = new List<NodeBase>();
-                temp.Add(node);
-                paths.Add(temp);
+                List<NodeBase> path = new List<NodeBase>();
+                path.Add(node);
+                paths.Add(path);
             }
             else if (node is DecorateNode)
             {
