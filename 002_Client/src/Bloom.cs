@@ -154,14 +154,14 @@ public class Bloom : ScreenEffect
         rt122.wrapMode = TextureWrapMode.Clamp;
         rt123.wrapMode = TextureWrapMode.Clamp;
 
-        Vector4 val;
+        Vector4 angleRange;
         // Packs threshold and the tangents of both angles for the shader, with the angles
         // converted from degrees. Defaults 1, 0 and 45 give y = 0, z = 1, w = -1.
-        val.x = _threshold.Value;
-        val.y = Mathf.Tan( _lowAngle.Value * Mathf.PI / 180.0f );
-        val.z = Mathf.Tan( _highAngle.Value * Mathf.PI / 180.0f );
-        val.w = val.y * val.x - val.z * val.x;
-        _mtrl.SetVector( "_AngleRange", val );
+        angleRange.x = _threshold.Value;
+        angleRange.y = Mathf.Tan( _lowAngle.Value * Mathf.PI / 180.0f );
+        angleRange.z = Mathf.Tan( _highAngle.Value * Mathf.PI / 180.0f );
+        angleRange.w = angleRange.y * angleRange.x - angleRange.z * angleRange.x;
+        _mtrl.SetVector( "_AngleRange", angleRange );
 
         // filter color that over threshold
         Graphics.Blit( src, rt0, _mtrl, 0 );

@@ -135,7 +135,7 @@ public class ClientUIControllerManager : UIControllerManager
     {
         LuaTable table = LuaManager.Instance.GetLuaTable("LuaScript");
         LuaFunction function = ((table == null) ? null : (table["LoadOrShowController"] as LuaFunction));
-        object obj2 = (function == null) ? null : function.CallFunc(new object[] { modulePath, visible, preloader }).GetObject();
+        object result = (function == null) ? null : function.CallFunc(new object[] { modulePath, visible, preloader }).GetObject();
         return null;
     }
 

@@ -90,14 +90,12 @@ public class Replay : MonoBehaviour {
 	static Rect lablerc(int r)
 	{
 		// Log rows are 30 pixels apart starting at y 300, so row 2 is at y 360.
-		Rect rc = new Rect(10,300+r*30,600,24);
-		return rc;
+		return new Rect(10,300+r*30,600,24);
 	}
 	static Rect rc(int row,int col)
 	{
 		// Buttons sit on a 240 by 60 pixel grid from (20, 20); rc(2,1) is at x 260, y 140.
-		Rect rc = new Rect(20+col*240,20+row*60,200,40);
-		return rc;
+		return new Rect(20+col*240,20+row*60,200,40);
 	}
 
 	void set(string funcName,string info)
