@@ -136,17 +136,17 @@ namespace Metadata
 
             // The count is read before the list is reset, so the exits are read right after it in
             // the stream.
-            int cnt = reader.ReadInt32();
+            int exitsCount = reader.ReadInt32();
             if (null == this.exits)
             {
-                this.exits = new List<WormholeExit>(cnt);
+                this.exits = new List<WormholeExit>(exitsCount);
             }
             else
             {
                 this.exits.Clear();
             }
 
-            for (int i = 0; i < cnt; ++i)
+            for (int i = 0; i < exitsCount; ++i)
             {
                 // A null slot is added first so the index stays aligned with the count even when
                 // the presence flag is false; such exits stay null.
@@ -158,10 +158,10 @@ namespace Metadata
                 }
             }
 
-            int cnt2 = reader.ReadInt32();
+            int objectTypesCount = reader.ReadInt32();
             if (null == this.objectTypes)
             {
-                this.objectTypes = new List<int>(cnt2);
+                this.objectTypes = new List<int>(objectTypesCount);
             }
             else
             {
@@ -169,8 +169,8 @@ namespace Metadata
             }
 
             // Each type is read into the slot added just before it, so the list ends with exactly
-            // cnt2 entries.
-            for (int i = 0; i < cnt2; ++i)
+            // objectTypesCount entries.
+            for (int i = 0; i < objectTypesCount; ++i)
             {
                 this.objectTypes.Add(0);
                 this.objectTypes[i] = reader.ReadInt32();

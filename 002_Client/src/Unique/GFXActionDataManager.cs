@@ -92,20 +92,20 @@ namespace Unique
 		/// </summary>
 		public void LoadGFXFromBytes(byte[] _oriBytes, byte[] _incBytes)
 		{
-			var mappingInfo1 = WebManager.GetMappingInfo("DataVersion/Skill/skillanim.bin");
-			var path1 = mappingInfo1.GetFullPath();
-			var mappingInfo2 = WebManager.GetMappingInfo("DataVersion/Skill/skillanim.inc.bin");
-			var path2 = mappingInfo2.GetFullPath();
+			var baseMappingInfo = WebManager.GetMappingInfo("DataVersion/Skill/skillanim.bin");
+			var basePath = baseMappingInfo.GetFullPath();
+			var incMappingInfo = WebManager.GetMappingInfo("DataVersion/Skill/skillanim.inc.bin");
+			var incPath = incMappingInfo.GetFullPath();
 
 			// create streams
-			Stream stream1 = new FileStream(path1, FileMode.Open, FileAccess.Read, FileShare.Read);
-			Stream stream2 = new FileStream(path2, FileMode.Open, FileAccess.Read, FileShare.Read);
+			Stream baseStream = new FileStream(basePath, FileMode.Open, FileAccess.Read, FileShare.Read);
+			Stream incStream = new FileStream(incPath, FileMode.Open, FileAccess.Read, FileShare.Read);
 			
 			try
 			{
-				GFXActionDatabase db = GFXActionBinaryReader.ImportGFXActionDatabase(stream1);
+				GFXActionDatabase db = GFXActionBinaryReader.ImportGFXActionDatabase(baseStream);
 				
-				GFXActionBinaryReader.IncrementGFXAction(db, stream2);
+				GFXActionBinaryReader.IncrementGFXAction(db, incStream);
 				
 				_database = db;
 			}
