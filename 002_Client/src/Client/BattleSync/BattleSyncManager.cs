@@ -67,8 +67,8 @@ namespace Client.BattleSync {
 		private void _CompleteStage() {
 			if (this.GetEnable()) {
 				GameStageManager.Instance.CurrentStageData.ForceComplete();
-				string text = LuaI18N.Find(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(81266));
-				MessageHint.Show(text);
+				string hint = LuaI18N.Find(JLSGUbWRWlHBPFk832.sIUofD4GjFdvBpIyHZ.AiVF0Wc6T(81266));
+				MessageHint.Show(hint);
 			}
 		}
 
@@ -140,16 +140,16 @@ namespace Client.BattleSync {
 
 				for (int index = 0; index < infoKeys.Count; index++) {
 					BattleSyncBeanEnum battleSyncBeanEnum = (BattleSyncBeanEnum) infoKeys[index];
-					long num = infoValues[index];
+					long infoValue = infoValues[index];
 					BattleSyncBeanEnum battleSyncBeanEnum2 = battleSyncBeanEnum;
 					switch (battleSyncBeanEnum2) {
 						case BattleSyncBeanEnum.playerHP: {
-							syncFighter.playerHP = num;
+							syncFighter.playerHP = infoValue;
 							syncFighter.vaild = true;
 							continue;
 						}
 						case BattleSyncBeanEnum.monsterHP: {
-							syncFighter.monsterHP = num;
+							syncFighter.monsterHP = infoValue;
 							syncFighter.vaild = true;
 							continue;
 						}
@@ -158,150 +158,150 @@ namespace Client.BattleSync {
 							// becomes 1.2345 world units. Any axis key marks the position valid,
 							// so an axis that is missing from the bean keeps the default value of
 							// its SyncPosition.
-							syncPosition.playerPosition.x = num / 10000f;
+							syncPosition.playerPosition.x = infoValue / 10000f;
 							syncPosition.vaild = true;
 							continue;
 						}
 						case BattleSyncBeanEnum.positionY10000: {
-							syncPosition.playerPosition.y = num / 10000f;
+							syncPosition.playerPosition.y = infoValue / 10000f;
 							syncPosition.vaild = true;
 							continue;
 						}
 						case BattleSyncBeanEnum.positionZ10000: {
-							syncPosition.playerPosition.z = num / 10000f;
+							syncPosition.playerPosition.z = infoValue / 10000f;
 							syncPosition.vaild = true;
 							continue;
 						}
 						case BattleSyncBeanEnum.interactableCharacterID: {
-							syncInteractive.interactableCharacterID = (int) num;
+							syncInteractive.interactableCharacterID = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.petTeamID: {
-							syncPet.teamID = (int) num;
+							syncPet.teamID = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.petTeamOrder: {
-							syncPet.teamOrder = (int) num;
+							syncPet.teamOrder = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.buffPet: {
-							syncBuffPet.buffPetID = (int) num;
+							syncBuffPet.buffPetID = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.playerEvent: {
-							syncPlayerEvent.playerEvent = (PlayerEventType) ((int) num);
+							syncPlayerEvent.playerEvent = (PlayerEventType) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.battleEvent: {
-							syncBattleEvent.battleEvent = (BattleEventType) ((int) num);
+							syncBattleEvent.battleEvent = (BattleEventType) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.tradeWant: {
-							syncBattleTrade.wantPos = (int) num;
+							syncBattleTrade.wantPos = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.tradeSend: {
-							syncBattleTrade.sendPos = (int) num;
+							syncBattleTrade.sendPos = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.tradeEvent: {
-							syncBattleTrade.tradeEvent = (TradeEventType) ((int) num);
+							syncBattleTrade.tradeEvent = (TradeEventType) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.teammateGiveUpEvent: {
-							syncGiveUpTrade.giveUpTradeEventType = (GiveUpTradeEventType) ((int) num);
+							syncGiveUpTrade.giveUpTradeEventType = (GiveUpTradeEventType) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillID_0: {
-							syncCastSkill.skill_0.id = (int) num;
+							syncCastSkill.skill_0.id = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillOP_0: {
-							syncCastSkill.skill_0.op = (CastSkillOP) ((int) num);
+							syncCastSkill.skill_0.op = (CastSkillOP) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillID_1: {
-							syncCastSkill.skill_1.id = (int) num;
+							syncCastSkill.skill_1.id = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillOP_1: {
-							syncCastSkill.skill_1.op = (CastSkillOP) ((int) num);
+							syncCastSkill.skill_1.op = (CastSkillOP) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillID_2: {
-							syncCastSkill.skill_2.id = (int) num;
+							syncCastSkill.skill_2.id = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillOP_2: {
-							syncCastSkill.skill_2.op = (CastSkillOP) ((int) num);
+							syncCastSkill.skill_2.op = (CastSkillOP) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillID_3: {
-							syncCastSkill.skill_3.id = (int) num;
+							syncCastSkill.skill_3.id = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillOP_3: {
-							syncCastSkill.skill_3.op = (CastSkillOP) ((int) num);
+							syncCastSkill.skill_3.op = (CastSkillOP) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillID_4: {
-							syncCastSkill.skill_4.id = (int) num;
+							syncCastSkill.skill_4.id = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillOP_4: {
-							syncCastSkill.skill_4.op = (CastSkillOP) ((int) num);
+							syncCastSkill.skill_4.op = (CastSkillOP) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillID_5: {
-							syncCastSkill.skill_5.id = (int) num;
+							syncCastSkill.skill_5.id = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillOP_5: {
-							syncCastSkill.skill_5.op = (CastSkillOP) ((int) num);
+							syncCastSkill.skill_5.op = (CastSkillOP) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillID_6: {
-							syncCastSkill.skill_6.id = (int) num;
+							syncCastSkill.skill_6.id = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillOP_6: {
-							syncCastSkill.skill_6.op = (CastSkillOP) ((int) num);
+							syncCastSkill.skill_6.op = (CastSkillOP) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillID_7: {
-							syncCastSkill.skill_7.id = (int) num;
+							syncCastSkill.skill_7.id = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillOP_7: {
-							syncCastSkill.skill_7.op = (CastSkillOP) ((int) num);
+							syncCastSkill.skill_7.op = (CastSkillOP) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillID_8: {
-							syncCastSkill.skill_8.id = (int) num;
+							syncCastSkill.skill_8.id = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillOP_8: {
-							syncCastSkill.skill_8.op = (CastSkillOP) ((int) num);
+							syncCastSkill.skill_8.op = (CastSkillOP) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillID_9: {
-							syncCastSkill.skill_9.id = (int) num;
+							syncCastSkill.skill_9.id = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.castSkillOP_9: {
-							syncCastSkill.skill_9.op = (CastSkillOP) ((int) num);
+							syncCastSkill.skill_9.op = (CastSkillOP) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.petDead: {
-							syncPetDead.deadPetID = (int) num;
+							syncPetDead.deadPetID = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.castPetCombineSkill: {
-							syncCastPetCombineSkill.castPetCombineSkill = (int) num;
+							syncCastPetCombineSkill.castPetCombineSkill = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.pitEvent: {
-							syncPitEvent.pitEvent = (PitEventType) ((int) num);
+							syncPitEvent.pitEvent = (PitEventType) ((int) infoValue);
 							continue;
 						}
 						case BattleSyncBeanEnum.teammateRevive_low: {
@@ -311,7 +311,7 @@ namespace Client.BattleSync {
 							// half of 0x2 already set, a low value of 0x10 gives a rid of
 							// 0x2_0000_0010.
 							syncTeammateRevive.teammateRoleID.rid = (syncTeammateRevive.teammateRoleID.rid &
-							                                         -4294967296L) | num;
+							                                         -4294967296L) | infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.teammateRevive_high: {
@@ -319,15 +319,15 @@ namespace Client.BattleSync {
 							// bits already stored and shifts the value into the upper word. For
 							// example, a value of 0x2 over a low half of 0x10 gives 0x2_0000_0010.
 							syncTeammateRevive.teammateRoleID.rid = (syncTeammateRevive.teammateRoleID.rid &
-							                                         4294967295L) | (num << 32);
+							                                         4294967295L) | (infoValue << 32);
 							continue;
 						}
 						case BattleSyncBeanEnum.teammateRevive_gs: {
-							syncTeammateRevive.teammateRoleID.gsid = (int) num;
+							syncTeammateRevive.teammateRoleID.gsid = (int) infoValue;
 							continue;
 						}
 						case BattleSyncBeanEnum.mirrorPlayerEvent: {
-							syncMirrorPlayerEvent.mirrorPlayerEvent = (MirrorPlayerEvent) ((int) num);
+							syncMirrorPlayerEvent.mirrorPlayerEvent = (MirrorPlayerEvent) ((int) infoValue);
 							continue;
 						}
 					}
@@ -340,13 +340,13 @@ namespace Client.BattleSync {
 				global::System.Collections.Generic.List<long> infoValues2 = arg.teamUpdateStageInfo.infoValues;
 				for (int index2 = 0; index2 < infoKeys2.Count; index2++) {
 					BattleSyncBeanSingleEnum battleSyncBeanSingleEnum = (BattleSyncBeanSingleEnum) infoKeys2[index2];
-					long num2 = infoValues2[index2];
+					long singleValue = infoValues2[index2];
 					BattleSyncBeanSingleEnum battleSyncBeanSingleEnum2 = battleSyncBeanSingleEnum;
 					if (battleSyncBeanSingleEnum2 == BattleSyncBeanSingleEnum.levelPhase) {
 						// The level phase is carried one higher than the local value, so 1 on the
 						// wire means phase 0. Only this single key is read in this second pass
 						// over the same lists.
-						syncLevelPhase.levelPhase = (int) num2 - 1;
+						syncLevelPhase.levelPhase = (int) singleValue - 1;
 					}
 				}
 
@@ -721,21 +721,21 @@ namespace Client.BattleSync {
 		/// Int32.MinValue when the table is empty, or when the kind is not levelPhase.
 		/// </summary>
 		private int GetSingleValue(BattleSyncDataType type) {
-			int num = global::System.Int32.MinValue;
+			int highest = global::System.Int32.MinValue;
 			SortedTable<SyncRoleID, AIPlayerRemainingData>.Enumerator enumerator = this._AIPlayerRemainingData.GetEnumerator();
 			while (enumerator.MoveNext()) {
 				AIPlayerRemainingData value = enumerator.Current.Value;
 				AIPlayerRemainingData.Single single = value.single;
-				int num2 = global::System.Int32.MinValue;
+				int playerValue = global::System.Int32.MinValue;
 				BattleSyncDataType battleSyncDataType = type;
 				if (battleSyncDataType == BattleSyncDataType.levelPhase) {
-					num2 = single.levelPhaseRe;
+					playerValue = single.levelPhaseRe;
 				}
 
-				num = ((num >= num2) ? num : num2);
+				highest = ((highest >= playerValue) ? highest : playerValue);
 			}
 
-			return num;
+			return highest;
 		}
 
 		public void RecordBuffPetChanged(SyncRoleID roleID, int buffPetID) {
@@ -823,64 +823,64 @@ namespace Client.BattleSync {
 		private void _OnHPChanged(GameEventArgs args) {
 			HpChangedEvent hpChangedEvent = args as HpChangedEvent;
 			if (hpChangedEvent.Value < 0f) {
-				BattleStageUnit battleStageUnit =
+				BattleStageUnit caster =
 					GameStageUnitManager.Instance.GetStageUnitByCharacterID(hpChangedEvent.CasterID) as
 						BattleStageUnit;
-				BattleStageUnit battleStageUnit2 =
+				BattleStageUnit receiver =
 					GameStageUnitManager.Instance.GetStageUnitByCharacterID(hpChangedEvent.ReceiverID) as
 						BattleStageUnit;
-				float num = -hpChangedEvent.Value;
-				if (battleStageUnit is HostPlayerUnit) {
-					AIPlayerRemainingData remaining = this.GetRemaining(battleStageUnit);
-					remaining.monsterHP += num;
+				float damage = -hpChangedEvent.Value;
+				if (caster is HostPlayerUnit) {
+					AIPlayerRemainingData remaining = this.GetRemaining(caster);
+					remaining.monsterHP += damage;
 					remaining.AddNeedSync(BattleSyncDataType.monsterHP);
-				} else if (battleStageUnit is PlayerUnit) {
-					if (battleStageUnit is EncounterPlayerUnit) {
+				} else if (caster is PlayerUnit) {
+					if (caster is EncounterPlayerUnit) {
 						return;
 					}
 
-					AIPlayerRemainingData remaining2 = this.GetRemaining(battleStageUnit);
-					remaining2.monsterHPCost += num;
-				} else if (battleStageUnit is PetUnit) {
-					BattleStageUnit battleStageUnit3 =
-						(battleStageUnit as PetUnit).GetMaster() as BattleStageUnit;
-					if (battleStageUnit3 is HostPlayerUnit) {
-						AIPlayerRemainingData remaining3 = this.GetRemaining(battleStageUnit3);
-						remaining3.monsterHP += num;
+					AIPlayerRemainingData remaining2 = this.GetRemaining(caster);
+					remaining2.monsterHPCost += damage;
+				} else if (caster is PetUnit) {
+					BattleStageUnit casterMaster =
+						(caster as PetUnit).GetMaster() as BattleStageUnit;
+					if (casterMaster is HostPlayerUnit) {
+						AIPlayerRemainingData remaining3 = this.GetRemaining(casterMaster);
+						remaining3.monsterHP += damage;
 						remaining3.AddNeedSync(BattleSyncDataType.monsterHP);
 					} else {
-						AIPlayerRemainingData remaining4 = this.GetRemaining(battleStageUnit3);
-						remaining4.monsterHPCost += num;
+						AIPlayerRemainingData remaining4 = this.GetRemaining(casterMaster);
+						remaining4.monsterHPCost += damage;
 					}
-				} else if (battleStageUnit is ServitorMonster) {
-					BattleStageUnit battleStageUnit4 =
-						(battleStageUnit as ServitorMonster).GetMaster() as BattleStageUnit;
-					if (battleStageUnit4 is HostPlayerUnit) {
-						AIPlayerRemainingData remaining5 = this.GetRemaining(battleStageUnit4);
-						remaining5.monsterHP += num;
+				} else if (caster is ServitorMonster) {
+					BattleStageUnit casterMaster =
+						(caster as ServitorMonster).GetMaster() as BattleStageUnit;
+					if (casterMaster is HostPlayerUnit) {
+						AIPlayerRemainingData remaining5 = this.GetRemaining(casterMaster);
+						remaining5.monsterHP += damage;
 						remaining5.AddNeedSync(BattleSyncDataType.monsterHP);
-					} else if (battleStageUnit4 is PlayerUnit && !(battleStageUnit4 is EncounterPlayerUnit)) {
-						AIPlayerRemainingData remaining6 = this.GetRemaining(battleStageUnit4);
-						remaining6.monsterHPCost += num;
+					} else if (casterMaster is PlayerUnit && !(casterMaster is EncounterPlayerUnit)) {
+						AIPlayerRemainingData remaining6 = this.GetRemaining(casterMaster);
+						remaining6.monsterHPCost += damage;
 					}
-				} else if (battleStageUnit is Monster) {
-					if (battleStageUnit2 is HostPlayerUnit) {
-						AIPlayerRemainingData remaining7 = this.GetRemaining(battleStageUnit2);
-						remaining7.playerHP += num;
+				} else if (caster is Monster) {
+					if (receiver is HostPlayerUnit) {
+						AIPlayerRemainingData remaining7 = this.GetRemaining(receiver);
+						remaining7.playerHP += damage;
 						remaining7.AddNeedSync(BattleSyncDataType.playerHP);
-					} else if (battleStageUnit2 is PlayerUnit && !(battleStageUnit2 is EncounterPlayerUnit)) {
-						AIPlayerRemainingData remaining8 = this.GetRemaining(battleStageUnit2);
-						remaining8.playerHPCost += num;
-					} else if (battleStageUnit2 is PetUnit) {
-						BattleStageUnit battleStageUnit5 =
-							(battleStageUnit2 as PetUnit).GetMaster() as BattleStageUnit;
-						if (battleStageUnit5 is HostPlayerUnit) {
-							AIPlayerRemainingData remaining9 = this.GetRemaining(battleStageUnit5);
-							remaining9.playerHP += num;
+					} else if (receiver is PlayerUnit && !(receiver is EncounterPlayerUnit)) {
+						AIPlayerRemainingData remaining8 = this.GetRemaining(receiver);
+						remaining8.playerHPCost += damage;
+					} else if (receiver is PetUnit) {
+						BattleStageUnit receiverMaster =
+							(receiver as PetUnit).GetMaster() as BattleStageUnit;
+						if (receiverMaster is HostPlayerUnit) {
+							AIPlayerRemainingData remaining9 = this.GetRemaining(receiverMaster);
+							remaining9.playerHP += damage;
 							remaining9.AddNeedSync(BattleSyncDataType.playerHP);
 						} else {
-							AIPlayerRemainingData remaining10 = this.GetRemaining(battleStageUnit5);
-							remaining10.playerHPCost += num;
+							AIPlayerRemainingData remaining10 = this.GetRemaining(receiverMaster);
+							remaining10.playerHPCost += damage;
 						}
 					}
 				}
@@ -960,9 +960,9 @@ namespace Client.BattleSync {
 		/// </summary>
 		private void _OnLevelPhaseChanged(GameEventArgs args) {
 			LevelPhaseChangedEvent levelPhaseChangedEvent = args as LevelPhaseChangedEvent;
-			int num = levelPhaseChangedEvent.Now;
-			if (this._hostData.single.levelPhase < num) {
-				this._hostData.single.levelPhase = num;
+			int nowPhase = levelPhaseChangedEvent.Now;
+			if (this._hostData.single.levelPhase < nowPhase) {
+				this._hostData.single.levelPhase = nowPhase;
 				this._hostData.AddNeedSync(BattleSyncDataType.levelPhase);
 			}
 		}
