@@ -74,8 +74,8 @@ namespace Client.Chat
         /// </summary>
         public void HandleSendMessageFailed(ChatSendMessageAck ack)
         {
-            List<ChatMessageData> list = GetChatMessageListByChannel((ChatChannelType)ack.channel);
-            list.RemoveAll(m => m.sendTimeMS == ack.sendTimeMS);
+            List<ChatMessageData> messages = GetChatMessageListByChannel((ChatChannelType)ack.channel);
+            messages.RemoveAll(m => m.sendTimeMS == ack.sendTimeMS);
         }
 
         /// <summary>
@@ -188,13 +188,13 @@ namespace Client.Chat
         #region Kept
         public List<ChatMessageData> GetChatMessageListByChannel(ChatChannelType channel)
         {
-            List<ChatMessageData> list;
-            if (!_messages.TryGetValue(channel, out list))
+            List<ChatMessageData> messages;
+            if (!_messages.TryGetValue(channel, out messages))
             {
-                list = new List<ChatMessageData>();
-                _messages.Add(channel, list);
+                messages = new List<ChatMessageData>();
+                _messages.Add(channel, messages);
             }
-            return list;
+            return messages;
         }
 
         /// <summary>
@@ -202,8 +202,8 @@ namespace Client.Chat
         /// </summary>
         public void RemoveMessageByChannel(ChatChannelType channel, int count)
         {
-            List<ChatMessageData> list = GetChatMessageListByChannel(channel);
-            list.RemoveRange(0, Mathf.Min(count, list.Count));
+            List<ChatMessageData> messages = GetChatMessageListByChannel(channel);
+            messages.RemoveRange(0, Mathf.Min(count, messages.Count));
         }
 
         public void ClearSpecificMessage(ChatChannelType channel)

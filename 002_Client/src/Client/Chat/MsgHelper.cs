@@ -198,17 +198,17 @@ namespace Client.Chat
         /// </summary>
         public List<ChatLine> AddMsg(ChatMessageData data) 
         {
-            List<ChatLine> list = new List<ChatLine>();
+            List<ChatLine> lines = new List<ChatLine>();
             // Pre-split chatItems take priority. Raw text is parsed only when there are none.
             if (data.chatItems != null)
             {
-                list = _ChatItemListToLines(data.chatItems);
+                lines = _ChatItemListToLines(data.chatItems);
             }
             else
             {
-                list = AddMsg(data.text);
+                lines = AddMsg(data.text);
             }
-            return list;
+            return lines;
         }
 
         /// <summary>
@@ -216,9 +216,8 @@ namespace Client.Chat
         /// </summary>
         public List<ChatLine> AddMsg(string msg) 
         {
-            List<ChatItem> list = _SplitToChatItem(msg);
-            List<ChatLine> lines = _ChatItemListToLines(list);
-            return lines;
+            List<ChatItem> items = _SplitToChatItem(msg);
+            return _ChatItemListToLines(items);
 
         }
 
@@ -230,7 +229,7 @@ namespace Client.Chat
         // 拆分文本
         private static List<ChatItem> _SplitToChatItem(string msg) 
         {
-            List<ChatItem> list = new List<ChatItem>();
+            List<ChatItem> items = new List<ChatItem>();
             // 匹配图片和url
             string pattern = @"(\[([^\]]*)\])|(url=[^\]]*)|(voiceBtn)";
             int startIndex = 0;
@@ -240,37 +239,37 @@ namespace Client.Chat
             MatchCollection matches = RegexTools.Matches(msg, pattern);
             foreach (var match in matches) 
             {
-                string str = match.ToString();
+                string token = match.ToString();
                 // tmp is cut after each match, so IndexOf searches only the unread remainder. A
                 // token that repeats earlier in the message cannot be found at the wrong position.
-                startIndex = tmp.IndexOf(str);
-                endIndex = startIndex + str.Length;
+                startIndex = tmp.IndexOf(token);
+                endIndex = startIndex + token.Length;
                 if (startIndex > -1)
                 {
                     left = tmp.Substring(0, startIndex);
                     if (!string.IsNullOrEmpty(left)) 
                     {
-                        list.Add(new ChatItem(left, ChatItemType.Text));
+                        items.Add(new ChatItem(left, ChatItemType.Text));
                     }
-                    if (!string.IsNullOrEmpty(str)) 
+                    if (!string.IsNullOrEmpty(token)) 
                     {
                         // 图片
-                        if (RegexTools.IsMatch(str, @"\[[a-z]*_lianaibiaoqing_[0-9]*\]"))
+                        if (RegexTools.IsMatch(token, @"\[[a-z]*_lianaibiaoqing_[0-9]*\]"))
                         {
-                            list.Add(new ChatItem(str, ChatItemType.Image));
+                            items.Add(new ChatItem(token, ChatItemType.Image));
                         } 
                         // url
-                        else if (RegexTools.IsMatch(str, @"url=[^\]]*")) 
+                        else if (RegexTools.IsMatch(token, @"url=[^\]]*")) 
                         {
-                            list.Add(new ChatItem(str, ChatItemType.Url));
+                            items.Add(new ChatItem(token, ChatItemType.Url));
                         }
-                        else if (RegexTools.IsMatch(str, @"voiceBtn")) 
+                        else if (RegexTools.IsMatch(token, @"voiceBtn")) 
                         {
-                            list.Add(new ChatItem(str, ChatItemType.VoiceBtn));
+                            items.Add(new ChatItem(token, ChatItemType.VoiceBtn));
                         }
                         else
                         {
-                            list.Add(new ChatItem(str, ChatItemType.Text));
+                            items.Add(new ChatItem(token, ChatItemType.Text));
                         }
                     }
                     tmp = tmp.Substring(endIndex);
@@ -280,13 +279,13 @@ namespace Client.Chat
             // final text item.
             if (!string.IsNullOrEmpty(tmp)) 
             {
-                list.Add(new ChatItem(tmp, ChatItemType.Text));
+                items.Add(new ChatItem(tmp, ChatItemType.Text));
             }
-            return list;
+            return items;
         }
 
         // 将一组 ChatItem 对象分配至行，每行内容不会超过规定宽度
-        private List<ChatLine> _ChatItemListToLines(List<ChatItem> list) 
+        private List<ChatLine> _ChatItemListToLines(List<ChatItem> items) 
         {
             // There is always at least one line, even when the item list is empty.
             List<ChatLine> linesLocal = new List<ChatLine>();
@@ -295,11 +294,11 @@ namespace Client.Chat
             linesLocal.Add(currLine);
             Vector3 startPos = Vector3.zero;
             string allLeftStr = string.Empty;
-            for (int i = 0; i < list.Count; i++) 
+            for (int i = 0; i < items.Count; i++) 
             {
                 // The item is cloned because the loop consumes its content as pieces are placed on
                 // lines. The caller's list must not be changed.
-                ChatItem item = list[i].Clone();
+                ChatItem item = items[i].Clone();
                 while(true)
                 {
                     int lineWidth = _lineWidth;
@@ -462,21 +461,21 @@ namespace Client.Chat
         {
             string output = string.Empty;
             MatchCollection matches = RegexTools.Matches(input, string.Format(@"{0}|{1}", patternStart, patternEnd));
-            List<string> list = new List<string>();
+            List<string> openTags = new List<string>();
             for (int j = 0; j < matches.Count; j++)
             {
                 if (RegexTools.IsMatch(matches[j].Value, patternStart))
                 {
-                    list.Add(matches[j].Value);
+                    openTags.Add(matches[j].Value);
                 }
-                else if (list.Count > 0)
+                else if (openTags.Count > 0)
                 {
-                    list.RemoveAt(list.Count - 1);
+                    openTags.RemoveAt(openTags.Count - 1);
                 }
             }
-            for(int i = 0; i < list.Count; i++) 
+            for(int i = 0; i < openTags.Count; i++) 
             {
-                output += list[i];
+                output += openTags[i];
             }
             return output;
         }

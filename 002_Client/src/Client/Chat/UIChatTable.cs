@@ -138,15 +138,15 @@ namespace Client.Chat
                 // region, after soft edges on both sides. Example: start 0, content 500 tall,
                 // window 300, softness 10: 0 - 500 + 300 - 20 = -220. A value above the start
                 // offset means everything fits, so the list stays pinned to the top.
-                float num = (((this._startOffset.y - (item.position.y - (item2.position.y + item2.bounds.min.y))) + this._panel.baseClipRegion.w) - (this._panel.clipSoftness.y * 2f)) - item.bounds.max.y;
+                float bottomClipY = (((this._startOffset.y - (item.position.y - (item2.position.y + item2.bounds.min.y))) + this._panel.baseClipRegion.w) - (this._panel.clipSoftness.y * 2f)) - item.bounds.max.y;
                 Vector3 clipOffset = (Vector3) this._panel.clipOffset;
-                if (num > this._startOffset.y)
+                if (bottomClipY > this._startOffset.y)
                 {
                     clipOffset = (Vector3) this._startOffset;
                 }
-                else if (clipOffset.y < num)
+                else if (clipOffset.y < bottomClipY)
                 {
-                    clipOffset = new Vector3(this._startOffset.x, num, item2.position.z);
+                    clipOffset = new Vector3(this._startOffset.x, bottomClipY, item2.position.z);
                 }
                 else if (clipOffset.y > this._startOffset.y)
                 {
@@ -297,8 +297,8 @@ namespace Client.Chat
                 TableItem item2 = this._itemList[index];
                 // Moving the clip offset by this distance between the first item and the target
                 // brings the target to where the first item sits at the start offset.
-                Vector3 vector = item.position - item2.position;
-                Vector3 clipOffset = new Vector3((this._startOffset.x - vector.x) , (this._startOffset.y - vector.y), 0);
+                Vector3 distance = item.position - item2.position;
+                Vector3 clipOffset = new Vector3((this._startOffset.x - distance.x) , (this._startOffset.y - distance.y), 0);
                 this._RemoveAllChild();
                 this._panel.onClipMove -= new UIPanel.OnClippingMoved(this._OnClipMove);
                 this._panel.clipOffset = new Vector2(clipOffset.x, clipOffset.y);
@@ -367,26 +367,26 @@ namespace Client.Chat
         /// </summary>
         public bool IsBottom()
         {
-            bool flag = true;
+            bool atBottom = true;
             if (this._itemList.Count > 0)
             {
                 TableItem item = this._itemList[0];
                 TableItem item2 = this._itemList[this._itemList.Count - 1];
-                float num = (((this._startOffset.y - (item.position.y - (item2.position.y + item2.bounds.min.y))) + this._panel.baseClipRegion.w) - (this._panel.clipSoftness.y * 2f)) - item.bounds.max.y;
-                if (num > this._startOffset.y)
+                float bottomClipY = (((this._startOffset.y - (item.position.y - (item2.position.y + item2.bounds.min.y))) + this._panel.baseClipRegion.w) - (this._panel.clipSoftness.y * 2f)) - item.bounds.max.y;
+                if (bottomClipY > this._startOffset.y)
                 {
-                    flag = true;
+                    atBottom = true;
                 }
-                else if (num > (this._panel.clipOffset.y - item2.bounds.extents.y))
+                else if (bottomClipY > (this._panel.clipOffset.y - item2.bounds.extents.y))
                 {
-                    flag = true;
+                    atBottom = true;
                 }
                 else
                 {
-                    flag = false;
+                    atBottom = false;
                 }
             }
-            return flag;
+            return atBottom;
         }
 
         /// <summary>
@@ -395,9 +395,9 @@ namespace Client.Chat
         /// </summary>
         private bool _IsLessRange(TableItem item)
         {
-            float num = item.position.y + item.bounds.max.y;
-            float num2 = ((this._topPos.y - (this._startOffset.y - this._panel.clipOffset.y)) - this._panel.baseClipRegion.w) - this._clipEmptyBorder;
-            return (num < num2);
+            float itemTop = item.position.y + item.bounds.max.y;
+            float visibleBottom = ((this._topPos.y - (this._startOffset.y - this._panel.clipOffset.y)) - this._panel.baseClipRegion.w) - this._clipEmptyBorder;
+            return (itemTop < visibleBottom);
         }
 
         /// <summary>
@@ -406,9 +406,9 @@ namespace Client.Chat
         /// </summary>
         private bool _IsMoreRange(TableItem item)
         {
-            float num = item.position.y + item.bounds.min.y;
-            float num2 = (this._topPos.y - (this._startOffset.y - this._panel.clipOffset.y)) + this._clipEmptyBorder;
-            return (num > num2);
+            float itemBottom = item.position.y + item.bounds.min.y;
+            float visibleTop = (this._topPos.y - (this._startOffset.y - this._panel.clipOffset.y)) + this._clipEmptyBorder;
+            return (itemBottom > visibleTop);
         }
 
         private bool IsInRange(TableItem item)
@@ -431,15 +431,15 @@ namespace Client.Chat
         /// </summary>
         private void _OnDragFinished()
         {
-            int num;
-            int num2;
-            this._GetCurRangeIndex(out num, out num2);
-            if ((num != -1) || (num2 != -1))
+            int startIdx;
+            int endIdx;
+            this._GetCurRangeIndex(out startIdx, out endIdx);
+            if ((startIdx != -1) || (endIdx != -1))
             {
                 for (int i = this._showItemList.Count - 1; i >= 0; i--)
                 {
                     TableItem item = this._showItemList[i];
-                    if ((item.index < num) || (item.index > num2))
+                    if ((item.index < startIdx) || (item.index > endIdx))
                     {
                         this._RemoveChild(item);
                     }
@@ -463,11 +463,11 @@ namespace Client.Chat
         /// </summary>
         private void _RefreshCurView(bool refreshAll = false)
         {
-            int num;
-            int num2;
-            this._GetCurRangeIndex(out num, out num2);
+            int startIdx;
+            int endIdx;
+            this._GetCurRangeIndex(out startIdx, out endIdx);
             // Nothing is in range, so the last range is kept unchanged.
-            if ((num == -1) && (num2 == -1))
+            if ((startIdx == -1) && (endIdx == -1))
             {
                 return;
             }
@@ -477,7 +477,7 @@ namespace Client.Chat
                 {
                     this._RemoveChild(j);
                 }
-                for (int k = num; k <= num2; k++)
+                for (int k = startIdx; k <= endIdx; k++)
                 {
                     this._AddChild(k);
                 }
@@ -485,39 +485,39 @@ namespace Client.Chat
             else
             {
                 // Trims rows off the top only when the range has moved down.
-                if (((num > this._lastStartIdx) && (this._lastStartIdx != -1)) && (this._lastEndIdx != (this._itemList.Count - 1)))
+                if (((startIdx > this._lastStartIdx) && (this._lastStartIdx != -1)) && (this._lastEndIdx != (this._itemList.Count - 1)))
                 {
-                    for (int i = this._lastStartIdx; i < num; i++)
+                    for (int i = this._lastStartIdx; i < startIdx; i++)
                     {
                         this._RemoveChild(i);
                     }
                 }
-                if (((num2 < this._lastEndIdx) && (this._lastEndIdx != -1)) && (this._lastStartIdx != 0))
+                if (((endIdx < this._lastEndIdx) && (this._lastEndIdx != -1)) && (this._lastStartIdx != 0))
                 {
-                    for (int m = this._lastEndIdx; m > num2; m--)
+                    for (int m = this._lastEndIdx; m > endIdx; m--)
                     {
                         this._RemoveChild(m);
                     }
                 }
                 // Builds the new rows at the bottom in ascending order, and the new rows at the
                 // top in descending order.
-                if (num2 > this._lastEndIdx)
+                if (endIdx > this._lastEndIdx)
                 {
-                    for (int n = this._lastEndIdx + 1; n < (num2 + 1); n++)
+                    for (int n = this._lastEndIdx + 1; n < (endIdx + 1); n++)
                     {
                         this._AddChild(n);
                     }
                 }
-                if (num < this._lastStartIdx)
+                if (startIdx < this._lastStartIdx)
                 {
-                    for (int num5 = this._lastStartIdx - 1; num5 >= num; num5--)
+                    for (int idx = this._lastStartIdx - 1; idx >= startIdx; idx--)
                     {
-                        this._AddChild(num5);
+                        this._AddChild(idx);
                     }
                 }
             }
-            this._lastStartIdx = num;
-            this._lastEndIdx = num2;
+            this._lastStartIdx = startIdx;
+            this._lastEndIdx = endIdx;
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace Client.Chat
             if (index < this._itemList.Count)
             {
                 // This must be sampled before the item list changes.
-                bool flag = this.IsBottom();
+                bool wasAtBottom = this.IsBottom();
                 GameObject b = this._itemList[index].go;
                 if (null != b)
                 {
@@ -554,7 +554,7 @@ namespace Client.Chat
                 }
                 this._RefreshCurView(false);
                 this._scrollView.RestrictWithinBounds(true);
-                if (flag)
+                if (wasAtBottom)
                 {
                     this.GoToBottom();
                 }
@@ -627,21 +627,21 @@ namespace Client.Chat
             {
                 TableItem item = this._itemList[0];
                 TableItem item2 = this._itemList[this._itemList.Count - 1];
-                float num = (((this._startOffset.y - (item.position.y - (item2.position.y + item2.bounds.min.y))) + this._panel.baseClipRegion.w) - (this._panel.clipSoftness.y * 2f)) - item.bounds.max.y;
-                Vector3 vector2 = (Vector3) this._panel.clipOffset;
-                if (num > this._startOffset.y)
+                float bottomClipY = (((this._startOffset.y - (item.position.y - (item2.position.y + item2.bounds.min.y))) + this._panel.baseClipRegion.w) - (this._panel.clipSoftness.y * 2f)) - item.bounds.max.y;
+                Vector3 clipOffset = (Vector3) this._panel.clipOffset;
+                if (bottomClipY > this._startOffset.y)
                 {
                     return;
                 }
-                if (vector2.y < num)
+                if (clipOffset.y < bottomClipY)
                 {
-                    vector2 = new Vector3(this._startOffset.x, num, item2.position.z);
+                    clipOffset = new Vector3(this._startOffset.x, bottomClipY, item2.position.z);
                 }
-                else if (vector2.y > this._startOffset.y)
+                else if (clipOffset.y > this._startOffset.y)
                 {
                     return;
                 }
-                Vector3 pos = (this._startPos - (vector2 - ((Vector3) this._startOffset))) + new Vector3(0f, item2.bounds.size.y, 0f);
+                Vector3 pos = (this._startPos - (clipOffset - ((Vector3) this._startOffset))) + new Vector3(0f, item2.bounds.size.y, 0f);
                 SpringPanel.Begin(this._panel.gameObject, new Vector3(this._panel.transform.localPosition.x, pos.y, this._panel.transform.localPosition.z), 15f);
             }
         }
@@ -744,8 +744,8 @@ namespace Client.Chat
             this._startOffset = this._panel.clipOffset;
             this._startPos = this._panel.transform.localPosition;
             Vector4 baseClipRegion = this._panel.baseClipRegion;
-            Vector2 vector2 = new Vector2(((baseClipRegion.x - (this._panel.baseClipRegion.z / 2f)) - this._panel.clipOffset.x) + this._panel.clipSoftness.x, ((this._panel.baseClipRegion.y + (this._panel.baseClipRegion.w / 2f)) + this._panel.clipOffset.y) - this._panel.clipSoftness.y);
-            this._topPos = new Vector3(vector2.x - base.transform.localPosition.x, vector2.y - base.transform.localPosition.y, 0f);
+            Vector2 clipTopLeft = new Vector2(((baseClipRegion.x - (this._panel.baseClipRegion.z / 2f)) - this._panel.clipOffset.x) + this._panel.clipSoftness.x, ((this._panel.baseClipRegion.y + (this._panel.baseClipRegion.w / 2f)) + this._panel.clipOffset.y) - this._panel.clipSoftness.y);
+            this._topPos = new Vector3(clipTopLeft.x - base.transform.localPosition.x, clipTopLeft.y - base.transform.localPosition.y, 0f);
             this.childStack.Clear();
             for (int i = 0; i < base.transform.childCount; i++)
             {
@@ -772,10 +772,10 @@ namespace Client.Chat
             this._showItemList.Clear();
             while (this.childStack.Count > 0)
             {
-                GameObject obj2 = this.childStack.Pop();
-                if (null != obj2)
+                GameObject child = this.childStack.Pop();
+                if (null != child)
                 {
-                    UnityEngine.Object.Destroy(obj2);
+                    UnityEngine.Object.Destroy(child);
                 }
             }
             if (null != this._panel)
