@@ -49,129 +49,129 @@ namespace Client.BattleFSM
             for (int i = 0; i < attrIds.Count; i++)
             {
                 EquipStatType id = (EquipStatType)attrIds[i];
-                Single num = attrValues[i];
+                Single storedValue = attrValues[i];
                 // Stored values are scaled by a per-stat factor; for example, a value of 500 with
                 // factor 100 becomes 5.
-                Single num2 = num * (1f / EquipStatTypeConfig.GetStatValueFactor((int)id));
+                Single statValue = storedValue * (1f / EquipStatTypeConfig.GetStatValueFactor((int)id));
                 switch (id)
                 {
                     case EquipStatType.MaxHealthPoint:
                         // HP and MP use the longer Redefine overload, with the scaled value passed
                         // as both of the middle values.
-                        c.HealthPoint.Redefine(0f, num2, num2, 1f, 0f, 1f, 0f);
+                        c.HealthPoint.Redefine(0f, statValue, statValue, 1f, 0f, 1f, 0f);
                         continue;
                     case EquipStatType.MaxMagicPoint:
-                        c.MagicPoint.Redefine(0f, num2, num2, 1f, 0f, 1f, 0f);
+                        c.MagicPoint.Redefine(0f, statValue, statValue, 1f, 0f, 1f, 0f);
                         continue;
                     case EquipStatType.AttackPoint:
-                        c.AttackPoint.Redefine(num2, 1f, 0f);
+                        c.AttackPoint.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.ArmorPoint:
-                        c.ArmorPoint.Redefine(num2, 1f, 0f);
+                        c.ArmorPoint.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.CriticalHitChance:
-                        c.CriticalHitChance.Redefine(num2, 1f, 0f);
+                        c.CriticalHitChance.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.CriticalHitDamage:
-                        c.CriticalHitDamage.Redefine(num2, 1f, 0f);
+                        c.CriticalHitDamage.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.BlockChance:
-                        c.BlockChance.Redefine(num2, 1f, 0f);
+                        c.BlockChance.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.BlockDamage:
-                        c.BlockDamage.Redefine(num2, 1f, 0f);
+                        c.BlockDamage.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.RealMoveSpeed:
-                        c.RealMoveSpeed.Redefine(num2, 1f, 0f);
+                        c.RealMoveSpeed.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.AttackSpeed:
-                        c.AttackSpeed.Redefine(num2, 1f, 0f);
+                        c.AttackSpeed.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.SkillCostRate:
-                        c.SkillCostRate.Redefine(num2, 1f, 0f);
+                        c.SkillCostRate.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.SkillCoolSpeed:
-                        c.SkillCoolSpeed.Redefine(num2, 1f, 0f);
+                        c.SkillCoolSpeed.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.RestoreHealth:
-                        c.RestoreHealth.Redefine(num2, 1f, 0f);
+                        c.RestoreHealth.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.RestoreMagic:
-                        c.RestoreMagic.Redefine(num2, 1f, 0f);
+                        c.RestoreMagic.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.AttackRestoreHealth:
-                        c.AttackRestoreHealth.Redefine(num2, 1f, 0f);
+                        c.AttackRestoreHealth.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.AttackRestoreMagic:
-                        c.AttackRestoreMagic.Redefine(num2, 1f, 0f);
+                        c.AttackRestoreMagic.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.DamageBonus:
-                        c.DamageBonus.Redefine(num2, 1f, 0f);
+                        c.DamageBonus.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.DamageReduction:
-                        c.DamageReduction.Redefine(num2, 1f, 0f);
+                        c.DamageReduction.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.CriticalHitChanceRating:
-                        c.CriticalHitChanceRating.Redefine(num2, 1f, 0f);
+                        c.CriticalHitChanceRating.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.CriticalHitDamageRating:
-                        c.CriticalHitDamageRating.Redefine(num2, 1f, 0f);
+                        c.CriticalHitDamageRating.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.BlockChanceRating:
-                        c.BlockChanceRating.Redefine(num2, 1f, 0f);
+                        c.BlockChanceRating.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.BlockDamageRating:
-                        c.BlockDamageRating.Redefine(num2, 1f, 0f);
+                        c.BlockDamageRating.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.AttackSpeedRating:
-                        c.AttackSpeedRating.Redefine(num2, 1f, 0f);
+                        c.AttackSpeedRating.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.SkillCostRateRating:
-                        c.SkillCostRateRating.Redefine(num2, 1f, 0f);
+                        c.SkillCostRateRating.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.SkillCoolSpeedRating:
-                        c.SkillCoolSpeedRating.Redefine(num2, 1f, 0f);
+                        c.SkillCoolSpeedRating.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.AttackPointRating:
-                        c.AttackPointRating.Redefine(num2, 1f, 0f);
+                        c.AttackPointRating.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.AttackRestoreHealthRate:
-                        c.AttackRestoreHealthRate.Redefine(num2, 1f, 0f);
+                        c.AttackRestoreHealthRate.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.AttackRestoreHealthRating:
-                        c.AttackRestoreHealthRating.Redefine(num2, 1f, 0f);
+                        c.AttackRestoreHealthRating.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.CriticalHitChanceRatingPercent:
-                        c.CriticalHitChanceRatingPercent.Redefine(num2, 1f, 0f);
+                        c.CriticalHitChanceRatingPercent.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.CriticalHitDamageRatingPercent:
-                        c.CriticalHitDamageRatingPercent.Redefine(num2, 1f, 0f);
+                        c.CriticalHitDamageRatingPercent.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.AttackSpeedRatingPercent:
-                        c.AttackSpeedRatingPercent.Redefine(num2, 1f, 0f);
+                        c.AttackSpeedRatingPercent.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.AttackPointRatingPercent:
-                        c.AttackPointRatingPercent.Redefine(num2, 1f, 0f);
+                        c.AttackPointRatingPercent.Redefine(statValue, 1f, 0f);
                         continue;
                     case EquipStatType.IceElement:
-                        c.IceElement.Redefine(num2, 1f, 0f);
+                        c.IceElement.Redefine(statValue, 1f, 0f);
                         // Only a positive element value sets MainElement; when several elements
                         // are positive, the last one in list order wins.
-                        if (num2 > 0f)
+                        if (statValue > 0f)
                         {
                             c.MainElement = ElementType.Ice;
                         }
                         continue;
                     case EquipStatType.FireElement:
-                        c.FireElement.Redefine(num2, 1f, 0f);
-                        if (num2 > 0f)
+                        c.FireElement.Redefine(statValue, 1f, 0f);
+                        if (statValue > 0f)
                         {
                             c.MainElement = ElementType.Fire;
                         }
                         continue;
                     case EquipStatType.ThunderElement:
-                        c.ThunderElement.Redefine(num2, 1f, 0f);
-                        if (num2 > 0f)
+                        c.ThunderElement.Redefine(statValue, 1f, 0f);
+                        if (statValue > 0f)
                         {
                             c.MainElement = ElementType.LIGHTY;
                         }
@@ -182,13 +182,13 @@ namespace Client.BattleFSM
                         switch (id)
                         {
                             case EquipStatType.PlayerMaxHealthPointBonusPercent:
-                                c.MaxHealthPointPercent.Redefine(num2, 1f, 0f);
+                                c.MaxHealthPointPercent.Redefine(statValue, 1f, 0f);
                                 break;
                             case EquipStatType.PlayerAttackPointBonusPercent:
-                                c.AttackPointPercent.Redefine(num2, 1f, 0f);
+                                c.AttackPointPercent.Redefine(statValue, 1f, 0f);
                                 break;
                             case EquipStatType.PlayerArmorPointBonusPercent:
-                                c.ArmorPointPercent.Redefine(num2, 1f, 0f);
+                                c.ArmorPointPercent.Redefine(statValue, 1f, 0f);
                                 break;
                             default:
                                 continue;
