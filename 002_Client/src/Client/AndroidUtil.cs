@@ -100,22 +100,22 @@ namespace Client
 			// whitespace removal and lowercasing, is enough to flag the device.
 			if (!string.IsNullOrEmpty(AndroidUtil.graphicsDeviceName))
 			{
-				string text = Regex.Replace(AndroidUtil.graphicsDeviceName, "(?i)\\s+", delegate(Match v)
+				string deviceName = Regex.Replace(AndroidUtil.graphicsDeviceName, "(?i)\\s+", delegate(Match v)
 				{
 					return string.Empty;
 				}).ToLowerInvariant();
-				if (text.Contains("bluestacks"))
+				if (deviceName.Contains("bluestacks"))
 				{
 					return true;
 				}
 			}
 			if (!string.IsNullOrEmpty(AndroidUtil.graphicsDeviceVendor))
 			{
-				string text2 = Regex.Replace(AndroidUtil.graphicsDeviceVendor, "(?i)\\s+", delegate(Match v)
+				string deviceVendor = Regex.Replace(AndroidUtil.graphicsDeviceVendor, "(?i)\\s+", delegate(Match v)
 				{
 					return string.Empty;
 				}).ToLowerInvariant();
-				if (text2.Contains("bluestacks"))
+				if (deviceVendor.Contains("bluestacks"))
 				{
 					return true;
 				}
@@ -200,7 +200,7 @@ namespace Client
 					}
 				}
 			}
-			string text = string.Empty;
+			string friendListJson = string.Empty;
 			// The friend list Lua function is called without a null check on the function itself.
 			LuaFunction luaFunction = Lua.LuaManager.Instance.GetLuaFunction("GetFriendList");
 			LuaTable luaTable = luaFunction.CallFunc(new object[]
@@ -220,30 +220,30 @@ namespace Client
 					luaResult2.TryGetString(out value, string.Empty);
 					if (!string.IsNullOrEmpty(value))
 					{
-						string[] array = value.Split(new char[]
+						string[] friendIds = value.Split(new char[]
 						{
 							'_'
 						});
-						string text2 = string.Empty;
-						for (int i = 0; i < array.Length; i++)
+						string friendItems = string.Empty;
+						for (int i = 0; i < friendIds.Length; i++)
 						{
 							Platform360FriendInfo platform360FriendInfo = new Platform360FriendInfo();
-							int.TryParse(array[i], out platform360FriendInfo.roleid);
-							string text3 = JsonUtility.ToJson(platform360FriendInfo, false);
-							if (text2 != string.Empty)
+							int.TryParse(friendIds[i], out platform360FriendInfo.roleid);
+							string friendJson = JsonUtility.ToJson(platform360FriendInfo, false);
+							if (friendItems != string.Empty)
 							{
-								text2 += ",";
+								friendItems += ",";
 							}
-							text2 += text3;
+							friendItems += friendJson;
 						}
-						// When there are no friends, text stays empty rather than holding an empty
-						// data array.
-						text = "{\"data\":[" + text2 + "]}";
+						// When there are no friends, friendListJson stays empty rather than holding an
+						// empty data array.
+						friendListJson = "{\"data\":[" + friendItems + "]}";
 					}
 				}
 			}
 			string infoJosn = JsonUtility.ToJson(platform360UserInfo, false);
-			new SystemApi().SyncUserInfo(infoJosn, text);
+			new SystemApi().SyncUserInfo(infoJosn, friendListJson);
 		}
 
 		public static void SubmitUserInfo(int userInfoType)
@@ -256,17 +256,16 @@ namespace Client
 			LuaTable guildManger = LuaDelegate.GuildManager.GetGuildManger();
 			if (null != guildManger)
 			{
-				object obj = guildManger["_guildDataInfo"];
-				if (obj != null)
+				object guildDataInfo = guildManger["_guildDataInfo"];
+				if (guildDataInfo != null)
 				{
-					LuaTable luaTable = obj as LuaTable;
+					LuaTable luaTable = guildDataInfo as LuaTable;
 					if (null != luaTable)
 					{
-						object obj2 = luaTable["name"];
-						if (obj2 != null)
+						object guildName = luaTable["name"];
+						if (guildName != null)
 						{
-							string result = obj2 as string;
-							return result;
+							return guildName as string;
 						}
 					}
 				}
@@ -351,16 +350,16 @@ namespace Client
 
 		public static void SyncRoleAndServerInfo(string roleId, string roleName, string serverId, string serverName)
 		{
-			bool flag = false;
+			bool isJingxiang360 = false;
 			string sdkName = new SystemApi().GetSdkName();
 			// Only the "jingxiang360" SDK receives this call; for every other SDK the method only
 			// logs.
 			if (sdkName == "jingxiang360")
 			{
-				flag = true;
+				isJingxiang360 = true;
 			}
-			Console.WriteLine("SyncRoleAndServerInfo sdkName= " + sdkName + ", isJingxiang360= " + flag);
-			if (flag)
+			Console.WriteLine("SyncRoleAndServerInfo sdkName= " + sdkName + ", isJingxiang360= " + isJingxiang360);
+			if (isJingxiang360)
 			{
 				AndroidJavaClass androidJavaClass = new AndroidJavaClass("ewe.m3d.Jingxiang360");
 				if (null != androidJavaClass)

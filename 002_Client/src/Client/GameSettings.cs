@@ -572,19 +572,19 @@ namespace Client {
         /// lower-case.
         /// </summary>
         private bool _IsInWhitelist(string deviceName, string graphicsName) {
-            ArrayList list = _gfxSettingConfig["deviceWhitelist"] as ArrayList;
-            if (list != null) {
-                for (int i = 0; i < list.Count; i++) {
-                    if (string.Equals(deviceName, list[i] as string, StringComparison.Ordinal)) {
+            ArrayList whitelist = _gfxSettingConfig["deviceWhitelist"] as ArrayList;
+            if (whitelist != null) {
+                for (int i = 0; i < whitelist.Count; i++) {
+                    if (string.Equals(deviceName, whitelist[i] as string, StringComparison.Ordinal)) {
                         return true;
                     }
                 }
             }
 
-            list = _gfxSettingConfig["graphicsWhitelist"] as ArrayList;
-            if (list != null) {
-                for (int i = 0; i < list.Count; i++) {
-                    if (string.Equals(graphicsName, list[i] as string, StringComparison.Ordinal)) {
+            whitelist = _gfxSettingConfig["graphicsWhitelist"] as ArrayList;
+            if (whitelist != null) {
+                for (int i = 0; i < whitelist.Count; i++) {
+                    if (string.Equals(graphicsName, whitelist[i] as string, StringComparison.Ordinal)) {
                         return true;
                     }
                 }
@@ -594,19 +594,19 @@ namespace Client {
         }
 
         private bool _IsInBlacklist(string deviceName, string graphicsName) {
-            ArrayList list = _gfxSettingConfig["deviceBlacklist"] as ArrayList;
-            if (list != null) {
-                for (int i = 0; i < list.Count; i++) {
-                    if (string.Equals(deviceName, list[i] as string, StringComparison.Ordinal)) {
+            ArrayList blacklist = _gfxSettingConfig["deviceBlacklist"] as ArrayList;
+            if (blacklist != null) {
+                for (int i = 0; i < blacklist.Count; i++) {
+                    if (string.Equals(deviceName, blacklist[i] as string, StringComparison.Ordinal)) {
                         return true;
                     }
                 }
             }
 
-            list = _gfxSettingConfig["graphicsBlacklist"] as ArrayList;
-            if (list != null) {
-                for (int i = 0; i < list.Count; i++) {
-                    if (string.Equals(graphicsName, list[i] as string, StringComparison.Ordinal)) {
+            blacklist = _gfxSettingConfig["graphicsBlacklist"] as ArrayList;
+            if (blacklist != null) {
+                for (int i = 0; i < blacklist.Count; i++) {
+                    if (string.Equals(graphicsName, blacklist[i] as string, StringComparison.Ordinal)) {
                         return true;
                     }
                 }
@@ -622,9 +622,9 @@ namespace Client {
             if (File.Exists(configPath)) {
                 data = File.ReadAllText(configPath, System.Text.Encoding.UTF8);
             } else {
-                TextAsset text = Resources.Load("Configs/DefaultGfxSettingConfig") as TextAsset;
-                if (text != null) {
-                    data = text.text;
+                TextAsset defaultConfig = Resources.Load("Configs/DefaultGfxSettingConfig") as TextAsset;
+                if (defaultConfig != null) {
+                    data = defaultConfig.text;
                 }
             }
 

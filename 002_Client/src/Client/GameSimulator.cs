@@ -43,12 +43,12 @@ namespace Client
             }
             // Birth point range is only enforced outside expedition, world boss and guild tower
             // battles.
-            bool flag = _CurrentStageChkBirthpoint();
-            string str = string.Empty;
+            bool checkBirthPoint = _CurrentStageChkBirthpoint();
+            string reason = string.Empty;
             // A unit in a removed group is always refused, even with repeatSpawn.
             if (Client.Simulator.SimulatorImpl.IsRemovedGroup(sut.group))
             {
-                str = "群组已经被移除";
+                reason = "群组已经被移除";
             }
             else if (sut.type == Metadata.StageUnitMetadataType.NormalMonster)
             {
@@ -58,16 +58,16 @@ namespace Client
                 {
                     if (!repeatSpawn)
                     {
-                        str = "MonsterID已经死亡";
+                        reason = "MonsterID已经死亡";
                     }
                 }
-                else if (flag && !GameLootManager.Instance.HasBirthPoint(sut.id))
+                else if (checkBirthPoint && !GameLootManager.Instance.HasBirthPoint(sut.id))
                 {
-                    str = "MonsterID没有进入BirthPoint范围";
+                    reason = "MonsterID没有进入BirthPoint范围";
                 }
                 else if (GameLootManager.Instance.IsPicked(sut.id) && !repeatSpawn)
                 {
-                    str = "MonsterID已经Pick过";
+                    reason = "MonsterID已经Pick过";
                 }
             }
             else if (sut.type == Metadata.StageUnitMetadataType.MonsterBirthPoint)
@@ -76,29 +76,29 @@ namespace Client
                 {
                     if (!repeatSpawn)
                     {
-                        str = "MonsterID已经死亡";
+                        reason = "MonsterID已经死亡";
                     }
                 }
                 else
                 {
                     // Unlike a normal monster, an out-of-range birth point is refused directly
                     // without setting a reason.
-                    if (flag && !GameLootManager.Instance.HasBirthPoint(sut.id))
+                    if (checkBirthPoint && !GameLootManager.Instance.HasBirthPoint(sut.id))
                     {
                         return false;
                     }
                     if (GameLootManager.Instance.IsPicked(sut.id) && !repeatSpawn)
                     {
-                        str = "MonsterID已经Pick过";
+                        reason = "MonsterID已经Pick过";
                     }
                 }
             }
             else if ((sut.type == Metadata.StageUnitMetadataType.RareMonsterBirthPoint) && (GameStageUnitManager.Instance.IsDeadMonster(sut.id) && !repeatSpawn))
             {
-                str = "MonsterID已经死亡";
+                reason = "MonsterID已经死亡";
             }
             // Any non-empty reason means refusal; the reason text itself is never shown.
-            if (!string.IsNullOrEmpty(str))
+            if (!string.IsNullOrEmpty(reason))
             {
                 if (showReason)
                 {
@@ -211,15 +211,15 @@ namespace Client
         public void SpawnRareMonster(ClientStage stage)
         {
             GameStageUnitManager.RareMonsterInfo info;
-            bool flag = GameStageUnitManager.Instance.GetRareMonster(stage.StageID, stage.Difficulty, out info);
-            if (flag)
+            bool hasRareMonster = GameStageUnitManager.Instance.GetRareMonster(stage.StageID, stage.Difficulty, out info);
+            if (hasRareMonster)
             {
                 if (!GameStageUnitManager.Instance.IsDeadMonsterByNPCTemplateID(info.npcTemplateID))
                 {
-                    List<Metadata.StageUnitMetadata> list = stage.template.GetList(Metadata.StageUnitMetadataType.RareMonsterBirthPoint);
-                    if (list.Count > 0)
+                    List<Metadata.StageUnitMetadata> birthPoints = stage.template.GetList(Metadata.StageUnitMetadataType.RareMonsterBirthPoint);
+                    if (birthPoints.Count > 0)
                     {
-                        Metadata.StageUnitMetadata suData = list[MathUtility.RandomInt(list.Count)];
+                        Metadata.StageUnitMetadata suData = birthPoints[MathUtility.RandomInt(birthPoints.Count)];
                         GameStageUnitManager.Instance.SummonRareMonster(info.npcTemplateID, suData.position, Quaternion.Euler(suData.orientation));
                     }
                     else
@@ -227,8 +227,8 @@ namespace Client
                         // Fallback uses the first normal monster position; this throws if the
                         // stage has no normal monsters either.
                         global::Console.Error.WriteLine("精英怪刷不出来，没有合适的由策划配置的出生点或者刷怪点!");
-                        Metadata.StageUnitMetadata metadata2 = stage.template.GetList(Metadata.StageUnitMetadataType.NormalMonster)[0];
-                        GameStageUnitManager.Instance.SummonRareMonster(info.npcTemplateID, metadata2.position, Quaternion.Euler(metadata2.orientation));
+                        Metadata.StageUnitMetadata firstNormalMonster = stage.template.GetList(Metadata.StageUnitMetadataType.NormalMonster)[0];
+                        GameStageUnitManager.Instance.SummonRareMonster(info.npcTemplateID, firstNormalMonster.position, Quaternion.Euler(firstNormalMonster.orientation));
                     }
                 }
                 else
@@ -243,10 +243,10 @@ namespace Client
         /// </summary>
         public void SpawnEncounter(ClientStage stage)
         {
-            List<Metadata.StageUnitMetadata> list = stage.template.GetList(Metadata.StageUnitMetadataType.EncounterUnit);
-            if (list.Count > 0)
+            List<Metadata.StageUnitMetadata> encounterUnits = stage.template.GetList(Metadata.StageUnitMetadataType.EncounterUnit);
+            if (encounterUnits.Count > 0)
             {
-                Metadata.StageUnitMetadata suData = list[MathUtility.RandomInt(list.Count)];
+                Metadata.StageUnitMetadata suData = encounterUnits[MathUtility.RandomInt(encounterUnits.Count)];
                 GameStageUnitManager.Instance.SummonEncounter(suData);
             }
         }

@@ -354,10 +354,10 @@ namespace Client
                 while (true)
                 {
                     long position = stream.Position;
-                    List<string> list = this._logSeperate(reader);
-                    if ((list != null) && (list.Count > 0))
+                    List<string> block = this._logSeperate(reader);
+                    if ((block != null) && (block.Count > 0))
                     {
-                        first = list[0];
+                        first = block[0];
                         Regex regex = new Regex(@"Controlling duplication index:{(\d)}!almplayer");
                         if (regex.IsMatch(first))
                         {
@@ -373,9 +373,9 @@ namespace Client
                             stream.Seek(position, SeekOrigin.Begin);
                             break;
                         }
-                        for (int i = 0; i < list.Count; i++)
+                        for (int i = 0; i < block.Count; i++)
                         {
-                            builder.AppendLine(list[i]);
+                            builder.AppendLine(block[i]);
                         }
                         builder.AppendLine();
                         builder.AppendLine();
@@ -383,18 +383,18 @@ namespace Client
                     }
                     break;
                 }
-                float num3 = 0x1e00;
+                float charsLeft = 0x1e00;
                 if ((this._lastExceptionSize - 0x1400) < stream.Position)
                 {
-                    while (num3 > 0f)
+                    while (charsLeft > 0f)
                     {
-                        List<string> list2 = this._logSeperate(reader);
-                        if ((list2 != null) && (list2.Count > 0))
+                        List<string> block = this._logSeperate(reader);
+                        if ((block != null) && (block.Count > 0))
                         {
-                            for (int j = 0; j < list2.Count; j++)
+                            for (int j = 0; j < block.Count; j++)
                             {
-                                builder.AppendLine(list2[j]);
-                                num3 -= list2[j].Length;
+                                builder.AppendLine(block[j]);
+                                charsLeft -= block[j].Length;
                             }
                             builder.AppendLine();
                             builder.AppendLine();
@@ -411,15 +411,15 @@ namespace Client
                     while ((!string.IsNullOrEmpty(reader.ReadLine()) && !reader.EndOfStream))
                     {
                     }
-                    while (num3 > 0f)
+                    while (charsLeft > 0f)
                     {
-                        List<string> list3 = this._logSeperate(reader);
-                        if ((list3 != null) && (list3.Count > 0))
+                        List<string> block = this._logSeperate(reader);
+                        if ((block != null) && (block.Count > 0))
                         {
-                            for (int k = 0; k < list3.Count; k++)
+                            for (int k = 0; k < block.Count; k++)
                             {
-                                builder.AppendLine(list3[k]);
-                                num3 -= list3[k].Length;
+                                builder.AppendLine(block[k]);
+                                charsLeft -= block[k].Length;
                             }
                             builder.AppendLine();
                             builder.AppendLine();
@@ -428,8 +428,8 @@ namespace Client
                         break;
                     }
                 }
-                string str2 = builder.ToString();
-                buffer = Encoding.UTF8.GetBytes(str2);
+                string log = builder.ToString();
+                buffer = Encoding.UTF8.GetBytes(log);
             }
             return buffer;
         }
@@ -441,7 +441,7 @@ namespace Client
         /// </summary>
         private List<string> _logSeperate(StreamReader reader)
         {
-            List<string> list = new List<string>();
+            List<string> lines = new List<string>();
             string item = reader.ReadLine();
             while (string.IsNullOrEmpty(item))
             {
@@ -451,25 +451,25 @@ namespace Client
                 }
                 item = reader.ReadLine();
             }
-            list.Add(item);
-            bool flag = false;
+            lines.Add(item);
+            bool lastWasEmpty = false;
             while (true)
             {
                 item = reader.ReadLine();
                 if (string.IsNullOrEmpty(item))
                 {
-                    if (flag)
+                    if (lastWasEmpty)
                     {
                         break;
                     }
                 }
                 else
                 {
-                    list.Add(item);
+                    lines.Add(item);
                 }
-                flag = string.IsNullOrEmpty(item);
+                lastWasEmpty = string.IsNullOrEmpty(item);
             }
-            return list;
+            return lines;
         }
 
         // Properties

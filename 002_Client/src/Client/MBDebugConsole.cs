@@ -417,9 +417,9 @@ namespace Client
             if (type == LogType.Error || type == LogType.Exception)
                 _strBuilder.Append(stackTrace);
 
-            string str = _strBuilder.ToString();
+            string entry = _strBuilder.ToString();
 
-            _logList.AddLast(str);
+            _logList.AddLast(entry);
             // The check runs after the add, so reaching 30 drops the oldest entry. The list
             // therefore holds at most 29 lines between calls.
             if (_logList.Count == 30)               
@@ -428,7 +428,7 @@ namespace Client
             // Only the first error or exception is kept. The empty-string check keeps later errors
             // from overwriting it until _InitRecentLog clears it.
             if ((type == LogType.Error || type == LogType.Exception) && _firstErrorStr == string.Empty)
-                _firstErrorStr = str;
+                _firstErrorStr = entry;
         }
         #endregion
 
