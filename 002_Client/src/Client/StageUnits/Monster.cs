@@ -819,25 +819,25 @@ namespace Client.StageUnits
 				int[] equipments = data.InheritEquipmentPassiveSkills;
 				int[] spells = data.InheritSpellPassiveSkills;
 				
-				int num = passives.Length;
+				int passiveCount = passives.Length;
 				
-				for ( int i = 0; i < num; ++i )
+				for ( int i = 0; i < passiveCount; ++i )
 				{
 					int passiveID = passives[i];
 					ClientCharacter.CreatePassiveSkill( passiveID, Unique.Skill.PassiveCreateSource.Professional );
 					ClientCharacter.StartPassiveSkill(passiveID);
 				}
 				
-				num = equipments.Length;
-				for ( int i = 0; i < num; ++i )
+				passiveCount = equipments.Length;
+				for ( int i = 0; i < passiveCount; ++i )
 				{
 					int passiveID = equipments[i];
 					ClientCharacter.CreatePassiveSkill( passiveID, Unique.Skill.PassiveCreateSource.Equipment );
 					ClientCharacter.StartPassiveSkill(passiveID);
 				}
 				
-				num = spells.Length;
-				for ( int i = 0; i < num; ++i )
+				passiveCount = spells.Length;
+				for ( int i = 0; i < passiveCount; ++i )
 				{
 					int passiveID = spells[i];
 					ClientCharacter.CreatePassiveSkill( passiveID, Unique.Skill.PassiveCreateSource.Spell );
@@ -850,8 +850,8 @@ namespace Client.StageUnits
 			if ( ClientCharacter.IsTransformating() )
 			{
 				int[] trans = data.InheritTransPassiveSkills;
-				int num = trans.Length;
-				for ( int i = 0; i < num; ++ i )
+				int passiveCount = trans.Length;
+				for ( int i = 0; i < passiveCount; ++ i )
 				{
 					int passiveID = trans[i];
 					ClientCharacter.CreatePassiveSkill( passiveID, Unique.Skill.PassiveCreateSource.Effect );

@@ -12,20 +12,20 @@ namespace Client.StageUnits
 	{
 		protected override void _OnStart()
 		{
-			int num = 0;
+			int skillID = 0;
 			if (_descriptor.normalAttack != 0)
 			{
 				int[] attackSections = (_owner as BattleStageUnit).ClientCharacter.GetCharacterData().AttackSections;
-				int num2 = -1;
+				int sectionIndex = -1;
 				// Finds the first positive section id; if it is not at index 0, the first section
 				// is unset and a warning is logged.
-				if (!attackSections.IsNullOrEmptyEx() && (num2 = ArrayEx.Find(attackSections, (int id) => id > 0)) >= 0)
+				if (!attackSections.IsNullOrEmptyEx() && (sectionIndex = ArrayEx.Find(attackSections, (int id) => id > 0)) >= 0)
 				{
-					if (num2 != 0)
+					if (sectionIndex != 0)
 					{
 						Console.Warning.WriteLine("第1段的技能没配");
 					}
-					num = attackSections[num2];
+					skillID = attackSections[sectionIndex];
 					// The descriptor value is reused as the section count for the attack.
 					_context.sectionCount = _descriptor.normalAttack;
 				}
@@ -49,23 +49,23 @@ namespace Client.StageUnits
 					return;
 				}
 				Metadata.SelectSkillDescriptor.SkillData[] skillIDContainer = _descriptor.skillIDs;
-				System.Collections.Generic.List<Metadata.SelectSkillDescriptor.SkillData> list = _RemoveInvalidSkill(skillIDContainer);
-				int num3 = -1;
-				if (list.Count > 0)
+				System.Collections.Generic.List<Metadata.SelectSkillDescriptor.SkillData> castableSkills = _RemoveInvalidSkill(skillIDContainer);
+				int skillIndex = -1;
+				if (castableSkills.Count > 0)
 				{
 					// The random index refers to the filtered list, not to the descriptor array.
-					num3 = RandomUtility.Random(list, this);
+					skillIndex = RandomUtility.Random(castableSkills, this);
 				}
-				if (num3 < 0)
+				if (skillIndex < 0)
 				{
 					_Interrupt();
 					return;
 				}
 				// The index comes from the filtered list and is used on that same list, so the
 				// chosen skill is always one that can be cast.
-				num = list[num3].skillID;
+				skillID = castableSkills[skillIndex].skillID;
 			}
-			_context.selectedSkillID = num;
+			_context.selectedSkillID = skillID;
 			base._OnStart();
 			_Complete();
 		}
@@ -76,25 +76,25 @@ namespace Client.StageUnits
 		/// </summary>
 		private System.Collections.Generic.List<Metadata.SelectSkillDescriptor.SkillData> _RemoveInvalidSkill(Metadata.SelectSkillDescriptor.SkillData[] skillIDContainer)
 		{
-			System.Collections.Generic.List<Metadata.SelectSkillDescriptor.SkillData> list = new System.Collections.Generic.List<Metadata.SelectSkillDescriptor.SkillData>();
+			System.Collections.Generic.List<Metadata.SelectSkillDescriptor.SkillData> castableSkills = new System.Collections.Generic.List<Metadata.SelectSkillDescriptor.SkillData>();
 			BattleStageUnit battleStageUnit = _owner as BattleStageUnit;
 			if (battleStageUnit == null)
 			{
-				return list;
+				return castableSkills;
 			}
 			Client.Character.Character clientCharacter = battleStageUnit.ClientCharacter;
 			if (clientCharacter == null)
 			{
-				return list;
+				return castableSkills;
 			}
 			foreach (Metadata.SelectSkillDescriptor.SkillData skillData in skillIDContainer)
 			{
 				if (AIHelper.CheckSkillCanCast(clientCharacter, skillData.skillID))
 				{
-					list.Add(skillData);
+					castableSkills.Add(skillData);
 				}
 			}
-			return list;
+			return castableSkills;
 		}
 
 		protected override void _PrepareRecycle()

@@ -34,13 +34,13 @@ namespace Client.StageUnits
         {
             ITransformObject target = null;
             float minDis = Mathf.Infinity;
-            foreach(var obj in candidates)
+            foreach(var candidate in candidates)
             {
-                float sqrdis = (obj.GetPosition() - _owner.GetPosition(Space.World)).sqrMagnitude;
+                float sqrdis = (candidate.GetPosition() - _owner.GetPosition(Space.World)).sqrMagnitude;
                 if( sqrdis < minDis)
                 {
                     minDis = sqrdis;
-                    target = obj;
+                    target = candidate;
                 }
             }
             return target;
@@ -86,13 +86,13 @@ namespace Client.StageUnits
         {
             ITransformObject target = null;
             float maxDis = Mathf.NegativeInfinity;
-            foreach (var obj in candidates)
+            foreach (var candidate in candidates)
             {
-                float sqrdis = (obj.GetPosition() - _owner.GetPosition(Space.World)).sqrMagnitude;
+                float sqrdis = (candidate.GetPosition() - _owner.GetPosition(Space.World)).sqrMagnitude;
                 if (sqrdis > maxDis)
                 {
                     maxDis = sqrdis;
-                    target = obj;
+                    target = candidate;
                 }
             }
             return target;
@@ -109,18 +109,18 @@ namespace Client.StageUnits
         {
             ITransformObject target = null;
             float maxHP = Mathf.NegativeInfinity;
-            foreach (var obj in candidates)
+            foreach (var candidate in candidates)
             {
                 // Candidates without a character are skipped, so the result is null when none have
                 // one.
-                BattleStageUnit bsu = obj as BattleStageUnit;
+                BattleStageUnit bsu = candidate as BattleStageUnit;
                 if (bsu == null || bsu.ClientCharacter == null)
                     continue;
                 float hp = bsu.ClientCharacter.GetCharacterData().HealthPoint.Value;
                 if (hp > maxHP)
                 {
                     maxHP = hp;
-                    target = obj;
+                    target = candidate;
                 }
             }
             return target;
@@ -137,16 +137,16 @@ namespace Client.StageUnits
         {
             ITransformObject target = null;
             float minHP = Mathf.Infinity;
-            foreach (var obj in candidates)
+            foreach (var candidate in candidates)
             {
-                BattleStageUnit bsu = obj as BattleStageUnit;
+                BattleStageUnit bsu = candidate as BattleStageUnit;
                 if (bsu == null || bsu.ClientCharacter == null)
                     continue;
                 float hp = bsu.ClientCharacter.GetCharacterData().HealthPoint.Value;
                 if (hp < minHP)
                 {
                     minHP = hp;
-                    target = obj;
+                    target = candidate;
                 }
             }
             return target;
@@ -163,9 +163,9 @@ namespace Client.StageUnits
         {
             ITransformObject target = null;
             float maxHPp = Mathf.NegativeInfinity;
-            foreach (var obj in candidates)
+            foreach (var candidate in candidates)
             {
-                BattleStageUnit bsu = obj as BattleStageUnit;
+                BattleStageUnit bsu = candidate as BattleStageUnit;
                 if (bsu == null || bsu.ClientCharacter == null)
                     continue;
                 var rav = bsu.ClientCharacter.GetCharacterData().HealthPoint;
@@ -175,7 +175,7 @@ namespace Client.StageUnits
                 if (hp > maxHPp)
                 {
                     maxHPp = hp;
-                    target = obj;
+                    target = candidate;
                 }
             }
             return target;
@@ -192,9 +192,9 @@ namespace Client.StageUnits
         {
             ITransformObject target = null;
             float minHPp = Mathf.Infinity;
-            foreach (var obj in candidates)
+            foreach (var candidate in candidates)
             {
-                BattleStageUnit bsu = obj as BattleStageUnit;
+                BattleStageUnit bsu = candidate as BattleStageUnit;
                 if (bsu == null || bsu.ClientCharacter == null)
                     continue;
                 var rav = bsu.ClientCharacter.GetCharacterData().HealthPoint;
@@ -202,7 +202,7 @@ namespace Client.StageUnits
                 if (hp < minHPp)
                 {
                     minHPp = hp;
-                    target = obj;
+                    target = candidate;
                 }
             }
             return target;

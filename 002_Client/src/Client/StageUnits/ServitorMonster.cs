@@ -89,13 +89,13 @@ namespace Client.StageUnits
                 if (srcIDs == null) { return null; }
                 int count = srcIDs.Length;
                 if (count == 0) { return null; }
-                var list = new List<int>();
+                var inheritedIDs = new List<int>();
                 for (int i = 0; i < count; ++i)
                 {
                     int id = srcIDs[i];
-                    if (config == null || !config.IsSkillInBlacklist(id)) { list.Add(id); }
+                    if (config == null || !config.IsSkillInBlacklist(id)) { inheritedIDs.Add(id); }
                 }
-                return list.ToArray();
+                return inheritedIDs.ToArray();
             }
 
             private void _InheirateSkillListFromMaster(BattleStageUnit battleStageUnit)
@@ -408,19 +408,19 @@ namespace Client.StageUnits
                         CharacterData heroData = _master.ClientCharacter.GetCharacterData();
                         if (heroData != null)
                         {
-                            string str1 = heroData.BornAction;
-                            string str2 = heroData.StandAction;
-                            string str3 = heroData.MoveAction;
-                            string str4 = heroData.DeadAction;
-                            string str5 = heroData.ReviveAction;
-                            string str6 = heroData.DamageAction;
+                            string bornAction = heroData.BornAction;
+                            string standAction = heroData.StandAction;
+                            string moveAction = heroData.MoveAction;
+                            string deadAction = heroData.DeadAction;
+                            string reviveAction = heroData.ReviveAction;
+                            string damageAction = heroData.DamageAction;
 
-                            this.npc.GetCharacterData().BornAction = _master.ClientCharacter.GetCommonActionName(str1, true);
-                            this.npc.GetCharacterData().StandAction = _master.ClientCharacter.GetCommonActionName(str2, true);
-                            this.npc.GetCharacterData().MoveAction = _master.ClientCharacter.GetCommonActionName(str3, true);
-                            this.npc.GetCharacterData().DeadAction = _master.ClientCharacter.GetCommonActionName(str4, true);
-                            this.npc.GetCharacterData().ReviveAction = _master.ClientCharacter.GetCommonActionName(str5, true);
-                            this.npc.GetCharacterData().DamageAction = _master.ClientCharacter.GetCommonActionName(str6, true);
+                            this.npc.GetCharacterData().BornAction = _master.ClientCharacter.GetCommonActionName(bornAction, true);
+                            this.npc.GetCharacterData().StandAction = _master.ClientCharacter.GetCommonActionName(standAction, true);
+                            this.npc.GetCharacterData().MoveAction = _master.ClientCharacter.GetCommonActionName(moveAction, true);
+                            this.npc.GetCharacterData().DeadAction = _master.ClientCharacter.GetCommonActionName(deadAction, true);
+                            this.npc.GetCharacterData().ReviveAction = _master.ClientCharacter.GetCommonActionName(reviveAction, true);
+                            this.npc.GetCharacterData().DamageAction = _master.ClientCharacter.GetCommonActionName(damageAction, true);
                         }
 
                         this.npc.LoadWeapon(leftWeaponInfo, rightWeaponInfo);
