@@ -250,7 +250,7 @@ namespace Client.Stock
                 if (type != EquipStatType.None)
                 {
                     //基础属性
-                    float val = stat.stat_value;
+                    float statValue = stat.stat_value;
 
                     if (IsHeirloom)
                     {
@@ -258,9 +258,9 @@ namespace Client.Stock
                         // Only heirloom values are scaled by the level's base value; other items
                         // keep the raw template value, not the item-level scaling used by
                         // _InitBaseStats.
-                        val *= currentHeirloomBaseValue;
+                        statValue *= currentHeirloomBaseValue;
                     }
-                    _heirBaseStatsAtLevel[i++] = new EquipStat { type = type, delta = stat.stat_delta, value = val };
+                    _heirBaseStatsAtLevel[i++] = new EquipStat { type = type, delta = stat.stat_delta, value = statValue };
                 }
             }
             return _heirBaseStatsAtLevel;
@@ -556,20 +556,20 @@ namespace Client.Stock
                 if (type != EquipStatType.None)
                 {
                     //基础属性
-                    float val = 0;
+                    float statValue = 0;
                     if (IsHeirloom)
                     {
                         Int32 currentHeirloomBaseValue = HeirloomBaseTemplate.GetCurrentBaseValue(GetPlayerLevelBuffer());
-                        val = stat.stat_value * currentHeirloomBaseValue;
+                        statValue = stat.stat_value * currentHeirloomBaseValue;
                     }
                     else
                     {
                         // Non-heirloom values scale linearly with item level, e.g. stat_value 5 at
                         // level 20 gives 100.
-                        val = stat.stat_value * _itemLevel;
+                        statValue = stat.stat_value * _itemLevel;
                     }
 
-                    _baseStats[i++] = new EquipStat { type = type, delta = stat.stat_delta, value = val };
+                    _baseStats[i++] = new EquipStat { type = type, delta = stat.stat_delta, value = statValue };
                 }
             }
         }

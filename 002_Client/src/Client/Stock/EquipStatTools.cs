@@ -39,8 +39,8 @@ namespace Client.Stock
 
             LuaFunction lf = LuaManager.Instance.GetLuaFunction("GenCoreData");
             LuaTable lt = (lf.CallFunc("Localization")).GetObject() as LuaTable;
-            String str0 = lt["thousand"] as String;
-            String str1 = lt["tenthousand"] as String;
+            String thousandUnit = lt["thousand"] as String;
+            String tenThousandUnit = lt["tenthousand"] as String;
 
             if (value < min)
                 return value.ToString();
@@ -50,13 +50,13 @@ namespace Client.Stock
                 // 12.34.
                 double v1 = value / (min / 100.0f);
                 v1 = Math.Floor(v1) / 100;
-                return v1.ToString("0.##") + str0;
+                return v1.ToString("0.##") + thousandUnit;
             }
             else
             {
                 double v1 = value / (max / 100.0f);
                 v1 = Math.Floor(v1) / 100;
-                return v1.ToString("0.##") + str1;
+                return v1.ToString("0.##") + tenThousandUnit;
             }
         }
 
@@ -111,16 +111,16 @@ namespace Client.Stock
             var round_3 = (double)Math.Round((decimal)value, 3, MidpointRounding.AwayFromZero);
             var round_4 = (double)Math.Round((decimal)value, 4, MidpointRounding.AwayFromZero);
 
-            var num = value * 100;
+            var percent = value * 100;
 
             // Decimals are shown only as far as the value actually has digits: 0.125 shows as
             // 12.5%, 0.12 as 12%.
             if (Math.Abs(round_3 - round_4) > double.Epsilon)
-                return num.ToString("0.##") + "%";
+                return percent.ToString("0.##") + "%";
             else if (Math.Abs(round_2 - round_3) > double.Epsilon)
-                return num.ToString("0.#") + "%";
+                return percent.ToString("0.#") + "%";
             else
-                return num.ToString("0") + "%";
+                return percent.ToString("0") + "%";
         }
 
         private static String _StatValueToStringHelper(Double value)
@@ -143,11 +143,11 @@ namespace Client.Stock
         {
             LuaFunction lf = LuaManager.Instance.GetLuaFunction("GenCoreData");
             LuaTable lt = (lf.CallFunc("Localization")).GetObject() as LuaTable;
-            Object obj = lt["currentSegmentMode"];
+            Object segmentMode = lt["currentSegmentMode"];
 
             // The "old" setting selects the 10000-based segments; any other value uses 1000-based
             // ones.
-            if (obj.Equals("old"))
+            if (segmentMode.Equals("old"))
                 return DigitalSegmentMode.SegMode1;
             else
                 return DigitalSegmentMode.SegMode0;

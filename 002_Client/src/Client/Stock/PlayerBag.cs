@@ -324,7 +324,7 @@ namespace Client.Stock
         // 判断存储在GameUserConfig里的物品展示顺序是否出了错
         private bool _ErrorInItemPosList()
         {
-            bool flag = false;
+            bool hasError = false;
             int count = 0;
             foreach (StockItem stockItem in _stockItems.Values)
             {
@@ -336,10 +336,10 @@ namespace Client.Stock
 
             if (count != _ItemPosList.Count)
             {
-                flag = true;
+                hasError = true;
             }
 
-            if (!flag)
+            if (!hasError)
             {
                 for (int i = 0; i < _ItemPosList.Count; i++)
                 {
@@ -347,7 +347,7 @@ namespace Client.Stock
                     StockItem stockItem = _stockItems.GetEx(pos);
                     if (null == stockItem)
                     {
-                        flag = true;
+                        hasError = true;
                         break;
                     }
                 }
@@ -359,12 +359,12 @@ namespace Client.Stock
                     int item = key;
                     if (_ItemPosList.FindIndex(value => value == item) < 0)
                     {
-                        flag = true;
+                        hasError = true;
                         break;
                     }
                 }
             }
-            return flag;
+            return hasError;
         }
 
         // 添加一个物品到当前的位置存储列表
@@ -768,7 +768,7 @@ namespace Client.Stock
         /// </summary>
         public bool HasImproveCombatPowerEquipment()
         {
-            bool flag = false;
+            bool isStronger = false;
 
             HostPlayerInfo hostPlayerInfo = Client.PlayerInfoManager.Instance.GetHostPlayerInfo();
             if (null == hostPlayerInfo)
@@ -781,7 +781,7 @@ namespace Client.Stock
             {
                 // Reset for each item, so that a rejection of one item does not carry over to the
                 // next.
-                flag = false;
+                isStronger = false;
 
                 if (null == baseItem || baseItem.GetItemType() != StockItemType.Equip)
                 {
@@ -817,10 +817,10 @@ namespace Client.Stock
                         if (null != equipItem && equipItem.GetOrigiCombatPower() > playerEquip.GetOrigiCombatPower())
                         {
                             // 装备战力只是一个参考，还要减去套装战力的部分
-                            flag = true;
+                            isStronger = true;
                         }
 
-                        if (flag)
+                        if (isStronger)
                         {
                             LuaInterface.LuaFunction scriptFunction = Lua.LuaManager.Instance.GetLuaFunction("functions.lua");
                             if (null != scriptFunction)
@@ -843,7 +843,7 @@ namespace Client.Stock
                                             var cp = playerEquip.GetCombatPower();
                                             if (curCp - cp + extraValue < 0)
                                             {
-                                                flag = false;
+                                                isStronger = false;
                                             }
                                         }
                                     }
@@ -851,7 +851,7 @@ namespace Client.Stock
                             }
                         }
 
-                        if (flag)
+                        if (isStronger)
                         {
                             return true;
                         }
