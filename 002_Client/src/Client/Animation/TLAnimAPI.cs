@@ -932,10 +932,10 @@ namespace Client.Animation
         public string ConvertResourcePath(string fullPath)
         {
             string resPath = fullPath;
-            string[] array = resPath.Split(new string[] { @"Assetbundles/" }, StringSplitOptions.RemoveEmptyEntries);
-            if (array.Length >= 2)
+            string[] pathParts = resPath.Split(new string[] { @"Assetbundles/" }, StringSplitOptions.RemoveEmptyEntries);
+            if (pathParts.Length >= 2)
             {
-                return array[array.Length - 1];
+                return pathParts[pathParts.Length - 1];
             }
             else
             {

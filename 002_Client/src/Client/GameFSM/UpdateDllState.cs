@@ -198,8 +198,8 @@ namespace Client.GameFSM
                 if (this._downsize == 0L)
                 {
                     LocalFile localFile = LocalFileTools.Instance.LocalFile;
-                    string text = (this._totalsize / (float)this._emeoryunit).ToString("0.0");
-                    string message = string.Format(localFile.MessageDownloadSize, text + this._emoryunitstr);
+                    string totalSizeText = (this._totalsize / (float)this._emeoryunit).ToString("0.0");
+                    string message = string.Format(localFile.MessageDownloadSize, totalSizeText + this._emoryunitstr);
                     UIMessageController.Instance.ShowSingleOk(
                             localFile.MessageBoxTitle,
                             message,
@@ -217,30 +217,30 @@ namespace Client.GameFSM
         {
             if (null != _curDownload && _totalsize != 0)
             {
-                long num = this._downsize;
+                long downloaded = this._downsize;
                 float progress = this._curDownload.progress;
                 DownloadDllParam param1 = _curDownload.argument.param1 as DownloadDllParam;
                 if (param1 != null)
                 {
                     // Adds the in-flight file's estimated share; e.g. 2,000,000 done plus 40% of a
                     // 1,000,000 file gives 2,400,000.
-                    num += (long)(param1.size * progress);
+                    downloaded += (long)(param1.size * progress);
                     string dllName = param1.dllName;
                     _window.SetProgressLabelTop(dllName);
                 }
                 // Clamped because the estimate from the listed size can exceed the real total.
-                if (num > this._totalsize)
+                if (downloaded > this._totalsize)
                 {
-                    num = this._totalsize;
+                    downloaded = this._totalsize;
                 }
-                float num2 = num / (float)this._emeoryunit;
-                float num3 = this._totalsize / (float)this._emeoryunit;
-                num2 = Mathf.Min(num2, num3);
+                float downloadedInUnits = downloaded / (float)this._emeoryunit;
+                float totalInUnits = this._totalsize / (float)this._emeoryunit;
+                downloadedInUnits = Mathf.Min(downloadedInUnits, totalInUnits);
                 // The top bar shows the current file, the bottom bar the whole batch.
                 if (this._downsize == this._totalsize)
                 {
                     _window.SetSliderTop(1f);
-                    num2 = num3;
+                    downloadedInUnits = totalInUnits;
                 }
                 else
                 {
@@ -249,13 +249,13 @@ namespace Client.GameFSM
                 _window.SetProgressLabelBottom(
                         string.Format(
                                 "({0}{1}/{2}{3})",
-                                num2.ToString("0.0"),
+                                downloadedInUnits.ToString("0.0"),
                                 this._emoryunitstr,
-                                num3.ToString("0.0"),
+                                totalInUnits.ToString("0.0"),
                                 this._emoryunitstr
                         )
                 );
-                _window.SetSliderBottom(num / (float)this._totalsize);
+                _window.SetSliderBottom(downloaded / (float)this._totalsize);
             }
         }
         #endregion

@@ -602,14 +602,14 @@ namespace Client.Stages
 		/// Conditions whose references have died are skipped. An empty list counts as not met, so a
 		/// stage with no fail conditions never fails through them.
 		/// </summary>
-		private bool _CheckStageAchievements(List<WeakReference> list)
+		private bool _CheckStageAchievements(List<WeakReference> conditions)
 		{
-			if (list.Count > 0)
+			if (conditions.Count > 0)
 			{
 				bool final = true;
-				for (int index = 0; index != list.Count; ++index)
+				for (int index = 0; index != conditions.Count; ++index)
 				{
-					var cond = list[index];
+					var cond = conditions[index];
 					if (cond.IsAlive)
 					{
 						var achievement = cond.Target as StageAchievement;
@@ -749,18 +749,18 @@ namespace Client.Stages
 			int[] result = null;
 			if (null != _current)
 			{
-				var list = new List<int>();
+				var completedIDs = new List<int>();
 				for (int index = 0; index != _clientStageTemplate.starAchievements.Length; ++index)
 				{
 					var template_achievementID = _clientStageTemplate.starAchievements[index];
 					if (GameStageAchievementManager.Instance.IsCompletedWithVictory(template_achievementID, victory))
 					{
-						list.Add(template_achievementID);
+						completedIDs.Add(template_achievementID);
 					}
 				}
-				if (list.Count != 0)
+				if (completedIDs.Count != 0)
 				{
-					result = list.ToArray();
+					result = completedIDs.ToArray();
 				}
 			}
 			// Left null, not empty, when no star achievement qualifies or there is no current
@@ -768,7 +768,7 @@ namespace Client.Stages
 			_completedStarAchievements = result;
 		}
 
-		private void _ActiveAchievements(CompletedStageData completedData, int[] achievements, List<WeakReference> list = null)
+		private void _ActiveAchievements(CompletedStageData completedData, int[] achievements, List<WeakReference> references = null)
 		{
 			if (null != achievements)
 			{
@@ -791,9 +791,9 @@ namespace Client.Stages
 							var reference = GameStageAchievementManager.Instance.ActiveAchievement(achievementID);
 							if (null != reference)
 							{
-								if (null != list)
+								if (null != references)
 								{
-									list.Add(reference);
+									references.Add(reference);
 								}
 							}
 						}

@@ -68,15 +68,15 @@ namespace Client.WordsFilter
             // match, scanning starts again one char after start.
             for (int i = 0; i < text.Length; ++i)
             {
-                char var = text[i];
-                if (dic.ContainsKey(var))
+                char ch = text[i];
+                if (dic.ContainsKey(ch))
                 {
                     if (foundCount == 0)
                     {
                         start = i;
                     }
                     foundCount++;
-                    dic = (Dictionary<char, object>)dic[var];
+                    dic = (Dictionary<char, object>)dic[ch];
                     if (dic.ContainsKey(_endMark))
                     {
                         // For example, in "xxbad" with "bad" banned, start=2 and foundCount=3,
@@ -117,15 +117,15 @@ namespace Client.WordsFilter
             int foundCount = 0;
             for (int i = 0; i < text.Length; ++i)
             {
-                char var = text[i];
-                if (dic.ContainsKey(var))
+                char ch = text[i];
+                if (dic.ContainsKey(ch))
                 {
                     if (foundCount == 0)
                     {
                         start = i;
                     }
                     foundCount++;
-                    dic = (Dictionary<char, object>)dic[var];
+                    dic = (Dictionary<char, object>)dic[ch];
                     if (dic.ContainsKey(_endMark))
                     {
                         strBuilder.Append(replaceStr);
@@ -151,7 +151,7 @@ namespace Client.WordsFilter
                 }
                 else
                 {
-                    strBuilder.Append(var);
+                    strBuilder.Append(ch);
                 }
             }
             return strBuilder.ToString();
