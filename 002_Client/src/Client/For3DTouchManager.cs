@@ -78,20 +78,20 @@ namespace Client
         public bool IsMousePosIn(GameObject go)
         {
             Transform transform = go.transform;
-            BoxCollider component = go.GetComponent<BoxCollider>();
-            if (component != null)
+            BoxCollider boxCollider = go.GetComponent<BoxCollider>();
+            if (boxCollider != null)
             {
                 // Bounds use position, collider center and size times lossyScale only, so rotation
                 // and z are not applied. E.g. x 1, center 0, size 2, scale 0.5 gives 0.5 to 1.5.
-                float num = transform.position.x + (-component.size.x / 2f + component.center.x) * transform.lossyScale.x;
-                float num2 = transform.position.x + (component.size.x / 2f + component.center.x) * transform.lossyScale.x;
-                float num3 = transform.position.y + (-component.size.y / 2f + component.center.y) * transform.lossyScale.y;
-                float num4 = transform.position.y + (component.size.y / 2f + component.center.y) * transform.lossyScale.y;
+                float minX = transform.position.x + (-boxCollider.size.x / 2f + boxCollider.center.x) * transform.lossyScale.x;
+                float maxX = transform.position.x + (boxCollider.size.x / 2f + boxCollider.center.x) * transform.lossyScale.x;
+                float minY = transform.position.y + (-boxCollider.size.y / 2f + boxCollider.center.y) * transform.lossyScale.y;
+                float maxY = transform.position.y + (boxCollider.size.y / 2f + boxCollider.center.y) * transform.lossyScale.y;
                 Camera uiCamera = UICameraManager.Instance.GetUICamera(UILayer.Dialog);
                 // The pointer is mapped through the Dialog layer camera, so the test fits objects
                 // seen by that camera.
-                Vector3 vector = uiCamera.ScreenToWorldPoint(Input.mousePosition);
-                if (vector.x >= num && vector.x <= num2 && vector.y >= num3 && vector.y <= num4)
+                Vector3 pointerPos = uiCamera.ScreenToWorldPoint(Input.mousePosition);
+                if (pointerPos.x >= minX && pointerPos.x <= maxX && pointerPos.y >= minY && pointerPos.y <= maxY)
                 {
                     return true;
                 }

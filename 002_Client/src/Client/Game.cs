@@ -408,8 +408,7 @@ namespace Client
                 return string.Empty;
 
             // A value that is not a string comes back as null here, not as an empty string.
-            string text = value as string;
-            return text;
+            return value as string;
         }
 
         public bool IsInitialLuaDone { get; private set; }

@@ -63,8 +63,8 @@ namespace Client
         {
             tooShort = false;
             tooLong = false;
-            int num = 0;
-            int num2 = 0;
+            int width = 0;
+            int fitCount = 0;
             for (int i = 0; i < str.Length; i++)
             {
                 string value = str.Substring(i, 1);
@@ -73,29 +73,29 @@ namespace Client
                 int byteCount = System.Text.Encoding.Default.GetByteCount(value);
                 if (byteCount >= 2)
                 {
-                    num += 2;
+                    width += 2;
                 }
                 else
                 {
-                    num++;
+                    width++;
                 }
-                // Counting stops once the limit is passed, so num2 never exceeds the number of
+                // Counting stops once the limit is passed, so fitCount never exceeds the number of
                 // characters that fit.
-                if (num <= 34)
+                if (width <= 34)
                 {
-                    num2++;
+                    fitCount++;
                 }
             }
-            if (num < 3)
+            if (width < 3)
             {
                 tooShort = true;
             }
-            else if (num > 34)
+            else if (width > 34)
             {
                 tooLong = true;
             }
-            Console.WriteLine("字符串：" + str + "\n总长度(包括英文1个长度，中文和全角2个长度):" + num.ToString() + "英文1个，中文2个\n合规长度:" + num2.ToString() + "(中文长度算2)\ntooShort:" + tooShort.ToString() + "\ntooLong:" + tooLong.ToString());
-            return str.Substring(0, num2);
+            Console.WriteLine("字符串：" + str + "\n总长度(包括英文1个长度，中文和全角2个长度):" + width.ToString() + "英文1个，中文2个\n合规长度:" + fitCount.ToString() + "(中文长度算2)\ntooShort:" + tooShort.ToString() + "\ntooLong:" + tooLong.ToString());
+            return str.Substring(0, fitCount);
         }
     }
 }

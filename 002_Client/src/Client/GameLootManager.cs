@@ -331,10 +331,10 @@ namespace Client
             // skipped in both passes.
             foreach (var info in _multiStagePickedLoots)
             {
-                var array = info.Value;
-                if (array != null)
+                var stageLoots = info.Value;
+                if (stageLoots != null)
                 {
-                    length += array.Length;
+                    length += stageLoots.Length;
                 }
             }
             var picked = new int[length];
@@ -343,14 +343,14 @@ namespace Client
             foreach (var stagePair in _multiStagePickedLoots)
             {
                 int stageID = stagePair.Key;
-                var array = _multiStagePickedLoots[stageID];
-                if (array != null)
+                var stageLoots = _multiStagePickedLoots[stageID];
+                if (stageLoots != null)
                 {
-                    for (int i = 0; i < array.Length; i++)
+                    for (int i = 0; i < stageLoots.Length; i++)
                     {
-                        picked[start + i] = array[i] + (stageID * s_UnitIDRangeMask);
+                        picked[start + i] = stageLoots[i] + (stageID * s_UnitIDRangeMask);
                     }
-                    start += array.Length;
+                    start += stageLoots.Length;
                 }
             }
             #endregion

@@ -542,8 +542,8 @@ namespace Client
                         alive.rotation = unit.GetTransformObject().GetRotation();
                     }
 
-                    var list = m.aliveStageUnits[type];
-                    list.Add(alive);
+                    var aliveUnits = m.aliveStageUnits[type];
+                    aliveUnits.Add(alive);
                 }
             }
 
@@ -573,10 +573,10 @@ namespace Client
 
             var e = m.aliveStageUnits.GetEnumerator();
             while (e.MoveNext()) {
-                var list = e.Current.Value;
+                var aliveUnits = e.Current.Value;
 
-                for (int i = 0; i < list.Count; ++i) {
-                    var alive = list[i];
+                for (int i = 0; i < aliveUnits.Count; ++i) {
+                    var alive = aliveUnits[i];
 
                     // This goes through the override, so each restored battle unit fires
                     // CreatBattleStageUnitEvent again.

@@ -18,23 +18,23 @@ namespace Client
         public static int GetMousePosition(IntPtr L)
         {
             // Takes no arguments and pushes the mouse position in screen pixels.
-            int num = LuaDLL.lua_gettop(L);
-            if (num == 0)
+            int argCount = LuaDLL.lua_gettop(L);
+            if (argCount == 0)
             {
                 Lua.LuaManager.Push(L, Input.mousePosition);
                 return 1;
             }
-            LuaDLL.luaL_error(L, "error argument! only zero param need. count of param=" + num);
+            LuaDLL.luaL_error(L, "error argument! only zero param need. count of param=" + argCount);
             return 0;
         }
 
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         public static int GetTouchPosition(IntPtr L)
         {
-            int num = LuaDLL.lua_gettop(L);
-            if (num != 1)
+            int argCount = LuaDLL.lua_gettop(L);
+            if (argCount != 1)
             {
-                LuaDLL.luaL_error(L, "error argument! only zero param need. count of param=" + num);
+                LuaDLL.luaL_error(L, "error argument! only zero param need. count of param=" + argCount);
                 return 0;
             }
             int number = (int)Lua.LuaManager.GetNumber(L, 1);

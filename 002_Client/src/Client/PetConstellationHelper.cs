@@ -232,7 +232,7 @@ namespace Client
         {
             // The left list is copied so neither input is changed. Right entries add to each left
             // entry of the same type, and types not in the left list are added at the end.
-            StatUpList list = new StatUpList();
+            StatUpList sum = new StatUpList();
             List<TableTypeValue> lefts = left.tables;
             List<TableTypeValue> rights = right.tables;
             for(int i = 0; i < lefts.Count; i++)
@@ -240,9 +240,9 @@ namespace Client
                 TableTypeValue tv = new TableTypeValue();
                 tv.type = lefts[i].type;
                 tv.value = lefts[i].value;
-                list.tables.Add(tv);
+                sum.tables.Add(tv);
             }
-            List<TableTypeValue> tables = list.tables;
+            List<TableTypeValue> tables = sum.tables;
             for (int j = 0; j < rights.Count; j++)
             {
                 bool found = false;
@@ -259,10 +259,10 @@ namespace Client
                     TableTypeValue newTV = new TableTypeValue();
                     newTV.type = rights[j].type;
                     newTV.value = rights[j].value;
-                    list.tables.Add(newTV);
+                    sum.tables.Add(newTV);
                 }
             }
-            return list;
+            return sum;
         }
 
         #endregion

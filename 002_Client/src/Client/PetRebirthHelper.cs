@@ -154,11 +154,11 @@ namespace Client
                 PropsItemTemplate shrimp = ItemBaseTemplate.GetTemplate(shrimpIds[i]) as PropsItemTemplate;
                 // This is a greedy breakdown from the largest shrimp down. With shrimps worth 100
                 // and 30, exp 270 gives 2 and 2, and the 10 left over is lost.
-                int num = exp / shrimp.param2;
+                int shrimpCount = exp / shrimp.param2;
                 exp = exp % shrimp.param2;
-                if (num > 0)
+                if (shrimpCount > 0)
                 {
-                    ItemIdNum itemIdNum = new ItemIdNum(shrimp.id, num);
+                    ItemIdNum itemIdNum = new ItemIdNum(shrimp.id, shrimpCount);
                     shrimpIdNums.Add(itemIdNum);
                 }
             }

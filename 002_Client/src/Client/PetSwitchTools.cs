@@ -189,13 +189,13 @@ namespace Client
 
             // The detailed message is replaced by the short one on success, so only failures log
             // team and order.
-            string str = string.Format("0.Try HandSwitch:RESULT={0},teamId={1}, petOrder={2}", ret, teamId, petOrder);
+            string message = string.Format("0.Try HandSwitch:RESULT={0},teamId={1}, petOrder={2}", ret, teamId, petOrder);
             if (ret == true)
             {
-                str = string.Format("-----------:RESULT={0}", ret);
+                message = string.Format("-----------:RESULT={0}", ret);
                 _lastSwitchPetTime = UnityEngine.Time.time;
             }
-            Console.WriteLine(str);
+            Console.WriteLine(message);
         }
 
         /// <summary>
@@ -219,13 +219,13 @@ namespace Client
                 ret = PetSwitchTools.AutoSwitch(playerUnit, out teamId, out petOrder);
             }
 
-            string str = string.Format("1.Try AutoSwitch:RESULT={0},teamId={1}, petOrder={2}", ret, teamId, petOrder);
+            string message = string.Format("1.Try AutoSwitch:RESULT={0},teamId={1}, petOrder={2}", ret, teamId, petOrder);
             if (ret == true)
             {
-                str = string.Format("-----------:RESULT={0}", ret);
+                message = string.Format("-----------:RESULT={0}", ret);
                 _lastSwitchPetTime = UnityEngine.Time.time;
             }
-            Console.WriteLine(str);
+            Console.WriteLine(message);
         }
 
         public static float SwitchPetCd

@@ -456,11 +456,11 @@ namespace Client
                 PropsItemTemplate itemTemplate = bagItems[i].GetTemplate() as PropsItemTemplate;
                 if (itemTemplate != null)
                 {
-                    int num = 0;
+                    int fishCount = 0;
                     int itemNum = bagItems[i].GetCount();
                     for (int j = 0; j < itemNum; j++)
                     {
-                        num++;
+                        fishCount++;
                         totalExp += itemTemplate.param2;
                         if (totalExp >= expNeed)
                         {
@@ -469,7 +469,7 @@ namespace Client
                         }
                     }
                     shrimpIds.Add(bagItems[i].GetTemplateID());
-                    expFishNums.Add(num);
+                    expFishNums.Add(fishCount);
                     if (hasExp)
                         break;
                 }

@@ -60,11 +60,11 @@ namespace Client {
 					PlayerPetResonanceConfig conf = _GetPlayerPetResonanceConfig ();
 					if (conf != null) 
 					{
-						var list = conf.player_pet_resonance;
+						var resonances = conf.player_pet_resonance;
 						// Takes the last entry as the highest level, which holds only if the list
 						// is in ascending order; an empty list throws here.
-						int listLastIndex = list.Count - 1;
-						_resonanceLevelMax = list [listLastIndex].id;
+						int listLastIndex = resonances.Count - 1;
+						_resonanceLevelMax = resonances [listLastIndex].id;
 					}
 				}
 				return _resonanceLevelMax;
@@ -108,12 +108,12 @@ namespace Client {
                 return null;
             }
 
-            var list = conf.player_pet_resonance;
-            for (int i = list.Count - 1; i >= 0; i--)
+            var resonances = conf.player_pet_resonance;
+            for (int i = resonances.Count - 1; i >= 0; i--)
             {
-                if (list[i].id == resonance_id)
+                if (resonances[i].id == resonance_id)
                 {
-                    return list[i];
+                    return resonances[i];
                 }
             }
             return null;
@@ -127,16 +127,16 @@ namespace Client {
 				return null;
 			}
             
-            var list = conf.player_pet_resonance;
+            var resonances = conf.player_pet_resonance;
 			// Walks from the last entry down, so the list is taken to be sorted by ascending
 			// sum_of_pets_combat_power; the first threshold not above the power wins. Example:
 			// thresholds 0, 1000, 5000 and power 3200 give the 1000 entry.
-			for(int i = list.Count - 1; i >= 0;i--)
+			for(int i = resonances.Count - 1; i >= 0;i--)
 			{
-                var cp = list[i].sum_of_pets_combat_power;
+                var cp = resonances[i].sum_of_pets_combat_power;
 				if(petCombatPower >= cp)
 				{
-                    return list[i];
+                    return resonances[i];
 				}
 			}
 			// Power below the lowest threshold matches no level.

@@ -52,9 +52,9 @@ namespace Client
 
         public int[] GetSpellIDs()
         {
-            int[] array = new int[_spells.Count];
-            _spells.Keys.CopyTo(array, 0);
-            return array;
+            int[] spellIDs = new int[_spells.Count];
+            _spells.Keys.CopyTo(spellIDs, 0);
+            return spellIDs;
         }
 
         /// <summary>

@@ -39,13 +39,13 @@ namespace Client
                     }
                 }
             }
-            List<LuaStatisticsData> list = new List<LuaStatisticsData>();
+            List<LuaStatisticsData> records = new List<LuaStatisticsData>();
             foreach (LuaStatisticsData data3 in dictionary.Values)
             {
-                list.Add(data3);
+                records.Add(data3);
             }
-            list.Sort(new Comparison<LuaStatisticsData>(_BattleRecordComparison));
-            return list.ToArray();
+            records.Sort(new Comparison<LuaStatisticsData>(_BattleRecordComparison));
+            return records.ToArray();
         }
 
         /// <summary>
@@ -94,19 +94,19 @@ namespace Client
                     }
                 }
             }
-            List<LuaStatisticsData> list = new List<LuaStatisticsData>();
+            List<LuaStatisticsData> blueRecords = new List<LuaStatisticsData>();
             foreach (LuaStatisticsData data2 in dictionary.Values)
             {
-                list.Add(data2);
+                blueRecords.Add(data2);
             }
-            list.Sort(new Comparison<LuaStatisticsData>(_BattleRecordComparison));
-            List<LuaStatisticsData> list2 = new List<LuaStatisticsData>();
+            blueRecords.Sort(new Comparison<LuaStatisticsData>(_BattleRecordComparison));
+            List<LuaStatisticsData> redRecords = new List<LuaStatisticsData>();
             foreach (LuaStatisticsData data3 in dictionary2.Values)
             {
-                list2.Add(data3);
+                redRecords.Add(data3);
             }
-            list2.Sort(new Comparison<LuaStatisticsData>(_BattleRecordComparison));
-            return new LuaPVPStatisticsData { buleData = list.ToArray(), redData = list2.ToArray() };
+            redRecords.Sort(new Comparison<LuaStatisticsData>(_BattleRecordComparison));
+            return new LuaPVPStatisticsData { buleData = blueRecords.ToArray(), redData = redRecords.ToArray() };
         }
 
         /// <summary>

@@ -196,17 +196,17 @@ namespace Client
                     {
                         for (int i = 0; i < itemMoneyList.Count; i++)
                         {
-                            long num = itemMoneyList[i].moneyValue;
+                            long moneyValue = itemMoneyList[i].moneyValue;
                             switch (itemMoneyList[i].moneyType)
                             {
                                 case MoneyType.Gold:
-                                    award.gold = num;
+                                    award.gold = moneyValue;
                                     break;
                                 case MoneyType.Diamond:
-                                    award.diamond = num;
+                                    award.diamond = moneyValue;
                                     break;
                                 case MoneyType.CommonPetPiece:
-                                    award.petPiece = num;
+                                    award.petPiece = moneyValue;
                                     break;
                             }
                         }
