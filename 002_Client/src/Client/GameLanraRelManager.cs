@@ -368,18 +368,18 @@ namespace Client
             string s = BitConverter.ToString(bytes).Replace("-", String.Empty);
             char[] chars = s.ToLower ().ToCharArray();
 
-            string str = string.Empty;
+            string hex = string.Empty;
 
             for (int i = 0; i < s.Length; i++)
             {
-                str += chars[i];
+                hex += chars[i];
                 if ((i + 1) % 8 == 0 && i != s.Length - 1)
                 {
-                    str += " ";
+                    hex += " ";
                 }
             }
 
-            return str;
+            return hex;
         }
 
         // 发送登入握手消息

@@ -235,8 +235,8 @@ namespace Client
             int id;
             int order;
             // A current pet that maps to no team is handled the same way as all pets dead.
-            bool flag2 = this._playerUnit.pit.GetTeamIdOrder(this._playerUnit.pit.CurrentPetCharacterId, out id, out order);
-            if (flag2)
+            bool hasTeam = this._playerUnit.pit.GetTeamIdOrder(this._playerUnit.pit.CurrentPetCharacterId, out id, out order);
+            if (hasTeam)
             {
                 this._HandleOnPetSwitch(id, order);
             }

@@ -47,13 +47,13 @@ namespace Client
         /// </summary>
         public void Refresh(bool needSort)
         {
-            int num = 0;
+            int rowIndex = 0;
             foreach (TrainingDamageRecord record in TrainingStatistics.CasterDamageRecordDict.Values)
             {
                 LuaTrainingData data;
-                if (this._dataList.Count > num)
+                if (this._dataList.Count > rowIndex)
                 {
-                    data = this._dataList[num];
+                    data = this._dataList[rowIndex];
                 }
                 else
                 {
@@ -76,7 +76,7 @@ namespace Client
                     data.DPS = record.CastDamage / (record.EndTime - record.StartTime);
                 }
                 data.CastDamage = record.CastDamage;
-                num++;
+                rowIndex++;
             }
             if (needSort)
             {

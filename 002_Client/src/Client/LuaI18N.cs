@@ -21,10 +21,10 @@ namespace Client
             }
             if (_dictionary != null)
             {
-                string str = _dictionary[key] as string;
-                if (!string.IsNullOrEmpty(str))
+                string localized = _dictionary[key] as string;
+                if (!string.IsNullOrEmpty(localized))
                 {
-                    return str;
+                    return localized;
                 }
             }
             // Falls back to the key itself, so a missing, empty or non-string entry shows the raw

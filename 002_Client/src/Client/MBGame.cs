@@ -162,8 +162,8 @@ namespace Client
         private IEnumerator _CoExecuteQuickAction(string para)
         {
             yield return null;
-            For3DTouchManager str = For3DTouchManager.Instance;
-            str.ExecuteQuickAction(para);
+            For3DTouchManager touchManager = For3DTouchManager.Instance;
+            touchManager.ExecuteQuickAction(para);
         }
     }
 }

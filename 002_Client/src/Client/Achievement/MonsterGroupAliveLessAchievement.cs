@@ -24,14 +24,14 @@ namespace Client.Achievement
         
         public override void SyncCurrent()
         {
-            List<StageUnitMetadata> list = new List<StageUnitMetadata>();
+            List<StageUnitMetadata> groupUnits = new List<StageUnitMetadata>();
             // Fills the set with every unit in the group that has not died yet, so units killed
             // before the achievement became active, or since the last sync, are left out.
-            StageManager.Instance.CurrentStage.template.GetStageUnitMetadataList(_groupID,ref list);
-            for (int index = 0; index < list.Count; ++index)
+            StageManager.Instance.CurrentStage.template.GetStageUnitMetadataList(_groupID,ref groupUnits);
+            for (int index = 0; index < groupUnits.Count; ++index)
             {
-                if (!GameStageUnitManager.Instance.IsDeadMonster(list[index].id))
-                    _targets.Add(list[index].id);
+                if (!GameStageUnitManager.Instance.IsDeadMonster(groupUnits[index].id))
+                    _targets.Add(groupUnits[index].id);
             }
         }
 
