@@ -207,8 +207,7 @@ namespace Client {
                     // output needs more.
                     using (var outputStream = new System.IO.MemoryStream(bytes.Length * 2)) {
                         param.decompressor.Decompress(inputStream, outputStream);
-                        var result = outputStream.ToArray();
-                        return result;
+                        return outputStream.ToArray();
                     }
                 }
             } catch (Exception ex) {

@@ -126,8 +126,7 @@ namespace Client
 
         protected string _MakeFullPath(string filename)
         {
-            var fullname = os.path.join(PathTools.DefaultBasePath, filename);
-            return fullname;
+            return os.path.join(PathTools.DefaultBasePath, filename);
         }
 
         private string _RecordOldAppDigest()
@@ -202,8 +201,7 @@ namespace Client
             if (lines.Length > AutoUpdaterSettings.VersionIndexInVersionFile)
             {
                 var versionName = lines[AutoUpdaterSettings.VersionIndexInVersionFile];
-                var ok = int.TryParse(versionName, out serverGameVersion);
-                return ok;
+                return int.TryParse(versionName, out serverGameVersion);
             }
 
             return false;

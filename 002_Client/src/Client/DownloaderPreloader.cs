@@ -517,8 +517,7 @@ namespace Client
                     using (MemoryStream stream2 = new MemoryStream(bytes.Length))
                     {
                         param.decompressor.Decompress(stream, stream2);
-                        byte[] buffer = stream2.ToArray();
-                        return buffer;
+                        return stream2.ToArray();
                     }
                 }
             }

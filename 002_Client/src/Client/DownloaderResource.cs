@@ -354,8 +354,7 @@ namespace Client
 						using (var dest = new MemoryStream(bytes.Length))
 						{
 							param.decompressor.Decompress(src, dest);
-							var data = dest.ToArray();
-							return data;
+							return dest.ToArray();
 						}
 					}
 				}

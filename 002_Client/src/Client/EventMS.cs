@@ -15,14 +15,12 @@ namespace Client
         /// </summary>
         public string GetCreateRoleMS()
         {
-            var ms = Client.Account.AccountManager.Instance.CurrentRole.SelectedRoleShowInfo.createMS.ToString();
-            return ms;
+            return Client.Account.AccountManager.Instance.CurrentRole.SelectedRoleShowInfo.createMS.ToString();
         }
 
         public string GetServerOpenMS()
         {
-            var ms = GameSyncTimeManager.Instance.GetServerStartMS().ToString();
-            return ms;
+            return GameSyncTimeManager.Instance.GetServerStartMS().ToString();
         }
     }
 }

@@ -1410,8 +1410,7 @@ namespace Client
 
         internal static AsyncOperation UnloadUnusedAssets()
         {
-            AsyncOperation operation = os.UnloadUnusedAssets();
-            return operation;
+            return os.UnloadUnusedAssets();
         }
 
         internal bool IsExtractedFile(string localPathWithDigest)

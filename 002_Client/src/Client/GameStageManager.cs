@@ -92,8 +92,7 @@ namespace Client
             if (_fishManagerTable != null) {
                 LuaInterface.LuaFunction function = _fishManagerTable.GetInstanceFunction("getFishPoolType");
                 if (function != null) {
-                    int type = function.CallFunc().GetInt32(0);
-                    return type;
+                    return function.CallFunc().GetInt32(0);
                 }
             }
             return -1;
@@ -127,8 +126,7 @@ namespace Client
             if (_fishManagerTable != null) {
                 LuaInterface.LuaFunction function = _fishManagerTable.GetInstanceFunction("getUseBaitCount");
                 if (function != null) {
-                    int hookTimes = function.CallFunc().GetInt32(0);
-                    return hookTimes;
+                    return function.CallFunc().GetInt32(0);
                 }
             }
             return 0;

@@ -60,8 +60,7 @@ namespace Client {
             // after ClearServerTime.
             if (_serverStartForCalculateUTCOff != DateTimeOffset.MinValue) {
                 TimeSpan s = _serverStartForCalculateUTCOff.Subtract(_standardInitTime);
-                long ms = (long)s.TotalMilliseconds;
-                return ms;
+                return (long)s.TotalMilliseconds;
             }
             return -1;
         }
@@ -100,8 +99,7 @@ namespace Client {
                 // If the role lookup failed, the field is still MinValue and the result is a large
                 // negative number, not -1.
                 TimeSpan s = _roleStartForCalculateUTCOff.Subtract(_standardInitTime);
-                long ms = (long)s.TotalMilliseconds;
-                return ms;
+                return (long)s.TotalMilliseconds;
             }
             return -1;
         }
@@ -112,8 +110,7 @@ namespace Client {
                 // The elapsed time comes from the local wall clock, so changing the device clock
                 // shifts the derived server time.
                 TimeSpan s = System.DateTime.Now.Subtract(_gameStartTime);
-                DateTimeOffset dto = _curUTCOffTime + s;
-                return dto;
+                return _curUTCOffTime + s;
             }
             return DateTimeOffset.MinValue;
         }
@@ -121,8 +118,7 @@ namespace Client {
         public long GetCurUTCTimeMS() {
             DateTimeOffset dto = GetCurUTCTimeOff();
             if (dto != DateTimeOffset.MinValue) {
-                long ms = (long)(dto.Subtract(_standardInitTime).TotalMilliseconds);
-                return ms;
+                return (long)(dto.Subtract(_standardInitTime).TotalMilliseconds);
             }
             return -1;
         }
@@ -132,8 +128,7 @@ namespace Client {
             // This checks _curUTCOffTime instead of dto, but both are reset together, so either
             // one shows the unsynced state.
             if (_curUTCOffTime != DateTimeOffset.MinValue) {
-                DateTimeOffset serverOff = dto.AddMilliseconds(_serverZone);
-                return serverOff;
+                return dto.AddMilliseconds(_serverZone);
             }
             return DateTimeOffset.MinValue;
         }
@@ -168,8 +163,7 @@ namespace Client {
         private DateTimeOffset GetCurLocalTime() {
             DateTimeOffset dto = GetCurUTCTimeOff();
             if (dto != DateTimeOffset.MinValue) {
-                DateTimeOffset local = dto.AddMilliseconds(_serverZone);
-                return local;
+                return dto.AddMilliseconds(_serverZone);
             }
             return DateTimeOffset.MinValue;
         }
@@ -187,8 +181,7 @@ namespace Client {
                 }
                 // Unlike the server-info variant, this allocates a new array every time and has no
                 // seconds field.
-                int[] info = new int[] { local.Year, local.Month, local.Day, local.Hour, local.Minute, week };
-                return info;
+                return new int[] { local.Year, local.Month, local.Day, local.Hour, local.Minute, week };
             }
             return null;
         }
@@ -222,8 +215,7 @@ namespace Client {
                 if (week == 0) {
                     week = 7;
                 }
-                int[] info = new int[] { local.Year, local.Month, local.Day, local.Hour, local.Minute, week };
-                return info;
+                return new int[] { local.Year, local.Month, local.Day, local.Hour, local.Minute, week };
             }
             return null;
         }
@@ -237,8 +229,7 @@ namespace Client {
                 // serverMs is in the server zone; the offset is taken off to get UTC, and the
                 // callee then adds it back.
                 long utcms = (long)(span.TotalMilliseconds - _serverZone);
-                int[] info = GetLocalTimeInfoByUTCMS(utcms);
-                return info;
+                return GetLocalTimeInfoByUTCMS(utcms);
             }
             return null;
         }

@@ -33,8 +33,7 @@ namespace Client {
             DateTimeOffset tmp = _standardInitTime + span;
             // The offsets are added to the given instant; they are not counted from midnight.
             tmp = tmp.AddDays(day).AddHours(hour).AddMinutes(min).AddSeconds(secode);
-            double res = tmp.Subtract(_standardInitTime).TotalMilliseconds;
-            return res;
+            return tmp.Subtract(_standardInitTime).TotalMilliseconds;
         }
     }
 }

@@ -26,8 +26,7 @@ namespace Client
             {
                 LuaFunction func = LuaManager.Instance.GetLuaFunction(Singleton<LocaleManager>.Instance.GetText(9964));
                 // Throws if the loader function is missing; only a null table result is handled.
-                LuaTable table = func.CallFunc(_SpellManagerScript).GetObject() as LuaTable;
-                return table;
+                return func.CallFunc(_SpellManagerScript).GetObject() as LuaTable;
             } 
             public static void Clear()
             {
@@ -59,8 +58,7 @@ namespace Client
             public static LuaTable GetGuildManger()
             {
                 LuaFunction func = LuaManager.Instance.GetLuaFunction(Singleton<LocaleManager>.Instance.GetText(9964));
-                LuaTable table = func.CallFunc(guildMangerScript).GetObject() as LuaTable;
-                return table;
+                return func.CallFunc(guildMangerScript).GetObject() as LuaTable;
             }
 
             public static void Clear()

@@ -25,8 +25,7 @@ namespace Client
                 LuaFunction func = LuaManager.Instance.GetLuaFunction(Singleton<LocaleManager>.Instance.GetText(9964));
                 // Throws if the loader function is missing; callers only guard against a null
                 // table, not a null function.
-                LuaTable table = func.CallFunc(godStoneMangerScript).GetObject() as LuaTable;
-                return table;
+                return func.CallFunc(godStoneMangerScript).GetObject() as LuaTable;
             } 
             public static void Clear()
             {

@@ -117,8 +117,7 @@ namespace Client
         {
             // 是否为跟随宠物
             HostPlayerPetsInfo hostPetsInfo = PlayerPetsInfoManager.Instance.GetHostPetsInfo();
-            bool isFollowing = hostPetsInfo.IsFollowPet(petId);
-            return isFollowing;
+            return hostPetsInfo.IsFollowPet(petId);
         }
 
         public bool IsEverythingAlright(ref List<int> wrongTeam)
@@ -280,18 +279,15 @@ namespace Client
         }
         private int _GetTeamId(int petIndex)
         {
-            int teamId = (petIndex - 1) / 2;
-            return teamId;
+            return (petIndex - 1) / 2;
         }
         private int _GetPetOrder(int petIndex)
         {
-            int petOrder = (petIndex - 1) % 2;
-            return petOrder;
+            return (petIndex - 1) % 2;
         }
         private PetDutyEnum _GetPetDutyEnum(int petIndex)
         {
-            PetDutyEnum dutyEnum = ((petIndex - 1) % 2 == 0) ? PetDutyEnum.Master : PetDutyEnum.Slave;
-            return dutyEnum;
+            return ((petIndex - 1) % 2 == 0) ? PetDutyEnum.Master : PetDutyEnum.Slave;
         }
     }
 

@@ -183,8 +183,7 @@ namespace Client
                 {
                     // The skill id offset from the vice stars is added to the table id, so a table
                     // id of 1000 with an offset of 2 gives 1002.
-                    ConstellationCombineSkill skill = new ConstellationCombineSkill(combineSkill[i], skillIdAdd, passiveSkillIdAdd);
-                    return skill;
+                    return new ConstellationCombineSkill(combineSkill[i], skillIdAdd, passiveSkillIdAdd);
                 }
             }
             return null;

@@ -62,8 +62,7 @@ namespace Client
             // The yield is truncated toward zero. For example, 7 pieces at rate 0.5 give 3.5,
             // which becomes 3 common pet pieces.
             int nowPropValue = (int)(nowPieceNum * GetDecomposePetPiece2GenPieceRate(petId));
-            Money moneyGenPiece = new Money(MoneyType.CommonPetPiece, nowPropValue);
-            return moneyGenPiece;
+            return new Money(MoneyType.CommonPetPiece, nowPropValue);
         }
 
         public static float GetDecomposePetPiece2GenPieceRate(int petId)
@@ -116,8 +115,7 @@ namespace Client
         private static SinglePetInfo _getSinglePetInfo(int petId)
         {
             HostPlayerPetsInfo petsInfo = PlayerInfoManager.Instance.GetHostPlayerInfo().Pets as HostPlayerPetsInfo;
-            SinglePetInfo info = petsInfo.GetSinglePetInfo(petId);
-            return info;
+            return petsInfo.GetSinglePetInfo(petId);
         }
 
         #endregion

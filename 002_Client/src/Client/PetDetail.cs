@@ -263,8 +263,7 @@ namespace Client
         {
             if (this.gradationStatTemplate != null && this._gradation < gradationStatTemplate.gradation.Count)
             {
-                Metadata.PetGradationStatUp statUp = this.gradationStatTemplate.gradation[this._gradation];
-                return statUp;
+                return this.gradationStatTemplate.gradation[this._gradation];
             }
             return null;
         }

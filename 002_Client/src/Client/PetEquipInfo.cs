@@ -30,8 +30,7 @@ namespace Client
         {
             if (this._equipItem != null)
             {
-                Metadata.EquipItemTemplate temp = this._equipItem.GetTemplate();
-                return temp;
+                return this._equipItem.GetTemplate();
             }
             return null;
         }

@@ -137,15 +137,13 @@ namespace Client
         public static bool ShowEquipArrowHint()
         {
             var equipItemsInBag = PetEquipHelper.GetPetEquipItemInBag();
-            bool isEquipUp = PetEquipHelper.IsPetEquipArrowUp(equipItemsInBag);
-            return isEquipUp;
+            return PetEquipHelper.IsPetEquipArrowUp(equipItemsInBag);
         }
         // 添加 幻宠装备 入口 - 仅用于和幻宠装备图标显示，而仅不是隶属和幻宠需求
         public static bool ShowEquipNewHint()
         {
             var equipItemsInBag = PetEquipHelper.GetPetEquipItemInBag();
-            bool isNewInBag = PetEquipHelper.HasPlayerBagPetEquipNew(equipItemsInBag);
-            return isNewInBag;
+            return PetEquipHelper.HasPlayerBagPetEquipNew(equipItemsInBag);
         }
 
         public static bool ShowSpellHint()

@@ -125,8 +125,7 @@ namespace Client
             // Rebirth refunds the derated total experience as shrimps, and any remainder is
             // dropped.
             expTotal = (int)(derated);
-            List<ItemIdNum> itemidnums = _getShrimpIdNums(expTotal);
-            return itemidnums;
+            return _getShrimpIdNums(expTotal);
         }
 
         private static int _getExpTotal(int petId)
@@ -269,8 +268,7 @@ namespace Client
                     }
                 }
             }
-            ItemIdNum roe = new ItemIdNum(roeId, roeNum);
-            return roe;
+            return new ItemIdNum(roeId, roeNum);
         }
 
         private static int _getRoeNum(PropsItemTemplate gradationFish)
@@ -380,8 +378,7 @@ namespace Client
         private static SinglePetInfo _getSinglePetInfo(int petId)
         {
             HostPlayerPetsInfo petsInfo = PlayerInfoManager.Instance.GetHostPlayerInfo().Pets as HostPlayerPetsInfo;
-            SinglePetInfo info = petsInfo.GetSinglePetInfo(petId);
-            return info;
+            return petsInfo.GetSinglePetInfo(petId);
         }
 
     }

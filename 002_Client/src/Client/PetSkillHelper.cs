@@ -19,8 +19,7 @@ namespace Client
                 return null;
             }
             PetStarTemplate.PetStarProperty petStarProperty = petStarTemplate.stars[star];
-            PetSkillGroup petSkillGroup = petStarProperty.skillgroup;
-            return petSkillGroup;
+            return petStarProperty.skillgroup;
         }
     }
 }

@@ -159,8 +159,7 @@ namespace Client
         {
             if (playerUnit != null)
             {
-                var ret = playerUnit.pit.TakeCurrentPetAway();
-                return ret;
+                return playerUnit.pit.TakeCurrentPetAway();
             }
             return false;
         }

@@ -138,8 +138,7 @@ namespace Client
         {
             if (index >= 0 && index < this._equipInfos.Length)
             {
-                PetEquipInfo equipInfo = this._equipInfos[index];
-                return equipInfo;
+                return this._equipInfos[index];
             }
             return default(PetEquipInfo);
         }

@@ -30,8 +30,7 @@ namespace Client
 		public static bool IsCompleteGradationUnlockStage()
 		{
 			PetSystemConfig config = MetadataManager.Instance.GetConfig<PetSystemConfig>();
-			bool iscomplete = GameStageUtility.IsCompleted(config.pet_upgrade_unlock_stage_id, 1);
-			return iscomplete;
+			return GameStageUtility.IsCompleted(config.pet_upgrade_unlock_stage_id, 1);
 		}
         /// <summary>
         /// Order matters: unlock stage, then follow-pet check, then detail. A null detail returns

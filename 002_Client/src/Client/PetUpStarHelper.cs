@@ -26,8 +26,7 @@ namespace Client
         
         public static bool IsCompleteStarUnlockStage()
         {
-            bool iscomplete = GameStageUtility.IsCompleted(_SystemConfig.pet_upstar_unlock_stage_id, 1);
-			return iscomplete;
+            return GameStageUtility.IsCompleted(_SystemConfig.pet_upstar_unlock_stage_id, 1);
         }
         
 		public static bool ShowUpStarHint(SinglePetInfo singlePetInfo)

@@ -35,8 +35,7 @@ namespace Client
             // returns null for an empty slot.
             if (_equipItem != null)
             {
-                var template = _equipItem.GetTemplate();
-                return template;
+                return _equipItem.GetTemplate();
             }
             return null;
         }

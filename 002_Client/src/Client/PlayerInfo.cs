@@ -271,8 +271,7 @@ namespace Client
             int index = (int)location;
             if (index >= 0 && index < _equipInfos.Length)
             {
-                var equip = _equipInfos[index];
-                return equip;
+                return _equipInfos[index];
             }
             // Out-of-range locations get an empty entry instead of an exception, so callers must
             // null-check GetEquipItem.

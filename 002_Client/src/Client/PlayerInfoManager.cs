@@ -158,8 +158,7 @@ namespace Client
                 if (currentRole != null && currentRole.SelectedRoleId > 0)
                 {
                     var idRole = currentRole.SelectedRoleId;
-                    var playerInfo = GetPlayerInfo(idRole) as HostPlayerInfo;
-                    return playerInfo;
+                    return GetPlayerInfo(idRole) as HostPlayerInfo;
                 }
             }
             return _hostPlayerInfo;

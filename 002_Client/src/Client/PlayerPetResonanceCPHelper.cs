@@ -29,8 +29,7 @@ namespace Client
             int echo_player_cp = GetPlayerEchoCpByPlayerInfo(playerInfo, resonanceLv);
             int echo_all_cp = echo_player_pet_all_cp + echo_player_cp;
             // Gain is after-resonance minus before, e.g. 1800 − 1500 = 300.
-            int cp = echo_all_cp - origin_cp;
-            return cp;
+            return echo_all_cp - origin_cp;
         }
 
         // 获取人物共鸣前的战力
@@ -72,8 +71,7 @@ namespace Client
                 baseData.AddStat((EquipStatType)stat.stat_type , stat.stat_value);
             }
 
-            int echoCp = baseData.GetCombatPower();
-            return echoCp;
+            return baseData.GetCombatPower();
         }
 
         public static int GetPlayerEchoCpByPlayerInfo(PlayerInfo playerInfo, int resonanceId)
@@ -92,8 +90,7 @@ namespace Client
                 baseData.AddStat((EquipStatType)stat.stat_type, stat.stat_value);
             }
 
-            int echoCp = baseData.GetCombatPower();
-            return echoCp;
+            return baseData.GetCombatPower();
         }
 
         // 获取出战宠物共鸣前总战力

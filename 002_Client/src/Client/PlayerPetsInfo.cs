@@ -463,8 +463,7 @@ namespace Client
             long combatPower = GetCombatPowerPure();
             PlayerPetResonance playerPetResonance = PlayerPetResonanceHelper.GetPlayerPetResonance(combatPower);
             // 0 when no resonance tier matches the summed power.
-            int playerPetResonanceId = playerPetResonance != null ? playerPetResonance.id : 0;
-            return playerPetResonanceId;
+            return playerPetResonance != null ? playerPetResonance.id : 0;
         }
 
         public long GetCombatPowerPure()
@@ -513,16 +512,14 @@ namespace Client
         {
             UIPetsMainController petsMainController = UIControllerManager.Instance.GetController<UIPetsMainController>();
 
-            bool result = petsMainController != null && petsMainController.MatchPetGuideIdToLeftGrid(petId, gridIdx);
-            return result;
+            return petsMainController != null && petsMainController.MatchPetGuideIdToLeftGrid(petId, gridIdx);
         }
 
         public bool IsPetInLeftGrid(int petId, int gridIdx)
         {
             UIPetsMainController petsMainController = UIControllerManager.Instance.GetController<UIPetsMainController>();
 
-            bool result = petsMainController != null && petsMainController.IsPetInLeftGrid(petId, gridIdx);
-            return result;
+            return petsMainController != null && petsMainController.IsPetInLeftGrid(petId, gridIdx);
         }
 
         public List<SinglePetInfo> SinglePetInfoList
@@ -806,8 +803,7 @@ namespace Client
 			// An id of 0 or below means no item, so it returns null without a lookup.
 			if (ItemId > 0)
 			{
-				Metadata.ItemBaseTemplate itemTemplate = ItemBaseTemplate.GetTemplate(ItemId);
-				return itemTemplate;
+				return ItemBaseTemplate.GetTemplate(ItemId);
 			}
 			return null;
 		}

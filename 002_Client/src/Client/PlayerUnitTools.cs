@@ -16,8 +16,7 @@ namespace Client
         {
             HostPlayer hostPlayer = PlayerManager.Instance.GetHostPlayer();
             int iD = hostPlayer.GetCharacterData().ID;
-            PlayerUnit unit = GetPlayerUnit(iD);
-            return unit;
+            return GetPlayerUnit(iD);
         }
 
         /// <summary>
@@ -34,8 +33,7 @@ namespace Client
             StageUnit unit = ClientStageUnitManager.Instance.GetStageUnit(stageID, objectID);
             if (unit != null)
             {
-                PlayerUnit playerUnit = (object)unit as PlayerUnit;
-                return playerUnit;
+                return (object)unit as PlayerUnit;
             }
             return null;
         }

@@ -73,8 +73,7 @@ namespace Client
 		/// </summary>
 		public static string GetRalviLorLangString()
 		{
-			string language = "zh-tw";
-			return language;
+			return "zh-tw";
 		}
 	}
 }

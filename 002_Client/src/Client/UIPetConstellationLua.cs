@@ -181,8 +181,7 @@ namespace Client
         {
             LuaTable luaTable = _RequreLuaTable("UILogic/UIPetConstellation/UIPetConstellationLua");
 
-            LuaFunction luaFunc = luaTable[luaFunctionName] as LuaFunction;
-            return luaFunc;
+            return luaTable[luaFunctionName] as LuaFunction;
         }
 
         /// <summary>

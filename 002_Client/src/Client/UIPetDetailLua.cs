@@ -105,8 +105,7 @@ namespace Client
         {
             var luaFunction = Lua.LuaManager.Instance.GetLuaFunction("Require1");
             var luaResult = luaFunction.CallFunc(tablePath);
-            var mod = luaResult.GetObject() as LuaInterface.LuaTable;
-            return mod;
+            return luaResult.GetObject() as LuaInterface.LuaTable;
         }
     }
 }

@@ -28,16 +28,14 @@ namespace Client
             int ret;
             // If the script returns nothing readable the default 0 is used, which maps to None.
             result.TryGetInt(out ret, 0);
-            var type = (PieceBagAttentionType)ret;
-            return type;
+            return (PieceBagAttentionType)ret;
         }
         
         static LuaTable _RequreLuaTable(string tablePath)
         {
             LuaFunction requireFunc = Lua.LuaManager.Instance.GetLuaFunction("Import");
             LuaResult result = requireFunc.CallFunc(tablePath);
-            LuaTable tb = result.GetObject() as LuaTable;
-            return tb;
+            return result.GetObject() as LuaTable;
         }
 
 

@@ -245,8 +245,7 @@ namespace Client
                 {
                     LuaFunction requireFunc = Lua.LuaManager.Instance.GetLuaFunction("Import");
                     LuaResult result = requireFunc.CallFunc(tablePath);
-                    LuaTable tb = result.GetObject() as LuaTable;
-                    return tb;
+                    return result.GetObject() as LuaTable;
 
                 }
 
@@ -283,8 +282,7 @@ namespace Client
                         return null;
                     }
 
-                    LuaFunction fun = tbl.GetFunction(function);
-                    return fun;
+                    return tbl.GetFunction(function);
                 }
 
 

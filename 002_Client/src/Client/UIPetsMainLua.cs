@@ -103,8 +103,7 @@ namespace Client
 			LuaInterface.LuaFunction requreFunction = Lua.LuaManager.Instance.GetLuaFunction("RequireLuaTable");
 			LuaInterface.LuaResult result = requreFunction.CallFunc(tablePath);
 
-			LuaInterface.LuaTable table = result.GetObject() as LuaInterface.LuaTable;
-			return table;
+			return result.GetObject() as LuaInterface.LuaTable;
 		}
 	}
 }

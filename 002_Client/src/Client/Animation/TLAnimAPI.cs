@@ -875,8 +875,7 @@ namespace Client.Animation
                         GadgetTemplate gadgetTemplate = MetadataManager.Instance.GetTemplate<GadgetTemplate>(gadgetMetaData.gadgetTemplateID);
                         if (gadgetTemplate != null && gadgetTemplate.id == id)
                         {
-                            string gadgetName = string.Format("{0} ({1})", gadgetTemplate.present.Name, gadgetMetaData.id);
-                            return gadgetName;
+                            return string.Format("{0} ({1})", gadgetTemplate.present.Name, gadgetMetaData.id);
                         }
                     }
                 }

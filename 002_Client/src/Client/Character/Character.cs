@@ -771,8 +771,7 @@ namespace Client.Character
 
         public HPChangeInfo ChangeHealthPointValue(float delta, bool absolute = true, bool relativeCurrent = false)
         {
-            HPChangeInfo    hpChangeInfo   = _ChangeHealthPointValueHelper( null, delta, absolute, relativeCurrent );
-            return hpChangeInfo;
+            return _ChangeHealthPointValueHelper( null, delta, absolute, relativeCurrent );
         }
 
         public void ChangeHealthPointValue(ISkillCaster caster, float delta, bool absolute = true, bool relativeCurrent = false)
@@ -993,8 +992,7 @@ namespace Client.Character
                 case "ARMOR_DAMAGE_REDUCTION":
                     // Armor reduction is clamped to 0..1 so it can never add damage or exceed full
                     // reduction.
-                    float ArmorReduceRate = (float)Math.Min(Math.Max(0f, GetCharacterData().ArmorDamageReduction.Value), 1f);
-                    return ArmorReduceRate;
+                    return (float)Math.Min(Math.Max(0f, GetCharacterData().ArmorDamageReduction.Value), 1f);
                 case "WEAPON_VALUE":
                     return GetCharacterData().WeaponAttackPoint.Value;
                 case "WEAPON_MIN_ATTACK_POINT":

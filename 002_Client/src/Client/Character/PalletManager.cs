@@ -51,8 +51,7 @@ namespace Client.Character
 
                 if (!_iteratingPendingList)
                 {
-                    bool hasNext = _palletsEnumerator.MoveNext();
-                    return hasNext;
+                    return _palletsEnumerator.MoveNext();
                 }
                 return false;
             }

@@ -408,8 +408,7 @@ namespace Client.GameFSM
 			WebArgument arg = new WebArgument();
 			arg.localPath = localPath;
 			arg.flags = WebFlags.DontUseAssetBundleMemoryCache | WebFlags.DontCache;
-			WebItem web = WebManager.LoadWebItem(arg, null);
-			return web;
+			return WebManager.LoadWebItem(arg, null);
 		}
 		
 		private bool _loaded = false;

@@ -338,8 +338,7 @@ namespace Client.SkillSubCaster
 					}
 
 					// 返回施法者的位置和偏移。
-					Vector3 srcPos = casterEntity.GetPosition() + casterEntity.GetRotation() * Content.RelativePosition;
-					return srcPos;
+					return casterEntity.GetPosition() + casterEntity.GetRotation() * Content.RelativePosition;
 				}
 
 				return Content.GetPosition();

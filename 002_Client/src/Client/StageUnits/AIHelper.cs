@@ -80,8 +80,7 @@ namespace Client.StageUnits
             }
 
             // 在技能列表中
-            var isOk = CheckSkillCanCast(caster, skill.ID, ref reason);
-            return isOk;
+            return CheckSkillCanCast(caster, skill.ID, ref reason);
         }
 
         public static bool CheckSkillCanCast(Character.Character caster, int skillID, ref int reason)
@@ -168,8 +167,7 @@ namespace Client.StageUnits
             var unit = finder.GetActor(target) as StageUnit;
             if (unit != null)
             {
-                var transform = unit.GetTransformObject();
-                return transform;
+                return unit.GetTransformObject();
             }
             return null;
         }

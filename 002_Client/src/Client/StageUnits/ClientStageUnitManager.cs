@@ -678,8 +678,7 @@ namespace Client.StageUnits
 
             int m1 = objectType * 10000;
             int m2 = id;
-            int m3 = m1 + m2;
-            return m3;
+            return m1 + m2;
         }
 
         public static int GetCharacterID(ObjectData id)

@@ -170,8 +170,7 @@ namespace Client.Stages
             WebArgument arg = new WebArgument ();
             arg.localPath = localPath;
             
-            WebItem item = WebManager.LoadWebItem ( arg );
-            return item;
+            return WebManager.LoadWebItem ( arg );
         }
         
         public static void CollectCharacterPreLoad(Client.Character.Character character, Unique.Web.WebNodePreloader preloader, bool loadSkill = true)

@@ -16,8 +16,7 @@ namespace Client.Stages
         {
             ClientStageManager stageManager    = ClientStageManager.Instance;
             stageManager.CurrentStage    = stageManager.CreateStage(desc);
-            var preloader = stageManager.CurrentStage.Load(OnStageLoaded);
-            return preloader;
+            return stageManager.CurrentStage.Load(OnStageLoaded);
         }
 
         /// <summary>

@@ -19,8 +19,7 @@ namespace Client.Stock
             if (config != null)
             {
                 var template = GetTemplate();
-                var name = StockCommon.GetTypeName(config.armor_type_names, template.armor_type);
-                return name;
+                return StockCommon.GetTypeName(config.armor_type_names, template.armor_type);
             }
 
             return string.Empty;

@@ -221,8 +221,7 @@ namespace Client.Stock
         private int _GetHoleCountOfHeirloom()
         {
             Int32 templateId = GetTemplateID();
-            Int32 holeCount = HeirloomTemplate.GetHoleCount(templateId);
-            return holeCount;
+            return HeirloomTemplate.GetHoleCount(templateId);
         }
 
         //根据指定的等级计算装备基础属性
@@ -848,10 +847,9 @@ namespace Client.Stock
                     randomAttrs_attrId[i], randomAttrs_attrValue[i],
                     randomAttrs_isRecastingAttr[i]));
             } 
-            LanraRel.Bean.EquipItem equipItem = new LanraRel.Bean.EquipItem(star, gemInfos, exp, mergeLevel,
+            return new LanraRel.Bean.EquipItem(star, gemInfos, exp, mergeLevel,
                 hole, foodExp, randomStat, randomAttrs, 0,
                 randomSkills, combatPower, 0, null, null, null, itemLevel);
-            return equipItem;
         }
     }
 }

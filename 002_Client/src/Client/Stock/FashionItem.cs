@@ -41,9 +41,8 @@ namespace Client.Stock
                 FashionItemTemplate thisTemplate = GetTemplate();
                 // The equip location is shifted down by 12 to index type_name. A result outside
                 // the array yields an empty string.
-                string typeName = StockCommon.GetTypeName(config.type_name,
+                return StockCommon.GetTypeName(config.type_name,
                     thisTemplate.equip_location - 12);
-                return typeName;
             }
             return String.Empty;
         }

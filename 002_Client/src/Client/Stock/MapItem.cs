@@ -27,8 +27,7 @@ namespace Client.Stock
         {
             // Arguments are passed in the bean constructor's order. Keep them aligned if fields
             // are added.
-            LanraRel.Bean.MapItem item = new LanraRel.Bean.MapItem(mapId,luck,affixes,level,isNewGet,createTimeMS,itemId,difficulty);
-            return item;
+            return new LanraRel.Bean.MapItem(mapId,luck,affixes,level,isNewGet,createTimeMS,itemId,difficulty);
         }
 
          
@@ -92,8 +91,7 @@ namespace Client.Stock
             MapItemConfig config = MetadataManager.Instance.GetConfig<MapItemConfig>();
             if (config != null)
             {
-                LocaleText typeName = config.type_name;
-                return typeName;
+                return config.type_name;
             }
             return String.Empty;
         }

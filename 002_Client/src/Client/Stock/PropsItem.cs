@@ -36,8 +36,7 @@ namespace Client.Stock
             {
                 // sub_type indexes sub_type_names. An out-of-range value yields an empty string.
                 PropsItemTemplate thisTemplate = this.GetTemplate();
-                string typeName = StockCommon.GetTypeName(config.sub_type_names, thisTemplate.sub_type);
-                return typeName;
+                return StockCommon.GetTypeName(config.sub_type_names, thisTemplate.sub_type);
             }
             return String.Empty;
         }

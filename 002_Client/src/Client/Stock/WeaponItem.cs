@@ -38,8 +38,7 @@ namespace Client.Stock
                 WeaponItemTemplate thisTemplate = GetTemplate();
                 // weapon_type indexes weapon_type_names directly. An out-of-range type gives an
                 // empty string.
-                string typeName = StockCommon.GetTypeName(config.weapon_type_names, thisTemplate.weapon_type);
-                return typeName;
+                return StockCommon.GetTypeName(config.weapon_type_names, thisTemplate.weapon_type);
             }
             return String.Empty;
         }
