@@ -16,18 +16,18 @@ namespace Client
         /// </summary>
         public static LuaStatisticsData[] GetPVEDamageRecord()
         {
-            Dictionary<int, LuaStatisticsData> dictionary = new Dictionary<int, LuaStatisticsData>();
+            Dictionary<int, LuaStatisticsData> rows = new Dictionary<int, LuaStatisticsData>();
             foreach (CasterDamageRecord record in GameBattleStatistics.CasterDamageRecordDict.Values)
             {
                 // A negative key means no root was found, so that record's damage is dropped.
                 int key = _GetPlayerAndPetRootID(record, record.CasterID);
                 if (key >= 0)
                 {
-                    if (dictionary.ContainsKey(key))
+                    if (rows.ContainsKey(key))
                     {
-                        LuaStatisticsData data = dictionary[key];
+                        LuaStatisticsData data = rows[key];
                         data.CastDamage += record.CastDamage;
-                        dictionary[key] = data;
+                        rows[key] = data;
                     }
                     else
                     {
@@ -35,14 +35,14 @@ namespace Client
                         // record, with the damage of the record in hand.
                         LuaStatisticsData item = _CreatLuaStatisticData(GameBattleStatistics.CasterDamageRecordDict[key]);
                         item.CastDamage = record.CastDamage;
-                        dictionary.Add(key, item);
+                        rows.Add(key, item);
                     }
                 }
             }
             List<LuaStatisticsData> records = new List<LuaStatisticsData>();
-            foreach (LuaStatisticsData data3 in dictionary.Values)
+            foreach (LuaStatisticsData row in rows.Values)
             {
-                records.Add(data3);
+                records.Add(row);
             }
             records.Sort(new Comparison<LuaStatisticsData>(_BattleRecordComparison));
             return records.ToArray();
@@ -54,8 +54,8 @@ namespace Client
         /// </summary>
         public static LuaPVPStatisticsData GetPVPDamageRecord()
         {
-            Dictionary<int, LuaStatisticsData> dictionary = new Dictionary<int, LuaStatisticsData>();
-            Dictionary<int, LuaStatisticsData> dictionary2 = new Dictionary<int, LuaStatisticsData>();
+            Dictionary<int, LuaStatisticsData> blueRows = new Dictionary<int, LuaStatisticsData>();
+            Dictionary<int, LuaStatisticsData> redRows = new Dictionary<int, LuaStatisticsData>();
             foreach (CasterDamageRecord record in GameBattleStatistics.CasterDamageRecordDict.Values)
             {
                 int key = _GetPlayerAndPetRootID(record, record.CasterID);
@@ -64,46 +64,46 @@ namespace Client
                     LuaStatisticsData data;
                     if (record.Camp == Unique.Skill.EffectCampType.Blue)
                     {
-                        if (dictionary.ContainsKey(key))
+                        if (blueRows.ContainsKey(key))
                         {
-                            data = dictionary[key];
+                            data = blueRows[key];
                             data.CastDamage += record.CastDamage;
-                            dictionary[key] = data;
+                            blueRows[key] = data;
                         }
                         else
                         {
                             data = _CreatLuaStatisticData(GameBattleStatistics.CasterDamageRecordDict[key]);
                             data.CastDamage = record.CastDamage;
-                            dictionary.Add(key, data);
+                            blueRows.Add(key, data);
                         }
                     }
                     else if (record.Camp == Unique.Skill.EffectCampType.Red)
                     {
-                        if (dictionary2.ContainsKey(key))
+                        if (redRows.ContainsKey(key))
                         {
-                            data = dictionary2[key];
+                            data = redRows[key];
                             data.CastDamage += record.CastDamage;
-                            dictionary2[key] = data;
+                            redRows[key] = data;
                         }
                         else
                         {
                             data = _CreatLuaStatisticData(GameBattleStatistics.CasterDamageRecordDict[key]);
                             data.CastDamage = record.CastDamage;
-                            dictionary2.Add(key, data);
+                            redRows.Add(key, data);
                         }
                     }
                 }
             }
             List<LuaStatisticsData> blueRecords = new List<LuaStatisticsData>();
-            foreach (LuaStatisticsData data2 in dictionary.Values)
+            foreach (LuaStatisticsData row in blueRows.Values)
             {
-                blueRecords.Add(data2);
+                blueRecords.Add(row);
             }
             blueRecords.Sort(new Comparison<LuaStatisticsData>(_BattleRecordComparison));
             List<LuaStatisticsData> redRecords = new List<LuaStatisticsData>();
-            foreach (LuaStatisticsData data3 in dictionary2.Values)
+            foreach (LuaStatisticsData row in redRows.Values)
             {
-                redRecords.Add(data3);
+                redRecords.Add(row);
             }
             redRecords.Sort(new Comparison<LuaStatisticsData>(_BattleRecordComparison));
             return new LuaPVPStatisticsData { buleData = blueRecords.ToArray(), redData = redRecords.ToArray() };
@@ -115,35 +115,35 @@ namespace Client
         /// </summary>
         private static int _BattleRecordComparison(LuaStatisticsData left, LuaStatisticsData right)
         {
-            CasterDamageRecord record = GameBattleStatistics.CasterDamageRecordDict[left.CasterID];
-            CasterDamageRecord record2 = GameBattleStatistics.CasterDamageRecordDict[right.CasterID];
+            CasterDamageRecord leftRecord = GameBattleStatistics.CasterDamageRecordDict[left.CasterID];
+            CasterDamageRecord rightRecord = GameBattleStatistics.CasterDamageRecordDict[right.CasterID];
             // Type 70 rows are grouped by their MasterID. Within one master the higher damage
             // comes first, and such a row follows the caster whose ID equals its master.
-            if (record.UnitType == 70)
+            if (leftRecord.UnitType == StageUnits.ClientObjectType.Pet)
             {
-                if (record2.UnitType == 70)
+                if (rightRecord.UnitType == StageUnits.ClientObjectType.Pet)
                 {
-                    if (record.MasterID == record2.MasterID)
+                    if (leftRecord.MasterID == rightRecord.MasterID)
                     {
                         return right.CastDamage.CompareTo(left.CastDamage);
                     }
-                    return (record.MasterID - record2.MasterID);
+                    return (leftRecord.MasterID - rightRecord.MasterID);
                 }
-                if (record.MasterID == record2.CasterID)
+                if (leftRecord.MasterID == rightRecord.CasterID)
                 {
                     return 1;
                 }
-                return (record.MasterID - record2.CasterID);
+                return (leftRecord.MasterID - rightRecord.CasterID);
             }
-            if (record2.UnitType == 70)
+            if (rightRecord.UnitType == StageUnits.ClientObjectType.Pet)
             {
-                if (record.CasterID == record2.MasterID)
+                if (leftRecord.CasterID == rightRecord.MasterID)
                 {
                     return -1;
                 }
-                return (record.CasterID - record2.MasterID);
+                return (leftRecord.CasterID - rightRecord.MasterID);
             }
-            return (record.CasterID - record2.CasterID);
+            return (leftRecord.CasterID - rightRecord.CasterID);
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace Client
         /// </summary>
         private static int _GetPlayerAndPetRootID(CasterDamageRecord oriRecord, int oriID, int depth = 0)
         {
-            if ((oriRecord.UnitType != 0x41) && ((oriRecord.UnitType != 0x10) && ((oriRecord.UnitType != 0x45) && (oriRecord.UnitType != 70))))
+            if ((oriRecord.UnitType != StageUnits.ClientObjectType.Player) && ((oriRecord.UnitType != StageUnits.ClientObjectType.EncounterPlayer) && ((oriRecord.UnitType != StageUnits.ClientObjectType.HostPlayer) && (oriRecord.UnitType != StageUnits.ClientObjectType.Pet))))
             {
                 // A record whose master is the starting ID points back to where the walk began, and
                 // a walk longer than the record count is in a loop; either way the walk stops to
