@@ -111,7 +111,7 @@ namespace Client
                 record.MasterID = -1;
                 HostPlayer hostPlayer = PlayerManager.Instance.GetHostPlayer();
                 record.Camp = hostPlayer.Camp;
-                record.UnitType = 69;
+                record.UnitType = ClientObjectType.HostPlayer;
                 record.CastDamage = 0.0f;
                 record.ReceiveDamage = 0.0f;
                 record.IntParams = new int[4];

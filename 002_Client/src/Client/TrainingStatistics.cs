@@ -135,7 +135,7 @@ namespace Client
                 return -1;
             }
             BattleStageUnit battleStageUnit = stageUnit as BattleStageUnit;
-            if (battleStageUnit.type == 70)
+            if (battleStageUnit.type == ClientObjectType.Pet)
             {
                 PetUnit pet = battleStageUnit as PetUnit;
                 return 66*10000 + pet.pet.PetId;

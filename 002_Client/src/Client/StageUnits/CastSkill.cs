@@ -30,7 +30,7 @@ namespace Client.StageUnits
             }
             // For owner types 65, 69 and 16, a skill that belongs to the attack sections goes
             // through the normal-attack helper using the context's section count.
-            if ( (_owner.type == 65 || _owner.type == 69 || _owner.type == 16) &&
+            if ( (_owner.type == ClientObjectType.Player || _owner.type == ClientObjectType.HostPlayer || _owner.type == ClientObjectType.EncounterPlayer) &&
                 bsu.ClientCharacter.GetCharacterData().AttackSections.Find( _context.selectedSkillID) >= 0)
             {
                 if (!CastNormalAttackHelper.Create(out _skillCastHelper, bsu, _context.sectionCount))

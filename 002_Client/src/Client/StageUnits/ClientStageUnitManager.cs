@@ -533,7 +533,7 @@ namespace Client.StageUnits
 		/// </summary>
 		public override IActor GetActor(ObjectData data)
 		{
-			if(data.objectType == 69 || data.objectType == 4)
+			if(data.objectType == ClientObjectType.HostPlayer || data.objectType == ClientObjectType.StageProxy)
 			{
 				data.id = 0;
 			}
@@ -571,7 +571,7 @@ namespace Client.StageUnits
 		/// </summary>
 		public override IEventSource GetEventSource(ObjectData data)
 		{
-			if(data.objectType == 69 || data.objectType == 4)
+			if(data.objectType == ClientObjectType.HostPlayer || data.objectType == ClientObjectType.StageProxy)
 			{
 				data.id = 0;
 			}
@@ -580,7 +580,7 @@ namespace Client.StageUnits
 
 		public override ITransformObject GetTransformObject(ObjectData data)
 		{
-			if(data.objectType == 69 || data.objectType == 4)
+			if(data.objectType == ClientObjectType.HostPlayer || data.objectType == ClientObjectType.StageProxy)
 			{
 				data.id = 0;
 			}
@@ -626,7 +626,7 @@ namespace Client.StageUnits
         {
             int objectType = characterID / 10000;
             if (characterID == 0)
-                objectType = 69;
+                objectType = ClientObjectType.HostPlayer;
             int id = characterID % 10000;
             return GetStageUnit(objectType, id);
         }
@@ -639,12 +639,12 @@ namespace Client.StageUnits
         {
             if (characterID == 0)
             {
-                objectType = 69;
+                objectType = ClientObjectType.HostPlayer;
                 id = 0;
             }
             else if (characterID < 10000)
             {
-                objectType = 65;
+                objectType = ClientObjectType.Player;
                 id = characterID;
             }
             else
@@ -673,7 +673,7 @@ namespace Client.StageUnits
         /// </summary>
         public static int GetCharacterID(int objectType, int id)
         {
-            if (objectType == 69)
+            if (objectType == ClientObjectType.HostPlayer)
                 return id;
 
             int m1 = objectType * 10000;
