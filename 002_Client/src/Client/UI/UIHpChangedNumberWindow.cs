@@ -257,26 +257,26 @@ namespace Client.UI
                     this._num_root.localScale = new Vector3(this._phase2Size, this._phase2Size, this._phase2Size);
                     this._currentPhase = 3;
                 }
-                float num2 = Mathf.Lerp(1f, 0f, (deltaTime - this._phase2Time) / this._phase2to3DeltaTime);
+                float fadeAlpha = Mathf.Lerp(1f, 0f, (deltaTime - this._phase2Time) / this._phase2to3DeltaTime);
                 if (!this.IsLarge)
                 {
                     for (int i = 0; i != this._sp_num.Length; i++)
                     {
-                        this._sp_num[i].alpha = num2;
+                        this._sp_num[i].alpha = fadeAlpha;
                     }
                 }
-                float num3 = (1f - num2) * UIHpChangedConstants.phase3MoveSpeed;
-                this._num_root.localPosition = new Vector3(this._directionX * num3, this._directionY * num3, this._currentZ);
+                float moveDistance = (1f - fadeAlpha) * UIHpChangedConstants.phase3MoveSpeed;
+                this._num_root.localPosition = new Vector3(this._directionX * moveDistance, this._directionY * moveDistance, this._currentZ);
             }
             else if (this.IsLarge && deltaTime < this._largeLastTime)
             {
-                float num4 = Mathf.Lerp(0f, 1f, (deltaTime - this._phase3Time) / (this._largeLastTime - this._phase3Time));
+                float fadeProgress = Mathf.Lerp(0f, 1f, (deltaTime - this._phase3Time) / (this._largeLastTime - this._phase3Time));
                 for (int i = 0; i != this._sp_num.Length; i++)
                 {
-                    this._sp_num[i].alpha = 1f - num4;
+                    this._sp_num[i].alpha = 1f - fadeProgress;
                 }
-                float num3 = UIHpChangedConstants.phase3MoveSpeed * (num4 * 0.5f + 1);
-                this._num_root.localPosition = new Vector3(this._directionX * num3, this._directionY * num3, this._currentZ);
+                float moveDistance = UIHpChangedConstants.phase3MoveSpeed * (fadeProgress * 0.5f + 1);
+                this._num_root.localPosition = new Vector3(this._directionX * moveDistance, this._directionY * moveDistance, this._currentZ);
             }
             else if (this._currentPhase != 4)
             {

@@ -210,10 +210,10 @@ namespace Client.UI.Controller
                 numberBase = UIHpChangedConstants.healNumberBase;
             }
 
-            long num = 0;
+            long shortNumber = 0;
             int dotIndex = -1;
             int leadingIndex = -1;
-            _curHugeNumFormator.Format(data.Value, out num, out dotIndex, out leadingIndex);
+            _curHugeNumFormator.Format(data.Value, out shortNumber, out dotIndex, out leadingIndex);
 
             if (leadingIndex > -1)
             {
@@ -224,7 +224,7 @@ namespace Client.UI.Controller
 
             // Digits are emitted least significant first. When dotIndex reaches zero a dot is
             // inserted before further digits. The loop also stops when the buffer is full.
-            while (num != 0 && index > 0)
+            while (shortNumber != 0 && index > 0)
             {
                 if (dotIndex-- == 0)
                 {
@@ -232,8 +232,8 @@ namespace Client.UI.Controller
                 }
                 else
                 {
-                    this._spriteIndices[--index] = this._window.MapSpriteIndex((int)(num % 10 + numberBase));
-                    num /= 10;
+                    this._spriteIndices[--index] = this._window.MapSpriteIndex((int)(shortNumber % 10 + numberBase));
+                    shortNumber /= 10;
                 }
             }
 
@@ -318,7 +318,7 @@ namespace Client.UI.Controller
             {
                 // The numbers created this frame are the last count entries of _activeUIList, in
                 // queue order.
-                UIHpChangedNumber obj = this._activeUIList[this._activeUIList.Count - count + index];
+                UIHpChangedNumber hugeNumUIObject = this._activeUIList[this._activeUIList.Count - count + index];
                 if (_curHugeNumUIObject != null
                  && _curHugeNumUIObject.gameObject.activeSelf)
                 {
@@ -327,7 +327,7 @@ namespace Client.UI.Controller
                     this._activeUIList.Remove(_curHugeNumUIObject);
                     this._window.NumberPool.Recycle(_curHugeNumUIObject);
                 }
-                _curHugeNumUIObject = obj;
+                _curHugeNumUIObject = hugeNumUIObject;
                 _curHugeNumUIObject.ShowLarger(UIHpChangedConstants.maxShowTime, UIHpChangedConstants.hugeDamageSize, _hugeDamageColor);
                 _recountTimer.Reset();
                 _reduceTimer.Reset();
