@@ -258,7 +258,7 @@ namespace Client.UI.Controller
             {
 
                 if (target.npc.TemplateData.attribute.MonsterType == MonsterType.BOSS ||
-                    target.npc.TemplateData.attribute.MonsterType == 0)
+                    target.npc.TemplateData.attribute.MonsterType == MonsterType.Monster)
                 {       // 0 表示普通的怪物
                     NPCTemplate npc = target.npc.TemplateData;
                     int level = target.npc.Level;
@@ -606,7 +606,7 @@ namespace Client.UI.Controller
             {
                 // High value means a boss, or a type 0 monster with at least one affix.
                 if (monster.npc.TemplateData.attribute.MonsterType == MonsterType.BOSS ||
-                    (monster.npc.TemplateData.attribute.MonsterType == 0 && monster.npc.TemplateData.attribute.AffixCount > 0))
+                    (monster.npc.TemplateData.attribute.MonsterType == MonsterType.Monster && monster.npc.TemplateData.attribute.AffixCount > 0))
                 {
                     return true;
                 }
