@@ -910,8 +910,7 @@ namespace Client.UI.Controller
             // Falls back to PlayerManager's host player when HostPlayerController has none. That
             // fallback is not null-checked.
             int hpid = hp == null ? PlayerManager.Instance.GetHostPlayer().ID : hp.ID;
-            var hpUnit = PlayerUnitTools.GetPlayerUnit(hpid);
-            return hpUnit;
+            return PlayerUnitTools.GetPlayerUnit(hpid);
         }
 
         private Pet _GetCurrentPet(PlayerUnit hostPlayerUnit)
@@ -925,8 +924,7 @@ namespace Client.UI.Controller
                 var petUnit = hostPlayerUnit.pit.GetPetUnit(teamId, orderIdx);
                 if (petUnit != null && petUnit.ClientCharacter != null)
                 {
-                    var currPet = petUnit.ClientCharacter as Pet;
-                    return currPet;
+                    return petUnit.ClientCharacter as Pet;
                 }
             }
             return null;
@@ -1323,15 +1321,15 @@ namespace Client.UI.Controller
                 {
                     var func = LuaManager.Instance.GetLuaFunction("charset");
                     var mt = func.CallFunc("get_utf8_default").GetObject() as LuaTable;
-                    string str = (string)mt["str_double_speed_autofight"];
+                    string hintFormat = (string)mt["str_double_speed_autofight"];
 
-                    if (!string.IsNullOrEmpty(str))
+                    if (!string.IsNullOrEmpty(hintFormat))
                     {
                         try
                         {
                             // A malformed format string from Lua is logged, and the English
                             // default is kept.
-                            _s_autoFightVIPHintText = string.Format(str, GetSpeedX2VIPLevel());
+                            _s_autoFightVIPHintText = string.Format(hintFormat, GetSpeedX2VIPLevel());
                         }
                         catch (Exception e)
                         {
@@ -1355,11 +1353,11 @@ namespace Client.UI.Controller
                 {
                     var func = LuaManager.Instance.GetLuaFunction("charset");
                     var mt = func.CallFunc("get_utf8_default").GetObject() as LuaTable;
-                    string str = (string)mt["str_nopvefightauto"];
+                    string hintText = (string)mt["str_nopvefightauto"];
 
-                    if (!string.IsNullOrEmpty(str))
+                    if (!string.IsNullOrEmpty(hintText))
                     {
-                        _s_disableAutoFightText = str;
+                        _s_disableAutoFightText = hintText;
                     }
                 }
             }
@@ -1439,9 +1437,9 @@ namespace Client.UI.Controller
             {
                 var func = LuaManager.Instance.GetLuaFunction("charset");
                 var mt = func.CallFunc("get_utf8_default").GetObject() as LuaTable;
-                string str = (string)mt["str_lack_of_revive_item"];
+                string hintText = (string)mt["str_lack_of_revive_item"];
 
-                MessageHint.Show(str);
+                MessageHint.Show(hintText);
             }
         }
 
