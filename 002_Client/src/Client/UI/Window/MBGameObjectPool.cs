@@ -58,8 +58,7 @@ namespace Client.UI.Window
                 return item;
             }
 
-            T newOne = _CloneOne(initAction);
-            return newOne;
+            return _CloneOne(initAction);
         }
 
         private T _CloneOne(Action<T> initAction)

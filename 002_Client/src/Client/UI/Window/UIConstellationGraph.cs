@@ -325,9 +325,7 @@ namespace Client.UI.Window
             
             if(combineSkill != null)
             {
-                SkillDisplayTemplate skillTemplate = SkillDisplayTemplate.GetSkillDisplayTemplate(combineSkill.combine_skill_id);
-
-                return skillTemplate;
+                return SkillDisplayTemplate.GetSkillDisplayTemplate(combineSkill.combine_skill_id);
             }
 
             return null;
@@ -757,16 +755,16 @@ namespace Client.UI.Window
 
         public int GetRemainTalentNum(PetCareerEnum petCareer)
         {
-            int num = 0;
+            int remainTalentNum = 0;
             // Any career other than these three gives 0 points.
             switch(petCareer)
             {
-                case PetCareerEnum.Wild: { num = _remainTalentNum[0]; break; }
-                case PetCareerEnum.Element: { num = _remainTalentNum[1]; break; }
-                case PetCareerEnum.Survive: { num = _remainTalentNum[2]; break; }
+                case PetCareerEnum.Wild: { remainTalentNum = _remainTalentNum[0]; break; }
+                case PetCareerEnum.Element: { remainTalentNum = _remainTalentNum[1]; break; }
+                case PetCareerEnum.Survive: { remainTalentNum = _remainTalentNum[2]; break; }
             }
 
-            return num;
+            return remainTalentNum;
         }
     }
 

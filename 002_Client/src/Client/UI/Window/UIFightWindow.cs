@@ -444,8 +444,8 @@ namespace Client.UI.Window
             {
                 // If spellItemRoot is not found, this throws.
                 Transform target = spellItemRoot.Find(spelltrans[i]);
-                UIBattleSpellItem obj = new UIBattleSpellItem(target);
-                spellItemList.Add(obj);
+                UIBattleSpellItem spellItem = new UIBattleSpellItem(target);
+                spellItemList.Add(spellItem);
             }
             // When the host player's data is rebuilt, the equipped spell passives are re-read into
             // the slots.
@@ -1630,8 +1630,8 @@ namespace Client.UI.Window
                 {
 
                     var result1 = function.CallFunc();
-                    var num = result1.GetInt32(0);
-                    if (num != 0)
+                    var hidePause = result1.GetInt32(0);
+                    if (hidePause != 0)
                     {
                         return;
                     }

@@ -566,19 +566,19 @@ namespace Client.UI.Window
             {
                 var npcAttr = npc.npc.TemplateData.attribute;
 
-                string str = string.Empty;
+                string hintText = string.Empty;
                 // This template id takes its hint text from the Lua cross-activity controller
                 // instead of the template's interactHint.
                 if (npc.npc.TemplateData.id == 999203)
                 {
-                    str = this._GetLevelWeekNpcText();
+                    hintText = this._GetLevelWeekNpcText();
                 }
                 else
                 {
-                    str = npcAttr.interactHint;
+                    hintText = npcAttr.interactHint;
                 }
                 UILabel bubbleLabel = _triggerButton.transform.Find(LogicTBLabel).GetComponent(typeof(UILabel)) as UILabel;
-                bubbleLabel.SetTextEx(str);
+                bubbleLabel.SetTextEx(hintText);
                 this._titleSprite.Load(npcAttr.interactSpriteAtlas, npcAttr.interactSpriteName, null);
                 // The flag is marked only when an owner Monster with template data was found.
                 // Otherwise the getter will retry the refresh on the next access.
@@ -609,9 +609,7 @@ namespace Client.UI.Window
             }
 
             var tmpRet = crossStrFun.CallFunc(crossStrObj);
-            var str = tmpRet.GetString(string.Empty);
-
-            return str;
+            return tmpRet.GetString(string.Empty);
         }
 
         //氏族战头顶按钮cd刷新
@@ -645,8 +643,8 @@ namespace Client.UI.Window
                     LuaFunction crossFunction = Lua.LuaManager.Instance.GetLuaFunction("CrossActivityController");
                     var crossRet = crossFunction.CallFunc("LypBattleGetCommonStr");
                     var tab = crossRet.GetObject() as LuaTable;
-                    var str = tab["1"] as string;//会显示common表里的1
-                    this._guildWarNameLabel.SetTextEx(str);
+                    var commonText = tab["1"] as string;//会显示common表里的1
+                    this._guildWarNameLabel.SetTextEx(commonText);
                 }
 
                 // A non-positive finish time means no cooldown: the fill is emptied and the label

@@ -163,8 +163,7 @@ namespace Client.UI.Window
                 Console.Error.WriteLine("没有该残星的位置 ＝＝> " + viceStarPosition);
                 return 0;
             }
-            var viceStarLevel = _constellationInfo.GetViceStarLevel(viceStarPosition);
-            return viceStarLevel;
+            return _constellationInfo.GetViceStarLevel(viceStarPosition);
         }
 
         /// <summary>
@@ -183,8 +182,7 @@ namespace Client.UI.Window
                 Console.Error.WriteLine("没有该残星的位置 ＝＝> " + viceStarPosition);
                 return false;
             }
-            var viceStarActive = _constellationInfo.GetViceStarActive(viceStarPosition);
-            return viceStarActive;
+            return _constellationInfo.GetViceStarActive(viceStarPosition);
         }
 
         private String _GetPetCareerConstellationViceStarTitle(PetCareerEnum petcareer)

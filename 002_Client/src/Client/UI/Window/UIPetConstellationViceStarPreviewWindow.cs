@@ -129,8 +129,7 @@ namespace Client.UI.Window
             HostPlayerPetsInfo hostPetsInfo = PlayerPetsInfoManager.Instance.GetHostPetsInfo();
             ConstellationInfo constellationInfo = hostPetsInfo.GetConstellationInfo(_mainStarPetCareer);
 
-            int result = constellationInfo.GetMainStarLevel();
-            return result;
+            return constellationInfo.GetMainStarLevel();
         }
 
         /// <summary>

@@ -257,9 +257,7 @@ namespace Client.UI.Window
 				int petTeamId =  hostPetsInfo.GetTeamIdByPetId( singlePetInfo.PetId );
 				PetTeamInfo petTeamInfo = hostPetsInfo.GetPetTeamInfo( petTeamId );
 
-			PetBaseData petBaseData = PetStatUtility.GetPetBaseData( singlePetInfo, playerInfo, petTeamInfo );
-
-			return petBaseData;
+			return PetStatUtility.GetPetBaseData( singlePetInfo, playerInfo, petTeamInfo );
 		}
 
 		private void _CloneCell()

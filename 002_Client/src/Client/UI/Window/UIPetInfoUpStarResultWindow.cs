@@ -309,10 +309,8 @@ namespace Client.UI.Window
             var pets = hostPlayerInfo.Pets;
             int formationId = pets.GetTeamIdByPetId(singlePetInfo.PetId);
             var petTeamInfo = pets.GetPetTeamInfo(formationId);
-            var petBaseData = PetStatUtility.GetPetBaseData(singlePetInfo,
+            return PetStatUtility.GetPetBaseData(singlePetInfo,
                 hostPlayerInfo, petTeamInfo);
-
-            return petBaseData;
         }
 
         /// <summary>

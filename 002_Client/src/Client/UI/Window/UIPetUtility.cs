@@ -130,8 +130,7 @@ namespace Client.UI.Window
             // Out-of-range indices are clamped to the ends of the list, so -1 gives the first
             // entry and 9 gives the last.
             index = Mathf.Clamp(index, 0, _petDefaultUpgradeFishes.Length - 1);
-            string result = _petDefaultUpgradeFishes[index];
-            return result;
+            return _petDefaultUpgradeFishes[index];
         }
 
         public static string GetSuperPetAdornSpriteName(bool isSuperPet)
@@ -170,8 +169,7 @@ namespace Client.UI.Window
         public static string GetQualitySpriteName_TipTitle(PetQualityEnum quality)
         {
             var petQuality = Mathf.Clamp((int)quality, 0, _qualitySpriteNames_TipTitle.Length - 1);
-            var result = _qualitySpriteNames_TipTitle[petQuality];
-            return result;
+            return _qualitySpriteNames_TipTitle[petQuality];
         }
 
 
@@ -180,8 +178,7 @@ namespace Client.UI.Window
             // Ids at or below 0 clamp to the empty first entry, and ids above 3 clamp to the last
             // sprite.
             int index = Mathf.Clamp(petId, 0, _petTeamIdSpriteNames.Length - 1);
-            string result = _petTeamIdSpriteNames[index];
-            return result;
+            return _petTeamIdSpriteNames[index];
         }
 
         public static string GetPetQualityStarSpriteName(PetQualityEnum quality)
@@ -607,8 +604,7 @@ namespace Client.UI.Window
                 return Client.Stock.EquipStatTools.CommonValueToString((long)fvalue);
             }
 
-            var result = fvalue.ToString("#0");
-            return result;
+            return fvalue.ToString("#0");
         }
 
         static readonly string[] _petCareerSpriteNames = new[]

@@ -417,8 +417,7 @@ namespace Client.UI.Window
             }
 
             var starTemplate = petStarTemplate.stars[star];
-            var skillGroup = starTemplate.skillgroup;
-            return skillGroup;
+            return starTemplate.skillgroup;
         }
 
         private void _SetOneSkillButton(int index, string display_level, SkillDisplayTemplate template)
@@ -500,8 +499,7 @@ namespace Client.UI.Window
         {
             PetTagEnum petTagEnum = _GetPetTagEnum(labelGroup, index);
             // The tag name is wrapped in angle brackets, e.g. a name of "X" becomes "<X>".
-            string oneWord = "<" + UIPetUtility.GetPetTagName(petTagEnum) + ">";
-            return oneWord;
+            return "<" + UIPetUtility.GetPetTagName(petTagEnum) + ">";
         }
 
         private string _GetTwoWord(PetTemplate.LabelGroup labelGroup, int index)
@@ -543,8 +541,7 @@ namespace Client.UI.Window
 
             // Out-of-range table values are clamped into 0 to 5, so values below zero become 0 and
             // values above five become 5.
-            PetTagEnum petTagEnum = (PetTagEnum)Mathf.Clamp(value, 0, 5);
-            return petTagEnum;
+            return (PetTagEnum)Mathf.Clamp(value, 0, 5);
         }
 
         #endregion

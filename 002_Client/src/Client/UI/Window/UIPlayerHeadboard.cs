@@ -200,8 +200,7 @@ namespace Client.UI.Window
 		{
 			string format = Game.Instance.GetLuaI18NString("HeadboardName");
 			// The localized format receives level as {0} and name as {1}, e.g. "Lv{0} {1}".
-			string name = string.Format(format, info.Level, info.Name);
-			return name;
+			return string.Format(format, info.Level, info.Name);
 		}
 		
 		private void _HandleOnRoleTitleChanged(PlayerInfo info)

@@ -64,9 +64,9 @@ namespace Client.UI.Window
 		/// </summary>
 		public void HideAllPortalGate()
 		{
-			var go = this._actived.GetEnumerator();
-			while (go.MoveNext()) {
-				this._pool.Recycle(go.Current.Value);
+			var enumerator = this._actived.GetEnumerator();
+			while (enumerator.MoveNext()) {
+				this._pool.Recycle(enumerator.Current.Value);
 			}
 			this._actived.Clear ();
 		}

@@ -74,14 +74,12 @@ namespace Client.UI.Window
         /// </summary>
         public static GenderType GetGenderTypeByHeadIndex(int HeadIndex)
         {
-            GenderType gender = (GenderType)(1 + HeadIndex % 2);
-            return gender;
+            return (GenderType)(1 + HeadIndex % 2);
         }
 
         public static int GetLookByHeadIndex(int HeadIndex)
         {
-            int look = HeadIndex / 2;
-            return look;
+            return HeadIndex / 2;
         }
 
         public static int GetHeadIndexByGenderTypeAndLook(GenderType genderType, int look)
@@ -93,13 +91,11 @@ namespace Client.UI.Window
                 return -1;
             }
 
-            int m = genderType == GenderType.Male ? 0 : 1;
+            int genderOffset = genderType == GenderType.Male ? 0 : 1;
 
             // Example: Female with look 2 gives 2 * 2 + 1 = 5, the inverse of the two methods
             // above.
-            int headIndex = look * 2 + m;
-
-            return headIndex;
+            return look * 2 + genderOffset;
         }
     }
 

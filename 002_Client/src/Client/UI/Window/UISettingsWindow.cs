@@ -238,17 +238,17 @@ namespace Client.UI.Window
         /// </summary>
         private string _ParseTextValue(Metadata.LocaleText text)
         {
-            string _text = text.text;
-            int plusIndex = _text.IndexOf('+');
+            string content = text.text;
+            int plusIndex = content.IndexOf('+');
             if (plusIndex == -1)
             {
-                plusIndex = _text.IndexOf('-');
+                plusIndex = content.IndexOf('-');
             }
             // The upper bound makes sure at least one character follows the sign. A trailing '+'
             // alone never counts as an amount, and no fallback to '-' is tried in that case.
-            if (plusIndex >= 0 && plusIndex < _text.Length - 1)
+            if (plusIndex >= 0 && plusIndex < content.Length - 1)
             {
-                return _text.Substring(plusIndex);
+                return content.Substring(plusIndex);
             }
             return string.Empty;
         }

@@ -78,8 +78,8 @@ namespace Client.UI.Window
             // With an SDK, the SDK handles login, so the username and password panel is hidden.
             if (MessageListenerManager.Instance.HasSdk)
             {
-                var obj = base.transform.DeepFindEx("bottom/LoginForXiaomiOnce");
-                obj.SetActiveEx(false);
+                var loginForXiaomiOnceTransform = base.transform.DeepFindEx("bottom/LoginForXiaomiOnce");
+                loginForXiaomiOnceTransform.SetActiveEx(false);
             }
 
             // _InitMetadata must run before _InitServerBar, because _SetServerInfo reads
@@ -159,11 +159,11 @@ namespace Client.UI.Window
             // Throws if the Lua git revision is shorter than 7 characters.
             string lua_git_str = Lua.LuaManager.Instance.gitRevision.Substring(0, 7);
 
-            string str = version_str + ":" + relVersion + " | " + version_json_str + ":" + relNum;
+            string versionText = version_str + ":" + relVersion + " | " + version_json_str + ":" + relNum;
             // The git value is labelled SVN and the svn value GIT, and the parenthesis is never
             // closed; the label shows exactly this text.
-            str += " | " + data_str + ":" + res_str + "(SVN:" + lua_git_str + "-GIT:" + lua_svn_str;
-            label.text = str;
+            versionText += " | " + data_str + ":" + res_str + "(SVN:" + lua_git_str + "-GIT:" + lua_svn_str;
+            label.text = versionText;
         }
 
         void _InitReplay()
