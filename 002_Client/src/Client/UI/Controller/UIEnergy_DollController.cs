@@ -63,10 +63,10 @@ namespace Client.UI.Controller
 		{
 			if (skillID == 0)
 				return true;
-			var s = _player.GetSkill (skillID, true);
-			if (s == null)
+			var skill = _player.GetSkill (skillID, true);
+			if (skill == null)
 				return false;
-			foreach (var ed in s.Data.EffectData) {
+			foreach (var ed in skill.Data.EffectData) {
 				if (ed.EffectType == EffectType.SelfTransformation
 				    && ed.EffectiveTime > 0f && ed.EffectiveTime < 300f) {
 					return true;

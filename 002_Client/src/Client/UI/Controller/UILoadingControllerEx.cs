@@ -262,8 +262,8 @@ namespace Client.UI.Controller
                   LuaFunction func = luaTable==null?null:(luaTable["GetMapWorkID"] as LuaFunction);
                   if(func!=null)
                   {
-                    LuaResult result1 = func.CallFunc();
-                    mapWork = result1.GetInt32(0);
+                    LuaResult mapWorkResult = func.CallFunc();
+                    mapWork = mapWorkResult.GetInt32(0);
                   }
                 }
                 if (mapWork >= item.param1 && mapWork <= item.param2)
@@ -286,11 +286,11 @@ namespace Client.UI.Controller
                     var func = luaTable.GetInstanceFunction("GetMyGuildID");
                     if(func!=null)
                     {
-                      var result1 = func.CallFunc();
-                      var id = result1.GetObject() as LuaTable;
-                      if (id != null)
+                      var guildResult = func.CallFunc();
+                      var guildTable = guildResult.GetObject() as LuaTable;
+                      if (guildTable != null)
                       {
-                        guildID = Convert.ToInt32(id["id"]);
+                        guildID = Convert.ToInt32(guildTable["id"]);
                       }
                     }
                   }
@@ -313,8 +313,8 @@ namespace Client.UI.Controller
                     var func = luaTable.GetInstanceFunction("GetMaxLevel");
                     if(func!=null)
                     {
-                      var  result1 = func.CallFunc();
-                      towerID = result1.GetInt32(0);
+                      var  maxLevelResult = func.CallFunc();
+                      towerID = maxLevelResult.GetInt32(0);
                     }
                   }
                 }
@@ -579,12 +579,12 @@ namespace Client.UI.Controller
           var GetEnemyRankInfo = luatable.GetFunction("GetEnemyRankInfo");
           if (GetSelfArenaRankInfo != null)
           {
-            LuaResult result2 = GetSelfArenaRankInfo.CallFunc(luatable);
-            var skillTable = result2.GetObject() as LuaTable;
-            if (skillTable != null)
+            LuaResult selfRankResult = GetSelfArenaRankInfo.CallFunc(luatable);
+            var selfRankTable = selfRankResult.GetObject() as LuaTable;
+            if (selfRankTable != null)
             {
               var info = new UILoadingWindow.ArenaRoleInfo();
-              info.rank = Convert.ToInt32(skillTable["rank"]);
+              info.rank = Convert.ToInt32(selfRankTable["rank"]);
 
               //avoid bad data in networking
               var playerInfo = PlayerInfoManager.Instance.GetHostPlayerInfo();
@@ -600,19 +600,19 @@ namespace Client.UI.Controller
           }
           if (GetEnemyRankInfo != null)
           {
-            var res = GetEnemyRankInfo.CallFunc(luatable);
-            var skillTable = res.GetObject() as LuaTable;
-            if (skillTable != null)
+            var enemyRankResult = GetEnemyRankInfo.CallFunc(luatable);
+            var enemyRankTable = enemyRankResult.GetObject() as LuaTable;
+            if (enemyRankTable != null)
             {
               var info = new UILoadingWindow.ArenaRoleInfo();
               // The opponent card's rank field takes the Lua "id" value, not a rank.
-              info.rank = Convert.ToInt32(skillTable["id"]);
-              info.career = (CareerType)Convert.ToInt32(skillTable["career"]);
-              info.gender = (GenderType)Convert.ToInt32(skillTable["gender"]);
-              info.level = Convert.ToInt32(skillTable["level"]);
-              info.name = Convert.ToString(skillTable["name"]);
-              info.power = Convert.ToInt32(skillTable["combpower"]);
-              info.skintype = Convert.ToInt32(skillTable["skinstyle"]);
+              info.rank = Convert.ToInt32(enemyRankTable["id"]);
+              info.career = (CareerType)Convert.ToInt32(enemyRankTable["career"]);
+              info.gender = (GenderType)Convert.ToInt32(enemyRankTable["gender"]);
+              info.level = Convert.ToInt32(enemyRankTable["level"]);
+              info.name = Convert.ToString(enemyRankTable["name"]);
+              info.power = Convert.ToInt32(enemyRankTable["combpower"]);
+              info.skintype = Convert.ToInt32(enemyRankTable["skinstyle"]);
               _window.UpdateArenaInfo(false, info, purpose.GetType() == LoadPurposeType.ToPVPArena);
             }
           }
@@ -646,8 +646,8 @@ namespace Client.UI.Controller
 					{
                         result = ft1.CallFunc(CommonLanguageHelper.ClientDefine);
 						var define = result.GetObject () as LuaTable;
-						var text1 = define["CS_ARENA_TIPS"] as string;
-						_window.SetTipText (text1);
+						var arenaTipsText = define["CS_ARENA_TIPS"] as string;
+						_window.SetTipText (arenaTipsText);
 					}
 				}
 				var GetLadderScore = luatable.GetFunction ("GetLadderScore");
@@ -671,8 +671,8 @@ namespace Client.UI.Controller
 				}
 				if (GetSelfArenaRankInfo != null)
 				{
-					LuaResult result2 = GetSelfArenaRankInfo.CallFunc();
-					var selfOutput = result2.GetObject() as LuaTable;
+					LuaResult selfRankResult = GetSelfArenaRankInfo.CallFunc();
+					var selfOutput = selfRankResult.GetObject() as LuaTable;
 					var banner = GetEnemyRankInfo == null ? null : GetEnemyRankInfo.CallFunc().GetObject() as LuaTable;
 					if (selfOutput != null)
 					{

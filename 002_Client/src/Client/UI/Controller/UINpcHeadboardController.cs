@@ -98,11 +98,11 @@ namespace Client.UI.Controller
 		{
 			base.Tick(deltaTime);
 			// Every live headboard advances its own timers and animation each tick.
-			var e= _dict.GetEnumerator();
+			var enumerator= _dict.GetEnumerator();
 			UINpcHeadboard headboard;
-			while(e.MoveNext())
+			while(enumerator.MoveNext())
 			{
-				headboard = e.Current.Value;
+				headboard = enumerator.Current.Value;
 				headboard.UpdateInformation(deltaTime);
 			}
 

@@ -365,9 +365,9 @@ namespace Client.UI.Controller
                 return;
             }
 
-            var z = _window.GetButtonDetail(SkillButtonType.Z);
+            var buttonZ = _window.GetButtonDetail(SkillButtonType.Z);
             {
-                if (z == null || null == z.button || !z.button.gameObject.GetActiveSelfEx())
+                if (buttonZ == null || null == buttonZ.button || !buttonZ.button.gameObject.GetActiveSelfEx())
                 {
                     return;
                 }
@@ -376,7 +376,7 @@ namespace Client.UI.Controller
             // A press only gives hints. Casting happens in _UpdateButtonStateCombineSkill while
             // _buttonZPressed stays set. Each hint is rate limited to once per second by its
             // cooldown, which Tick brings down to exactly 0.
-            if (z.skillID <= 0)
+            if (buttonZ.skillID <= 0)
             {
                 if (Mathf.Approximately(0, _noCombineSkillHintCd))
                 {
@@ -1018,11 +1018,11 @@ namespace Client.UI.Controller
                 // lifetime.
                 if (_castSkillInfoCounters.ContainsKey((int)key) == false)
                 {
-                    var tmp = new Counter(_reasonConfig.DisplayCDTime);
+                    var newCounter = new Counter(_reasonConfig.DisplayCDTime);
 
-                    _castSkillInfoCounters[(int)key] = tmp;
+                    _castSkillInfoCounters[(int)key] = newCounter;
 
-                    counter = tmp;
+                    counter = newCounter;
                 }
                 else
                 {
@@ -1037,11 +1037,11 @@ namespace Client.UI.Controller
                     counter.Reset();
                     // Reason ids start at 1, and 0 means no reason, so the index shifts by one.
                     // Example: reason 3 reads entry 2.
-                    var s = _reasonConfig.GetReason(_out_reasonid_ - 1);
-                    if (!string.IsNullOrEmpty(s))
+                    var reason = _reasonConfig.GetReason(_out_reasonid_ - 1);
+                    if (!string.IsNullOrEmpty(reason))
                     {
 
-                        UIControllerManager.Instance.GetController<UISequenceTextController>().ShowText(s, _reasonConfig.DisplayTime);
+                        UIControllerManager.Instance.GetController<UISequenceTextController>().ShowText(reason, _reasonConfig.DisplayTime);
                     }
                 }
 
