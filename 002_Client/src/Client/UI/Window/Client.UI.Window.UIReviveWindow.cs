@@ -194,11 +194,11 @@ namespace Client.UI.Window
                     #region 守卫庇护逻辑
                     // The guard protection is checked only for Raid, not RaidBoss. A null table
                     // leaves both buttons visible.
-                    LuaResult lresult2 = stackFunc.CallFunc("Battle.getMarginProtectedFromDeath");
-                    LuaTable t = lresult2.GetObject() as LuaTable;
-                    if (t != null)
+                    LuaResult protectionResult = stackFunc.CallFunc("Battle.getMarginProtectedFromDeath");
+                    LuaTable protectionTable = protectionResult.GetObject() as LuaTable;
+                    if (protectionTable != null)
                     {
-                        bool blMarginProtectedFromDeath = t.GetFunction("Battle.getMarginProtectedFromDeath").CallFunc().GetBoolean(false);
+                        bool blMarginProtectedFromDeath = protectionTable.GetFunction("Battle.getMarginProtectedFromDeath").CallFunc().GetBoolean(false);
                         if (blMarginProtectedFromDeath)
                         {
                             // While guard protection holds, both the second button and the normal

@@ -1624,13 +1624,13 @@ namespace Client.UI.Window
             {
                 var fun = Lua.LuaManager.Instance.GetLuaFunction("g_GameConsts");
                 var result = fun.CallFunc("GetRegisterConsts");
-                var cs = result.GetObject() as LuaTable;
-                var function = cs == null ? null : cs["IsHidePause"] as LuaFunction;
+                var registerConsts = result.GetObject() as LuaTable;
+                var function = registerConsts == null ? null : registerConsts["IsHidePause"] as LuaFunction;
                 if (function != null)
                 {
 
-                    var result1 = function.CallFunc();
-                    var hidePause = result1.GetInt32(0);
+                    var hidePauseResult = function.CallFunc();
+                    var hidePause = hidePauseResult.GetInt32(0);
                     if (hidePause != 0)
                     {
                         return;
@@ -1664,9 +1664,9 @@ namespace Client.UI.Window
         {
             var luaGame = Lua.LuaManager.Instance.GetLuaFunction("g_GameConsts");
             var result = luaGame.CallFunc("GetStateConsts");
-            var cs = result.GetObject() as LuaTable;
+            var stateConsts = result.GetObject() as LuaTable;
 
-            var function = cs == null ? null : cs["ShowSkillGridWindow"] as LuaFunction;
+            var function = stateConsts == null ? null : stateConsts["ShowSkillGridWindow"] as LuaFunction;
             if (function != null)
             {
                 function.CallAction();

@@ -241,17 +241,17 @@ namespace Client.UI.Window
         {
             if (focusPetIsMine)
             {
-                List<int> list = new List<int>();
+                List<int> showPetIds = new List<int>();
                 List<SinglePetInfo> petList = this.PlayerPetsInfo.SinglePetInfoList;
                 for (int i = 0; i < petList.Count; ++i)
                 {
                     if (petList[i].Owned && petList[i].Detail != null)
                     {
-                        list.Add(petList[i].PetId);
+                        showPetIds.Add(petList[i].PetId);
                     }
                 }
 
-                PlayerPetsInfoManager.Instance.SetShowPetList(list);
+                PlayerPetsInfoManager.Instance.SetShowPetList(showPetIds);
             }
             else
             {

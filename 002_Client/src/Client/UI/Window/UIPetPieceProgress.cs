@@ -31,8 +31,8 @@ namespace Client.UI.Window
             // Progress is shards over shards needed, e.g. 30/50 gives 0.6; a BornPiecesNum of 0
             // gives infinity or NaN.
             _SetSlider(_singlePetInfo.PiecesNum / (float)_singlePetInfo.BornPiecesNum);
-            string str = _singlePetInfo.PiecesNum + "/" + _singlePetInfo.BornPiecesNum;
-            _labelProgress.SetTextEx(str);
+            string progressText = _singlePetInfo.PiecesNum + "/" + _singlePetInfo.BornPiecesNum;
+            _labelProgress.SetTextEx(progressText);
             ExtendedComponent.SetActiveEx(_spriteProgress, true);
         }
 
@@ -40,9 +40,9 @@ namespace Client.UI.Window
         {
             // Owned pets with detail use their real power; the rest use temporaryCombatPower.
             long combat = _singlePetInfo.Detail != null ? _singlePetInfo.Detail.CombatPower : _singlePetInfo.temporaryCombatPower;
-            string str = string.Format((string)_window.LocaleConfig.combat_power, UIPetUtility.GetF0String(combat));
+            string combatPowerText = string.Format((string)_window.LocaleConfig.combat_power, UIPetUtility.GetF0String(combat));
             
-            _labelProgress.SetTextEx(str);
+            _labelProgress.SetTextEx(combatPowerText);
             ExtendedComponent.SetActiveEx(_spriteProgress, false);
         }
 

@@ -73,8 +73,8 @@ namespace Client.UI.Window
             _displayItemIcon.LoadEx(template, false);
 
             // The count goes through the shared value formatter and is not printed raw.
-            string num = EquipStatTools.CommonValueToString(data.num);
-            _labelItemNum.SetTextEx(num);
+            string numText = EquipStatTools.CommonValueToString(data.num);
+            _labelItemNum.SetTextEx(numText);
 
             _transform.SetActiveEx(true);
         }

@@ -149,13 +149,13 @@ namespace Client.UI.Window
         private void _SetMates(SinglePetInfo singlePetInfo)
         {
             PetMateTemplate template = MetadataManager.Instance.GetTemplate<PetMateTemplate>(singlePetInfo.PetId);
-            List<RequirePetStar> list = template.require_pets;
+            List<RequirePetStar> requirePets = template.require_pets;
 
             // Bars beyond the template's list get null, e.g. two required pets fill bars 0 and 1
             // and pass null to bars 2 and 3; entries past the fourth are not shown.
             for (int i = 0; i < _uiPetsMateBars.Length; ++i)
             {
-                RequirePetStar require = (i < list.Count) ? list[i] : null;
+                RequirePetStar require = (i < requirePets.Count) ? requirePets[i] : null;
                 _uiPetsMateBars[i].OnRefresh(require);
             }
         }

@@ -1076,8 +1076,8 @@ namespace Client.UI.Window
             _RefreshAutoFight();
 
             // The Z button is visible only when it was registered and PET_AUTO_COMBAT is unlocked.
-            var ret = Client.LuaDelegate.SystemUnlock.CheckSystemLocked("PET_AUTO_COMBAT", true);
-            Unique.UIEngine.ExtendedTransform.SetActiveEx(_buttonTransformZ, !ret && this._buttonDetails.ContainsKey((int)SkillButtonType.Z));
+            var isPetAutoCombatLocked = Client.LuaDelegate.SystemUnlock.CheckSystemLocked("PET_AUTO_COMBAT", true);
+            Unique.UIEngine.ExtendedTransform.SetActiveEx(_buttonTransformZ, !isPetAutoCombatLocked && this._buttonDetails.ContainsKey((int)SkillButtonType.Z));
 
             this._InitGuide();
             // Skill input is enabled on show and disabled again on hide.
