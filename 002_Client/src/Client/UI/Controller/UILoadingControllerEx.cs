@@ -28,12 +28,12 @@ namespace Client.UI.Controller
         /// <summary>
         /// Raw load progress in [0,1] read from the web group each tick.
         /// </summary>
-        private float _p;
+        private float _rawProgress;
 		/// <summary>
-		/// Displayed progress, derived from _p by a power curve so the bar starts slow and speeds
-		/// up near the end.
+		/// Displayed progress, derived from _rawProgress by a power curve so the bar starts slow
+		/// and speeds up near the end.
 		/// </summary>
-		private float _r;
+		private float _displayProgress;
         /// <summary>
         /// Held weakly so the loading screen does not keep a finished web group alive; cleared on
         /// hide.
@@ -721,8 +721,8 @@ namespace Client.UI.Controller
     /// </summary>
     protected override void _OnShowImpl()
     {
-      _p = 0;
-			_r = 0;
+      _rawProgress = 0;
+			_displayProgress = 0;
       if (_window != null)
       {
         _window.OnProgressing(0);
@@ -741,15 +741,15 @@ namespace Client.UI.Controller
     {
       if (_group != null && _group.Target != null)
       {
-        _p = ((WebGroup)_group.Target).progress;
+        _rawProgress = ((WebGroup)_group.Target).progress;
         
         if (_group.IsAlive)
         {
 					//实现graph的demo中随着时间加速更新的效果
-					_r = Mathf.Pow(_p, 3.8f);
+					_displayProgress = Mathf.Pow(_rawProgress, 3.8f);
 					if (_window != null)
           {
-						_window.OnProgressing(_r);
+						_window.OnProgressing(_displayProgress);
 					}
         }
       }

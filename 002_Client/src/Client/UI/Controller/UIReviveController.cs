@@ -211,10 +211,10 @@ namespace Client.UI.Controller
 
         private int _GetReviveItemCount()
         {
-            PlayerBag _pb = BagManager.Instance.GetPlayerBag();
+            PlayerBag playerBag = BagManager.Instance.GetPlayerBag();
             List<StockItem> items = new List<StockItem>();
             // Revive items are identified as props of sub type 7.
-            _pb.CollectBagItemsAndSort(items, (StockItem item) =>
+            playerBag.CollectBagItemsAndSort(items, (StockItem item) =>
             {
                 return item.GetItemType() == StockItemType.Item
                     && (item.GetTemplate() as Metadata.PropsItemTemplate).sub_type == 7;

@@ -40,18 +40,18 @@ namespace Client.UI.Controller
         /// <summary>
         /// Cached so the callback delegate is created only once across all shows.
         /// </summary>
-        static System.Action<UIRalvilorSwitchAccountController> _temp1 = null;
+        static System.Action<UIRalvilorSwitchAccountController> _onSwitchAccountLoaded = null;
 		protected override void _OnShowImpl()
 		{
 			UIControllerManager ui_manager = UIControllerManager.Instance;
-            if (_temp1 == null)
+            if (_onSwitchAccountLoaded == null)
 			{
-                _temp1 = delegate(UIRalvilorSwitchAccountController controller)
+                _onSwitchAccountLoaded = delegate(UIRalvilorSwitchAccountController controller)
 				{
 					controller.Visible = true;
 				};
 			}
-            ui_manager.LoadUI<UIRalvilorSwitchAccountController>(_temp1);
+            ui_manager.LoadUI<UIRalvilorSwitchAccountController>(_onSwitchAccountLoaded);
 		}
 
 		protected override void _OnHideImpl()
