@@ -1646,8 +1646,8 @@ namespace Client.UI.Window
                 var data = result.GetObject() as LuaTable;
 
                 // The explicit cast throws if CanShowPause is missing or not a bool.
-                var show1 = (bool)data["CanShowPause"];
-                if (!show && !show1)
+                var canShowPause = (bool)data["CanShowPause"];
+                if (!show && !canShowPause)
                 {
                     return;
                 }

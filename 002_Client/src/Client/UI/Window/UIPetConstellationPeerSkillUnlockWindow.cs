@@ -91,9 +91,9 @@ namespace Client.UI.Window
             _SetPetCareerSprite();
 
             // The skill offset comes from the sum of both minor star levels.
-            int curStarLelve1 = _constellationInfo.GetViceStarLevel(_viceStarPosition1);
-            int curStarLelve2 = _constellationInfo.GetViceStarLevel(_viceStarPosition2);
-            var viceStarLevelSum = curStarLelve1 + curStarLelve2;
+            int curStarLevel1 = _constellationInfo.GetViceStarLevel(_viceStarPosition1);
+            int curStarLevel2 = _constellationInfo.GetViceStarLevel(_viceStarPosition2);
+            var viceStarLevelSum = curStarLevel1 + curStarLevel2;
             var curSkillIdAdd = PetConstellationHelper.GetCombineSkillIdAdd(viceStarLevelSum);
             _SetCurrentSkill(curSkillIdAdd, viceStarLevelSum);
         }

@@ -188,9 +188,9 @@ namespace Client.UI.Window
 
         private int _GetViceStarLevelSum()
         {
-            int curStarLelve1 = _constellationInfo.GetViceStarLevel(_viceStarPosition1);
-            int curStarLelve2 = _constellationInfo.GetViceStarLevel(_viceStarPosition2);
-            return curStarLelve1 + curStarLelve2;
+            int curStarLevel1 = _constellationInfo.GetViceStarLevel(_viceStarPosition1);
+            int curStarLevel2 = _constellationInfo.GetViceStarLevel(_viceStarPosition2);
+            return curStarLevel1 + curStarLevel2;
         }
 
         private string _GetSkillDescription(int skillId, int skillLevel)
