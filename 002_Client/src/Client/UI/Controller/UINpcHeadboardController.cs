@@ -115,11 +115,11 @@ namespace Client.UI.Controller
             }
 
           
-            var hpechnange = _delayHpChangeDict.GetEnumerator();
+            var hpChangeEnumerator = _delayHpChangeDict.GetEnumerator();
             UINpcHeadboard npcHeadboard;
-            while (hpechnange.MoveNext())
+            while (hpChangeEnumerator.MoveNext())
             {
-                KeyValuePair<int, HPChangeCache> keyValuePair = hpechnange.Current;
+                KeyValuePair<int, HPChangeCache> keyValuePair = hpChangeEnumerator.Current;
                 HPChangeCache hpchangeCache = keyValuePair.Value;
                 // Entries within 6 frames of their first queued change share the per-frame budget;
                 // older entries (e.g. one first queued at frame 100, seen after frame 106) are
@@ -131,11 +131,11 @@ namespace Client.UI.Controller
                     // the rest stay queued for later frames.
                     _counter++;
                     // Passing true may create a headboard for an ID that has none yet.
-                    npcHeadboard = _GetHeadboard(hpechnange.Current.Key, true);
-                    npcHeadboard.HpProgress = hpechnange.Current.Value.value;
+                    npcHeadboard = _GetHeadboard(hpChangeEnumerator.Current.Key, true);
+                    npcHeadboard.HpProgress = hpChangeEnumerator.Current.Value.value;
                     // Keys are collected and removed after enumeration, because changing the
                     // dictionary while enumerating it throws.
-                    _delayHpChangeRemoveList.Add(hpechnange.Current.Key);
+                    _delayHpChangeRemoveList.Add(hpChangeEnumerator.Current.Key);
                 }
             }
 
