@@ -42,7 +42,7 @@ namespace Client.UI.Window
 			{
 				// The window's layer selects the UI camera, so regions land in that camera's
 				// screen pixels.
-				Camera uICamera = UICameraManager.Instance.GetUICamera((Unique.UIEngine.UILayer)window.layer);
+				Camera uiCamera = UICameraManager.Instance.GetUICamera((Unique.UIEngine.UILayer)window.layer);
 				for (int i = 0; i < colliders.Length; i++)
 				{
 					Collider collider = colliders[i];
@@ -55,10 +55,10 @@ namespace Client.UI.Window
 						// axes; only the screen x and y of the result are kept.
 						Vector3 minWorld = localToWorldMatrix.MultiplyPoint(boxCollider.center - boxCollider.size * 0.5f);
 						Vector3 maxWorld = localToWorldMatrix.MultiplyPoint(boxCollider.center + boxCollider.size * 0.5f);
-						Vector2 minScreen = (Vector2)uICamera.WorldToScreenPoint(minWorld);
-						Vector2 maxScreen = (Vector2)uICamera.WorldToScreenPoint(maxWorld);
+						Vector2 minScreen = (Vector2)uiCamera.WorldToScreenPoint(minWorld);
+						Vector2 maxScreen = (Vector2)uiCamera.WorldToScreenPoint(maxWorld);
 						AxisAlignRectangle2D rect = new AxisAlignRectangle2D();
-						rect.center = (Vector2)uICamera.WorldToScreenPoint(centerWorld);
+						rect.center = (Vector2)uiCamera.WorldToScreenPoint(centerWorld);
 						// Half the corner-to-corner screen span, e.g. corners at (100,50) and
 						// (180,90) give a half size of (40,20).
 						rect.halfSize = (maxScreen - minScreen) * 0.5f;
@@ -69,7 +69,7 @@ namespace Client.UI.Window
 						SphereCollider sphereCollider = collider as SphereCollider;
 						Matrix4x4 sphereMatrix = collider.transform.localToWorldMatrix;
 						Vector3 sphereCenterWorld = sphereMatrix.MultiplyPoint(sphereCollider.center);
-						Vector2 centerScreen = (Vector2)uICamera.WorldToScreenPoint(sphereCenterWorld);
+						Vector2 centerScreen = (Vector2)uiCamera.WorldToScreenPoint(sphereCenterWorld);
 						Vector3 lossyScale = collider.transform.lossyScale;
 						// Scale relative to the window, so the window's own scale is not applied
 						// twice before UISizeToScreen converts the UI size to pixels.

@@ -289,15 +289,15 @@ namespace Client.UI.Window
                 return;
             }
 
-            var temp = ItemBaseTemplate.GetTemplate(itemId) as PropsItemTemplate;
+            var template = ItemBaseTemplate.GetTemplate(itemId) as PropsItemTemplate;
 
-            _SetItemByTemplate(temp, trueColor);
+            _SetItemByTemplate(template, trueColor);
             _displayHead.SetEnabledEx(true);
         }
 
-        private void _SetItemByTemplate(PropsItemTemplate temp, bool trueColor)
+        private void _SetItemByTemplate(PropsItemTemplate template, bool trueColor)
         {
-            if (temp == null)
+            if (template == null)
             {
                 _displayHead.SetEnabledEx(false);
                 return;
@@ -305,13 +305,13 @@ namespace Client.UI.Window
 
             if (trueColor)
             {
-                _SetDisplay(temp.icon_texture_path, temp.quality, false);
+                _SetDisplay(template.icon_texture_path, template.quality, false);
             }
             else
             {
                 // Grey icons load with quality 0, so one grey icon is cached apart from its
                 // coloured version.
-                _SetDisplay(temp.icon_texture_path, 0, true);
+                _SetDisplay(template.icon_texture_path, 0, true);
             }
 
             _displayHead.SetEnabledEx(true);

@@ -141,9 +141,9 @@ namespace Client.UI.Window
         {
             _window = window;
             var luaFunction = LuaManager.Instance.GetLuaFunction("Require1");
-            var luaTableTmp = luaFunction.CallFunc("ClientLogic.UIPetsDetailTop");
-            var tmp = luaTableTmp.GetObject() as LuaInterface.LuaTable;
-            var getLuaPetDetailTop = tmp.GetFunction("New");
+            var requireResult = luaFunction.CallFunc("ClientLogic.UIPetsDetailTop");
+            var detailTopClass = requireResult.GetObject() as LuaInterface.LuaTable;
+            var getLuaPetDetailTop = detailTopClass.GetFunction("New");
             // The window transform is passed to the Lua constructor so the Lua object can find its
             // widgets under it.
             _luaPetDetailTop = getLuaPetDetailTop.CallFunc(_window.transform).GetObject() as LuaInterface.LuaTable;

@@ -241,15 +241,15 @@ namespace Client.UI.Window
 			}
 			else
 			{
-				var temp = ItemBaseTemplate.GetTemplate(ItemId) as PropsItemTemplate;
-				_SetItemByTemplate(temp, trueColor);
+				var template = ItemBaseTemplate.GetTemplate(ItemId) as PropsItemTemplate;
+				_SetItemByTemplate(template, trueColor);
 				_displayHead.SetEnabledEx(true);
 			}
 		}
 
-		private void _SetItemByTemplate(PropsItemTemplate temp, bool trueColor)
+		private void _SetItemByTemplate(PropsItemTemplate template, bool trueColor)
 		{
-			if (temp == null)
+			if (template == null)
 			{
 				_displayHead.SetEnabledEx(false);
 			}
@@ -257,9 +257,9 @@ namespace Client.UI.Window
 			{
 				// Unowned or not-ready items are drawn gray at quality 1 instead of their own
 				// quality.
-				int quality = trueColor == false ? 1 : temp.quality;
+				int quality = trueColor == false ? 1 : template.quality;
 				bool gray = !trueColor;
-				_displayHead.LoadEx(temp.icon_texture_path, quality, gray);
+				_displayHead.LoadEx(template.icon_texture_path, quality, gray);
 				_displayHead.SetEnabledEx(true);
 			}
 		}
