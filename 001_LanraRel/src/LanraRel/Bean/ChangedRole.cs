@@ -165,9 +165,9 @@ removed： 物品移除的位置
                 // 1792 = 0x0700. The head byte 0x07 is id 1, kind 3 (list), and the element byte
                 // 0x00 gives element kind 0 (integers).
                 s.marshal2(1792).marshalUInt(this.item_positions.Count);
-                for (int ie810a = 0; ie810a < this.item_positions.Count; ++ie810a)
+                for (int i = 0; i < this.item_positions.Count; ++i)
                 {
-                    s.marshal(this.item_positions[ie810a]);
+                    s.marshal(this.item_positions[i]);
                 }
             }
             if (null != this.items && this.items.Count > 0)
@@ -175,18 +175,18 @@ removed： 物品移除的位置
                 // 2818 = 0x0B02. The head byte 0x0B is id 2, kind 3, and the element byte 0x02
                 // gives element kind 2, used for nested BagItem beans.
                 s.marshal2(2818).marshalUInt(this.items.Count);
-                for (int ie8165 = 0; ie8165 < this.items.Count; ++ie8165)
+                for (int i = 0; i < this.items.Count; ++i)
                 {
-                    s.marshal(this.items[ie8165]);
+                    s.marshal(this.items[i]);
                 }
             }
             if (null != this.removed && this.removed.Count > 0)
             {
                 // 3840 = 0x0F00. The head byte 0x0F is id 3, kind 3, with integer elements.
                 s.marshal2(3840).marshalUInt(this.removed.Count);
-                for (int ie816a = 0; ie816a < this.removed.Count; ++ie816a)
+                for (int i = 0; i < this.removed.Count; ++i)
                 {
-                    s.marshal(this.removed[ie816a]);
+                    s.marshal(this.removed[i]);
                 }
             }
             if (this.bagVersion != 0)
@@ -456,25 +456,25 @@ removed： 装备移除
             if (null != this.equip_positions && this.equip_positions.Count > 0)
             {
                 s.marshal2(1792).marshalUInt(this.equip_positions.Count);
-                for (int ie810a = 0; ie810a < this.equip_positions.Count; ++ie810a)
+                for (int i = 0; i < this.equip_positions.Count; ++i)
                 {
-                    s.marshal(this.equip_positions[ie810a]);
+                    s.marshal(this.equip_positions[i]);
                 }
             }
             if (null != this.equips && this.equips.Count > 0)
             {
                 s.marshal2(2818).marshalUInt(this.equips.Count);
-                for (int ie8165 = 0; ie8165 < this.equips.Count; ++ie8165)
+                for (int i = 0; i < this.equips.Count; ++i)
                 {
-                    s.marshal(this.equips[ie8165]);
+                    s.marshal(this.equips[i]);
                 }
             }
             if (null != this.removed && this.removed.Count > 0)
             {
                 s.marshal2(3840).marshalUInt(this.removed.Count);
-                for (int ie816a = 0; ie816a < this.removed.Count; ++ie816a)
+                for (int i = 0; i < this.removed.Count; ++i)
                 {
-                    s.marshal(this.removed[ie816a]);
+                    s.marshal(this.removed[i]);
                 }
             }
             if (this.appearanceVersion != 0)

@@ -130,25 +130,25 @@ mapItems： mapItems
 			if (null != this.mapItemsPos && this.mapItemsPos.Count > 0)
 			{
 				s.marshal2(1792).marshalUInt(this.mapItemsPos.Count);
-				for (int ie810a = 0; ie810a < this.mapItemsPos.Count; ++ie810a)
+				for (int i = 0; i < this.mapItemsPos.Count; ++i)
 				{
-					s.marshal(this.mapItemsPos[ie810a]);
+					s.marshal(this.mapItemsPos[i]);
 				}
 			}
 			if (null != this.mapItems && this.mapItems.Count > 0)
 			{
 				s.marshal2(2818).marshalUInt(this.mapItems.Count);
-				for (int ie8165 = 0; ie8165 < this.mapItems.Count; ++ie8165)
+				for (int i = 0; i < this.mapItems.Count; ++i)
 				{
-					s.marshal(this.mapItems[ie8165]);
+					s.marshal(this.mapItems[i]);
 				}
 			}
 			if (null != this.removedItemsPos && this.removedItemsPos.Count > 0)
 			{
 				s.marshal2(3840).marshalUInt(this.removedItemsPos.Count);
-				for (int ie816a = 0; ie816a < this.removedItemsPos.Count; ++ie816a)
+				for (int i = 0; i < this.removedItemsPos.Count; ++i)
 				{
-					s.marshal(this.removedItemsPos[ie816a]);
+					s.marshal(this.removedItemsPos[i]);
 				}
 			}
 			if (this.pIndex != 0)

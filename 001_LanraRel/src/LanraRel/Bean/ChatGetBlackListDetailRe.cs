@@ -102,9 +102,9 @@ details： details
 				// 1794 = 0x0702. The head byte 0x07 is id 1, kind 3, and the element byte 0x02
 				// gives element kind 2 for nested beans.
 				s.marshal2(1794).marshalUInt(this.details.Count);
-				for (int ie810a = 0; ie810a < this.details.Count; ++ie810a)
+				for (int i = 0; i < this.details.Count; ++i)
 				{
-					s.marshal(this.details[ie810a]);
+					s.marshal(this.details[i]);
 				}
 			}
 			if (this.pIndex != 0)
