@@ -3,7 +3,7 @@ using Metadata;
 using Unique.IO;
 using Xunit;
 
-namespace Tests.Metadata002
+namespace Tests.ClientMetadata
 {
 	public class ClientMetadataLoadTests
 	{
