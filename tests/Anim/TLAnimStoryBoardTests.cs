@@ -20,7 +20,7 @@ namespace Tests.Anim
 			MemoryStream stream = new MemoryStream();
 			using (OctetsWriter w = new OctetsWriter(stream, OctetsMode.LittleEndian))
 			{
-				w.Write(1); w.Write(1); w.Write((ushort)10038);
+				w.Write(1); w.Write(1); w.Write((ushort)global::Metadata.MetadataType.AnimTemplateMetadata);
 				// name, resource, use_once_always, difficulty_mask, start_unit_guid, stick_to_start_unit
 				w.Write("intro"); w.Write(""); w.Write(false); w.Write(-1); w.Write(""); w.Write(false);
 				// frame_rate, time_span, camera times, allow_multi_instances

@@ -25,10 +25,10 @@ namespace Tests.Battle
             using (OctetsWriter w = new OctetsWriter(file, OctetsMode.LittleEndian))
             {
                 w.Write(1); w.Write(3);
-                w.Write((ushort)10024); w.Write(false); w.Write(""); w.Write(500);
-                w.Write((ushort)10674); w.Write(0); w.Write(1); w.Write(true); w.Write(0); w.Write(4); w.Write(9); w.Write(1);
+                w.Write((ushort)MetadataType.AITemplate); w.Write(false); w.Write(""); w.Write(500);
+                w.Write((ushort)MetadataType.StageAchievementTemplate); w.Write(0); w.Write(1); w.Write(true); w.Write(0); w.Write(4); w.Write(9); w.Write(1);
                 w.Write(""); w.Write(""); w.Write(false); w.Write(true); w.Write(false); w.Write(false); w.Write(false); w.Write(""); w.Write(600);
-                w.Write((ushort)10684); w.Write(""); w.Write(500); w.Write(0); w.Write(0); w.Write(0); w.Write(false); w.Write(false);
+                w.Write((ushort)MetadataType.StageTemplate); w.Write(""); w.Write(500); w.Write(0); w.Write(0); w.Write(0); w.Write(false); w.Write(false);
                 for (int i = 0; i < 13; i++) w.Write(0);
                 w.Write(false); w.Write(""); w.Write(300);
             }

@@ -47,8 +47,8 @@ namespace Tests.Battle
             using (OctetsWriter w = new OctetsWriter(metadata, OctetsMode.LittleEndian))
             {
                 w.Write(1); w.Write(2);
-                w.Write((ushort)10019); w.Write(0); w.Write(0); w.Write(""); w.Write(1);
-                w.Write((ushort)10430); w.Write(false); w.Write(false); w.Write(false); w.Write(false); w.Write(0); w.Write(""); w.Write(7);
+                w.Write((ushort)MetadataType.AffixTemplate); w.Write(0); w.Write(0); w.Write(""); w.Write(1);
+                w.Write((ushort)MetadataType.NPCTemplate); w.Write(false); w.Write(false); w.Write(false); w.Write(false); w.Write(0); w.Write(""); w.Write(7);
             }
             GameMetadataManager meta = new GameMetadataManager();
             meta.LoadRawStream(new MemoryStream(metadata.ToArray()), false);

@@ -15,9 +15,9 @@ namespace Tests.ClientMetadata
 			{
 				w.Write(3);
 				w.Write(2);
-				w.Write((ushort)10045);
+				w.Write((ushort)MetadataType.ApplicationConfig);
 				w.Write(true); w.Write(30); w.Write(5000000000L); w.Write(4);
-				w.Write((ushort)10680);
+				w.Write((ushort)MetadataType.StageLootConfig);
 				w.Write(2);
 				w.Write(true); w.Write(11); w.Write(101); w.Write(1); w.Write(250);
 				w.Write(true); w.Write(12); w.Write(101); w.Write(2); w.Write(400);

@@ -32,7 +32,7 @@ namespace Tests.DataSide
 			{
 				w.Write(1);
 				w.Write(1);
-				w.Write((ushort)10406);
+				w.Write((ushort)MetadataType.MiscItemTemplate);
 				for (int i = 0; i < 6; i++)
 				{
 					w.Write(0);
@@ -104,7 +104,7 @@ namespace Tests.DataSide
 				w.Write(3);
 				for (int id = 1; id <= 3; id++)
 				{
-					w.Write((ushort)10667);
+					w.Write((ushort)MetadataType.SpellBasicPropertyTemplate);
 					w.Write(0); w.Write(""); w.Write(""); w.Write(0); w.Write(0); w.Write(0); w.Write(""); w.Write("");
 					w.Write(0f); w.Write(0f); w.Write(0); w.Write(id);
 				}

@@ -9,7 +9,7 @@ namespace Tests.DataSide
 {
 	public class MetadataFileTests : IDisposable
 	{
-		private const ushort HealthGlobe = 10325;
+		private const ushort HealthGlobe = (ushort)MetadataType.HealthGlobeTemplate;
 		private readonly string _path = Path.Combine(Path.GetTempPath(), "metadata-" + Guid.NewGuid().ToString("N") + ".bytes");
 
 		public void Dispose()
@@ -70,7 +70,7 @@ namespace Tests.DataSide
 			Assert.True(aid.ReadBoolean());
 			Assert.Equal(200f, aid.ReadSingle());
 			Assert.False(aid.Seek(HealthGlobe, 9));
-			Assert.Empty(aid.EnumerateIDs(10045));
+			Assert.Empty(aid.EnumerateIDs((ushort)MetadataType.ApplicationConfig));
 
 			MetadataManager.Instance.Clear();
 			Assert.False(aid.Seek(HealthGlobe, 8));

@@ -18,7 +18,7 @@ namespace Tests.Editors
 			{
 				w.Write(1);
 				w.Write(1);
-				w.Write((ushort)10000);
+				w.Write((ushort)MetadataType.AccelerationConfig);
 				w.Write(2); w.Write(1f); w.Write(2f);
 				w.Write(0.1f); w.Write(0.01f); w.Write(0.03f); w.Write(-2f); w.Write(-2f); w.Write(0.5f);
 				w.Write(4); w.Write(0f); w.Write(2f); w.Write(-1f); w.Write(0f);

@@ -26,14 +26,14 @@ namespace Tests.Metadata
 
 		static Action<OctetsWriter> RandomStat(int id, string prefix, string postfix)
 		{
-			return w => { w.Write((ushort)10218); w.Write(prefix); w.Write(postfix); w.Write(id); };
+			return w => { w.Write((ushort)MetadataType.EquipItemRandomStatsTemplate); w.Write(prefix); w.Write(postfix); w.Write(id); };
 		}
 
 		static Action<OctetsWriter> ActionPoints()
 		{
 			return w =>
 			{
-				w.Write((ushort)10003);
+				w.Write((ushort)MetadataType.ActionPointConfig);
 				w.Write(3);
 				w.Write(true); w.Write(1); w.Write(5); w.Write(10); w.Write(60);
 				w.Write(false);
@@ -91,7 +91,7 @@ namespace Tests.Metadata
 
 		static Action<OctetsWriter> Heirloom(int id, int level, int upgrade)
 		{
-			return w => { w.Write((ushort)10326); w.Write(level); w.Write(level * 10); w.Write(upgrade); w.Write(1); w.Write(id); w.Write(0); };
+			return w => { w.Write((ushort)MetadataType.HeirloomBaseTemplate); w.Write(level); w.Write(level * 10); w.Write(upgrade); w.Write(1); w.Write(id); w.Write(0); };
 		}
 
 		[Fact]
@@ -115,7 +115,7 @@ namespace Tests.Metadata
 
 		static Action<OctetsWriter> Recipe(int id, int group)
 		{
-			return w => { w.Write((ushort)10590); w.Write(group); w.Write(0); w.Write(0); w.Write(0); w.Write(0); w.Write(0); w.Write(0); w.Write(id); };
+			return w => { w.Write((ushort)MetadataType.RecipeTemplate); w.Write(group); w.Write(0); w.Write(0); w.Write(0); w.Write(0); w.Write(0); w.Write(0); w.Write(id); };
 		}
 
 		[Fact]

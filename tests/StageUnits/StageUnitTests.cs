@@ -38,8 +38,8 @@ namespace Tests.StageUnits
             using (var w = new OctetsWriter(stream, OctetsMode.LittleEndian))
             {
                 w.Write(1); w.Write(4);
-                w.Write((ushort)10019); w.Write(0); w.Write(900); w.Write("#a"); w.Write(1);
-                w.Write((ushort)10430); w.Write(false); w.Write(false); w.Write(true);
+                w.Write((ushort)MetadataType.AffixTemplate); w.Write(0); w.Write(900); w.Write("#a"); w.Write(1);
+                w.Write((ushort)MetadataType.NPCTemplate); w.Write(false); w.Write(false); w.Write(true);
                 w.Write(-1); w.Write(0); w.Write(0);
                 for (int i = 0; i < 12; i++) w.Write(1f);
                 w.Write(2); w.Write(0); w.Write(0); w.Write(0); w.Write(0f); w.Write(2f); w.Write((ushort)0); w.Write(2.5f);
@@ -47,21 +47,21 @@ namespace Tests.StageUnits
                 w.Write(true); for (int i = 0; i < 6; i++) w.Write(0f); w.Write(0);
                 w.Write(false); w.Write(0); w.Write("#npc"); w.Write(Npc);
 
-                w.Write((ushort)10684); w.Write("#s"); w.Write(0); w.Write(0); w.Write(0); w.Write(0); w.Write(false); w.Write(false);
+                w.Write((ushort)MetadataType.StageTemplate); w.Write("#s"); w.Write(0); w.Write(0); w.Write(0); w.Write(0); w.Write(false); w.Write(false);
                 w.Write(3);
                 foreach (int id in new[] { 1, 2, 3 })
                 {
-                    w.Write(true); w.Write((ushort)10425); w.Write(Npc); w.Write(id); w.Write(0);
+                    w.Write(true); w.Write((ushort)MetadataType.NormalMonsterMetadata); w.Write(Npc); w.Write(id); w.Write(0);
                     w.Write((ushort)StageUnitMetadataType.NormalMonster); V(w, id == 3 ? 9f : id, 0f, 0f); V(w, 0f, 0f, 0f);
                 }
                 for (int i = 0; i < 5; i++) w.Write(0);
-                w.Write(1); w.Write(true); w.Write((ushort)10047); w.Write(false);
-                w.Write(true); w.Write((ushort)10169); V(w, 0f, 0f, 0f); w.Write(4f); w.Write(3f); V(w, 0f, 1f, 0f);
+                w.Write(1); w.Write(true); w.Write((ushort)MetadataType.AreaUnitMetadata); w.Write(false);
+                w.Write(true); w.Write((ushort)MetadataType.CylinderMetadata); V(w, 0f, 0f, 0f); w.Write(4f); w.Write(3f); V(w, 0f, 1f, 0f);
                 w.Write(0); V(w, 1f, 1f, 1f); w.Write(AreaID); w.Write(0); w.Write((ushort)StageUnitMetadataType.AreaUnit); V(w, 0f, 0f, 0f); V(w, 0f, 0f, 0f);
                 for (int i = 0; i < 6; i++) w.Write(0);
                 w.Write(false); w.Write("#s"); w.Write(StageID);
 
-                w.Write((ushort)10674); w.Write(0); w.Write(1); w.Write(true); w.Write(0); w.Write(1); w.Write(Npc); w.Write(2);
+                w.Write((ushort)MetadataType.StageAchievementTemplate); w.Write(0); w.Write(1); w.Write(true); w.Write(0); w.Write(1); w.Write(Npc); w.Write(2);
                 w.Write(""); w.Write(""); w.Write(false); w.Write(true); w.Write(false); w.Write(true); w.Write(true); w.Write("#t"); w.Write(KillAchievement);
             }
             return stream.ToArray();

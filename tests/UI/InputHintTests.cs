@@ -108,7 +108,7 @@ namespace Tests.UI
 			var data = new MemoryStream();
 			using (var w = new Unique.IO.OctetsWriter(data, Unique.IO.OctetsMode.LittleEndian))
 			{
-				w.Write(1); w.Write(1); w.Write((ushort)10784); w.Write(2); w.Write("abcd"); w.Write("bc");
+				w.Write(1); w.Write(1); w.Write((ushort)MetadataType.WordFilterConfig); w.Write(2); w.Write("abcd"); w.Write("bc");
 			}
 			MetadataManager metadata = MetadataManager.Instance;
 			// The filter loads its words once per process; the test drops them so its words are read.
