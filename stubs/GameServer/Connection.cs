@@ -157,7 +157,10 @@ namespace GameServer
 
 		private static bool _IsUncachable(int type)
 		{
-			return Array.IndexOf(new[] { 1, 11, 13, 16, 21, 24, 26, 30, 32, 36, 751, 66, 68, 1257, 1302 }, type) >= 0;
+			return Array.IndexOf(new[] { KeepAlive.BEAN_TYPE, Response.BEAN_TYPE, UserLogin.BEAN_TYPE, GetRoleNum.BEAN_TYPE,
+				CreateRole.BEAN_TYPE, RoleLogin.BEAN_TYPE, GetRoleList.BEAN_TYPE, GetRandomName.BEAN_TYPE, DeleteRole.BEAN_TYPE,
+				RoleChangeName.BEAN_TYPE, GetNotice.BEAN_TYPE, GetCDInfo.BEAN_TYPE, GetOtherRoleInfos.BEAN_TYPE, UpdateBossHp.BEAN_TYPE,
+				BuySaleGoods.BEAN_TYPE }, type) >= 0;
 		}
 
 		private void _OnResponse(Response bean)
