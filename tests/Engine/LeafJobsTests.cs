@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests.Engine
 {
-	/// <summary>Leaf components of the first commit run by the engine stand-in's frame loop, one job each.</summary>
+	/// <summary>Leaf components run by the engine stand-in's frame loop, one job each.</summary>
 	public class LeafJobsTests
 	{
 		const float Step = 1f / 30f;
