@@ -215,87 +215,87 @@ namespace Metadata
         /// From here on the same record types are created a second time in the same order under
         /// different method names; both methods of a pair return the same type.
         /// </summary>
-        private static IMetadata fhi()
+        private static IMetadata _CreateActivityStageLootLevelConfig()
         {
             return new ActivityStageLootLevelConfig();
         }
         
-        private static IMetadata fhq()
+        private static IMetadata _CreateAffixTemplate()
         {
             return new AffixTemplate();
         }
         
-        private static IMetadata fhv()
+        private static IMetadata _CreateAITemplate()
         {
             return new AITemplate();
         }
         
-        private static IMetadata fii()
+        private static IMetadata _CreateAnimPreloadTemplate()
         {
             return new AnimPreloadTemplate();
         }
         
-        private static IMetadata fiq()
+        private static IMetadata _CreateApplicationConfig()
         {
             return new ApplicationConfig();
         }
         
-        private static IMetadata fit()
+        private static IMetadata _CreateAreaUnitTemplate()
         {
             return new AreaUnitTemplate();
         }
         
-        private static IMetadata fjr()
+        private static IMetadata _CreateCameraAreaUnitTemplate()
         {
             return new CameraAreaUnitTemplate();
         }
         
-        private static IMetadata fla()
+        private static IMetadata _CreateCheatToolBlacklistConfig()
         {
             return new CheatToolBlacklistConfig();
         }
         
-        private static IMetadata fmg()
+        private static IMetadata _CreateClientStageTemplate()
         {
             return new ClientStageTemplate();
         }
         
-        private static IMetadata fnv()
+        private static IMetadata _CreateDevelopmentConfig()
         {
             return new DevelopmentConfig();
         }
         
-        private static IMetadata fnw()
+        private static IMetadata _CreateDoorTemplate()
         {
             return new DoorTemplate();
         }
         
-        private static IMetadata foq()
+        private static IMetadata _CreateEncounterUnitTemplate()
         {
             return new EncounterUnitTemplate();
         }
         
-        private static IMetadata fqt()
+        private static IMetadata _CreateFishPondUnitTemplate()
         {
             return new FishPondUnitTemplate();
         }
         
-        private static IMetadata frk()
+        private static IMetadata _CreateGadgetTemplate()
         {
             return new GadgetTemplate();
         }
         
-        private static IMetadata frr()
+        private static IMetadata _CreateGfxSettingConfig()
         {
             return new GfxSettingConfig();
         }
         
-        private static IMetadata fst()
+        private static IMetadata _CreateGuidePointUnitTemplate()
         {
             return new GuidePointUnitTemplate();
         }
         
-        private static IMetadata fto()
+        private static IMetadata _CreateHealthGlobeTemplate()
         {
             return new HealthGlobeTemplate();
         }
@@ -304,52 +304,52 @@ namespace Metadata
         /// Same type as the earlier monster birth point method; both return a new instance per
         /// call.
         /// </summary>
-        private static IMetadata fwv()
+        private static IMetadata _CreateMonsterBirthPointTemplate()
         {
             return new MonsterBirthPointTemplate();
         }
         
-        private static IMetadata fww()
+        private static IMetadata _CreateMonsterDeadSkillTemplate()
         {
             return new MonsterDeadSkillTemplate();
         }
         
-        private static IMetadata fxe()
+        private static IMetadata _CreateMutexGroupTemplate()
         {
             return new MutexGroupTemplate();
         }
         
-        private static IMetadata fxp()
+        private static IMetadata _CreateNPCTemplate()
         {
             return new NPCTemplate();
         }
         
-        private static IMetadata fzh()
+        private static IMetadata _CreatePalletTemplate()
         {
             return new PalletTemplate();
         }
         
-        private static IMetadata fzs()
+        private static IMetadata _CreatePetBubbleTemplate()
         {
             return new PetBubbleTemplate();
         }
         
-        private static IMetadata gcm()
+        private static IMetadata _CreatePointDifficultyTemplate()
         {
             return new PointDifficultyTemplate();
         }
         
-        private static IMetadata gcp()
+        private static IMetadata _CreatePortalGateTemplate()
         {
             return new PortalGateTemplate();
         }
         
-        private static IMetadata gdo()
+        private static IMetadata _CreateRareMonsterPointTemplate()
         {
             return new RareMonsterPointTemplate();
         }
         
-        private static IMetadata ger()
+        private static IMetadata _CreateSecretRoomPointTemplate()
         {
             return new SecretRoomPointTemplate();
         }
@@ -357,52 +357,52 @@ namespace Metadata
         /// <summary>
         /// Same type as the earlier stage loot method.
         /// </summary>
-        private static IMetadata ghh()
+        private static IMetadata _CreateStageLootConfig()
         {
             return new StageLootConfig();
         }
         
-        private static IMetadata ghj()
+        private static IMetadata _CreateStageLootLevelConfig()
         {
             return new StageLootLevelConfig();
         }
         
-        private static IMetadata ghl()
+        private static IMetadata _CreateStageTemplate()
         {
             return new StageTemplate();
         }
         
-        private static IMetadata ghy()
+        private static IMetadata _CreateSummonInheritedTemplate()
         {
             return new SummonInheritedTemplate();
         }
         
-        private static IMetadata gih()
+        private static IMetadata _CreateTalkBubbleTemplate()
         {
             return new TalkBubbleTemplate();
         }
         
-        private static IMetadata gio()
+        private static IMetadata _CreateTestPetsTemplate()
         {
             return new TestPetsTemplate();
         }
         
-        private static IMetadata gip()
+        private static IMetadata _CreateTestPlayerTemplate()
         {
             return new TestPlayerTemplate();
         }
         
-        private static IMetadata gjb()
+        private static IMetadata _CreateTitleMovieConfig()
         {
             return new TitleMovieConfig();
         }
         
-        private static IMetadata gka()
+        private static IMetadata _CreateUILoadingConfig()
         {
             return new UILoadingConfig();
         }
         
-        private static IMetadata gky()
+        private static IMetadata _CreateWaypointUnitTemplate()
         {
             return new WaypointUnitTemplate();
         }
@@ -410,7 +410,7 @@ namespace Metadata
         /// <summary>
         /// Last of the repeated set; it mirrors the wormhole method in the first set.
         /// </summary>
-        private static IMetadata glp()
+        private static IMetadata _CreateWormholeUnitTemplate()
         {
             return new WormholeUnitTemplate();
         }

@@ -19,7 +19,7 @@ namespace Metadata
             _lookuptable.Add(10008, () => { return new ActivityMonsterScoreTemplate(); });
             _lookuptable.Add(10009, () => { return new ActivityOpenDateTemplate(); });
             _lookuptable.Add(10010, () => { return new ActivityOpenTimeControl(); });
-            _lookuptable.Add(10011, fhi);
+            _lookuptable.Add(10011, _CreateActivityStageLootLevelConfig);
             _lookuptable.Add(10012, () => { return new ActivityStageLootLevelConfig.ActivityStageLootLevelItem(); });
             _lookuptable.Add(10013, () => { return new ActivityStageTemplate(); });
             _lookuptable.Add(10014, () => { return new ActorData(); });
@@ -27,12 +27,12 @@ namespace Metadata
             _lookuptable.Add(10016, () => { return new AdvancePresentData(); });
             _lookuptable.Add(10017, () => { return new AfficheTemplate(); });
             _lookuptable.Add(10018, () => { return new AffixAttribute(); });
-            _lookuptable.Add(10019, fhq);
+            _lookuptable.Add(10019, _CreateAffixTemplate);
             _lookuptable.Add(10020, () => { return new AIChangeTarget(); });
             _lookuptable.Add(10021, () => { return new AIDescriptor(); });
             _lookuptable.Add(10022, () => { return new AIStateDescriptor(); });
             _lookuptable.Add(10023, () => { return new AISubFSMDescriptor(); });
-            _lookuptable.Add(10024, fhv);
+            _lookuptable.Add(10024, _CreateAITemplate);
             _lookuptable.Add(10025, () => { return new AnimationBossTemplate(); });
             _lookuptable.Add(10026, () => { return new AnimationConfig(); });
             _lookuptable.Add(10027, () => { return new AnimCameraEffectCurveMetadata(); });
@@ -45,7 +45,7 @@ namespace Metadata
             _lookuptable.Add(10034, () => { return new AnimKeyFrame_Float(); });
             _lookuptable.Add(10035, () => { return new AnimKeyFrame_Vector3(); });
             _lookuptable.Add(10036, () => { return new AnimPreloadData(); });
-            _lookuptable.Add(10037, fii);
+            _lookuptable.Add(10037, _CreateAnimPreloadTemplate);
             _lookuptable.Add(10038, () => { return new AnimTemplateMetadata(); });
             _lookuptable.Add(10039, () => { return new AnimTransformPropertyMetadata(); });
             _lookuptable.Add(10040, () => { return new AnimUnitMetadata(); });
@@ -53,10 +53,10 @@ namespace Metadata
             _lookuptable.Add(10042, () => { return new AnimVector3CurveMetadata(); });
             _lookuptable.Add(10043, () => { return new AnyPlayerInViewFieldDescriptor(); });
             _lookuptable.Add(10044, () => { return new AnyTargetInViewFieldDescriptor(); });
-            _lookuptable.Add(10045, fiq);
+            _lookuptable.Add(10045, _CreateApplicationConfig);
             _lookuptable.Add(10046, () => { return new ApplyLightRenderDescriptor(); });
             _lookuptable.Add(10047, () => { return new AreaUnitMetadata(); });
-            _lookuptable.Add(10048, fit);
+            _lookuptable.Add(10048, _CreateAreaUnitTemplate);
             _lookuptable.Add(10049, () => { return new ArenaPetGroupConfig(); });
             _lookuptable.Add(10050, () => { return new ArenaPetGroupConfig.GroupConfig(); });
             _lookuptable.Add(10051, () => { return new ArenaRobotIndexConfig(); });
@@ -80,7 +80,7 @@ namespace Metadata
             _lookuptable.Add(10069, () => { return new BirthPointDistanceExceedDescriptor(); });
             _lookuptable.Add(10070, () => { return new BloomEffectParamMetadata(); });
             _lookuptable.Add(10071, () => { return new CameraAreaUnitMetadata(); });
-            _lookuptable.Add(10072, fjr);
+            _lookuptable.Add(10072, _CreateCameraAreaUnitTemplate);
             _lookuptable.Add(10073, () => { return new CameraMetadata(); });
             _lookuptable.Add(10074, () => { return new CameraPose(); });
             _lookuptable.Add(10075, () => { return new CameraTemplate(); });
@@ -115,7 +115,7 @@ namespace Metadata
             _lookuptable.Add(10104, () => { return new ChatSysMsgPrefixTemplate(); });
             _lookuptable.Add(10105, () => { return new ChatSysMsgTemplate(); });
             _lookuptable.Add(10106, () => { return new ChatTimesTemplate(); });
-            _lookuptable.Add(10107, fla);
+            _lookuptable.Add(10107, _CreateCheatToolBlacklistConfig);
             _lookuptable.Add(10108, () => { return new CheckSkillChargingTimeDescriptor(); });
             _lookuptable.Add(10109, () => { return new CheckSkillDescriptor(); });
             _lookuptable.Add(10110, () => { return new CheckSkillPressTimeDescriptor(); });
@@ -146,7 +146,7 @@ namespace Metadata
             _lookuptable.Add(10135, () => { return new ClientConfig.SkillSubsidiaryServitor(); });
             _lookuptable.Add(10136, () => { return new ClientConfig.VirtualControllerConfig(); });
             _lookuptable.Add(10137, () => { return new ClientConfig.WingsModelConfig(); });
-            _lookuptable.Add(10138, fmg);
+            _lookuptable.Add(10138, _CreateClientStageTemplate);
             _lookuptable.Add(10139, () => { return new ColorCorrectionParamMetadata(); });
             _lookuptable.Add(10140, () => { return new CombatRatingConfig(); });
             _lookuptable.Add(10141, () => { return new CombatRatingTemplate2(); });
@@ -187,8 +187,8 @@ namespace Metadata
             _lookuptable.Add(10176, () => { return new DemoRoomTemplate(); });
             _lookuptable.Add(10177, () => { return new Derate(); });
             _lookuptable.Add(10178, () => { return new DestroyEncounterDescriptor(); });
-            _lookuptable.Add(10179, fnv);
-            _lookuptable.Add(10180, fnw);
+            _lookuptable.Add(10179, _CreateDevelopmentConfig);
+            _lookuptable.Add(10180, _CreateDoorTemplate);
             _lookuptable.Add(10181, () => { return new DrinkPotionDescriptor(); });
             _lookuptable.Add(10182, () => { return new ElementMaxLevelTemplate(); });
             _lookuptable.Add(10183, () => { return new ElementRuneSkillTemplate(); });
@@ -208,7 +208,7 @@ namespace Metadata
             _lookuptable.Add(10197, () => { return new EnchantStatTemplate(); });
             _lookuptable.Add(10198, () => { return new EncounterDisappearDescriptor(); });
             _lookuptable.Add(10199, () => { return new EncounterUnitMetadata(); });
-            _lookuptable.Add(10200, foq);
+            _lookuptable.Add(10200, _CreateEncounterUnitTemplate);
             _lookuptable.Add(10201, () => { return new EquipDecomposeConfig(); });
             _lookuptable.Add(10202, () => { return new EquipDecomposeConfig.ConfigItem(); });
             _lookuptable.Add(10203, () => { return new EquipEnhanceAttrGroupTemplate(); });
@@ -261,7 +261,7 @@ namespace Metadata
             _lookuptable.Add(10250, () => { return new FirstChargeConfig(); });
             _lookuptable.Add(10251, () => { return new FishingSpot(); });
             _lookuptable.Add(10252, () => { return new FishPondUnitMetadata(); });
-            _lookuptable.Add(10253, fqt);
+            _lookuptable.Add(10253, _CreateFishPondUnitTemplate);
             _lookuptable.Add(10254, () => { return new FishPoolTemplate(); });
             _lookuptable.Add(10255, () => { return new FleeFromDangerDescriptor(); });
             _lookuptable.Add(10256, () => { return new FunctionCDConfig(); });
@@ -278,14 +278,14 @@ namespace Metadata
             _lookuptable.Add(10267, () => { return new GadgetMetadata(); });
             _lookuptable.Add(10268, () => { return new GadgetStateChangedEventValue(); });
             _lookuptable.Add(10269, () => { return new GadgetStateDescriptor(); });
-            _lookuptable.Add(10270, frk);
+            _lookuptable.Add(10270, _CreateGadgetTemplate);
             _lookuptable.Add(10271, () => { return new GadgetTemplate.StateData(); });
             _lookuptable.Add(10272, () => { return new GameQuitLocaleConfig(); });
             _lookuptable.Add(10273, () => { return new GemEchoTemplate(); });
             _lookuptable.Add(10274, () => { return new GemEchoTemplate.Stat(); });
             _lookuptable.Add(10275, () => { return new GemTypeConfig(); });
             _lookuptable.Add(10276, () => { return new GemTypeConfig.GemType(); });
-            _lookuptable.Add(10277, frr);
+            _lookuptable.Add(10277, _CreateGfxSettingConfig);
             _lookuptable.Add(10278, () => { return new GfxSettingConfig.HardwareCapacity(); });
             _lookuptable.Add(10279, () => { return new GfxSettingConfig.HardwareFilter(); });
             _lookuptable.Add(10280, () => { return new GodStoneEnchantingGradesConfig(); });
@@ -312,7 +312,7 @@ namespace Metadata
             _lookuptable.Add(10301, () => { return new GuidePathListMetadata(); });
             _lookuptable.Add(10302, () => { return new GuidePathMetadata(); });
             _lookuptable.Add(10303, () => { return new GuidePointUnitMetadata(); });
-            _lookuptable.Add(10304, fst);
+            _lookuptable.Add(10304, _CreateGuidePointUnitTemplate);
             _lookuptable.Add(10305, () => { return new GuildBadgeTemplate(); });
             _lookuptable.Add(10306, () => { return new GuildEventTemplate(); });
             _lookuptable.Add(10307, () => { return new GuildFamDonateTemplate(); });
@@ -333,7 +333,7 @@ namespace Metadata
             _lookuptable.Add(10322, () => { return new GuildTowerTemplate(); });
             _lookuptable.Add(10323, () => { return new HadEncounterPlayerDescriptor(); });
             _lookuptable.Add(10324, () => { return new HasStageUnitByTypeDescriptor(); });
-            _lookuptable.Add(10325, fto);
+            _lookuptable.Add(10325, _CreateHealthGlobeTemplate);
             _lookuptable.Add(10326, () => { return new HeirloomBaseTemplate(); });
             _lookuptable.Add(10327, () => { return new HeirloomItemLevelTemplate(); });
             _lookuptable.Add(10328, () => { return new HeirloomItemLevelTemplate.ConfigItem(); });
@@ -418,8 +418,8 @@ namespace Metadata
             _lookuptable.Add(10407, () => { return new Money2AwardTemplate(); });
             _lookuptable.Add(10408, () => { return new MonsterActivateRate(); });
             _lookuptable.Add(10409, () => { return new MonsterBirthPointMetadata(); });
-            _lookuptable.Add(10410, fwv);
-            _lookuptable.Add(10411, fww);
+            _lookuptable.Add(10410, _CreateMonsterBirthPointTemplate);
+            _lookuptable.Add(10411, _CreateMonsterDeadSkillTemplate);
             _lookuptable.Add(10412, () => { return new MonsterTransformDescriptor(); });
             _lookuptable.Add(10413, () => { return new MonumentConfig(); });
             _lookuptable.Add(10414, () => { return new MoveDescriptor(); });
@@ -427,7 +427,7 @@ namespace Metadata
             _lookuptable.Add(10416, () => { return new MoveToPositionDescriptor(); });
             _lookuptable.Add(10417, () => { return new MoveToWaypointDescriptor(); });
             _lookuptable.Add(10418, () => { return new MultiEventFiredDescriptor(); });
-            _lookuptable.Add(10419, fxe);
+            _lookuptable.Add(10419, _CreateMutexGroupTemplate);
             _lookuptable.Add(10420, () => { return new NetErrorInfoConfig(); });
             _lookuptable.Add(10421, () => { return new NetErrorInfoConfig.ErrorItem(); });
             _lookuptable.Add(10422, () => { return new NetworkConfig(); });
@@ -438,7 +438,7 @@ namespace Metadata
             _lookuptable.Add(10427, () => { return new NotObtainEquipStatsConfig.GradeItem(); });
             _lookuptable.Add(10428, () => { return new NotObtainEquipStatsConfig.LocationItem(); });
             _lookuptable.Add(10429, () => { return new NPCAttributeData(); });
-            _lookuptable.Add(10430, fxp);
+            _lookuptable.Add(10430, _CreateNPCTemplate);
             _lookuptable.Add(10431, () => { return new NPCTemplate.AdvancePresentData(); });
             _lookuptable.Add(10432, () => { return new NPCTemplate.CommonActionData(); });
             _lookuptable.Add(10433, () => { return new NPCTemplate.DesignerCustomParam(); });
@@ -482,7 +482,7 @@ namespace Metadata
             _lookuptable.Add(10471, () => { return new OperationSignTemplate(); });
             _lookuptable.Add(10472, () => { return new OriginTowerTeamTemplate(); });
             _lookuptable.Add(10473, () => { return new OutOfControlDescriptor(); });
-            _lookuptable.Add(10474, fzh);
+            _lookuptable.Add(10474, _CreatePalletTemplate);
             _lookuptable.Add(10475, () => { return new PalletTemplate.AdvancePresentData(); });
             _lookuptable.Add(10476, () => { return new PalletTemplate.CommonActionData(); });
             _lookuptable.Add(10477, () => { return new PalletTemplate.PalletAttributeData(); });
@@ -493,7 +493,7 @@ namespace Metadata
             _lookuptable.Add(10482, () => { return new PetBubbleDescriptor(); });
             _lookuptable.Add(10483, () => { return new PetBubbleMetadata(); });
             _lookuptable.Add(10484, () => { return new PetBubbleMetadata.RandomPetBubbleItem(); });
-            _lookuptable.Add(10485, fzs);
+            _lookuptable.Add(10485, _CreatePetBubbleTemplate);
             _lookuptable.Add(10486, () => { return new PetCombatPowerRateTemplate(); });
             _lookuptable.Add(10487, () => { return new PetCombineSkillBonusTemplate(); });
             _lookuptable.Add(10488, () => { return new PetCombineSkillBonusTemplate.ConfigItem(); });
@@ -565,10 +565,10 @@ namespace Metadata
             _lookuptable.Add(10554, () => { return new PlayQueuedActionParamMetadata(); });
             _lookuptable.Add(10555, () => { return new PlaySoundDescriptor(); });
             _lookuptable.Add(10556, () => { return new PlaySoundParamMetadata(); });
-            _lookuptable.Add(10557, gcm);
+            _lookuptable.Add(10557, _CreatePointDifficultyTemplate);
             _lookuptable.Add(10558, () => { return new Polygen2DMetadata(); });
             _lookuptable.Add(10559, () => { return new Polygen2DMetadata.Vector2Metadata(); });
-            _lookuptable.Add(10560, gcp);
+            _lookuptable.Add(10560, _CreatePortalGateTemplate);
             _lookuptable.Add(10561, () => { return new PowerEquilibriumConfig(); });
             _lookuptable.Add(10562, () => { return new PowerEquilibriumConfig.StatRate(); });
             _lookuptable.Add(10563, () => { return new PowerSuppressTemplate(); });
@@ -593,7 +593,7 @@ namespace Metadata
             _lookuptable.Add(10582, () => { return new RankGotoWinTemplate(); });
             _lookuptable.Add(10583, () => { return new RankTemplate(); });
             _lookuptable.Add(10584, () => { return new RareMonsterMetadata(); });
-            _lookuptable.Add(10585, gdo);
+            _lookuptable.Add(10585, _CreateRareMonsterPointTemplate);
             _lookuptable.Add(10586, () => { return new RecastFoodTemplate(); });
             _lookuptable.Add(10587, () => { return new ReceiveDamageDescriptor(); });
             _lookuptable.Add(10588, () => { return new RecipeGroupTemplate(); });
@@ -622,7 +622,7 @@ namespace Metadata
             _lookuptable.Add(10611, () => { return new SearchPlayerDescriptor(); });
             _lookuptable.Add(10612, () => { return new SearchTargetData(); });
             _lookuptable.Add(10613, () => { return new SearchTargetDescriptor(); });
-            _lookuptable.Add(10614, ger);
+            _lookuptable.Add(10614, _CreateSecretRoomPointTemplate);
             _lookuptable.Add(10615, () => { return new Sector2DMetadata(); });
             _lookuptable.Add(10616, () => { return new SectorCylinderMetadata(); });
             _lookuptable.Add(10617, () => { return new SelectSkillDescriptor(); });
@@ -688,11 +688,11 @@ namespace Metadata
             _lookuptable.Add(10677, () => { return new StageAudioMetadata(); });
             _lookuptable.Add(10678, () => { return new StageChaseTarget(); });
             _lookuptable.Add(10679, () => { return new StageIdentifier(); });
-            _lookuptable.Add(10680, ghh);
+            _lookuptable.Add(10680, _CreateStageLootConfig);
             _lookuptable.Add(10681, () => { return new StageLootConfig.StageLootItem(); });
-            _lookuptable.Add(10682, ghj);
+            _lookuptable.Add(10682, _CreateStageLootLevelConfig);
             _lookuptable.Add(10683, () => { return new StageLootLevelConfig.StageLootLevelItem(); });
-            _lookuptable.Add(10684, ghl);
+            _lookuptable.Add(10684, _CreateStageTemplate);
             _lookuptable.Add(10685, () => { return new StageUnitCreatedEventValue(); });
             _lookuptable.Add(10686, () => { return new StageUnitDestroyEventValue(); });
             _lookuptable.Add(10687, () => { return new StatRateTemplate(); });
@@ -705,7 +705,7 @@ namespace Metadata
             _lookuptable.Add(10694, () => { return new StoryDialogTemplate(); });
             _lookuptable.Add(10695, () => { return new SubtitleParamMetadata(); });
             _lookuptable.Add(10696, () => { return new SuicideDescriptor(); });
-            _lookuptable.Add(10697, ghy);
+            _lookuptable.Add(10697, _CreateSummonInheritedTemplate);
             _lookuptable.Add(10698, () => { return new SummonPortalGateActionDescriptor(); });
             _lookuptable.Add(10699, () => { return new SwitchAnimationDescriptor(); });
             _lookuptable.Add(10700, () => { return new SwitchAudio2BossStateDescriptor(); });
@@ -714,15 +714,15 @@ namespace Metadata
             _lookuptable.Add(10703, () => { return new TalkBubbleDescriptor(); });
             _lookuptable.Add(10704, () => { return new TalkBubbleMetadata(); });
             _lookuptable.Add(10705, () => { return new TalkBubbleMetadata.RandomBubbleItem(); });
-            _lookuptable.Add(10706, gih);
+            _lookuptable.Add(10706, _CreateTalkBubbleTemplate);
             _lookuptable.Add(10707, () => { return new TalkParamMetadata(); });
             _lookuptable.Add(10708, () => { return new TargetAchievementTemplate(); });
             _lookuptable.Add(10709, () => { return new TargetStateDescriptor(); });
             _lookuptable.Add(10710, () => { return new TeamBattleDataTemplate(); });
             _lookuptable.Add(10711, () => { return new TemplateMonsterDeadDescriptor(); });
             _lookuptable.Add(10712, () => { return new TestPet(); });
-            _lookuptable.Add(10713, gio);
-            _lookuptable.Add(10714, gip);
+            _lookuptable.Add(10713, _CreateTestPetsTemplate);
+            _lookuptable.Add(10714, _CreateTestPlayerTemplate);
             _lookuptable.Add(10715, () => { return new TimeControllerTemplate(); });
             _lookuptable.Add(10716, () => { return new TimelineCameraEventMetadata(); });
             _lookuptable.Add(10717, () => { return new TimelineExternalResourceEventMetadata(); });
@@ -734,7 +734,7 @@ namespace Metadata
             _lookuptable.Add(10723, () => { return new TimelinePlayControlEventMetadata(); });
             _lookuptable.Add(10724, () => { return new TimelineStageEventMetadata(); });
             _lookuptable.Add(10725, () => { return new TimelineUIEventMetadata(); });
-            _lookuptable.Add(10726, gjb);
+            _lookuptable.Add(10726, _CreateTitleMovieConfig);
             _lookuptable.Add(10727, () => { return new TitleTemplate(); });
             _lookuptable.Add(10728, () => { return new TitleTemplate.StatItem(); });
             _lookuptable.Add(10729, () => { return new TouchSenseDescriptor(); });
@@ -759,7 +759,7 @@ namespace Metadata
             _lookuptable.Add(10748, () => { return new UILevelConfig(); });
             _lookuptable.Add(10749, () => { return new UILevelLocaleConfig(); });
             _lookuptable.Add(10750, () => { return new UILevelParamConfig(); });
-            _lookuptable.Add(10751, gka);
+            _lookuptable.Add(10751, _CreateUILoadingConfig);
             _lookuptable.Add(10752, () => { return new UILoadingConfig.LoadingImage(); });
             _lookuptable.Add(10753, () => { return new UILoadingLocaleConfig(); });
             _lookuptable.Add(10754, () => { return new UILoginLocaleConfig(); });
@@ -783,7 +783,7 @@ namespace Metadata
             _lookuptable.Add(10772, () => { return new ViceStarPosition(); });
             _lookuptable.Add(10773, () => { return new VignettingParamMetadata(); });
             _lookuptable.Add(10774, () => { return new WaypointUnitMetadata(); });
-            _lookuptable.Add(10775, gky);
+            _lookuptable.Add(10775, _CreateWaypointUnitTemplate);
             _lookuptable.Add(10776, () => { return new WeaponBagActionConfig(); });
             _lookuptable.Add(10777, () => { return new WeaponBagActionConfig.WeaponAction(); });
             _lookuptable.Add(10778, () => { return new WeaponItemConfig(); });
@@ -800,7 +800,7 @@ namespace Metadata
             _lookuptable.Add(10789, () => { return new WormholeEnableChangeDescriptor(); });
             _lookuptable.Add(10790, () => { return new WormholeExit(); });
             _lookuptable.Add(10791, () => { return new WormholeUnitMetadata(); });
-            _lookuptable.Add(10792, glp);
+            _lookuptable.Add(10792, _CreateWormholeUnitTemplate);
             return _lookuptable;
         }
     }
