@@ -156,9 +156,9 @@ namespace Unique.Skill
 			{
 				case EffectType.Resistance:
 					{
-						ResistanceEffectData data2 = data as ResistanceEffectData;
-						writer.Write(data2.EffectTypes.Count);
-						foreach (EffectType type in data2.EffectTypes)
+						ResistanceEffectData resistanceData = data as ResistanceEffectData;
+						writer.Write(resistanceData.EffectTypes.Count);
+						foreach (EffectType type in resistanceData.EffectTypes)
 						{
 							writer.Write((int)type);
 						}
@@ -166,9 +166,9 @@ namespace Unique.Skill
 					}
 				case EffectType.Disperse:
 					{
-						DisperseEffectData data2 = data as DisperseEffectData;
-						writer.Write(data2.EffectTypes.Count);
-						foreach (EffectType type in data2.EffectTypes)
+						DisperseEffectData disperseData = data as DisperseEffectData;
+						writer.Write(disperseData.EffectTypes.Count);
+						foreach (EffectType type in disperseData.EffectTypes)
 						{
 							writer.Write((int)type);
 						}
@@ -176,56 +176,56 @@ namespace Unique.Skill
 					}
 				case EffectType.Damage:
 					{
-						DamageEffectData data2 = data as DamageEffectData;
-						writer.Write(data2.Rate);
-						writer.Write(data2.LevelRate);
-						writer.Write(data2.Additional);
-						writer.Write(data2.LevelAdditional);
-						writer.Write(data2.CriticalGFX);
-						writer.Write(data2.CriticalSFX);
+						DamageEffectData damageData = data as DamageEffectData;
+						writer.Write(damageData.Rate);
+						writer.Write(damageData.LevelRate);
+						writer.Write(damageData.Additional);
+						writer.Write(damageData.LevelAdditional);
+						writer.Write(damageData.CriticalGFX);
+						writer.Write(damageData.CriticalSFX);
 						break;
 					}
 				case EffectType.ReduceHealthPoint:
 					{
-						ReduceHealthPointEffectData data2 = data as ReduceHealthPointEffectData;
-						writer.Write(data2.Absolute);
-						writer.Write(data2.Value);
-						writer.Write(data2.MinAbsolute);
-						writer.Write(data2.MinValue);
+						ReduceHealthPointEffectData reduceHealthPointData = data as ReduceHealthPointEffectData;
+						writer.Write(reduceHealthPointData.Absolute);
+						writer.Write(reduceHealthPointData.Value);
+						writer.Write(reduceHealthPointData.MinAbsolute);
+						writer.Write(reduceHealthPointData.MinValue);
 						break;
 					}
 				case EffectType.ChangeHealthPoint:
 					{
-						ChangeHealthPointEffectData data2 = data as ChangeHealthPointEffectData;
-						writer.Write(data2.Absolute);
-						writer.Write(data2.RelativeCurrent);
-						writer.Write(data2.Value);
+						ChangeHealthPointEffectData changeHealthPointData = data as ChangeHealthPointEffectData;
+						writer.Write(changeHealthPointData.Absolute);
+						writer.Write(changeHealthPointData.RelativeCurrent);
+						writer.Write(changeHealthPointData.Value);
 						break;
 					}
 				case EffectType.ChangeMagicPoint:
 					{
-						ChangeMagicPointEffectData data2 = data as ChangeMagicPointEffectData;
-						writer.Write(data2.Absolute);
-						writer.Write(data2.RelativeCurrent);
-						writer.Write(data2.Value);
+						ChangeMagicPointEffectData changeMagicPointData = data as ChangeMagicPointEffectData;
+						writer.Write(changeMagicPointData.Absolute);
+						writer.Write(changeMagicPointData.RelativeCurrent);
+						writer.Write(changeMagicPointData.Value);
 						break;
 					}
 				case EffectType.SetPose:
 					{
-						SetPoseEffectData data2 = data as SetPoseEffectData;
-						writer.Write((int)data2.Value);
+						SetPoseEffectData setPoseData = data as SetPoseEffectData;
+						writer.Write((int)setPoseData.Value);
 						break;
 					}
 				case EffectType.ForceMove:
 					{
-						ForceMoveEffectData data2 = data as ForceMoveEffectData;
-						writer.Write(data2.Distance);
+						ForceMoveEffectData forceMoveData = data as ForceMoveEffectData;
+						writer.Write(forceMoveData.Distance);
 						break;
 					}
 				case EffectType.ForceAction:
 					{
-						ForceActionEffectData data2 = data as ForceActionEffectData;
-						writer.Write(data2.Action);
+						ForceActionEffectData forceActionData = data as ForceActionEffectData;
+						writer.Write(forceActionData.Action);
 						break;
 					}
 				// Root carries no extra fields beyond the common header.
@@ -235,70 +235,70 @@ namespace Unique.Skill
 					}
 				case EffectType.ForceStun:
 					{
-						ForceStunEffectData data2 = data as ForceStunEffectData;
-						writer.Write(data2.Action);
+						ForceStunEffectData forceStunData = data as ForceStunEffectData;
+						writer.Write(forceStunData.Action);
 						break;
 					}
 				case EffectType.EnhancementAttribute:
 					{
-						EnhancementAttributeEffectData data2 = data as EnhancementAttributeEffectData;
-						writer.Write(data2.Key);
-						writer.Write(data2.Absolute);
-						writer.Write(data2.Value);
-						writer.Write(data2.LevelValue);
+						EnhancementAttributeEffectData enhancementAttributeData = data as EnhancementAttributeEffectData;
+						writer.Write(enhancementAttributeData.Key);
+						writer.Write(enhancementAttributeData.Absolute);
+						writer.Write(enhancementAttributeData.Value);
+						writer.Write(enhancementAttributeData.LevelValue);
 						break;
 					}
 				case EffectType.AilmentAttribute:
 					{
-						AilmentAttributeEffectData data2 = data as AilmentAttributeEffectData;
-						writer.Write(data2.Key);
-						writer.Write(data2.Absolute);
-						writer.Write(data2.Value);
-						writer.Write(data2.LevelValue);
+						AilmentAttributeEffectData ailmentAttributeData = data as AilmentAttributeEffectData;
+						writer.Write(ailmentAttributeData.Key);
+						writer.Write(ailmentAttributeData.Absolute);
+						writer.Write(ailmentAttributeData.Value);
+						writer.Write(ailmentAttributeData.LevelValue);
 						break;
 					}
 				case EffectType.DisperseEnhancement:
 					{
-						DisperseEnhancementEffectData data2 = data as DisperseEnhancementEffectData;
-						writer.Write(data2.Key);
+						DisperseEnhancementEffectData disperseEnhancementData = data as DisperseEnhancementEffectData;
+						writer.Write(disperseEnhancementData.Key);
 						break;
 					}
 				case EffectType.DisperseAilment:
 					{
-						DisperseAilmentEffectData data2 = data as DisperseAilmentEffectData;
-						writer.Write(data2.Key);
+						DisperseAilmentEffectData disperseAilmentData = data as DisperseAilmentEffectData;
+						writer.Write(disperseAilmentData.Key);
 						break;
 					}
 				case EffectType.Mark:
 					{
-						MarkEffectData data2 = data as MarkEffectData;
-						writer.Write(data2.Key);
+						MarkEffectData markData = data as MarkEffectData;
+						writer.Write(markData.Key);
 						break;
 					}
 				case EffectType.ChangeMoveSpeed:
 					{
-						ChangeMoveSpeedEffectData data2 = data as ChangeMoveSpeedEffectData;
-						writer.Write(data2.Value);
+						ChangeMoveSpeedEffectData changeMoveSpeedData = data as ChangeMoveSpeedEffectData;
+						writer.Write(changeMoveSpeedData.Value);
 						break;
 					}
 				case EffectType.Blood:
 					{
-						BloodEffectData data2 = data as BloodEffectData;
-						writer.Write(data2.Rate);
-						writer.Write(data2.LevelRate);
-						writer.Write(data2.Additional);
-						writer.Write(data2.LevelAdditional);
+						BloodEffectData bloodData = data as BloodEffectData;
+						writer.Write(bloodData.Rate);
+						writer.Write(bloodData.LevelRate);
+						writer.Write(bloodData.Additional);
+						writer.Write(bloodData.LevelAdditional);
 						break;
 					}
 				case EffectType.ChargeDamage:
 					{
-						ChargeDamageEffectData data2 = data as ChargeDamageEffectData;
-						writer.Write(data2.Rate);
-						writer.Write(data2.LevelRate);
-						writer.Write(data2.Additional);
-						writer.Write(data2.LevelAdditional);
-						writer.Write(data2.CriticalGFX);
-						writer.Write(data2.CriticalSFX);
+						ChargeDamageEffectData chargeDamageData = data as ChargeDamageEffectData;
+						writer.Write(chargeDamageData.Rate);
+						writer.Write(chargeDamageData.LevelRate);
+						writer.Write(chargeDamageData.Additional);
+						writer.Write(chargeDamageData.LevelAdditional);
+						writer.Write(chargeDamageData.CriticalGFX);
+						writer.Write(chargeDamageData.CriticalSFX);
 						break;
 					}
 				// SubCaster shares its layout with BuffSubCaster through the SubCaster label
@@ -306,32 +306,32 @@ namespace Unique.Skill
 				case EffectType.SubCaster: goto SubCaster;
 				case EffectType.Passive:
 					{
-						PassiveEffectData data2 = data as PassiveEffectData;
-						writer.Write(data2.PassiveSkillID);
-						writer.Write(data2.CanDisperse);
+						PassiveEffectData passiveData = data as PassiveEffectData;
+						writer.Write(passiveData.PassiveSkillID);
+						writer.Write(passiveData.CanDisperse);
 						break;
 					}
 				case EffectType.ChargeSubCaster:
 					{
-						ChargeSubCasterEffectData data2 = data as ChargeSubCasterEffectData;
-						writer.Write(data2.MinChargeArg);
-						writer.Write(data2.MaxChargeArg);
+						ChargeSubCasterEffectData chargeSubCasterData = data as ChargeSubCasterEffectData;
+						writer.Write(chargeSubCasterData.MinChargeArg);
+						writer.Write(chargeSubCasterData.MaxChargeArg);
 						// Nested sub-caster data is written recursively with the same editor mode,
 						// so nesting depth is bounded only by the data.
-						ExportEffectData(writer, data2.SubCasterData, editorMode);
+						ExportEffectData(writer, chargeSubCasterData.SubCasterData, editorMode);
 						break;
 					}
 				case EffectType.Summon:
 					{
-						SummonEffectData data2 = data as SummonEffectData;
-						writer.Write(data2.NPCID);
-						writer.Write(data2.AbsoluteSpace);
-						writer.Write(data2.Position.x);
-						writer.Write(data2.Position.y);
-						writer.Write(data2.Position.z);
-						writer.Write(data2.Direction.x);
-						writer.Write(data2.Direction.y);
-						writer.Write(data2.Direction.z);
+						SummonEffectData summonData = data as SummonEffectData;
+						writer.Write(summonData.NPCID);
+						writer.Write(summonData.AbsoluteSpace);
+						writer.Write(summonData.Position.x);
+						writer.Write(summonData.Position.y);
+						writer.Write(summonData.Position.z);
+						writer.Write(summonData.Direction.x);
+						writer.Write(summonData.Direction.y);
+						writer.Write(summonData.Direction.z);
 						break;
 					}
 				// Taunt carries no extra fields beyond the common header.
@@ -341,79 +341,79 @@ namespace Unique.Skill
 					}
 				case EffectType.SkillInvisible:
 					{
-						SkillInvisibleEffectData data2 = data as SkillInvisibleEffectData;
-						writer.Write(data2.Duration);
+						SkillInvisibleEffectData skillInvisibleData = data as SkillInvisibleEffectData;
+						writer.Write(skillInvisibleData.Duration);
 						break;
 					}
 				case EffectType.SelfTransformation:
 					{
-						SelfTransformationEffectData data2 = data as SelfTransformationEffectData;
-						writer.Write(data2.ModelPath);
-						writer.Write(data2.StopTransSkill);
-						writer.Write(data2.Attack1);
-						writer.Write(data2.Attack2);
-						writer.Write(data2.Attack3);
-						writer.Write(data2.Attack4);
-						writer.Write(data2.Skill1);
-						writer.Write(data2.Skill2);
-						writer.Write(data2.Skill3);
-						writer.Write(data2.PassiveSkill1);
-						writer.Write(data2.PassiveSkill2);
-						writer.Write(data2.PassiveSkill3);
-						writer.Write(data2.IgnoreOtherPassiveSkill);
-						writer.Write(data2.KeepWeapon);
+						SelfTransformationEffectData selfTransformationData = data as SelfTransformationEffectData;
+						writer.Write(selfTransformationData.ModelPath);
+						writer.Write(selfTransformationData.StopTransSkill);
+						writer.Write(selfTransformationData.Attack1);
+						writer.Write(selfTransformationData.Attack2);
+						writer.Write(selfTransformationData.Attack3);
+						writer.Write(selfTransformationData.Attack4);
+						writer.Write(selfTransformationData.Skill1);
+						writer.Write(selfTransformationData.Skill2);
+						writer.Write(selfTransformationData.Skill3);
+						writer.Write(selfTransformationData.PassiveSkill1);
+						writer.Write(selfTransformationData.PassiveSkill2);
+						writer.Write(selfTransformationData.PassiveSkill3);
+						writer.Write(selfTransformationData.IgnoreOtherPassiveSkill);
+						writer.Write(selfTransformationData.KeepWeapon);
 						break;
 					}
 				case EffectType.TriggerHealthPoint:
 					{
-						TriggerHealthPointEffectData data2 = data as TriggerHealthPointEffectData;
-						writer.Write(data2.Value);
+						TriggerHealthPointEffectData triggerHealthPointData = data as TriggerHealthPointEffectData;
+						writer.Write(triggerHealthPointData.Value);
 						break;
 					}
 				case EffectType.TriggerMagicPoint:
 					{
-						TriggerMagicPointEffectData data2 = data as TriggerMagicPointEffectData;
-						writer.Write(data2.Value);
+						TriggerMagicPointEffectData triggerMagicPointData = data as TriggerMagicPointEffectData;
+						writer.Write(triggerMagicPointData.Value);
 						break;
 					}
 				// BuffSubCaster is written with the plain SubCaster layout.
 				case EffectType.BuffSubCaster: goto SubCaster;
 				case EffectType.CameraDamping:
 					{
-						CameraDampingEffectData data2 = data as CameraDampingEffectData;
-						writer.Write(data2.Factor);
-						writer.Write(data2.Amplitude);
-						writer.Write(data2.Frequency);
-						writer.Write(data2.Direction.x);
-						writer.Write(data2.Direction.y);
-						writer.Write(data2.Direction.z);
+						CameraDampingEffectData cameraDampingData = data as CameraDampingEffectData;
+						writer.Write(cameraDampingData.Factor);
+						writer.Write(cameraDampingData.Amplitude);
+						writer.Write(cameraDampingData.Frequency);
+						writer.Write(cameraDampingData.Direction.x);
+						writer.Write(cameraDampingData.Direction.y);
+						writer.Write(cameraDampingData.Direction.z);
 						break;
 					}
 				case EffectType.PlayTouchSense:
 					{
-						PlayTouchSenseEffectData data2 = data as PlayTouchSenseEffectData;
-						writer.Write(data2.TouchSenseID);
+						PlayTouchSenseEffectData playTouchSenseData = data as PlayTouchSenseEffectData;
+						writer.Write(playTouchSenseData.TouchSenseID);
 						break;
 					}
 				case EffectType.LoopDamage:
 					{
-						LoopDamageEffectData data2 = data as LoopDamageEffectData;
-						writer.Write(data2.Rate);
-						writer.Write(data2.LevelRate);
-						writer.Write(data2.Additional);
-						writer.Write(data2.LevelAdditional);
-						writer.Write(data2.CriticalGFX);
-						writer.Write(data2.CriticalSFX);
-						writer.Write(data2.MinLoopCount);
-						writer.Write(data2.MaxLoopCount);
+						LoopDamageEffectData loopDamageData = data as LoopDamageEffectData;
+						writer.Write(loopDamageData.Rate);
+						writer.Write(loopDamageData.LevelRate);
+						writer.Write(loopDamageData.Additional);
+						writer.Write(loopDamageData.LevelAdditional);
+						writer.Write(loopDamageData.CriticalGFX);
+						writer.Write(loopDamageData.CriticalSFX);
+						writer.Write(loopDamageData.MinLoopCount);
+						writer.Write(loopDamageData.MaxLoopCount);
 						break;
 					}
 				case EffectType.LoopSubCaster:
 					{
-						LoopSubCasterEffectData data2 = data as LoopSubCasterEffectData;
-						writer.Write(data2.MinLoopCount);
-						writer.Write(data2.MaxLoopCount);
-						ExportEffectData(writer, data2.SubCasterData, editorMode);
+						LoopSubCasterEffectData loopSubCasterData = data as LoopSubCasterEffectData;
+						writer.Write(loopSubCasterData.MinLoopCount);
+						writer.Write(loopSubCasterData.MaxLoopCount);
+						ExportEffectData(writer, loopSubCasterData.SubCasterData, editorMode);
 						break;
 					}
 				// Unknown types are only logged; the header has already been written with no tail,
@@ -426,53 +426,53 @@ namespace Unique.Skill
 		// tick effects and final effects, each with a count prefix.
 		SubCaster:
 			{
-				SubCasterEffectData data2 = data as SubCasterEffectData;
-				writer.Write(data2.Position.x);
-				writer.Write(data2.Position.y);
-				writer.Write(data2.Position.z);
-				writer.Write(data2.Direction.x);
-				writer.Write(data2.Direction.y);
-				writer.Write(data2.Direction.z);
-				writer.Write(data2.Scale);
-				writer.Write(data2.AngleRange);
-				writer.Write(data2.RandomAngle);
-				writer.Write(data2.RandomEffectiveTime);
-				writer.Write(data2.Count);
-				writer.Write(data2.RequirePassiveSkill);
-				writer.Write(data2.ExceptRequire);
-				writer.Write(data2.RequireReceiverSkill);
-				writer.Write(data2.OnGround);
-				writer.Write(data2.CastWhenDisapper);
-				writer.Write(data2.DetectScene);
-				writer.Write(data2.DetectCollisions);
-				writer.Write(data2.PhysicsRadius);
-				writer.Write((int)data2.TrailType);
-				writer.Write(data2.FlySpeed);
-				writer.Write(data2.FlyRadius);
-				writer.Write(data2.FlyArgA);
-				writer.Write(data2.FlyArgB);
-				writer.Write(data2.NoAutoRotate);
-				writer.Write((int)data2.TickAreaType);
-				writer.Write(data2.TickAreaHeight);
-				writer.Write(data2.TickAreaRadius);
-				writer.Write(data2.TickAreaRange);
-				writer.Write((int)data2.FinalAreaType);
-				writer.Write(data2.FinalAreaHeight);
-				writer.Write(data2.FinalAreaRadius);
-				writer.Write(data2.FinalAreaRange);
+				SubCasterEffectData subCasterData = data as SubCasterEffectData;
+				writer.Write(subCasterData.Position.x);
+				writer.Write(subCasterData.Position.y);
+				writer.Write(subCasterData.Position.z);
+				writer.Write(subCasterData.Direction.x);
+				writer.Write(subCasterData.Direction.y);
+				writer.Write(subCasterData.Direction.z);
+				writer.Write(subCasterData.Scale);
+				writer.Write(subCasterData.AngleRange);
+				writer.Write(subCasterData.RandomAngle);
+				writer.Write(subCasterData.RandomEffectiveTime);
+				writer.Write(subCasterData.Count);
+				writer.Write(subCasterData.RequirePassiveSkill);
+				writer.Write(subCasterData.ExceptRequire);
+				writer.Write(subCasterData.RequireReceiverSkill);
+				writer.Write(subCasterData.OnGround);
+				writer.Write(subCasterData.CastWhenDisapper);
+				writer.Write(subCasterData.DetectScene);
+				writer.Write(subCasterData.DetectCollisions);
+				writer.Write(subCasterData.PhysicsRadius);
+				writer.Write((int)subCasterData.TrailType);
+				writer.Write(subCasterData.FlySpeed);
+				writer.Write(subCasterData.FlyRadius);
+				writer.Write(subCasterData.FlyArgA);
+				writer.Write(subCasterData.FlyArgB);
+				writer.Write(subCasterData.NoAutoRotate);
+				writer.Write((int)subCasterData.TickAreaType);
+				writer.Write(subCasterData.TickAreaHeight);
+				writer.Write(subCasterData.TickAreaRadius);
+				writer.Write(subCasterData.TickAreaRange);
+				writer.Write((int)subCasterData.FinalAreaType);
+				writer.Write(subCasterData.FinalAreaHeight);
+				writer.Write(subCasterData.FinalAreaRadius);
+				writer.Write(subCasterData.FinalAreaRange);
 
 				// Sorting keeps tick and final effect order deterministic and changes the stored
 				// lists in place.
-				data2.SortEffectData();
-				writer.Write(data2.TickEffectData.Count);
-				foreach (EffectData data3 in data2.TickEffectData)
+				subCasterData.SortEffectData();
+				writer.Write(subCasterData.TickEffectData.Count);
+				foreach (EffectData tickEffect in subCasterData.TickEffectData)
 				{
-					ExportEffectData(writer, data3, editorMode);
+					ExportEffectData(writer, tickEffect, editorMode);
 				}
-				writer.Write(data2.FinalEffectData.Count);
-				foreach (EffectData data3 in data2.FinalEffectData)
+				writer.Write(subCasterData.FinalEffectData.Count);
+				foreach (EffectData finalEffect in subCasterData.FinalEffectData)
 				{
-					ExportEffectData(writer, data3, editorMode);
+					ExportEffectData(writer, finalEffect, editorMode);
 				}
 			}
 			return;
