@@ -42,8 +42,8 @@ namespace Client.BattleSync {
 					this._nextOrder %= count;
 					PlayerUnit player = values[this._nextOrder].player;
 					if (player != null) {
-						Client.Character.Character player2 = player.player;
-						smartCamera.FollowTarget = player2;
+						Client.Character.Character character = player.player;
+						smartCamera.FollowTarget = character;
 					}
 					this._nextOrder++;
 				}
@@ -707,8 +707,8 @@ namespace Client.BattleSync {
 			SortedTable<SyncRoleID, AIPlayerRemainingData>.Enumerator enumerator =
 				this._AIPlayerRemainingData.GetEnumerator();
 			while (enumerator.MoveNext()) {
-				AIPlayerRemainingData value2 = enumerator.Current.Value;
-				AIPlayerRemainingData.Single single = value2.single;
+				AIPlayerRemainingData remaining = enumerator.Current.Value;
+				AIPlayerRemainingData.Single single = remaining.single;
 				BattleSyncDataType battleSyncDataType = type;
 				if (battleSyncDataType == BattleSyncDataType.levelPhase) {
 					single.levelPhaseRe = value;
@@ -839,48 +839,48 @@ namespace Client.BattleSync {
 						return;
 					}
 
-					AIPlayerRemainingData remaining2 = this.GetRemaining(caster);
-					remaining2.monsterHPCost += damage;
+					AIPlayerRemainingData remaining = this.GetRemaining(caster);
+					remaining.monsterHPCost += damage;
 				} else if (caster is PetUnit) {
 					BattleStageUnit casterMaster =
 						(caster as PetUnit).GetMaster() as BattleStageUnit;
 					if (casterMaster is HostPlayerUnit) {
-						AIPlayerRemainingData remaining3 = this.GetRemaining(casterMaster);
-						remaining3.monsterHP += damage;
-						remaining3.AddNeedSync(BattleSyncDataType.monsterHP);
+						AIPlayerRemainingData remaining = this.GetRemaining(casterMaster);
+						remaining.monsterHP += damage;
+						remaining.AddNeedSync(BattleSyncDataType.monsterHP);
 					} else {
-						AIPlayerRemainingData remaining4 = this.GetRemaining(casterMaster);
-						remaining4.monsterHPCost += damage;
+						AIPlayerRemainingData remaining = this.GetRemaining(casterMaster);
+						remaining.monsterHPCost += damage;
 					}
 				} else if (caster is ServitorMonster) {
 					BattleStageUnit casterMaster =
 						(caster as ServitorMonster).GetMaster() as BattleStageUnit;
 					if (casterMaster is HostPlayerUnit) {
-						AIPlayerRemainingData remaining5 = this.GetRemaining(casterMaster);
-						remaining5.monsterHP += damage;
-						remaining5.AddNeedSync(BattleSyncDataType.monsterHP);
+						AIPlayerRemainingData remaining = this.GetRemaining(casterMaster);
+						remaining.monsterHP += damage;
+						remaining.AddNeedSync(BattleSyncDataType.monsterHP);
 					} else if (casterMaster is PlayerUnit && !(casterMaster is EncounterPlayerUnit)) {
-						AIPlayerRemainingData remaining6 = this.GetRemaining(casterMaster);
-						remaining6.monsterHPCost += damage;
+						AIPlayerRemainingData remaining = this.GetRemaining(casterMaster);
+						remaining.monsterHPCost += damage;
 					}
 				} else if (caster is Monster) {
 					if (receiver is HostPlayerUnit) {
-						AIPlayerRemainingData remaining7 = this.GetRemaining(receiver);
-						remaining7.playerHP += damage;
-						remaining7.AddNeedSync(BattleSyncDataType.playerHP);
+						AIPlayerRemainingData remaining = this.GetRemaining(receiver);
+						remaining.playerHP += damage;
+						remaining.AddNeedSync(BattleSyncDataType.playerHP);
 					} else if (receiver is PlayerUnit && !(receiver is EncounterPlayerUnit)) {
-						AIPlayerRemainingData remaining8 = this.GetRemaining(receiver);
-						remaining8.playerHPCost += damage;
+						AIPlayerRemainingData remaining = this.GetRemaining(receiver);
+						remaining.playerHPCost += damage;
 					} else if (receiver is PetUnit) {
 						BattleStageUnit receiverMaster =
 							(receiver as PetUnit).GetMaster() as BattleStageUnit;
 						if (receiverMaster is HostPlayerUnit) {
-							AIPlayerRemainingData remaining9 = this.GetRemaining(receiverMaster);
-							remaining9.playerHP += damage;
-							remaining9.AddNeedSync(BattleSyncDataType.playerHP);
+							AIPlayerRemainingData remaining = this.GetRemaining(receiverMaster);
+							remaining.playerHP += damage;
+							remaining.AddNeedSync(BattleSyncDataType.playerHP);
 						} else {
-							AIPlayerRemainingData remaining10 = this.GetRemaining(receiverMaster);
-							remaining10.playerHPCost += damage;
+							AIPlayerRemainingData remaining = this.GetRemaining(receiverMaster);
+							remaining.playerHPCost += damage;
 						}
 					}
 				}
@@ -1104,34 +1104,34 @@ namespace Client.BattleSync {
 						    value.roleID.gsid != GameStageUnitManager.Instance.HostPlayer.player.GSID) {
 							// The replay follows the same order as HandleBean: battle event and
 							// level phase first, then fighter, position and the rest.
-							SyncBattleEvent data = new SyncBattleEvent(ref value);
-							this.HandleSyncBattleEvent(ref data);
-							SyncLevelPhase data2 = new SyncLevelPhase(ref value);
-							this.HandleSyncLevelPhase(ref data2);
-							SyncFighter data3 = new SyncFighter(ref value);
-							this.HandleSyncFighter(ref data3);
-							SyncPosition data4 = new SyncPosition(ref value);
-							this.HandleSyncPosition(ref data4);
-							SyncBuffPet data5 = new SyncBuffPet(ref value);
-							this.HandleSyncBuffPet(ref data5);
-							SyncPitEvent data6 = new SyncPitEvent(ref value);
-							this.HandleSyncPitEvent(ref data6);
-							SyncPet data7 = new SyncPet(ref value);
-							this.HandleSyncPet(ref data7);
-							SyncPlayerEvent data8 = new SyncPlayerEvent(ref value);
-							this.HandleSyncPlayerEvent(ref data8);
-							SyncBattleTrade data9 = new SyncBattleTrade(ref value);
-							this.HandleSyncTrade(ref data9);
-							SyncCastSkill data10 = new SyncCastSkill(ref value);
-							this.HandleSyncCastSkill(ref data10);
-							SyncPetDead data11 = new SyncPetDead(ref value);
-							this.HandleSyncPetDead(ref data11);
-							SyncCastPetCombineSkill data12 = new SyncCastPetCombineSkill(ref value);
-							this.HandleSyncCastPetCombineSkill(ref data12);
-							SyncTeammateRevive data13 = new SyncTeammateRevive(ref value);
-							this.HandleSyncTeammateRevive(ref data13);
-							SyncMirrorPlayerEvent data14 = new SyncMirrorPlayerEvent(ref value);
-							this.HandleSyncMirrorPlayerEvent(ref data14);
+							SyncBattleEvent syncBattleEvent = new SyncBattleEvent(ref value);
+							this.HandleSyncBattleEvent(ref syncBattleEvent);
+							SyncLevelPhase syncLevelPhase = new SyncLevelPhase(ref value);
+							this.HandleSyncLevelPhase(ref syncLevelPhase);
+							SyncFighter syncFighter = new SyncFighter(ref value);
+							this.HandleSyncFighter(ref syncFighter);
+							SyncPosition syncPosition = new SyncPosition(ref value);
+							this.HandleSyncPosition(ref syncPosition);
+							SyncBuffPet syncBuffPet = new SyncBuffPet(ref value);
+							this.HandleSyncBuffPet(ref syncBuffPet);
+							SyncPitEvent syncPitEvent = new SyncPitEvent(ref value);
+							this.HandleSyncPitEvent(ref syncPitEvent);
+							SyncPet syncPet = new SyncPet(ref value);
+							this.HandleSyncPet(ref syncPet);
+							SyncPlayerEvent syncPlayerEvent = new SyncPlayerEvent(ref value);
+							this.HandleSyncPlayerEvent(ref syncPlayerEvent);
+							SyncBattleTrade syncBattleTrade = new SyncBattleTrade(ref value);
+							this.HandleSyncTrade(ref syncBattleTrade);
+							SyncCastSkill syncCastSkill = new SyncCastSkill(ref value);
+							this.HandleSyncCastSkill(ref syncCastSkill);
+							SyncPetDead syncPetDead = new SyncPetDead(ref value);
+							this.HandleSyncPetDead(ref syncPetDead);
+							SyncCastPetCombineSkill syncCastPetCombineSkill = new SyncCastPetCombineSkill(ref value);
+							this.HandleSyncCastPetCombineSkill(ref syncCastPetCombineSkill);
+							SyncTeammateRevive syncTeammateRevive = new SyncTeammateRevive(ref value);
+							this.HandleSyncTeammateRevive(ref syncTeammateRevive);
+							SyncMirrorPlayerEvent syncMirrorPlayerEvent = new SyncMirrorPlayerEvent(ref value);
+							this.HandleSyncMirrorPlayerEvent(ref syncMirrorPlayerEvent);
 						}
 					}
 				}
@@ -1270,22 +1270,22 @@ namespace Client.BattleSync {
 					}
 
 					if (unit is PlayerUnit && !(unit is EncounterPlayerUnit)) {
-						PlayerInfo playerInfo2 = (unit as PlayerUnit).player.GetPlayerInfo();
-						invaild.rid = playerInfo2.RoleID;
-						invaild.gsid = playerInfo2.GSID;
+						PlayerInfo playerInfo = (unit as PlayerUnit).player.GetPlayerInfo();
+						invaild.rid = playerInfo.RoleID;
+						invaild.gsid = playerInfo.GSID;
 					} else if (unit is PetUnit) {
 						PlayerUnit playerUnit = (unit as PetUnit).GetMaster() as PlayerUnit;
 						if (playerUnit != null && !(playerUnit is EncounterPlayerUnit)) {
-							PlayerInfo playerInfo3 = playerUnit.player.GetPlayerInfo();
-							invaild.rid = playerInfo3.RoleID;
-							invaild.gsid = playerInfo3.GSID;
+							PlayerInfo playerInfo = playerUnit.player.GetPlayerInfo();
+							invaild.rid = playerInfo.RoleID;
+							invaild.gsid = playerInfo.GSID;
 						}
 					} else if (unit is ServitorMonster) {
-						PlayerUnit playerUnit2 = (unit as ServitorMonster).GetMaster() as PlayerUnit;
-						if (playerUnit2 != null && !(playerUnit2 is EncounterPlayerUnit)) {
-							PlayerInfo playerInfo4 = playerUnit2.player.GetPlayerInfo();
-							invaild.rid = playerInfo4.RoleID;
-							invaild.gsid = playerInfo4.GSID;
+						PlayerUnit playerUnit = (unit as ServitorMonster).GetMaster() as PlayerUnit;
+						if (playerUnit != null && !(playerUnit is EncounterPlayerUnit)) {
+							PlayerInfo playerInfo = playerUnit.player.GetPlayerInfo();
+							invaild.rid = playerInfo.RoleID;
+							invaild.gsid = playerInfo.GSID;
 						}
 					}
 
