@@ -241,20 +241,20 @@ namespace Client
                 {
                     int stageID = pair.Key;
                     var info = pair.Value;
-                    var sb = new StringBuilder();
+                    var pointKeysText = new StringBuilder();
                     foreach (int key in pair.Value.pointInfoKeys)
                     {
-                        sb.Append(key.ToString());
-                        sb.Append(", ");
+                        pointKeysText.Append(key.ToString());
+                        pointKeysText.Append(", ");
                     }
-                    var sb2 = new StringBuilder();
+                    var removedGroupIDsText = new StringBuilder();
                     foreach (int key in pair.Value.removedGroupIDs)
                     {
-                        sb2.Append(key.ToString());
-                        sb2.Append(", ");
+                        removedGroupIDsText.Append(key.ToString());
+                        removedGroupIDsText.Append(", ");
                     }
 
-                    Console.WriteLine("击杀怪物后缓存信息：场景ID：{0}，缓存的战利品数量：{1}，{2}，缓存的掉落战利品ID列表：{3}", stageID, info.pointInfoKeys.Count, sb, sb2);
+                    Console.WriteLine("击杀怪物后缓存信息：场景ID：{0}，缓存的战利品数量：{1}，{2}，缓存的掉落战利品ID列表：{3}", stageID, info.pointInfoKeys.Count, pointKeysText, removedGroupIDsText);
                 }
             }
 

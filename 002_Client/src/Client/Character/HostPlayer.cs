@@ -344,10 +344,10 @@ namespace Client.Character
 
             // This reuses the FunctionTable function fetched above, so it is only reached when Lua
             // is initialised.
-            LuaInterface.LuaTable luaTable2 = func.CallFunc("EquipSmithyController").GetObject() as LuaInterface.LuaTable;
-            if (luaTable2 != null)
+            LuaInterface.LuaTable equipSmithyController = func.CallFunc("EquipSmithyController").GetObject() as LuaInterface.LuaTable;
+            if (equipSmithyController != null)
             {
-                luaTable2.GetFunction("CreateSkillByPlayerLevel").CallAction(luaTable2);
+                equipSmithyController.GetFunction("CreateSkillByPlayerLevel").CallAction(equipSmithyController);
             }
         }
 

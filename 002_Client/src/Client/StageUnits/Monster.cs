@@ -635,9 +635,9 @@ namespace Client.StageUnits
 			if ( data == null )
 				return;
 			
-			var r2 = lf.CallFunc("IsInTeamMode");
-			LuaInterface.LuaTable luaTable2 = r2.GetObject() as LuaInterface.LuaTable;
-			int level = luaTable2.GetFunction("IsInTeamMode").CallFunc().GetInt32();
+			var mapTowerResult = lf.CallFunc("IsInTeamMode");
+			LuaInterface.LuaTable mapTowerHelper = mapTowerResult.GetObject() as LuaInterface.LuaTable;
+			int level = mapTowerHelper.GetFunction("IsInTeamMode").CallFunc().GetInt32();
 			int offset = (int)(double)data[2];
 			int elementType = (int)(double)data[1];
 			this._AddElementStat(level, offset, elementType);
@@ -654,10 +654,10 @@ namespace Client.StageUnits
 			if ( getType == null || getNPCCurrentLvl == null )
 				return;
 			
-			var r2 = Lua.LuaManager.Instance.GetLuaFunction("Script.UI.MapTowerHelper");
+			var mapTowerFunc = Lua.LuaManager.Instance.GetLuaFunction("Script.UI.MapTowerHelper");
 			
-			LuaInterface.LuaTable luaTable2 = r2.CallFunc("IsInTeamMode").GetObject() as LuaInterface.LuaTable;
-			int currentLvl = luaTable2.GetFunction("IsInTeamMode").CallFunc().GetInt32();
+			LuaInterface.LuaTable mapTowerHelper = mapTowerFunc.CallFunc("IsInTeamMode").GetObject() as LuaInterface.LuaTable;
+			int currentLvl = mapTowerHelper.GetFunction("IsInTeamMode").CallFunc().GetInt32();
 			
 			int offset = getType.CallFunc( stage ).GetInt32();
 			int elementType = getNPCCurrentLvl.CallFunc( stage ).GetInt32();
