@@ -33,10 +33,10 @@ namespace Metadata
             {
                 return false;
             }
-            CastSkillEventValue value2 = expect as CastSkillEventValue;
+            CastSkillEventValue other = expect as CastSkillEventValue;
             // Only the skill id is compared. The check appears twice, which is the same as
             // checking it once.
-            return ((value2.skillID == this.skillID) && (value2.skillID == this.skillID));
+            return ((other.skillID == this.skillID) && (other.skillID == this.skillID));
         }
 
         /// <summary>

@@ -36,10 +36,10 @@ namespace Metadata
             {
                 return false;
             }
-            GadgetStateChangedEventValue value2 = expect as GadgetStateChangedEventValue;
+            GadgetStateChangedEventValue other = expect as GadgetStateChangedEventValue;
             // Two values are equal only when both the previous and the current states match. For
             // example, 1→2 does not equal 2→2.
-            return ((value2.current == this.current) && (value2.previous == this.previous));
+            return ((other.current == this.current) && (other.previous == this.previous));
         }
 
         /// <summary>

@@ -280,43 +280,43 @@ namespace Metadata
 							for (int m = 0; m < metaList.Count; m++)
 							{
 								ObjectMeta objectMeta = metaList[m];
-								SpawnMonsterInfo spawnMonsterInfo2 = default(SpawnMonsterInfo);
-								spawnMonsterInfo2.stageID = stageTemplate.id;
-								spawnMonsterInfo2.difficultyMask = spawnStageUnitDescriptor.levelDifficultyMask;
-								spawnMonsterInfo2.unitID = objectMeta.id;
-								spawnMonsterInfo2.type = objectMeta.metaType;
-								spawnMonsterInfo2.chance = 1f;
-								spawnMonsterInfo2.mutexGroup1 = string.Empty;
-								spawnMonsterInfo2.mutexGroup2 = string.Empty;
-								spawnMonsterInfo2.mutexGroup3 = string.Empty;
-								spawnMonsterInfo2.mutexGroup4 = string.Empty;
-								spawnMonsterInfo2.mutexGroup5 = string.Empty;
-								spawnMonsterInfo2.mutexGroup6 = string.Empty;
-								spawnMonsterInfo2.aiTemplateID = AITemplateID;
-								spawnMonsterInfo2.FSMName = fsm.text;
-								spawnMonsterInfo2.StateName = state.text;
+								SpawnMonsterInfo spawnMonsterInfo = default(SpawnMonsterInfo);
+								spawnMonsterInfo.stageID = stageTemplate.id;
+								spawnMonsterInfo.difficultyMask = spawnStageUnitDescriptor.levelDifficultyMask;
+								spawnMonsterInfo.unitID = objectMeta.id;
+								spawnMonsterInfo.type = objectMeta.metaType;
+								spawnMonsterInfo.chance = 1f;
+								spawnMonsterInfo.mutexGroup1 = string.Empty;
+								spawnMonsterInfo.mutexGroup2 = string.Empty;
+								spawnMonsterInfo.mutexGroup3 = string.Empty;
+								spawnMonsterInfo.mutexGroup4 = string.Empty;
+								spawnMonsterInfo.mutexGroup5 = string.Empty;
+								spawnMonsterInfo.mutexGroup6 = string.Empty;
+								spawnMonsterInfo.aiTemplateID = AITemplateID;
+								spawnMonsterInfo.FSMName = fsm.text;
+								spawnMonsterInfo.StateName = state.text;
 								// Defaults stay in the report when the object is not found in the
 								// stage.
-								spawnMonsterInfo2.name = "N/A";
-								spawnMonsterInfo2.templateID = -1;
-								spawnMonsterInfo2.group = -1;
-								spawnMonsterInfo2.designParam = "N/A";
-								StageUnitMetadata stageUnitMetadata2 = stageTemplate.GetStageUnitMetadata(objectMeta);
-								if (stageUnitMetadata2 != null)
+								spawnMonsterInfo.name = "N/A";
+								spawnMonsterInfo.templateID = -1;
+								spawnMonsterInfo.group = -1;
+								spawnMonsterInfo.designParam = "N/A";
+								StageUnitMetadata stageUnitMetadata = stageTemplate.GetStageUnitMetadata(objectMeta);
+								if (stageUnitMetadata != null)
 								{
-									spawnMonsterInfo2.name = ((stageUnitMetadata2.GetTemplate() != null) ? stageUnitMetadata2.GetTemplate().GetDisplayInfo() : stageUnitMetadata2.type.ToString());
-									spawnMonsterInfo2.templateID = ((stageUnitMetadata2.GetTemplate() is Template) ? (stageUnitMetadata2.GetTemplate() as Template).id : 0);
-									spawnMonsterInfo2.group = stageUnitMetadata2.group;
-									spawnMonsterInfo2.designParam = ((stageUnitMetadata2.GetTemplate() == null) ? "N/A" : MutexGroupTemplate._GetDesignParam(stageUnitMetadata2));
-									spawnMonsterInfo2.MonsterType = ((stageUnitMetadata2.GetTemplate() is NPCTemplate) ? (stageUnitMetadata2.GetTemplate() as NPCTemplate).attribute.MonsterType : MonsterType.None);
-									spawnMonsterInfo2.SpawnByGroup = false;
-									spawnMonsterInfo2.StartState = (fsm.startStateIndex == stateIndex);
-									spawnMonsterInfo2.VisibleToAI = false;
-									spawnMonsterInfo2.FSMIndex = fsmIndex - 1;
-									spawnMonsterInfo2.StateIndex = stateIndex;
-									spawnMonsterInfo2.ActionIndex = actionIndex;
+									spawnMonsterInfo.name = ((stageUnitMetadata.GetTemplate() != null) ? stageUnitMetadata.GetTemplate().GetDisplayInfo() : stageUnitMetadata.type.ToString());
+									spawnMonsterInfo.templateID = ((stageUnitMetadata.GetTemplate() is Template) ? (stageUnitMetadata.GetTemplate() as Template).id : 0);
+									spawnMonsterInfo.group = stageUnitMetadata.group;
+									spawnMonsterInfo.designParam = ((stageUnitMetadata.GetTemplate() == null) ? "N/A" : MutexGroupTemplate._GetDesignParam(stageUnitMetadata));
+									spawnMonsterInfo.MonsterType = ((stageUnitMetadata.GetTemplate() is NPCTemplate) ? (stageUnitMetadata.GetTemplate() as NPCTemplate).attribute.MonsterType : MonsterType.None);
+									spawnMonsterInfo.SpawnByGroup = false;
+									spawnMonsterInfo.StartState = (fsm.startStateIndex == stateIndex);
+									spawnMonsterInfo.VisibleToAI = false;
+									spawnMonsterInfo.FSMIndex = fsmIndex - 1;
+									spawnMonsterInfo.StateIndex = stateIndex;
+									spawnMonsterInfo.ActionIndex = actionIndex;
 								}
-								statistics(spawnMonsterInfo2);
+								statistics(spawnMonsterInfo);
 							}
 						}
 					}
@@ -330,36 +330,36 @@ namespace Metadata
 							for (int n = 0; n < invisibleFromAIByGroupDescriptor.groups.Length; n++)
 							{
 								int groupID = invisibleFromAIByGroupDescriptor.groups[n];
-								List<StageUnitMetadata> stageUnitMetadataList2 = stageTemplate.GetStageUnitMetadataList(groupID);
-								for (int p = 0; p < stageUnitMetadataList2.Count; p++)
+								List<StageUnitMetadata> stageUnitMetadataList = stageTemplate.GetStageUnitMetadataList(groupID);
+								for (int p = 0; p < stageUnitMetadataList.Count; p++)
 								{
-									SpawnMonsterInfo spawnMonsterInfo3 = default(SpawnMonsterInfo);
-									StageUnitMetadata stageUnitMetadata3 = stageUnitMetadataList2[p];
-									spawnMonsterInfo3.name = ((stageUnitMetadata3.GetTemplate() != null) ? stageUnitMetadata3.GetTemplate().GetDisplayInfo() : stageUnitMetadata3.type.ToString());
-									spawnMonsterInfo3.stageID = stageTemplate.id;
-									spawnMonsterInfo3.difficultyMask = invisibleFromAIByGroupDescriptor.levelDifficultyMask;
-									spawnMonsterInfo3.unitID = stageUnitMetadata3.id;
-									spawnMonsterInfo3.type = stageUnitMetadata3.type;
-									spawnMonsterInfo3.templateID = ((stageUnitMetadata3.GetTemplate() is Template) ? (stageUnitMetadata3.GetTemplate() as Template).id : 0);
-									spawnMonsterInfo3.group = stageUnitMetadata3.group;
-									spawnMonsterInfo3.chance = 0f;
-									spawnMonsterInfo3.mutexGroup1 = string.Empty;
-									spawnMonsterInfo3.mutexGroup2 = string.Empty;
-									spawnMonsterInfo3.mutexGroup3 = string.Empty;
-									spawnMonsterInfo3.mutexGroup4 = string.Empty;
-									spawnMonsterInfo3.mutexGroup5 = string.Empty;
-									spawnMonsterInfo3.mutexGroup6 = string.Empty;
-									spawnMonsterInfo3.aiTemplateID = AITemplateID;
-									spawnMonsterInfo3.FSMName = fsm.text;
-									spawnMonsterInfo3.StateName = state.text;
-									spawnMonsterInfo3.MonsterType = ((stageUnitMetadata3.GetTemplate() is NPCTemplate) ? (stageUnitMetadata3.GetTemplate() as NPCTemplate).attribute.MonsterType : MonsterType.None);
-									spawnMonsterInfo3.SpawnByGroup = true;
-									spawnMonsterInfo3.StartState = (fsm.startStateIndex == stateIndex);
-									spawnMonsterInfo3.VisibleToAI = true;
-									spawnMonsterInfo3.FSMIndex = fsmIndex - 1;
-									spawnMonsterInfo3.StateIndex = stateIndex;
-									spawnMonsterInfo3.ActionIndex = actionIndex;
-									statistics(spawnMonsterInfo3);
+									SpawnMonsterInfo spawnMonsterInfo = default(SpawnMonsterInfo);
+									StageUnitMetadata stageUnitMetadata = stageUnitMetadataList[p];
+									spawnMonsterInfo.name = ((stageUnitMetadata.GetTemplate() != null) ? stageUnitMetadata.GetTemplate().GetDisplayInfo() : stageUnitMetadata.type.ToString());
+									spawnMonsterInfo.stageID = stageTemplate.id;
+									spawnMonsterInfo.difficultyMask = invisibleFromAIByGroupDescriptor.levelDifficultyMask;
+									spawnMonsterInfo.unitID = stageUnitMetadata.id;
+									spawnMonsterInfo.type = stageUnitMetadata.type;
+									spawnMonsterInfo.templateID = ((stageUnitMetadata.GetTemplate() is Template) ? (stageUnitMetadata.GetTemplate() as Template).id : 0);
+									spawnMonsterInfo.group = stageUnitMetadata.group;
+									spawnMonsterInfo.chance = 0f;
+									spawnMonsterInfo.mutexGroup1 = string.Empty;
+									spawnMonsterInfo.mutexGroup2 = string.Empty;
+									spawnMonsterInfo.mutexGroup3 = string.Empty;
+									spawnMonsterInfo.mutexGroup4 = string.Empty;
+									spawnMonsterInfo.mutexGroup5 = string.Empty;
+									spawnMonsterInfo.mutexGroup6 = string.Empty;
+									spawnMonsterInfo.aiTemplateID = AITemplateID;
+									spawnMonsterInfo.FSMName = fsm.text;
+									spawnMonsterInfo.StateName = state.text;
+									spawnMonsterInfo.MonsterType = ((stageUnitMetadata.GetTemplate() is NPCTemplate) ? (stageUnitMetadata.GetTemplate() as NPCTemplate).attribute.MonsterType : MonsterType.None);
+									spawnMonsterInfo.SpawnByGroup = true;
+									spawnMonsterInfo.StartState = (fsm.startStateIndex == stateIndex);
+									spawnMonsterInfo.VisibleToAI = true;
+									spawnMonsterInfo.FSMIndex = fsmIndex - 1;
+									spawnMonsterInfo.StateIndex = stateIndex;
+									spawnMonsterInfo.ActionIndex = actionIndex;
+									statistics(spawnMonsterInfo);
 								}
 							}
 						}
@@ -372,42 +372,42 @@ namespace Metadata
 							List<ObjectMeta> invisibleMetaList = invisibleFromAIDescriptor.metaList;
 							for (int q = 0; q < invisibleMetaList.Count; q++)
 							{
-								ObjectMeta objectMeta2 = invisibleMetaList[q];
-								SpawnMonsterInfo spawnMonsterInfo4 = default(SpawnMonsterInfo);
-								spawnMonsterInfo4.stageID = stageTemplate.id;
-								spawnMonsterInfo4.difficultyMask = invisibleFromAIDescriptor.levelDifficultyMask;
-								spawnMonsterInfo4.unitID = objectMeta2.id;
-								spawnMonsterInfo4.type = objectMeta2.metaType;
-								spawnMonsterInfo4.chance = 1f;
-								spawnMonsterInfo4.mutexGroup1 = string.Empty;
-								spawnMonsterInfo4.mutexGroup2 = string.Empty;
-								spawnMonsterInfo4.mutexGroup3 = string.Empty;
-								spawnMonsterInfo4.mutexGroup4 = string.Empty;
-								spawnMonsterInfo4.mutexGroup5 = string.Empty;
-								spawnMonsterInfo4.mutexGroup6 = string.Empty;
-								spawnMonsterInfo4.aiTemplateID = AITemplateID;
-								spawnMonsterInfo4.FSMName = fsm.text;
-								spawnMonsterInfo4.StateName = state.text;
-								spawnMonsterInfo4.name = "N/A";
-								spawnMonsterInfo4.templateID = -1;
-								spawnMonsterInfo4.group = -1;
-								spawnMonsterInfo4.designParam = "N/A";
-								StageUnitMetadata stageUnitMetadata4 = stageTemplate.GetStageUnitMetadata(objectMeta2);
-								if (stageUnitMetadata4 != null)
+								ObjectMeta objectMeta = invisibleMetaList[q];
+								SpawnMonsterInfo spawnMonsterInfo = default(SpawnMonsterInfo);
+								spawnMonsterInfo.stageID = stageTemplate.id;
+								spawnMonsterInfo.difficultyMask = invisibleFromAIDescriptor.levelDifficultyMask;
+								spawnMonsterInfo.unitID = objectMeta.id;
+								spawnMonsterInfo.type = objectMeta.metaType;
+								spawnMonsterInfo.chance = 1f;
+								spawnMonsterInfo.mutexGroup1 = string.Empty;
+								spawnMonsterInfo.mutexGroup2 = string.Empty;
+								spawnMonsterInfo.mutexGroup3 = string.Empty;
+								spawnMonsterInfo.mutexGroup4 = string.Empty;
+								spawnMonsterInfo.mutexGroup5 = string.Empty;
+								spawnMonsterInfo.mutexGroup6 = string.Empty;
+								spawnMonsterInfo.aiTemplateID = AITemplateID;
+								spawnMonsterInfo.FSMName = fsm.text;
+								spawnMonsterInfo.StateName = state.text;
+								spawnMonsterInfo.name = "N/A";
+								spawnMonsterInfo.templateID = -1;
+								spawnMonsterInfo.group = -1;
+								spawnMonsterInfo.designParam = "N/A";
+								StageUnitMetadata stageUnitMetadata = stageTemplate.GetStageUnitMetadata(objectMeta);
+								if (stageUnitMetadata != null)
 								{
-									spawnMonsterInfo4.name = ((stageUnitMetadata4.GetTemplate() != null) ? stageUnitMetadata4.GetTemplate().GetDisplayInfo() : stageUnitMetadata4.type.ToString());
-									spawnMonsterInfo4.templateID = ((stageUnitMetadata4.GetTemplate() is Template) ? (stageUnitMetadata4.GetTemplate() as Template).id : 0);
-									spawnMonsterInfo4.group = stageUnitMetadata4.group;
-									spawnMonsterInfo4.designParam = ((stageUnitMetadata4.GetTemplate() == null) ? "N/A" : MutexGroupTemplate._GetDesignParam(stageUnitMetadata4));
-									spawnMonsterInfo4.MonsterType = ((stageUnitMetadata4.GetTemplate() is NPCTemplate) ? (stageUnitMetadata4.GetTemplate() as NPCTemplate).attribute.MonsterType : MonsterType.None);
-									spawnMonsterInfo4.SpawnByGroup = false;
-									spawnMonsterInfo4.StartState = (fsm.startStateIndex == stateIndex);
-									spawnMonsterInfo4.VisibleToAI = true;
-									spawnMonsterInfo4.FSMIndex = fsmIndex - 1;
-									spawnMonsterInfo4.StateIndex = stateIndex;
-									spawnMonsterInfo4.ActionIndex = actionIndex;
+									spawnMonsterInfo.name = ((stageUnitMetadata.GetTemplate() != null) ? stageUnitMetadata.GetTemplate().GetDisplayInfo() : stageUnitMetadata.type.ToString());
+									spawnMonsterInfo.templateID = ((stageUnitMetadata.GetTemplate() is Template) ? (stageUnitMetadata.GetTemplate() as Template).id : 0);
+									spawnMonsterInfo.group = stageUnitMetadata.group;
+									spawnMonsterInfo.designParam = ((stageUnitMetadata.GetTemplate() == null) ? "N/A" : MutexGroupTemplate._GetDesignParam(stageUnitMetadata));
+									spawnMonsterInfo.MonsterType = ((stageUnitMetadata.GetTemplate() is NPCTemplate) ? (stageUnitMetadata.GetTemplate() as NPCTemplate).attribute.MonsterType : MonsterType.None);
+									spawnMonsterInfo.SpawnByGroup = false;
+									spawnMonsterInfo.StartState = (fsm.startStateIndex == stateIndex);
+									spawnMonsterInfo.VisibleToAI = true;
+									spawnMonsterInfo.FSMIndex = fsmIndex - 1;
+									spawnMonsterInfo.StateIndex = stateIndex;
+									spawnMonsterInfo.ActionIndex = actionIndex;
 								}
-								statistics(spawnMonsterInfo4);
+								statistics(spawnMonsterInfo);
 							}
 						}
 					}
