@@ -1571,8 +1571,8 @@ namespace Client.Character
             {
                 // The fishing event takes the offset from the character to the target, not the
                 // world point.
-                Vector3 target2 = target - GetPosition(Space.World);
-                FishingBeginEvent fishingBeginEvent = new FishingBeginEvent(target2);
+                Vector3 toTarget = target - GetPosition(Space.World);
+                FishingBeginEvent fishingBeginEvent = new FishingBeginEvent(toTarget);
                 return InputFSMEvent(fishingBeginEvent);
             }
             return false;

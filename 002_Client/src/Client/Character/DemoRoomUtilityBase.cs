@@ -87,9 +87,9 @@ namespace Client.Character
             if (newTopPoint >= 0 && removeIndex == removePoint)
             {
                 //需要移除物体为系统中的最后一个节点，那么接下来就要显示最新的节点
-                int roomIndex1 = _demoRoomContentList[newTopPoint].RoomIndex;
+                int topRoomIndex = _demoRoomContentList[newTopPoint].RoomIndex;
                 int roomTemplateId = _demoRoomContentList[newTopPoint].RoomTemplateId;
-                newTopContent = new DemoRoomContent(roomIndex1, roomTemplateId);
+                newTopContent = new DemoRoomContent(topRoomIndex, roomTemplateId);
             }
             
             // An index not found in the list leaves it unchanged.

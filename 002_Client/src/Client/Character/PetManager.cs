@@ -202,9 +202,9 @@ namespace Client.Character
         /// </summary>
         public int GetHostPetUnitId(int petIndex)
         {
-            int petIndex2 = petIndex - 1;
-            if(petIndex2 >=0 && petIndex2 < _hostPetCharacterIds.Length)
-                return _hostPetCharacterIds[petIndex2];
+            int slot = petIndex - 1;
+            if(slot >=0 && slot < _hostPetCharacterIds.Length)
+                return _hostPetCharacterIds[slot];
             return -1;
         }
     }

@@ -327,9 +327,9 @@ namespace Client.Character
             var playerInfo  = _playerData.PlayerInfo;
 
             // load armor model
-            PlayerEquipInfo equipInfo2    = playerInfo.GetEquip(EquipLocation.Armor);
+            PlayerEquipInfo armorInfo    = playerInfo.GetEquip(EquipLocation.Armor);
             // Use the career's default armor model when no armor template is equipped.
-            Metadata.ArmorItemTemplate   armor          = equipInfo2.GetTemplate() as Metadata.ArmorItemTemplate;
+            Metadata.ArmorItemTemplate   armor          = armorInfo.GetTemplate() as Metadata.ArmorItemTemplate;
             if (armor == null)
             {
                 var career  = Metadata.PlayerTemplate.GetCareerTemplate(Career);
@@ -341,8 +341,8 @@ namespace Client.Character
             _RebuildPlayerArmorModel(armor);
 
             // load weapon model
-            PlayerEquipInfo equipInfo3 = playerInfo.GetEquip(EquipLocation.Weapon);
-            Metadata.WeaponItemTemplate weapon          = equipInfo3.GetTemplate() as Metadata.WeaponItemTemplate;
+            PlayerEquipInfo weaponInfo = playerInfo.GetEquip(EquipLocation.Weapon);
+            Metadata.WeaponItemTemplate weapon          = weaponInfo.GetTemplate() as Metadata.WeaponItemTemplate;
             if (weapon == null)
             {
                 // With no weapon equipped, the career default weapon supplies the damage range and
@@ -1506,22 +1506,22 @@ namespace Client.Character
             // transformation ignores other passives.
             if (!this.IsTransformating() || !this.TransIgnoreOtherPassiveSkill())
             {
-                var passiveSkills2 = this._skillList.GetEquippedEquipmentPassiveSkills();
-                for (int i = 0; i < passiveSkills2.Length; ++i)
+                var equippedPassiveSkills = this._skillList.GetEquippedEquipmentPassiveSkills();
+                for (int i = 0; i < equippedPassiveSkills.Length; ++i)
                 {
-                    this.StartPassiveSkill(passiveSkills2[i]);
+                    this.StartPassiveSkill(equippedPassiveSkills[i]);
                 }
 
-                passiveSkills2 = this._skillList.GetEquippedProfessionalPassiveSkills();
-                for (int i = 0; i < passiveSkills2.Length; ++i)
+                equippedPassiveSkills = this._skillList.GetEquippedProfessionalPassiveSkills();
+                for (int i = 0; i < equippedPassiveSkills.Length; ++i)
                 {
-                    this.StartPassiveSkill(passiveSkills2[i]);
+                    this.StartPassiveSkill(equippedPassiveSkills[i]);
                 }
 
-                passiveSkills2 = this._skillList.GetEquippedSpellPassiveSkills();
-                for (int i = 0; i < passiveSkills2.Length; ++i)
+                equippedPassiveSkills = this._skillList.GetEquippedSpellPassiveSkills();
+                for (int i = 0; i < equippedPassiveSkills.Length; ++i)
                 {
-                    this.StartPassiveSkill(passiveSkills2[i]);
+                    this.StartPassiveSkill(equippedPassiveSkills[i]);
                 }
             }
 
@@ -1641,22 +1641,22 @@ namespace Client.Character
 
         protected virtual void  CreatePassiveSkills()
         {
-            var passiveSkills2 = this._skillList.GetEquippedEquipmentPassiveSkills();
-            for (int i = 0; i < passiveSkills2.Length; ++i)
+            var equippedPassiveSkills = this._skillList.GetEquippedEquipmentPassiveSkills();
+            for (int i = 0; i < equippedPassiveSkills.Length; ++i)
             {
-                this.CreatePassiveSkill(passiveSkills2[i], Unique.Skill.PassiveCreateSource.Equipment, 0);
+                this.CreatePassiveSkill(equippedPassiveSkills[i], Unique.Skill.PassiveCreateSource.Equipment, 0);
             }
 
-            passiveSkills2 = this._skillList.GetEquippedProfessionalPassiveSkills();
-            for (int i = 0; i < passiveSkills2.Length; ++i)
+            equippedPassiveSkills = this._skillList.GetEquippedProfessionalPassiveSkills();
+            for (int i = 0; i < equippedPassiveSkills.Length; ++i)
             {
-                this.CreatePassiveSkill(passiveSkills2[i], Unique.Skill.PassiveCreateSource.Professional, 0);
+                this.CreatePassiveSkill(equippedPassiveSkills[i], Unique.Skill.PassiveCreateSource.Professional, 0);
             }
 
-            passiveSkills2 = this._skillList.GetEquippedSpellPassiveSkills();
-            for (int i = 0; i < passiveSkills2.Length; ++i)
+            equippedPassiveSkills = this._skillList.GetEquippedSpellPassiveSkills();
+            for (int i = 0; i < equippedPassiveSkills.Length; ++i)
             {
-                this.CreatePassiveSkill(passiveSkills2[i], Unique.Skill.PassiveCreateSource.Spell, 0);
+                this.CreatePassiveSkill(equippedPassiveSkills[i], Unique.Skill.PassiveCreateSource.Spell, 0);
             }
         }
 
