@@ -209,15 +209,15 @@ namespace Client
 			}).GetObject() as LuaTable;
 			if (null != luaTable)
 			{
-				LuaFunction function2 = luaTable.GetFunction("GetPlayerIdList");
-				if (null != function2)
+				LuaFunction getPlayerIdList = luaTable.GetFunction("GetPlayerIdList");
+				if (null != getPlayerIdList)
 				{
-					LuaResult luaResult2 = function2.CallFunc();
+					LuaResult playerIdListResult = getPlayerIdList.CallFunc();
 					string value = string.Empty;
 					// The Lua side returns friend ids joined by '_'. For example, "12_34" becomes
 					// {"data":[{...roleid 12...},{...roleid 34...}]}. A part that does not parse
 					// leaves roleid at its default value.
-					luaResult2.TryGetString(out value, string.Empty);
+					playerIdListResult.TryGetString(out value, string.Empty);
 					if (!string.IsNullOrEmpty(value))
 					{
 						string[] friendIds = value.Split(new char[]

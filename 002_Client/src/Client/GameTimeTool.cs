@@ -16,16 +16,16 @@ namespace Client {
             // 1459994400000 (02:00 UTC) becomes 1459987200000.
             TimeSpan span = new TimeSpan(utcMs * 10000);
             DateTimeOffset tmp = _standardInitTime + span;
-            TimeSpan span2 = span.Subtract(tmp.TimeOfDay);
-            return span2.TotalMilliseconds;
+            TimeSpan dayStart = span.Subtract(tmp.TimeOfDay);
+            return dayStart.TotalMilliseconds;
         }
 
         public static double GetOneDayZeroHourUTCMsByTimeOff(DateTimeOffset off) {
             TimeSpan span = off.Subtract(_standardInitTime);
             // This uses the offset's own TimeOfDay, so for a non-UTC offset the result is that
             // zone's midnight.
-            TimeSpan span2 = span.Subtract(off.TimeOfDay);
-            return span2.TotalMilliseconds;
+            TimeSpan dayStart = span.Subtract(off.TimeOfDay);
+            return dayStart.TotalMilliseconds;
         }
 
         public static double CalculateUTCTime(long utcMs, int day, int hour, int min, int secode = 0) {

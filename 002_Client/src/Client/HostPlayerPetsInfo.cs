@@ -1100,8 +1100,8 @@ namespace Client
                 {
                     UIGetPetManager.Instance.PushNew(arg.petId);
                 }
-                SinglePetInfo singlePetInfo2 = GetSinglePetInfo(arg.petId);
-                singlePetInfo2.OnceOwned = true;
+                SinglePetInfo newPetInfo = GetSinglePetInfo(arg.petId);
+                newPetInfo.OnceOwned = true;
 
                 if (_onGetNewPetRe != null)
                 {
@@ -1114,17 +1114,17 @@ namespace Client
                 }
 
 
-                LuaFunction luaFunc1 = LuaManager.Instance.GetLuaFunction("create");
-                LuaResult luaResult1 = luaFunc1.CallFunc("PetInfoUI");
-                LuaTable luaTable1 = luaResult1.GetObject() as LuaTable;
+                LuaFunction createFunc = LuaManager.Instance.GetLuaFunction("create");
+                LuaResult petInfoUIResult = createFunc.CallFunc("PetInfoUI");
+                LuaTable petInfoUI = petInfoUIResult.GetObject() as LuaTable;
 
                 // The table is read without a null check, unlike _SetChangePetEquipRe_lua.
-                LuaFunction luaFunc = luaTable1["giveUpEquip"] as LuaFunction;
+                LuaFunction luaFunc = petInfoUI["giveUpEquip"] as LuaFunction;
                 if (luaFunc != null)
                 {
                     // Called as a method with the table as self. The first argument names the
                     // script function to run.
-                    luaFunc.CallAction(luaTable1, "addNewPetById", arg.petId);
+                    luaFunc.CallAction(petInfoUI, "addNewPetById", arg.petId);
                 }
             }
             else

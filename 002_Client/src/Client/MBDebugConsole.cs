@@ -474,10 +474,10 @@ namespace Client
             _sendLogArea = new Rect(100, 100, Screen.width - 200, Screen.height - 200);
             // These values are saved and restored at the end because the box, text area and button
             // skin settings are global to IMGUI.
-            int temp1 = GUI.skin.box.fontSize;
-            int temp2 = GUI.skin.textArea.fontSize;
-            bool temp3 = GUI.skin.box.wordWrap;
-            TextAnchor temp4 = GUI.skin.textArea.alignment;
+            int boxFontSize = GUI.skin.box.fontSize;
+            int textAreaFontSize = GUI.skin.textArea.fontSize;
+            bool boxWordWrap = GUI.skin.box.wordWrap;
+            TextAnchor textAreaAlignment = GUI.skin.textArea.alignment;
             GUI.skin.box.fontSize = _sendLogFontSize;
             GUI.skin.box.alignment = TextAnchor.UpperLeft;
             GUI.skin.box.wordWrap = true;
@@ -513,10 +513,10 @@ namespace Client
             GUILayout.EndArea();
 
             GUI.skin.button.fixedHeight = temp;
-            GUI.skin.box.fontSize = temp1;
-            GUI.skin.textArea.fontSize = temp2;
-            GUI.skin.box.wordWrap = temp3;
-            GUI.skin.textArea.alignment = temp4;
+            GUI.skin.box.fontSize = boxFontSize;
+            GUI.skin.textArea.fontSize = textAreaFontSize;
+            GUI.skin.box.wordWrap = boxWordWrap;
+            GUI.skin.textArea.alignment = textAreaAlignment;
         }
         #endregion
 

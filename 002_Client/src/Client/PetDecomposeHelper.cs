@@ -40,8 +40,8 @@ namespace Client
                 }
 
                 // 再判断是否是玩家跟随的幻宠
-                HostPlayerPetsInfo hostPetsInfo2 = PlayerPetsInfoManager.Instance.GetHostPetsInfo();
-                bool isFollowPet = hostPetsInfo2.IsFollowPet(singlePetInfo.PetId);
+                HostPlayerPetsInfo hostPetsInfo = PlayerPetsInfoManager.Instance.GetHostPetsInfo();
+                bool isFollowPet = hostPetsInfo.IsFollowPet(singlePetInfo.PetId);
                 if (isFollowPet)
                 {
                     return DecomposeCondition.IsFollowPet;

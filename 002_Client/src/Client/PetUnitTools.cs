@@ -135,9 +135,9 @@ namespace Client
         
         public static int GetHostPetUnitId(int petIndex)
         {
-            int petIndex2 = petIndex - 1;
-            if(petIndex2 >= 0 && petIndex2 < hostPetUnitIds.Length)
-                return hostPetUnitIds[petIndex2];
+            int slot = petIndex - 1;
+            if(slot >= 0 && slot < hostPetUnitIds.Length)
+                return hostPetUnitIds[slot];
             return -1;
         }
     }
