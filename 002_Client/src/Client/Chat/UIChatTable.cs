@@ -133,12 +133,12 @@ namespace Client.Chat
             if (this._itemList.Count > 0)
             {
                 TableItem item = this._itemList[0];
-                TableItem item2 = this._itemList[this._itemList.Count - 1];
+                TableItem lastItem = this._itemList[this._itemList.Count - 1];
                 // Clip y at which the last item's bottom lines up with the bottom of the visible
                 // region, after soft edges on both sides. Example: start 0, content 500 tall,
                 // window 300, softness 10: 0 - 500 + 300 - 20 = -220. A value above the start
                 // offset means everything fits, so the list stays pinned to the top.
-                float bottomClipY = (((this._startOffset.y - (item.position.y - (item2.position.y + item2.bounds.min.y))) + this._panel.baseClipRegion.w) - (this._panel.clipSoftness.y * 2f)) - item.bounds.max.y;
+                float bottomClipY = (((this._startOffset.y - (item.position.y - (lastItem.position.y + lastItem.bounds.min.y))) + this._panel.baseClipRegion.w) - (this._panel.clipSoftness.y * 2f)) - item.bounds.max.y;
                 Vector3 clipOffset = (Vector3) this._panel.clipOffset;
                 if (bottomClipY > this._startOffset.y)
                 {
@@ -146,7 +146,7 @@ namespace Client.Chat
                 }
                 else if (clipOffset.y < bottomClipY)
                 {
-                    clipOffset = new Vector3(this._startOffset.x, bottomClipY, item2.position.z);
+                    clipOffset = new Vector3(this._startOffset.x, bottomClipY, lastItem.position.z);
                 }
                 else if (clipOffset.y > this._startOffset.y)
                 {
@@ -294,10 +294,10 @@ namespace Client.Chat
             if (this._itemList.Count > index)
             {
                 TableItem item = this._itemList[0];
-                TableItem item2 = this._itemList[index];
+                TableItem targetItem = this._itemList[index];
                 // Moving the clip offset by this distance between the first item and the target
                 // brings the target to where the first item sits at the start offset.
-                Vector3 distance = item.position - item2.position;
+                Vector3 distance = item.position - targetItem.position;
                 Vector3 clipOffset = new Vector3((this._startOffset.x - distance.x) , (this._startOffset.y - distance.y), 0);
                 this._RemoveAllChild();
                 this._panel.onClipMove -= new UIPanel.OnClippingMoved(this._OnClipMove);
@@ -371,13 +371,13 @@ namespace Client.Chat
             if (this._itemList.Count > 0)
             {
                 TableItem item = this._itemList[0];
-                TableItem item2 = this._itemList[this._itemList.Count - 1];
-                float bottomClipY = (((this._startOffset.y - (item.position.y - (item2.position.y + item2.bounds.min.y))) + this._panel.baseClipRegion.w) - (this._panel.clipSoftness.y * 2f)) - item.bounds.max.y;
+                TableItem lastItem = this._itemList[this._itemList.Count - 1];
+                float bottomClipY = (((this._startOffset.y - (item.position.y - (lastItem.position.y + lastItem.bounds.min.y))) + this._panel.baseClipRegion.w) - (this._panel.clipSoftness.y * 2f)) - item.bounds.max.y;
                 if (bottomClipY > this._startOffset.y)
                 {
                     atBottom = true;
                 }
-                else if (bottomClipY > (this._panel.clipOffset.y - item2.bounds.extents.y))
+                else if (bottomClipY > (this._panel.clipOffset.y - lastItem.bounds.extents.y))
                 {
                     atBottom = true;
                 }
@@ -626,8 +626,8 @@ namespace Client.Chat
             if (this._itemList.Count > 0)
             {
                 TableItem item = this._itemList[0];
-                TableItem item2 = this._itemList[this._itemList.Count - 1];
-                float bottomClipY = (((this._startOffset.y - (item.position.y - (item2.position.y + item2.bounds.min.y))) + this._panel.baseClipRegion.w) - (this._panel.clipSoftness.y * 2f)) - item.bounds.max.y;
+                TableItem lastItem = this._itemList[this._itemList.Count - 1];
+                float bottomClipY = (((this._startOffset.y - (item.position.y - (lastItem.position.y + lastItem.bounds.min.y))) + this._panel.baseClipRegion.w) - (this._panel.clipSoftness.y * 2f)) - item.bounds.max.y;
                 Vector3 clipOffset = (Vector3) this._panel.clipOffset;
                 if (bottomClipY > this._startOffset.y)
                 {
@@ -635,13 +635,13 @@ namespace Client.Chat
                 }
                 if (clipOffset.y < bottomClipY)
                 {
-                    clipOffset = new Vector3(this._startOffset.x, bottomClipY, item2.position.z);
+                    clipOffset = new Vector3(this._startOffset.x, bottomClipY, lastItem.position.z);
                 }
                 else if (clipOffset.y > this._startOffset.y)
                 {
                     return;
                 }
-                Vector3 pos = (this._startPos - (clipOffset - ((Vector3) this._startOffset))) + new Vector3(0f, item2.bounds.size.y, 0f);
+                Vector3 pos = (this._startPos - (clipOffset - ((Vector3) this._startOffset))) + new Vector3(0f, lastItem.bounds.size.y, 0f);
                 SpringPanel.Begin(this._panel.gameObject, new Vector3(this._panel.transform.localPosition.x, pos.y, this._panel.transform.localPosition.z), 15f);
             }
         }

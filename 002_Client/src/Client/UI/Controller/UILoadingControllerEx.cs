@@ -571,8 +571,8 @@ namespace Client.UI.Controller
       {
         if (purpose.GetType() == LoadPurposeType.ToPVPArena || purpose.GetType() == LoadPurposeType.ToLadderArena)
         {
-          var ft1 = LuaManager.Instance.GetLuaFunction("GetGlobalVar");
-          LuaResult result = ft1.CallFunc(CommonLanguageHelper.ArenaController);
+          var getGlobalVar = LuaManager.Instance.GetLuaFunction("GetGlobalVar");
+          LuaResult result = getGlobalVar.CallFunc(CommonLanguageHelper.ArenaController);
           LuaTable luatable = result.GetObject() as LuaTable;
 
           var GetSelfArenaRankInfo = luatable.GetFunction("GetSelfArenaRankInfo");
@@ -630,8 +630,8 @@ namespace Client.UI.Controller
 			_window.ShowLadderPanel(purpose != null && purpose.GetType() == LoadPurposeType.ToLadderArena );
 			if(purpose != null && purpose.GetType () == LoadPurposeType.ToLadderArena )
 			{
-				var ft1 = LuaManager.Instance.GetLuaFunction("GetGlobalVar");
-				LuaResult result = ft1.CallFunc(CommonLanguageHelper.arenaLadgerControllerLuaName);
+				var getGlobalVar = LuaManager.Instance.GetLuaFunction("GetGlobalVar");
+				LuaResult result = getGlobalVar.CallFunc(CommonLanguageHelper.arenaLadgerControllerLuaName);
 				LuaTable luatable = result.GetObject() as LuaTable;
 
 				var GetSelfArenaRankInfo = luatable.GetFunction("GetSelfArenaRankInfo");
@@ -644,7 +644,7 @@ namespace Client.UI.Controller
 					_csTips = GetTipsEnable.CallFunc().GetBoolean(false);
 					if (_csTips)
 					{
-                        result = ft1.CallFunc(CommonLanguageHelper.ClientDefine);
+                        result = getGlobalVar.CallFunc(CommonLanguageHelper.ClientDefine);
 						var define = result.GetObject () as LuaTable;
 						var arenaTipsText = define["CS_ARENA_TIPS"] as string;
 						_window.SetTipText (arenaTipsText);

@@ -334,8 +334,8 @@ namespace Client.UI.Controller
             //取消旧的快速刷新
             if (_msgtextQueue.Count > 5)
             {
-                UIMessageHint msgtext1 = _msgtextQueue.Peek();
-                msgtext1.OnClear();
+                UIMessageHint oldest = _msgtextQueue.Peek();
+                oldest.OnClear();
             }
 
             // Recycles at most one popup per tick, and only from the front of the queue.

@@ -313,13 +313,13 @@ namespace Client.UI.Window
                             // color2 (gradient top), color3 (effect) and a spriteName for the
                             // background.
                             LuaFunction lf = LuaManager.Instance.GetLuaFunction("__Client");
-                            LuaTable table2 = lf.CallFunc("Client.UI.Chat.ChatMessageConfiger").GetObject() as LuaTable;
-                            LuaFunction lf2 = table2 == null ? null : (table2["GetQualityColorParam"]) as LuaFunction;
-                            if (lf2 != null)
+                            LuaTable messageConfiger = lf.CallFunc("Client.UI.Chat.ChatMessageConfiger").GetObject() as LuaTable;
+                            LuaFunction getQualityColorParam = messageConfiger == null ? null : (messageConfiger["GetQualityColorParam"]) as LuaFunction;
+                            if (getQualityColorParam != null)
                             {
-                                LuaResult result = lf2.CallFunc(template.quality);
-                                LuaTable table3 = result.GetObject() as LuaTable;
-                                LuaTable color1 = table3["color1"] as LuaTable;
+                                LuaResult result = getQualityColorParam.CallFunc(template.quality);
+                                LuaTable colorParam = result.GetObject() as LuaTable;
+                                LuaTable color1 = colorParam["color1"] as LuaTable;
 
                                 float r = Convert.ToSingle(color1["r"]);
                                 float g = Convert.ToSingle(color1["g"]);
@@ -328,7 +328,7 @@ namespace Client.UI.Window
 
                                 _titleName.gradientBottom = new Color(r, g, b, a);
                                 
-                                LuaTable color2 = table3["color2"] as LuaTable;
+                                LuaTable color2 = colorParam["color2"] as LuaTable;
 
                                 r = Convert.ToSingle(color2["r"]);
                                 g = Convert.ToSingle(color2["g"]);
@@ -337,7 +337,7 @@ namespace Client.UI.Window
 
                                 _titleName.gradientTop = new Color(r, g, b, a);
                                 
-                                LuaTable color3 = table3["color3"] as LuaTable;
+                                LuaTable color3 = colorParam["color3"] as LuaTable;
 
                                 r = Convert.ToSingle(color3["r"]);
                                 g = Convert.ToSingle(color3["g"]);
@@ -345,7 +345,7 @@ namespace Client.UI.Window
                                 a = Convert.ToSingle(color3["a"]);
 
                                 _titleName.effectColor = new Color(r, g, b, a);
-                                string bg = Convert.ToString(table3["spriteName"]);
+                                string bg = Convert.ToString(colorParam["spriteName"]);
 
                                 _titleBackground.SetSpriteNameEx(bg);
                             }
