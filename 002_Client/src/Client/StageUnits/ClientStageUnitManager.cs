@@ -511,8 +511,8 @@ namespace Client.StageUnits
                         continue;
                     }
                 }
-                StageUnitMetadata metadata2 = tmpl.GetStageUnitMetadata(StageUnitMetadataType.NormalMonster, mb.ID);
-                StageUnitMetadata metadata3 = tmpl.GetStageUnitMetadata(StageUnitMetadataType.MonsterBirthPoint, mb.ID);
+                StageUnitMetadata normalMonsterMetadata = tmpl.GetStageUnitMetadata(StageUnitMetadataType.NormalMonster, mb.ID);
+                StageUnitMetadata birthPointMetadata = tmpl.GetStageUnitMetadata(StageUnitMetadataType.MonsterBirthPoint, mb.ID);
                 mb.Suicide();
             }
         }

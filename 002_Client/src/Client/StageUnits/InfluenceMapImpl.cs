@@ -430,8 +430,8 @@ namespace Client.StageUnits
             {
                 var infl = this.InfluenceContribution((int)it.Current.position.x, (int)it.Current.position.z,
                     (int)from.x, (int)from.z, influence);
-                var db2 = _backBuffer.GetDatabase(it.Current.position);
-                db2.influence += infl;
+                var backDb = _backBuffer.GetDatabase(it.Current.position);
+                backDb.influence += infl;
             }
         }
         #endregion
