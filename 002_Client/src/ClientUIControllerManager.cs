@@ -244,10 +244,10 @@ public class ClientUIControllerManager : UIControllerManager
             {
                 LuaFunction function = LuaManager.Instance.GetLuaFunction("GetOpenUIObj");
                 LuaTable table = function.CallFunc(new object[] { this.name }).GetObject() as LuaTable;
-                LuaFunction function2 = (table == null) ? null : (table[this.function] as LuaFunction);
-                if (function2 != null)
+                LuaFunction openFunc = (table == null) ? null : (table[this.function] as LuaFunction);
+                if (openFunc != null)
                 {
-                    function2.CallAction(table);
+                    openFunc.CallAction(table);
                 }
                 else
                 {

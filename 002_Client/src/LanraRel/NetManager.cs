@@ -285,10 +285,10 @@ namespace LanraRel
             
             // A subclass may replace the framed bytes with an encoded copy; null keeps the plain
             // frame.
-            OctetsStream os2 = _OnEncode(os.array(), os.position(), os.remain());
-            if (os2 != null)
+            OctetsStream encoded = _OnEncode(os.array(), os.position(), os.remain());
+            if (encoded != null)
             {
-                os = os2;
+                os = encoded;
             }
 
             return os;

@@ -195,7 +195,7 @@ namespace Unique.AIEngine.Planners
                 depth ++;
             }
 
-            _IterateTree((int level, NodeBase node2) =>
+            _IterateTree((int level, NodeBase current) =>
             {
                 string indent = string.Empty;
                 for (int i = 0; i < level; i++)
@@ -204,18 +204,18 @@ namespace Unique.AIEngine.Planners
                 }
 
                 int childrenCount = 0;
-                if (node2.HasChildNode())
+                if (current.HasChildNode())
                 {
-                    if (node2 is BehaviourNode)
+                    if (current is BehaviourNode)
                     {
                         childrenCount = 1;
                     }
                     else
                     {
-                        childrenCount = (node2 as DecorateNode).children.Count;
+                        childrenCount = (current as DecorateNode).children.Count;
                     }
                 }
-                sb.Append(string.Format("{0}{1} -- {2}\n", indent, node2.ToString(), childrenCount));
+                sb.Append(string.Format("{0}{1} -- {2}\n", indent, current.ToString(), childrenCount));
             }, depth, target);
         }
 
@@ -376,17 +376,17 @@ namespace Unique.AIEngine.Planners
                     for (int i = 0; i < groupList.Count; ++i)
                     {
                         KeyValuePair<NodeBase, List<List<NodeBase>>> kvp = groupList[i];
-                        List<List<NodeBase>> paths2 = kvp.Value;
+                        List<List<NodeBase>> childPaths = kvp.Value;
                         for (int j = 0; j < newPaths.Count; j++)
                         {
                             List<NodeBase> newPath = newPaths[j];
                             // Mixed-radix indexing: with 2 then 3 paths, entry j takes child one's
                             // path j % 2 and child two's path j / 2 % 3, so all 6 pairs occur
                             // once.
-                            newPath.AddRange(paths2[j / C % paths2.Count]);
+                            newPath.AddRange(childPaths[j / C % childPaths.Count]);
                         }
 
-                        C *= paths2.Count;
+                        C *= childPaths.Count;
                     }
 
                     for (int i = 0; i < newPaths.Count; ++i)
@@ -407,8 +407,8 @@ namespace Unique.AIEngine.Planners
                         for (int j = paths.Count - 1; j >= 0; --j)
                         {
                             List<NodeBase> path = paths[j];
-                            NodeBase node2 = path[path.Count - 1];
-                            if (node2 == child)
+                            NodeBase lastNode = path[path.Count - 1];
+                            if (lastNode == child)
                             {
                                 path.Add(node);
                             }
@@ -422,10 +422,10 @@ namespace Unique.AIEngine.Planners
                 for (int j = paths.Count - 1; j >= 0; --j)
                 {
                     List<NodeBase> path = paths[j];
-                    NodeBase node2 = path[path.Count - 1];
+                    NodeBase lastNode = path[path.Count - 1];
                     // A behaviour node's single child is a decorator, so it extends exactly the
                     // paths ending in that child.
-                    if (node2 == bNode.child)
+                    if (lastNode == bNode.child)
                     {
                         path.Add(node);
                     }
