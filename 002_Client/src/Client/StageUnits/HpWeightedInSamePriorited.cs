@@ -29,12 +29,12 @@ namespace Client.StageUnits
 		{
 			// Unlike the other weighted selectors, the owner rather than the caller is passed to
 			// the random pick.
-			int num = RandomUtility.Random(candidates, _weightComputer, _owner);
+			int index = RandomUtility.Random(candidates, _weightComputer, _owner);
 			// A negative or out-of-range index from the random pick means no target, so null is
 			// returned.
-			if (num >= 0 && num < candidates.Count)
+			if (index >= 0 && index < candidates.Count)
 			{
-				return candidates[num];
+				return candidates[index];
 			}
 			return null;
 		}

@@ -23,10 +23,10 @@ namespace Client.StageUnits
 		public override ITransformObject Select(System.Collections.Generic.List<ITransformObject> candidates, object caller)
 		{
 			// Any index outside the candidate list yields null instead of throwing.
-			int num = RandomUtility.Random(candidates, _weightComputer, caller);
-			if (num >= 0 && num < candidates.Count)
+			int index = RandomUtility.Random(candidates, _weightComputer, caller);
+			if (index >= 0 && index < candidates.Count)
 			{
-				return candidates[num];
+				return candidates[index];
 			}
 			return null;
 		}

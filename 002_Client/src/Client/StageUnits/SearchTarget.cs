@@ -33,7 +33,7 @@ namespace Client.StageUnits
 			{
 				return 0;
 			}
-			int num = 0;
+			int mask = 0;
 			for (int i = 0; i < objectTypes.Count; i++)
 			{
 				switch (objectTypes[i])
@@ -43,20 +43,20 @@ namespace Client.StageUnits
 				case 16:
 					// The three player-side codes share one bit, matching the three codes the
 					// collector adds back for that filter.
-					num |= 8;
+					mask |= 8;
 					break;
 				case 66:
-					num |= 1;
+					mask |= 1;
 					break;
 				case 70:
-					num |= 16;
+					mask |= 16;
 					break;
 				case 71:
-					num |= 32;
+					mask |= 32;
 					break;
 				}
 			}
-			return num;
+			return mask;
 		}
 
 		protected override void _OnStart()

@@ -69,10 +69,10 @@ namespace Client.StageUnits
 
         public void ControlCamera(ObjectMeta areaUnit)
         {
-            StageUnitMetadata obj = _stage.template.GetStageUnitMetadata(areaUnit.metaType, areaUnit.id);
-            if (obj is AreaUnitMetadata)
+            StageUnitMetadata metadata = _stage.template.GetStageUnitMetadata(areaUnit.metaType, areaUnit.id);
+            if (metadata is AreaUnitMetadata)
             {
-                AreaUnitMetadata targetObj = obj as AreaUnitMetadata;
+                AreaUnitMetadata targetObj = metadata as AreaUnitMetadata;
                 targetObj.CreateShape();
             }
         }
