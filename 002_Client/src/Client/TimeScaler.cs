@@ -32,8 +32,8 @@ namespace Client
                 {
                     // The value is set before the timer advances, so the first tick uses exactly
                     // from. Example: from 0.2, to 1, halfway gives 0.6.
-                    float num = this._scaleFrom + ((this._scaleTo - this._scaleFrom) * this._timer.CurrentNormalized);
-                    Time.timeScale = num;
+                    float scale = this._scaleFrom + ((this._scaleTo - this._scaleFrom) * this._timer.CurrentNormalized);
+                    Time.timeScale = scale;
                     this._timer.Increase(realDeltaTime);
                 }
                 else

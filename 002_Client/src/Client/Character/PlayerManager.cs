@@ -120,12 +120,12 @@ namespace Client.Character
 		public void Tick(float deltaTime)
 		{
 			// 逻辑Tick
-			int num = this._players.Count;
-			if (num > 0)
+			int count = this._players.Count;
+			if (count > 0)
 			{
 				this._players.GetSnapshot(ref this._tickingPlayers);
 				
-				for (int i = 0; i < num; i++)
+				for (int i = 0; i < count; i++)
 				{
 					Character player = this._tickingPlayers[i];
 					// Skips characters destroyed earlier in this same tick, since the snapshot can

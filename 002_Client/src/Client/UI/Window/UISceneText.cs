@@ -293,27 +293,27 @@ namespace Client.UI.Controller
             // clear and lateTick.
             for (int i = _activedSceneText.size - 1; i >= 0; i--)
             {
-                UISceneText text = _activedSceneText[i];
-                if (_inactivedSceneText.Contains(text.ControlID))
+                UISceneText sceneText = _activedSceneText[i];
+                if (_inactivedSceneText.Contains(sceneText.ControlID))
                 {
-                    if (text.IsGold)
+                    if (sceneText.IsGold)
                     {
-                        _fadeoutTextController.ShowText(text.Text, _s_goldFloatingColor,
-                                                        text.WorldPosition, text.Offset, text.transform.position,
+                        _fadeoutTextController.ShowText(sceneText.Text, _s_goldFloatingColor,
+                                                        sceneText.WorldPosition, sceneText.Offset, sceneText.transform.position,
                                                         _s_goldTextDurationTime, _s_motion);
                     }
                     else
                     {
-                        string tip = _GetPickTip() + UIUtility.GetColorCode(text.Color) + text.Text;
+                        string tip = _GetPickTip() + UIUtility.GetColorCode(sceneText.Color) + sceneText.Text;
                         UIGainHintController.ShowGainHint(tip);
                     }
 
-                    _window.Recycle(ref text);
+                    _window.Recycle(ref sceneText);
                     _activedSceneText.RemoveAt(i);
                 }
                 else
                 {
-                    text.LateTick(deltaTime);
+                    sceneText.LateTick(deltaTime);
                 }
             }
 
@@ -410,16 +410,16 @@ namespace Client.UI.Controller
                 IEnumerator<UISceneText> iter = _activedSceneText.GetEnumerator();
                 while (iter.MoveNext())
                 {
-                    UISceneText text = iter.Current;
-                    if (text != null)
+                    UISceneText sceneText = iter.Current;
+                    if (sceneText != null)
                     {
                         if (_window != null)
                         {
-                            _window.Recycle(ref text);
+                            _window.Recycle(ref sceneText);
                         }
                         else
                         {
-                            text.Dispose();
+                            sceneText.Dispose();
                         }
                     }
                 }
