@@ -54,9 +54,9 @@ namespace Client
                 _SetLabelLevel();
                 _SetLabelDescription();
                 // Exactly one of the two status groups is active after every refresh.
-                bool act1 = _resonance != null;
-                _status1.SetActiveEx(act1);
-                _status2.SetActiveEx(!act1);
+                bool hasResonance = _resonance != null;
+                _status1.SetActiveEx(hasResonance);
+                _status2.SetActiveEx(!hasResonance);
             }
 
 

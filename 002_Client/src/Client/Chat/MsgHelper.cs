@@ -654,10 +654,10 @@ namespace Client.Chat
                             }
                         case ChatManager.UrlType.ItemLink:
                             {
-                                int index2 = int.Parse(temp[1]);
+                                int itemIndex = int.Parse(temp[1]);
                                 if (null != urlClickItemHandler)
                                 {
-                                    urlClickItemHandler(index2);
+                                    urlClickItemHandler(itemIndex);
                                 }
                             }
                             break;

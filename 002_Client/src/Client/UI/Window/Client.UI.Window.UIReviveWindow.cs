@@ -344,8 +344,8 @@ namespace Client.UI.Window
                 LuaTable luaTable = lresult.GetObject() as LuaTable;
 
                 _label_ReviveRestCount.transform.SetActiveEx(false);
-                string reviveStr2 = luaTable["deadPrompt"] as string;
-                _label_ReviveText.SetTextEx(reviveStr2);
+                string deadPrompt = luaTable["deadPrompt"] as string;
+                _label_ReviveText.SetTextEx(deadPrompt);
             }
             else
             {

@@ -321,15 +321,15 @@ namespace Client.UI.Window
 
             // Example: a level list of 5 entries with the current level at 4 gives a next index of
             // 5. That is out of range, so next becomes null.
-            var viceStarLevel1 = viceStarLevel + 1;
+            var nextViceStarLevel = viceStarLevel + 1;
 
-            if (viceStarLevel1 >= vice_star_position_list.Count)
+            if (nextViceStarLevel >= vice_star_position_list.Count)
             {
                 _nextViceStarLevelStat = null;
             }
             else
             {
-                _nextViceStarLevelStat = vice_star_position_list[viceStarLevel1];
+                _nextViceStarLevelStat = vice_star_position_list[nextViceStarLevel];
             }
 
             // The max layout is decided by the helper constant, not by the length of the config

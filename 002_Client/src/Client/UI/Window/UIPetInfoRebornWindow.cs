@@ -233,9 +233,9 @@ namespace Client.UI.Window
 
 			// 右 -> 转三
 			// 1级  g3 s0
-			string petGradationBBText2 = UIPetUtility.GetPetBBGradation(GradationEnum.THREE);
+			string rebornGradationBBText = UIPetUtility.GetPetBBGradation(GradationEnum.THREE);
 
-			_petNameLabel[1].SetTextEx(petNameBBText + petGradationBBText2);
+			_petNameLabel[1].SetTextEx(petNameBBText + rebornGradationBBText);
 			_petStarSprite[1].SetSpriteNameEx(UIPetUtility.GetPetStarSpriteName(0));
 
 			_petRebirthEffect.SetActiveEx(false);
