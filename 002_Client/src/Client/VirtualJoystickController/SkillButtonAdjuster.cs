@@ -318,11 +318,11 @@ namespace Client.VirtualJoystickController
                 }
                 coll.radius = radiu;
                 coll.center = Vector3.zero;
-                var coll2 = btn.GetComponent(typeof(BoxCollider)) as BoxCollider;
-                if (coll2 != null)
+                var boxCollider = btn.GetComponent(typeof(BoxCollider)) as BoxCollider;
+                if (boxCollider != null)
                 {
-                    coll2.center = new Vector3(0, width_xyz * 0.25f, 0);
-                    coll2.size = new Vector3(constants.buttonHeight, width_xyz * 0.5f, 0);
+                    boxCollider.center = new Vector3(0, width_xyz * 0.25f, 0);
+                    boxCollider.size = new Vector3(constants.buttonHeight, width_xyz * 0.5f, 0);
                 }
             }
         }
@@ -379,11 +379,11 @@ namespace Client.VirtualJoystickController
                 }
                 coll.radius = radiu;
                 coll.center = Vector3.zero;
-                var coll2 = btn.GetComponent(typeof(BoxCollider)) as BoxCollider;
-                if (coll2 != null)
+                var boxCollider = btn.GetComponent(typeof(BoxCollider)) as BoxCollider;
+                if (boxCollider != null)
                 {
-                    coll2.center = new Vector3(0, -halfWidth_bottom * 0.25f, 0);
-                    coll2.size = new Vector3(constants.buttonHeight, halfWidth_bottom * 0.5f, 0);
+                    boxCollider.center = new Vector3(0, -halfWidth_bottom * 0.25f, 0);
+                    boxCollider.size = new Vector3(constants.buttonHeight, halfWidth_bottom * 0.5f, 0);
                 }
             }
         }
