@@ -349,10 +349,10 @@ namespace Client.UI.Controller
                   {
                     for (int j = (int)EquipLocation.EQUIP_AMULET; j <= (int)EquipLocation.EQUIP_BOOTS; j++)
                     {
-                      EquipItem item1 = playerInfo.GetEquipItem_Lua((EquipLocation)j);
-                      if (item1 != null)
+                      EquipItem equipItem = playerInfo.GetEquipItem_Lua((EquipLocation)j);
+                      if (equipItem != null)
                       {
-                        int grade = item1.GetEquipEvaluateGrade(playerInfo.Level);
+                        int grade = equipItem.GetEquipEvaluateGrade(playerInfo.Level);
                         if (grade > equipItemEvaluateID)
                         {
                           equipItemEvaluateID = grade;

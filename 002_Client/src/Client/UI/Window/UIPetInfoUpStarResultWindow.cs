@@ -280,11 +280,11 @@ namespace Client.UI.Window
             int lastIndex = -1;
             for (int i = 0; i < statFlagList.Count; ++i)
             {
-                float value1 = before.GetStatValue((EquipStatType)statFlagList[i]);
-                float value2 = after.GetStatValue((EquipStatType)statFlagList[i]);
+                float beforeValue = before.GetStatValue((EquipStatType)statFlagList[i]);
+                float afterValue = after.GetStatValue((EquipStatType)statFlagList[i]);
                 string statName = UIPetUtility.GetPetStatName((EquipStatType)statFlagList[i]);
                 _compareList[i].SetPropertyName(statName);
-                _compareList[i].SetCompareNum(value1, value2, showPercent: false);
+                _compareList[i].SetCompareNum(beforeValue, afterValue, showPercent: false);
                 _compareList[i].Open();
                 lastIndex = i;
             }
