@@ -135,7 +135,7 @@ public class ClientUIControllerManager : UIControllerManager
     {
         LuaTable table = LuaManager.Instance.GetLuaTable("LuaScript");
         LuaFunction function = ((table == null) ? null : (table["LoadOrShowController"] as LuaFunction));
-        object obj2 = (function == null) ? null : function.CallFunc(new object[] { modulePath, visible, preloader }).GetObject();
+        object result = (function == null) ? null : function.CallFunc(new object[] { modulePath, visible, preloader }).GetObject();
         return null;
     }
 
@@ -244,10 +244,10 @@ public class ClientUIControllerManager : UIControllerManager
             {
                 LuaFunction function = LuaManager.Instance.GetLuaFunction("GetOpenUIObj");
                 LuaTable table = function.CallFunc(new object[] { this.name }).GetObject() as LuaTable;
-                LuaFunction function2 = (table == null) ? null : (table[this.function] as LuaFunction);
-                if (function2 != null)
+                LuaFunction openFunc = (table == null) ? null : (table[this.function] as LuaFunction);
+                if (openFunc != null)
                 {
-                    function2.CallAction(table);
+                    openFunc.CallAction(table);
                 }
                 else
                 {

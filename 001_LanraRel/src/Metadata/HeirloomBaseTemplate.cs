@@ -217,8 +217,7 @@ namespace Metadata
                 // returns 0.
                 if (index >= 0 && index < maxIndex)
                 {
-                    int currentLevel = upgrades[index];
-                    return currentLevel;
+                    return upgrades[index];
                 }
             }
             Console.Error.WriteLine("HeirloomBaseTemplate Error!");
@@ -261,8 +260,7 @@ namespace Metadata
                 // Clamping makes levels at or beyond the last upgrade return the last upgrade; an
                 // empty array clamps to -1 and the read throws.
                 index = UnityEngine.Mathf.Clamp(index, 0, upgrades.Length - 1);
-                int currentLevel = upgrades[index];
-                return currentLevel;
+                return upgrades[index];
             }
             
             Console.Error.WriteLine("HeirloomBaseTemplate Error!");
@@ -278,10 +276,10 @@ namespace Metadata
             set { _weapon_power_skill_level = (AttributeValueInt32)value; }
         }
         
-        public int level = (int)0; 
-        public int value = (int)0; 
-        public int upgrade = (int)0; 
-        public int quality = (int)0; 
+        public int level = 0; 
+        public int value = 0; 
+        public int upgrade = 0; 
+        public int quality = 0; 
 
         public override void Load (Unique.IO.IOctetsReader reader)
         {

@@ -408,8 +408,7 @@ namespace Client
                 return string.Empty;
 
             // A value that is not a string comes back as null here, not as an empty string.
-            string text = value as string;
-            return text;
+            return value as string;
         }
 
         public bool IsInitialLuaDone { get; private set; }
@@ -1411,8 +1410,7 @@ namespace Client
 
         internal static AsyncOperation UnloadUnusedAssets()
         {
-            AsyncOperation operation = os.UnloadUnusedAssets();
-            return operation;
+            return os.UnloadUnusedAssets();
         }
 
         internal bool IsExtractedFile(string localPathWithDigest)

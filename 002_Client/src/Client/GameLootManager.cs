@@ -241,20 +241,20 @@ namespace Client
                 {
                     int stageID = pair.Key;
                     var info = pair.Value;
-                    var sb = new StringBuilder();
+                    var pointKeysText = new StringBuilder();
                     foreach (int key in pair.Value.pointInfoKeys)
                     {
-                        sb.Append(key.ToString());
-                        sb.Append(", ");
+                        pointKeysText.Append(key.ToString());
+                        pointKeysText.Append(", ");
                     }
-                    var sb2 = new StringBuilder();
+                    var removedGroupIDsText = new StringBuilder();
                     foreach (int key in pair.Value.removedGroupIDs)
                     {
-                        sb2.Append(key.ToString());
-                        sb2.Append(", ");
+                        removedGroupIDsText.Append(key.ToString());
+                        removedGroupIDsText.Append(", ");
                     }
 
-                    Console.WriteLine("击杀怪物后缓存信息：场景ID：{0}，缓存的战利品数量：{1}，{2}，缓存的掉落战利品ID列表：{3}", stageID, info.pointInfoKeys.Count, sb, sb2);
+                    Console.WriteLine("击杀怪物后缓存信息：场景ID：{0}，缓存的战利品数量：{1}，{2}，缓存的掉落战利品ID列表：{3}", stageID, info.pointInfoKeys.Count, pointKeysText, removedGroupIDsText);
                 }
             }
 
@@ -331,10 +331,10 @@ namespace Client
             // skipped in both passes.
             foreach (var info in _multiStagePickedLoots)
             {
-                var array = info.Value;
-                if (array != null)
+                var stageLoots = info.Value;
+                if (stageLoots != null)
                 {
-                    length += array.Length;
+                    length += stageLoots.Length;
                 }
             }
             var picked = new int[length];
@@ -343,14 +343,14 @@ namespace Client
             foreach (var stagePair in _multiStagePickedLoots)
             {
                 int stageID = stagePair.Key;
-                var array = _multiStagePickedLoots[stageID];
-                if (array != null)
+                var stageLoots = _multiStagePickedLoots[stageID];
+                if (stageLoots != null)
                 {
-                    for (int i = 0; i < array.Length; i++)
+                    for (int i = 0; i < stageLoots.Length; i++)
                     {
-                        picked[start + i] = array[i] + (stageID * s_UnitIDRangeMask);
+                        picked[start + i] = stageLoots[i] + (stageID * s_UnitIDRangeMask);
                     }
-                    start += array.Length;
+                    start += stageLoots.Length;
                 }
             }
             #endregion
@@ -939,7 +939,7 @@ namespace Client
                     itemID = data.ItemID,
                     itemCount = data.ItemCount,
                     money = data.Money,
-                    moneyLevel = (int)data.MoneyLevel,
+                    moneyLevel = data.MoneyLevel,
                     position = data.GetTargetWorldPosition()
                 };
             }

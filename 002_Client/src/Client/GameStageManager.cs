@@ -92,8 +92,7 @@ namespace Client
             if (_fishManagerTable != null) {
                 LuaInterface.LuaFunction function = _fishManagerTable.GetInstanceFunction("getFishPoolType");
                 if (function != null) {
-                    int type = function.CallFunc().GetInt32(0);
-                    return type;
+                    return function.CallFunc().GetInt32(0);
                 }
             }
             return -1;
@@ -127,8 +126,7 @@ namespace Client
             if (_fishManagerTable != null) {
                 LuaInterface.LuaFunction function = _fishManagerTable.GetInstanceFunction("getUseBaitCount");
                 if (function != null) {
-                    int hookTimes = function.CallFunc().GetInt32(0);
-                    return hookTimes;
+                    return function.CallFunc().GetInt32(0);
                 }
             }
             return 0;
@@ -599,7 +597,7 @@ namespace Client
                 return;
             LevelGradeType grade = _currentStageData.Grade;
             int clockGearCount = _currentStageData.ClockGear;
-            int stageID = ((Template)CurrentStage.template).id;
+            int stageID = CurrentStage.template.id;
             int[] achievements = _currentStageData.CompletedStarAchievements;
             bool isFirstCompleted = false;
             // A record created for a failed run still counts as first completion, so the

@@ -40,8 +40,8 @@ namespace Client
                 }
 
                 // 再判断是否是玩家跟随的幻宠
-                HostPlayerPetsInfo hostPetsInfo2 = PlayerPetsInfoManager.Instance.GetHostPetsInfo();
-                bool isFollowPet = hostPetsInfo2.IsFollowPet(singlePetInfo.PetId);
+                HostPlayerPetsInfo hostPetsInfo = PlayerPetsInfoManager.Instance.GetHostPetsInfo();
+                bool isFollowPet = hostPetsInfo.IsFollowPet(singlePetInfo.PetId);
                 if (isFollowPet)
                 {
                     return DecomposeCondition.IsFollowPet;
@@ -62,8 +62,7 @@ namespace Client
             // The yield is truncated toward zero. For example, 7 pieces at rate 0.5 give 3.5,
             // which becomes 3 common pet pieces.
             int nowPropValue = (int)(nowPieceNum * GetDecomposePetPiece2GenPieceRate(petId));
-            Money moneyGenPiece = new Money(MoneyType.CommonPetPiece, nowPropValue);
-            return moneyGenPiece;
+            return new Money(MoneyType.CommonPetPiece, nowPropValue);
         }
 
         public static float GetDecomposePetPiece2GenPieceRate(int petId)
@@ -116,8 +115,7 @@ namespace Client
         private static SinglePetInfo _getSinglePetInfo(int petId)
         {
             HostPlayerPetsInfo petsInfo = PlayerInfoManager.Instance.GetHostPlayerInfo().Pets as HostPlayerPetsInfo;
-            SinglePetInfo info = petsInfo.GetSinglePetInfo(petId);
-            return info;
+            return petsInfo.GetSinglePetInfo(petId);
         }
 
         #endregion

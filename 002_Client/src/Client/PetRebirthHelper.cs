@@ -125,8 +125,7 @@ namespace Client
             // Rebirth refunds the derated total experience as shrimps, and any remainder is
             // dropped.
             expTotal = (int)(derated);
-            List<ItemIdNum> itemidnums = _getShrimpIdNums(expTotal);
-            return itemidnums;
+            return _getShrimpIdNums(expTotal);
         }
 
         private static int _getExpTotal(int petId)
@@ -154,11 +153,11 @@ namespace Client
                 PropsItemTemplate shrimp = ItemBaseTemplate.GetTemplate(shrimpIds[i]) as PropsItemTemplate;
                 // This is a greedy breakdown from the largest shrimp down. With shrimps worth 100
                 // and 30, exp 270 gives 2 and 2, and the 10 left over is lost.
-                int num = exp / shrimp.param2;
+                int shrimpCount = exp / shrimp.param2;
                 exp = exp % shrimp.param2;
-                if (num > 0)
+                if (shrimpCount > 0)
                 {
-                    ItemIdNum itemIdNum = new ItemIdNum(shrimp.id, num);
+                    ItemIdNum itemIdNum = new ItemIdNum(shrimp.id, shrimpCount);
                     shrimpIdNums.Add(itemIdNum);
                 }
             }
@@ -269,8 +268,7 @@ namespace Client
                     }
                 }
             }
-            ItemIdNum roe = new ItemIdNum(roeId, roeNum);
-            return roe;
+            return new ItemIdNum(roeId, roeNum);
         }
 
         private static int _getRoeNum(PropsItemTemplate gradationFish)
@@ -380,8 +378,7 @@ namespace Client
         private static SinglePetInfo _getSinglePetInfo(int petId)
         {
             HostPlayerPetsInfo petsInfo = PlayerInfoManager.Instance.GetHostPlayerInfo().Pets as HostPlayerPetsInfo;
-            SinglePetInfo info = petsInfo.GetSinglePetInfo(petId);
-            return info;
+            return petsInfo.GetSinglePetInfo(petId);
         }
 
     }

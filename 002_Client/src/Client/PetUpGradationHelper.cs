@@ -30,8 +30,7 @@ namespace Client
 		public static bool IsCompleteGradationUnlockStage()
 		{
 			PetSystemConfig config = MetadataManager.Instance.GetConfig<PetSystemConfig>();
-			bool iscomplete = GameStageUtility.IsCompleted(config.pet_upgrade_unlock_stage_id, 1);
-			return iscomplete;
+			return GameStageUtility.IsCompleted(config.pet_upgrade_unlock_stage_id, 1);
 		}
         /// <summary>
         /// Order matters: unlock stage, then follow-pet check, then detail. A null detail returns
@@ -456,11 +455,11 @@ namespace Client
                 PropsItemTemplate itemTemplate = bagItems[i].GetTemplate() as PropsItemTemplate;
                 if (itemTemplate != null)
                 {
-                    int num = 0;
+                    int fishCount = 0;
                     int itemNum = bagItems[i].GetCount();
                     for (int j = 0; j < itemNum; j++)
                     {
-                        num++;
+                        fishCount++;
                         totalExp += itemTemplate.param2;
                         if (totalExp >= expNeed)
                         {
@@ -469,7 +468,7 @@ namespace Client
                         }
                     }
                     shrimpIds.Add(bagItems[i].GetTemplateID());
-                    expFishNums.Add(num);
+                    expFishNums.Add(fishCount);
                     if (hasExp)
                         break;
                 }

@@ -139,7 +139,7 @@ namespace Client
                     int windowId = 2;
                     // The window id is sent as a double because script numbers are doubles; 2
                     // selects the spellbook page here and 8 the shop below.
-                    luaFunShowPetsMain.CallAction((double)windowId);
+                    luaFunShowPetsMain.CallAction(windowId);
                 }
 
                 // 跳到宠物星座
@@ -168,7 +168,7 @@ namespace Client
                     LuaTable uiPetsMainLua = _RequreLuaTable("Import/SystemFunction/Pet/UIPetsMainLua");
                     LuaFunction luaFunShowPetsMain = uiPetsMainLua["LuaFunShowPetsMain"] as LuaFunction;
                     int windowId = 8;
-                    luaFunShowPetsMain.CallAction((double)windowId);
+                    luaFunShowPetsMain.CallAction(windowId);
                 }
 
                 // 跳到天降好礼
@@ -196,17 +196,17 @@ namespace Client
                     {
                         for (int i = 0; i < itemMoneyList.Count; i++)
                         {
-                            long num = itemMoneyList[i].moneyValue;
+                            long moneyValue = itemMoneyList[i].moneyValue;
                             switch (itemMoneyList[i].moneyType)
                             {
                                 case MoneyType.Gold:
-                                    award.gold = num;
+                                    award.gold = moneyValue;
                                     break;
                                 case MoneyType.Diamond:
-                                    award.diamond = num;
+                                    award.diamond = moneyValue;
                                     break;
                                 case MoneyType.CommonPetPiece:
-                                    award.petPiece = num;
+                                    award.petPiece = moneyValue;
                                     break;
                             }
                         }
@@ -245,8 +245,7 @@ namespace Client
                 {
                     LuaFunction requireFunc = Lua.LuaManager.Instance.GetLuaFunction("Import");
                     LuaResult result = requireFunc.CallFunc(tablePath);
-                    LuaTable tb = result.GetObject() as LuaTable;
-                    return tb;
+                    return result.GetObject() as LuaTable;
 
                 }
 
@@ -283,8 +282,7 @@ namespace Client
                         return null;
                     }
 
-                    LuaFunction fun = tbl.GetFunction(function);
-                    return fun;
+                    return tbl.GetFunction(function);
                 }
 
 

@@ -54,8 +54,7 @@ namespace LanraRel {
         public static bool isLuaBean(int typeId) {
             if (_isLuaProcessFunction != null) {
                 // A nil or non-boolean result from Lua is read as false.
-                bool isLuaProcess = _isLuaProcessFunction.CallFunc(typeId).GetBoolean(false);
-                return isLuaProcess;
+                return _isLuaProcessFunction.CallFunc(typeId).GetBoolean(false);
             }
 
             return false;
@@ -64,7 +63,7 @@ namespace LanraRel {
         public static object parseLuaBean(int typeId, OctetsStream os, int maxLen) {
             // The whole underlying buffer is passed on, and Lua gets maxLen to know how much of it
             // to read.
-            object luaBean = _parseLuaBeanFunction.CallFunc(typeId,((Octets)os).getBytes(),maxLen).GetObject();
+            object luaBean = _parseLuaBeanFunction.CallFunc(typeId,os.getBytes(),maxLen).GetObject();
 
             return luaBean;
         }

@@ -875,8 +875,7 @@ namespace Client.Animation
                         GadgetTemplate gadgetTemplate = MetadataManager.Instance.GetTemplate<GadgetTemplate>(gadgetMetaData.gadgetTemplateID);
                         if (gadgetTemplate != null && gadgetTemplate.id == id)
                         {
-                            string gadgetName = string.Format("{0} ({1})", gadgetTemplate.present.Name, gadgetMetaData.id);
-                            return gadgetName;
+                            return string.Format("{0} ({1})", gadgetTemplate.present.Name, gadgetMetaData.id);
                         }
                     }
                 }
@@ -932,10 +931,10 @@ namespace Client.Animation
         public string ConvertResourcePath(string fullPath)
         {
             string resPath = fullPath;
-            string[] array = resPath.Split(new string[] { @"Assetbundles/" }, StringSplitOptions.RemoveEmptyEntries);
-            if (array.Length >= 2)
+            string[] pathParts = resPath.Split(new string[] { @"Assetbundles/" }, StringSplitOptions.RemoveEmptyEntries);
+            if (pathParts.Length >= 2)
             {
-                return array[array.Length - 1];
+                return pathParts[pathParts.Length - 1];
             }
             else
             {

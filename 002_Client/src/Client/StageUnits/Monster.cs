@@ -259,8 +259,8 @@ namespace Client.StageUnits
                         var player = unit.player;
                         if (player != null)
                         {
-                            player.DoTriggerPassiveSkill(player as Unique.Skill.ISkillEntityAgent, Unique.Skill.PassiveSkillTriggerTiming.ChildKillMonster, default(Unique.Skill.DamageInfo));
-                            player.DoTriggerPassiveSkill(player as Unique.Skill.ISkillEntityAgent, Unique.Skill.PassiveSkillTriggerTiming.SelfOrChildKillMonster, default(Unique.Skill.DamageInfo));
+                            player.DoTriggerPassiveSkill(player, Unique.Skill.PassiveSkillTriggerTiming.ChildKillMonster, default(Unique.Skill.DamageInfo));
+                            player.DoTriggerPassiveSkill(player, Unique.Skill.PassiveSkillTriggerTiming.SelfOrChildKillMonster, default(Unique.Skill.DamageInfo));
                         }
                     }
                 }
@@ -272,8 +272,8 @@ namespace Client.StageUnits
                         var player = unit.player;
                         if (player != null)
                         {
-                            player.DoTriggerPassiveSkill(player as Unique.Skill.ISkillEntityAgent, Unique.Skill.PassiveSkillTriggerTiming.SelfKillMonster, default(Unique.Skill.DamageInfo));
-                            player.DoTriggerPassiveSkill(player as Unique.Skill.ISkillEntityAgent, Unique.Skill.PassiveSkillTriggerTiming.SelfOrChildKillMonster, default(Unique.Skill.DamageInfo));
+                            player.DoTriggerPassiveSkill(player, Unique.Skill.PassiveSkillTriggerTiming.SelfKillMonster, default(Unique.Skill.DamageInfo));
+                            player.DoTriggerPassiveSkill(player, Unique.Skill.PassiveSkillTriggerTiming.SelfOrChildKillMonster, default(Unique.Skill.DamageInfo));
                         }
                     }
                 }
@@ -635,9 +635,9 @@ namespace Client.StageUnits
 			if ( data == null )
 				return;
 			
-			var r2 = lf.CallFunc("IsInTeamMode");
-			LuaInterface.LuaTable luaTable2 = r2.GetObject() as LuaInterface.LuaTable;
-			int level = luaTable2.GetFunction("IsInTeamMode").CallFunc().GetInt32();
+			var mapTowerResult = lf.CallFunc("IsInTeamMode");
+			LuaInterface.LuaTable mapTowerHelper = mapTowerResult.GetObject() as LuaInterface.LuaTable;
+			int level = mapTowerHelper.GetFunction("IsInTeamMode").CallFunc().GetInt32();
 			int offset = (int)(double)data[2];
 			int elementType = (int)(double)data[1];
 			this._AddElementStat(level, offset, elementType);
@@ -654,10 +654,10 @@ namespace Client.StageUnits
 			if ( getType == null || getNPCCurrentLvl == null )
 				return;
 			
-			var r2 = Lua.LuaManager.Instance.GetLuaFunction("Script.UI.MapTowerHelper");
+			var mapTowerFunc = Lua.LuaManager.Instance.GetLuaFunction("Script.UI.MapTowerHelper");
 			
-			LuaInterface.LuaTable luaTable2 = r2.CallFunc("IsInTeamMode").GetObject() as LuaInterface.LuaTable;
-			int currentLvl = luaTable2.GetFunction("IsInTeamMode").CallFunc().GetInt32();
+			LuaInterface.LuaTable mapTowerHelper = mapTowerFunc.CallFunc("IsInTeamMode").GetObject() as LuaInterface.LuaTable;
+			int currentLvl = mapTowerHelper.GetFunction("IsInTeamMode").CallFunc().GetInt32();
 			
 			int offset = getType.CallFunc( stage ).GetInt32();
 			int elementType = getNPCCurrentLvl.CallFunc( stage ).GetInt32();
@@ -819,25 +819,25 @@ namespace Client.StageUnits
 				int[] equipments = data.InheritEquipmentPassiveSkills;
 				int[] spells = data.InheritSpellPassiveSkills;
 				
-				int num = passives.Length;
+				int passiveCount = passives.Length;
 				
-				for ( int i = 0; i < num; ++i )
+				for ( int i = 0; i < passiveCount; ++i )
 				{
 					int passiveID = passives[i];
 					ClientCharacter.CreatePassiveSkill( passiveID, Unique.Skill.PassiveCreateSource.Professional );
 					ClientCharacter.StartPassiveSkill(passiveID);
 				}
 				
-				num = equipments.Length;
-				for ( int i = 0; i < num; ++i )
+				passiveCount = equipments.Length;
+				for ( int i = 0; i < passiveCount; ++i )
 				{
 					int passiveID = equipments[i];
 					ClientCharacter.CreatePassiveSkill( passiveID, Unique.Skill.PassiveCreateSource.Equipment );
 					ClientCharacter.StartPassiveSkill(passiveID);
 				}
 				
-				num = spells.Length;
-				for ( int i = 0; i < num; ++i )
+				passiveCount = spells.Length;
+				for ( int i = 0; i < passiveCount; ++i )
 				{
 					int passiveID = spells[i];
 					ClientCharacter.CreatePassiveSkill( passiveID, Unique.Skill.PassiveCreateSource.Spell );
@@ -850,8 +850,8 @@ namespace Client.StageUnits
 			if ( ClientCharacter.IsTransformating() )
 			{
 				int[] trans = data.InheritTransPassiveSkills;
-				int num = trans.Length;
-				for ( int i = 0; i < num; ++ i )
+				int passiveCount = trans.Length;
+				for ( int i = 0; i < passiveCount; ++ i )
 				{
 					int passiveID = trans[i];
 					ClientCharacter.CreatePassiveSkill( passiveID, Unique.Skill.PassiveCreateSource.Effect );
@@ -1137,7 +1137,7 @@ namespace Client.StageUnits
         {
 			get
 			{
-                return (int)StageUnitType.Monster;
+                return StageUnitType.Monster;
 			}
 		}
 		

@@ -505,7 +505,7 @@ namespace Client.Stages
 		private void _OnRareMonsterDead(GameEventArgs arg)
 		{
 			var rareMonsterDeadEvent = arg as RareMonsterDeadEvent;
-			var rareMonster = ClientStageUnitManager.Instance.GetStageUnit((int)UnitType.RareMonster, rareMonsterDeadEvent.MonsterID) as RareMonster;
+			var rareMonster = ClientStageUnitManager.Instance.GetStageUnit(UnitType.RareMonster, rareMonsterDeadEvent.MonsterID) as RareMonster;
 			if (null != rareMonster)
 			{
 				// 存储已杀怪物的NPCTemplateID
@@ -519,7 +519,7 @@ namespace Client.Stages
 		private void _OnMonsterDead(GameEventArgs arg)
 		{
 			var monsterDeadEvent = arg as MonsterDeadEvent;
-			var monster = ClientStageUnitManager.Instance.GetStageUnit((int)UnitType.Monster, monsterDeadEvent.MonsterID) as Monster;
+			var monster = ClientStageUnitManager.Instance.GetStageUnit(UnitType.Monster, monsterDeadEvent.MonsterID) as Monster;
 			if (null != monster)
 			{
 				_TrySummonPortalGate(monster);
@@ -536,7 +536,7 @@ namespace Client.Stages
             	_clientStageTemplate.type == (sbyte)StageType.GuildMap)
 			{
 				var bossDeadEvent = arg as BossDeadEvent;
-				var boss = ClientStageUnitManager.Instance.GetStageUnit((int)UnitType.Monster, bossDeadEvent.MonsterID) as Monster;
+				var boss = ClientStageUnitManager.Instance.GetStageUnit(UnitType.Monster, bossDeadEvent.MonsterID) as Monster;
 				if (null != boss)
 				{
                     GameLootManager.Instance.ForceDropAllLoot(_clientStageTemplate.stageID, boss.GetPosition(), true, true);
@@ -602,14 +602,14 @@ namespace Client.Stages
 		/// Conditions whose references have died are skipped. An empty list counts as not met, so a
 		/// stage with no fail conditions never fails through them.
 		/// </summary>
-		private bool _CheckStageAchievements(List<WeakReference> list)
+		private bool _CheckStageAchievements(List<WeakReference> conditions)
 		{
-			if (list.Count > 0)
+			if (conditions.Count > 0)
 			{
 				bool final = true;
-				for (int index = 0; index != list.Count; ++index)
+				for (int index = 0; index != conditions.Count; ++index)
 				{
-					var cond = list[index];
+					var cond = conditions[index];
 					if (cond.IsAlive)
 					{
 						var achievement = cond.Target as StageAchievement;
@@ -722,7 +722,7 @@ namespace Client.Stages
 			var hostPlayer = PlayerManager.Instance.GetHostPlayer();
 
 			string audio = string.Empty;
-			switch ((CareerType)hostPlayer.Career)
+			switch (hostPlayer.Career)
 			{
 				case CareerType.Swordman:
 					audio = successConfig.emberblade;
@@ -749,18 +749,18 @@ namespace Client.Stages
 			int[] result = null;
 			if (null != _current)
 			{
-				var list = new List<int>();
+				var completedIDs = new List<int>();
 				for (int index = 0; index != _clientStageTemplate.starAchievements.Length; ++index)
 				{
 					var template_achievementID = _clientStageTemplate.starAchievements[index];
 					if (GameStageAchievementManager.Instance.IsCompletedWithVictory(template_achievementID, victory))
 					{
-						list.Add(template_achievementID);
+						completedIDs.Add(template_achievementID);
 					}
 				}
-				if (list.Count != 0)
+				if (completedIDs.Count != 0)
 				{
-					result = list.ToArray();
+					result = completedIDs.ToArray();
 				}
 			}
 			// Left null, not empty, when no star achievement qualifies or there is no current
@@ -768,7 +768,7 @@ namespace Client.Stages
 			_completedStarAchievements = result;
 		}
 
-		private void _ActiveAchievements(CompletedStageData completedData, int[] achievements, List<WeakReference> list = null)
+		private void _ActiveAchievements(CompletedStageData completedData, int[] achievements, List<WeakReference> references = null)
 		{
 			if (null != achievements)
 			{
@@ -791,9 +791,9 @@ namespace Client.Stages
 							var reference = GameStageAchievementManager.Instance.ActiveAchievement(achievementID);
 							if (null != reference)
 							{
-								if (null != list)
+								if (null != references)
 								{
-									list.Add(reference);
+									references.Add(reference);
 								}
 							}
 						}

@@ -221,8 +221,7 @@ namespace Client.Stock
         private int _GetHoleCountOfHeirloom()
         {
             Int32 templateId = GetTemplateID();
-            Int32 holeCount = HeirloomTemplate.GetHoleCount(templateId);
-            return holeCount;
+            return HeirloomTemplate.GetHoleCount(templateId);
         }
 
         //根据指定的等级计算装备基础属性
@@ -250,7 +249,7 @@ namespace Client.Stock
                 if (type != EquipStatType.None)
                 {
                     //基础属性
-                    float val = stat.stat_value;
+                    float statValue = stat.stat_value;
 
                     if (IsHeirloom)
                     {
@@ -258,9 +257,9 @@ namespace Client.Stock
                         // Only heirloom values are scaled by the level's base value; other items
                         // keep the raw template value, not the item-level scaling used by
                         // _InitBaseStats.
-                        val *= currentHeirloomBaseValue;
+                        statValue *= currentHeirloomBaseValue;
                     }
-                    _heirBaseStatsAtLevel[i++] = new EquipStat { type = (EquipStatType)type, delta = stat.stat_delta, value = val };
+                    _heirBaseStatsAtLevel[i++] = new EquipStat { type = type, delta = stat.stat_delta, value = statValue };
                 }
             }
             return _heirBaseStatsAtLevel;
@@ -556,20 +555,20 @@ namespace Client.Stock
                 if (type != EquipStatType.None)
                 {
                     //基础属性
-                    float val = 0;
+                    float statValue = 0;
                     if (IsHeirloom)
                     {
                         Int32 currentHeirloomBaseValue = HeirloomBaseTemplate.GetCurrentBaseValue(GetPlayerLevelBuffer());
-                        val = stat.stat_value * currentHeirloomBaseValue;
+                        statValue = stat.stat_value * currentHeirloomBaseValue;
                     }
                     else
                     {
                         // Non-heirloom values scale linearly with item level, e.g. stat_value 5 at
                         // level 20 gives 100.
-                        val = stat.stat_value * _itemLevel;
+                        statValue = stat.stat_value * _itemLevel;
                     }
 
-                    _baseStats[i++] = new EquipStat { type = (EquipStatType)type, delta = stat.stat_delta, value = val };
+                    _baseStats[i++] = new EquipStat { type = type, delta = stat.stat_delta, value = statValue };
                 }
             }
         }
@@ -848,10 +847,9 @@ namespace Client.Stock
                     randomAttrs_attrId[i], randomAttrs_attrValue[i],
                     randomAttrs_isRecastingAttr[i]));
             } 
-            LanraRel.Bean.EquipItem equipItem = new LanraRel.Bean.EquipItem(star, gemInfos, exp, mergeLevel,
+            return new LanraRel.Bean.EquipItem(star, gemInfos, exp, mergeLevel,
                 hole, foodExp, randomStat, randomAttrs, 0,
                 randomSkills, combatPower, 0, null, null, null, itemLevel);
-            return equipItem;
         }
     }
 }

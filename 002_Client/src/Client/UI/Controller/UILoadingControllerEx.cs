@@ -28,12 +28,12 @@ namespace Client.UI.Controller
         /// <summary>
         /// Raw load progress in [0,1] read from the web group each tick.
         /// </summary>
-        private float _p;
+        private float _rawProgress;
 		/// <summary>
-		/// Displayed progress, derived from _p by a power curve so the bar starts slow and speeds
-		/// up near the end.
+		/// Displayed progress, derived from _rawProgress by a power curve so the bar starts slow
+		/// and speeds up near the end.
 		/// </summary>
-		private float _r;
+		private float _displayProgress;
         /// <summary>
         /// Held weakly so the loading screen does not keep a finished web group alive; cleared on
         /// hide.
@@ -262,8 +262,8 @@ namespace Client.UI.Controller
                   LuaFunction func = luaTable==null?null:(luaTable["GetMapWorkID"] as LuaFunction);
                   if(func!=null)
                   {
-                    LuaResult result1 = func.CallFunc();
-                    mapWork = result1.GetInt32(0);
+                    LuaResult mapWorkResult = func.CallFunc();
+                    mapWork = mapWorkResult.GetInt32(0);
                   }
                 }
                 if (mapWork >= item.param1 && mapWork <= item.param2)
@@ -286,11 +286,11 @@ namespace Client.UI.Controller
                     var func = luaTable.GetInstanceFunction("GetMyGuildID");
                     if(func!=null)
                     {
-                      var result1 = func.CallFunc();
-                      var id = result1.GetObject() as LuaTable;
-                      if (id != null)
+                      var guildResult = func.CallFunc();
+                      var guildTable = guildResult.GetObject() as LuaTable;
+                      if (guildTable != null)
                       {
-                        guildID = Convert.ToInt32(id["id"]);
+                        guildID = Convert.ToInt32(guildTable["id"]);
                       }
                     }
                   }
@@ -313,8 +313,8 @@ namespace Client.UI.Controller
                     var func = luaTable.GetInstanceFunction("GetMaxLevel");
                     if(func!=null)
                     {
-                      var  result1 = func.CallFunc();
-                      towerID = result1.GetInt32(0);
+                      var  maxLevelResult = func.CallFunc();
+                      towerID = maxLevelResult.GetInt32(0);
                     }
                   }
                 }
@@ -349,10 +349,10 @@ namespace Client.UI.Controller
                   {
                     for (int j = (int)EquipLocation.EQUIP_AMULET; j <= (int)EquipLocation.EQUIP_BOOTS; j++)
                     {
-                      EquipItem item1 = playerInfo.GetEquipItem_Lua((EquipLocation)j);
-                      if (item1 != null)
+                      EquipItem equipItem = playerInfo.GetEquipItem_Lua((EquipLocation)j);
+                      if (equipItem != null)
                       {
-                        int grade = item1.GetEquipEvaluateGrade(playerInfo.Level);
+                        int grade = equipItem.GetEquipEvaluateGrade(playerInfo.Level);
                         if (grade > equipItemEvaluateID)
                         {
                           equipItemEvaluateID = grade;
@@ -571,20 +571,20 @@ namespace Client.UI.Controller
       {
         if (purpose.GetType() == LoadPurposeType.ToPVPArena || purpose.GetType() == LoadPurposeType.ToLadderArena)
         {
-          var ft1 = LuaManager.Instance.GetLuaFunction("GetGlobalVar");
-          LuaResult result = ft1.CallFunc(CommonLanguageHelper.ArenaController);
+          var getGlobalVar = LuaManager.Instance.GetLuaFunction("GetGlobalVar");
+          LuaResult result = getGlobalVar.CallFunc(CommonLanguageHelper.ArenaController);
           LuaTable luatable = result.GetObject() as LuaTable;
 
           var GetSelfArenaRankInfo = luatable.GetFunction("GetSelfArenaRankInfo");
           var GetEnemyRankInfo = luatable.GetFunction("GetEnemyRankInfo");
           if (GetSelfArenaRankInfo != null)
           {
-            LuaResult result2 = GetSelfArenaRankInfo.CallFunc(luatable);
-            var skillTable = result2.GetObject() as LuaTable;
-            if (skillTable != null)
+            LuaResult selfRankResult = GetSelfArenaRankInfo.CallFunc(luatable);
+            var selfRankTable = selfRankResult.GetObject() as LuaTable;
+            if (selfRankTable != null)
             {
               var info = new UILoadingWindow.ArenaRoleInfo();
-              info.rank = Convert.ToInt32(skillTable["rank"]);
+              info.rank = Convert.ToInt32(selfRankTable["rank"]);
 
               //avoid bad data in networking
               var playerInfo = PlayerInfoManager.Instance.GetHostPlayerInfo();
@@ -600,19 +600,19 @@ namespace Client.UI.Controller
           }
           if (GetEnemyRankInfo != null)
           {
-            var res = GetEnemyRankInfo.CallFunc(luatable);
-            var skillTable = res.GetObject() as LuaTable;
-            if (skillTable != null)
+            var enemyRankResult = GetEnemyRankInfo.CallFunc(luatable);
+            var enemyRankTable = enemyRankResult.GetObject() as LuaTable;
+            if (enemyRankTable != null)
             {
               var info = new UILoadingWindow.ArenaRoleInfo();
               // The opponent card's rank field takes the Lua "id" value, not a rank.
-              info.rank = Convert.ToInt32(skillTable["id"]);
-              info.career = (CareerType)Convert.ToInt32(skillTable["career"]);
-              info.gender = (GenderType)Convert.ToInt32(skillTable["gender"]);
-              info.level = Convert.ToInt32(skillTable["level"]);
-              info.name = Convert.ToString(skillTable["name"]);
-              info.power = Convert.ToInt32(skillTable["combpower"]);
-              info.skintype = Convert.ToInt32(skillTable["skinstyle"]);
+              info.rank = Convert.ToInt32(enemyRankTable["id"]);
+              info.career = (CareerType)Convert.ToInt32(enemyRankTable["career"]);
+              info.gender = (GenderType)Convert.ToInt32(enemyRankTable["gender"]);
+              info.level = Convert.ToInt32(enemyRankTable["level"]);
+              info.name = Convert.ToString(enemyRankTable["name"]);
+              info.power = Convert.ToInt32(enemyRankTable["combpower"]);
+              info.skintype = Convert.ToInt32(enemyRankTable["skinstyle"]);
               _window.UpdateArenaInfo(false, info, purpose.GetType() == LoadPurposeType.ToPVPArena);
             }
           }
@@ -630,8 +630,8 @@ namespace Client.UI.Controller
 			_window.ShowLadderPanel(purpose != null && purpose.GetType() == LoadPurposeType.ToLadderArena );
 			if(purpose != null && purpose.GetType () == LoadPurposeType.ToLadderArena )
 			{
-				var ft1 = LuaManager.Instance.GetLuaFunction("GetGlobalVar");
-				LuaResult result = ft1.CallFunc(CommonLanguageHelper.arenaLadgerControllerLuaName);
+				var getGlobalVar = LuaManager.Instance.GetLuaFunction("GetGlobalVar");
+				LuaResult result = getGlobalVar.CallFunc(CommonLanguageHelper.arenaLadgerControllerLuaName);
 				LuaTable luatable = result.GetObject() as LuaTable;
 
 				var GetSelfArenaRankInfo = luatable.GetFunction("GetSelfArenaRankInfo");
@@ -644,10 +644,10 @@ namespace Client.UI.Controller
 					_csTips = GetTipsEnable.CallFunc().GetBoolean(false);
 					if (_csTips)
 					{
-                        result = ft1.CallFunc(CommonLanguageHelper.ClientDefine);
+                        result = getGlobalVar.CallFunc(CommonLanguageHelper.ClientDefine);
 						var define = result.GetObject () as LuaTable;
-						var text1 = define["CS_ARENA_TIPS"] as string;
-						_window.SetTipText (text1);
+						var arenaTipsText = define["CS_ARENA_TIPS"] as string;
+						_window.SetTipText (arenaTipsText);
 					}
 				}
 				var GetLadderScore = luatable.GetFunction ("GetLadderScore");
@@ -671,8 +671,8 @@ namespace Client.UI.Controller
 				}
 				if (GetSelfArenaRankInfo != null)
 				{
-					LuaResult result2 = GetSelfArenaRankInfo.CallFunc();
-					var selfOutput = result2.GetObject() as LuaTable;
+					LuaResult selfRankResult = GetSelfArenaRankInfo.CallFunc();
+					var selfOutput = selfRankResult.GetObject() as LuaTable;
 					var banner = GetEnemyRankInfo == null ? null : GetEnemyRankInfo.CallFunc().GetObject() as LuaTable;
 					if (selfOutput != null)
 					{
@@ -721,8 +721,8 @@ namespace Client.UI.Controller
     /// </summary>
     protected override void _OnShowImpl()
     {
-      _p = 0;
-			_r = 0;
+      _rawProgress = 0;
+			_displayProgress = 0;
       if (_window != null)
       {
         _window.OnProgressing(0);
@@ -741,15 +741,15 @@ namespace Client.UI.Controller
     {
       if (_group != null && _group.Target != null)
       {
-        _p = ((WebGroup)_group.Target).progress;
+        _rawProgress = ((WebGroup)_group.Target).progress;
         
         if (_group.IsAlive)
         {
 					//实现graph的demo中随着时间加速更新的效果
-					_r = Mathf.Pow(_p, 3.8f);
+					_displayProgress = Mathf.Pow(_rawProgress, 3.8f);
 					if (_window != null)
           {
-						_window.OnProgressing(_r);
+						_window.OnProgressing(_displayProgress);
 					}
         }
       }

@@ -246,7 +246,7 @@ namespace Client.UI.Controller
                         break;
                     case InteractTypeDef.Encounter:
                         {
-                            EncounterUnit enc = ClientStageUnitManager.Instance.GetStageUnit((int)StageUnitType.Gadget, ClientStageUnitManager.GetEncounterGadgetID()) as EncounterUnit;
+                            EncounterUnit enc = ClientStageUnitManager.Instance.GetStageUnit(StageUnitType.Gadget, ClientStageUnitManager.GetEncounterGadgetID()) as EncounterUnit;
                             if (enc != null)
                             {
                                 enc.EncounterRevive();
@@ -323,7 +323,7 @@ namespace Client.UI.Controller
                     break;
                 case InteractTypeDef.Encounter:
                     {
-                        EncounterUnit enc = ClientStageUnitManager.Instance.GetStageUnit((int)StageUnitType.Gadget, ClientStageUnitManager.GetEncounterGadgetID()) as EncounterUnit;
+                        EncounterUnit enc = ClientStageUnitManager.Instance.GetStageUnit(StageUnitType.Gadget, ClientStageUnitManager.GetEncounterGadgetID()) as EncounterUnit;
                         if (enc != null)
                         {
                             enc.EncounterRevive();
@@ -365,9 +365,9 @@ namespace Client.UI.Controller
                 return;
             }
 
-            var z = _window.GetButtonDetail(SkillButtonType.Z);
+            var buttonZ = _window.GetButtonDetail(SkillButtonType.Z);
             {
-                if (z == null || null == z.button || !z.button.gameObject.GetActiveSelfEx())
+                if (buttonZ == null || null == buttonZ.button || !buttonZ.button.gameObject.GetActiveSelfEx())
                 {
                     return;
                 }
@@ -376,7 +376,7 @@ namespace Client.UI.Controller
             // A press only gives hints. Casting happens in _UpdateButtonStateCombineSkill while
             // _buttonZPressed stays set. Each hint is rate limited to once per second by its
             // cooldown, which Tick brings down to exactly 0.
-            if (z.skillID <= 0)
+            if (buttonZ.skillID <= 0)
             {
                 if (Mathf.Approximately(0, _noCombineSkillHintCd))
                 {
@@ -910,8 +910,7 @@ namespace Client.UI.Controller
             // Falls back to PlayerManager's host player when HostPlayerController has none. That
             // fallback is not null-checked.
             int hpid = hp == null ? PlayerManager.Instance.GetHostPlayer().ID : hp.ID;
-            var hpUnit = PlayerUnitTools.GetPlayerUnit(hpid);
-            return hpUnit;
+            return PlayerUnitTools.GetPlayerUnit(hpid);
         }
 
         private Pet _GetCurrentPet(PlayerUnit hostPlayerUnit)
@@ -925,8 +924,7 @@ namespace Client.UI.Controller
                 var petUnit = hostPlayerUnit.pit.GetPetUnit(teamId, orderIdx);
                 if (petUnit != null && petUnit.ClientCharacter != null)
                 {
-                    var currPet = petUnit.ClientCharacter as Pet;
-                    return currPet;
+                    return petUnit.ClientCharacter as Pet;
                 }
             }
             return null;
@@ -1020,11 +1018,11 @@ namespace Client.UI.Controller
                 // lifetime.
                 if (_castSkillInfoCounters.ContainsKey((int)key) == false)
                 {
-                    var tmp = new Counter(_reasonConfig.DisplayCDTime);
+                    var newCounter = new Counter(_reasonConfig.DisplayCDTime);
 
-                    _castSkillInfoCounters[(int)key] = tmp;
+                    _castSkillInfoCounters[(int)key] = newCounter;
 
-                    counter = tmp;
+                    counter = newCounter;
                 }
                 else
                 {
@@ -1039,11 +1037,11 @@ namespace Client.UI.Controller
                     counter.Reset();
                     // Reason ids start at 1, and 0 means no reason, so the index shifts by one.
                     // Example: reason 3 reads entry 2.
-                    var s = _reasonConfig.GetReason(_out_reasonid_ - 1);
-                    if (!string.IsNullOrEmpty(s))
+                    var reason = _reasonConfig.GetReason(_out_reasonid_ - 1);
+                    if (!string.IsNullOrEmpty(reason))
                     {
 
-                        UIControllerManager.Instance.GetController<UISequenceTextController>().ShowText(s, _reasonConfig.DisplayTime);
+                        UIControllerManager.Instance.GetController<UISequenceTextController>().ShowText(reason, _reasonConfig.DisplayTime);
                     }
                 }
 
@@ -1323,15 +1321,15 @@ namespace Client.UI.Controller
                 {
                     var func = LuaManager.Instance.GetLuaFunction("charset");
                     var mt = func.CallFunc("get_utf8_default").GetObject() as LuaTable;
-                    string str = (string)mt["str_double_speed_autofight"];
+                    string hintFormat = (string)mt["str_double_speed_autofight"];
 
-                    if (!string.IsNullOrEmpty(str))
+                    if (!string.IsNullOrEmpty(hintFormat))
                     {
                         try
                         {
                             // A malformed format string from Lua is logged, and the English
                             // default is kept.
-                            _s_autoFightVIPHintText = string.Format(str, GetSpeedX2VIPLevel());
+                            _s_autoFightVIPHintText = string.Format(hintFormat, GetSpeedX2VIPLevel());
                         }
                         catch (Exception e)
                         {
@@ -1355,11 +1353,11 @@ namespace Client.UI.Controller
                 {
                     var func = LuaManager.Instance.GetLuaFunction("charset");
                     var mt = func.CallFunc("get_utf8_default").GetObject() as LuaTable;
-                    string str = (string)mt["str_nopvefightauto"];
+                    string hintText = (string)mt["str_nopvefightauto"];
 
-                    if (!string.IsNullOrEmpty(str))
+                    if (!string.IsNullOrEmpty(hintText))
                     {
-                        _s_disableAutoFightText = str;
+                        _s_disableAutoFightText = hintText;
                     }
                 }
             }
@@ -1439,9 +1437,9 @@ namespace Client.UI.Controller
             {
                 var func = LuaManager.Instance.GetLuaFunction("charset");
                 var mt = func.CallFunc("get_utf8_default").GetObject() as LuaTable;
-                string str = (string)mt["str_lack_of_revive_item"];
+                string hintText = (string)mt["str_lack_of_revive_item"];
 
-                MessageHint.Show(str);
+                MessageHint.Show(hintText);
             }
         }
 

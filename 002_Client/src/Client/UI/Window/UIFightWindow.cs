@@ -444,8 +444,8 @@ namespace Client.UI.Window
             {
                 // If spellItemRoot is not found, this throws.
                 Transform target = spellItemRoot.Find(spelltrans[i]);
-                UIBattleSpellItem obj = new UIBattleSpellItem(target);
-                spellItemList.Add(obj);
+                UIBattleSpellItem spellItem = new UIBattleSpellItem(target);
+                spellItemList.Add(spellItem);
             }
             // When the host player's data is rebuilt, the equipped spell passives are re-read into
             // the slots.
@@ -1624,14 +1624,14 @@ namespace Client.UI.Window
             {
                 var fun = Lua.LuaManager.Instance.GetLuaFunction("g_GameConsts");
                 var result = fun.CallFunc("GetRegisterConsts");
-                var cs = result.GetObject() as LuaTable;
-                var function = cs == null ? null : cs["IsHidePause"] as LuaFunction;
+                var registerConsts = result.GetObject() as LuaTable;
+                var function = registerConsts == null ? null : registerConsts["IsHidePause"] as LuaFunction;
                 if (function != null)
                 {
 
-                    var result1 = function.CallFunc();
-                    var num = result1.GetInt32(0);
-                    if (num != 0)
+                    var hidePauseResult = function.CallFunc();
+                    var hidePause = hidePauseResult.GetInt32(0);
+                    if (hidePause != 0)
                     {
                         return;
                     }
@@ -1646,8 +1646,8 @@ namespace Client.UI.Window
                 var data = result.GetObject() as LuaTable;
 
                 // The explicit cast throws if CanShowPause is missing or not a bool.
-                var show1 = (bool)data["CanShowPause"];
-                if (!show && !show1)
+                var canShowPause = (bool)data["CanShowPause"];
+                if (!show && !canShowPause)
                 {
                     return;
                 }
@@ -1664,9 +1664,9 @@ namespace Client.UI.Window
         {
             var luaGame = Lua.LuaManager.Instance.GetLuaFunction("g_GameConsts");
             var result = luaGame.CallFunc("GetStateConsts");
-            var cs = result.GetObject() as LuaTable;
+            var stateConsts = result.GetObject() as LuaTable;
 
-            var function = cs == null ? null : cs["ShowSkillGridWindow"] as LuaFunction;
+            var function = stateConsts == null ? null : stateConsts["ShowSkillGridWindow"] as LuaFunction;
             if (function != null)
             {
                 function.CallAction();
