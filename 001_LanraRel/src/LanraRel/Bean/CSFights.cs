@@ -5,7 +5,7 @@ namespace LanraRel.Bean
 	/// </summary>
 	public class CSFights : IBean
 	{
-		public const int BEAN_TYPE = 2147296291;
+		public const int BEAN_TYPE = 2147296296;
 		public int Type() { return BEAN_TYPE; }
 		public int reType() { return 0; }
 
