@@ -153,6 +153,19 @@ namespace Tests.EngineCore
 		}
 
 		[Fact]
+		public void EventSourceHasAClientOnlyWhileAHandlerIsSubscribed()
+		{
+			EventSource source = new Speaker().eventSource;
+			EventKey key = new EventKey(EventGroup.ActionGroup, 5);
+			EventSource.EventHandlerDelegate handler = args => { };
+			Assert.False(source.HasClient());
+			source.SubscribeEvent(key, handler);
+			Assert.True(source.HasClient());
+			source.UnsubscribeEvent(key, handler);
+			Assert.False(source.HasClient());
+		}
+
+		[Fact]
 		public void AnOrListenerWaitsForEveryEventOfTheGroupItListensTo()
 		{
 			var unit = new Speaker();

@@ -122,10 +122,10 @@ namespace Unique
             {
                 var wrapper = iter.Current.Value;
                 if (wrapper)
-                    return false;
+                    return true;
             }
 
-            return true;
+            return false;
         }
 
         /// <summary>
