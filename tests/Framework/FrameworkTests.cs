@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Client;
+using Metadata;
 using Unique;
 using Unique.Cameras;
 using UnityEngine;
@@ -90,6 +91,28 @@ namespace Tests.Framework
 			manager.PopEffectParams("RadialBlur");
 			manager.GetEffectParam<float>("RadialBlur", "range", out range);
 			Assert.Equal(0f, range);
+		}
+
+		[Fact]
+		public void CameraActionSetsFollowDistanceOnlyWhenItsMaskHasThatBit()
+		{
+			new GamePlayerManager().Init();
+			SmartCamera camera = SmartCamera.Instance;
+			camera.FollowRelativeTargetPosition = true;
+			camera.FollowRelativeTargetRotation = false;
+			// Position and fov leave the distance as it was; position and follow distance set it.
+			foreach (var (mask, distance) in new[] { (ControlCameraMask.CtrlPosition | ControlCameraMask.CtrlFov, 5f), (ControlCameraMask.CtrlPosition | ControlCameraMask.CtrlFollowDistance, 9f) })
+			{
+				camera.FollowDistance = 5f;
+				var action = new ControlCamera();
+				ProductBase<ActionDescriptor>.ApplyDescriptor(action, new ControlCameraDescriptor
+				{
+					mask = (int)mask, destMode = CameraLookMode.FollowTarget, duration = 1f, followDistance = 9f, fov = 60f
+				});
+				action.Start();
+				action.Tick(0.5f);
+				Assert.Equal(distance, camera.FollowDistance);
+			}
 		}
 
 		[Fact]

@@ -5,12 +5,9 @@ namespace Metadata
     /// </summary>
     public enum ControlCameraMask
     {
-        /// <summary>
-        /// CtrlFollowDistance is 0x5, which overlaps CtrlPosition|CtrlFov.
-        /// </summary>
         CtrlPosition = 0x1,
         CtrlOrientation = 0x2,
         CtrlFov = 0x4,
-        CtrlFollowDistance = 0x5,
+        CtrlFollowDistance = 0x8,
     }
 }
