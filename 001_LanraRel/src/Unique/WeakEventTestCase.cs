@@ -11,7 +11,7 @@ namespace Unique
         public event EventType<int> MyEvent
 		{
 			// In the editor the stored delegate is a weak proxy, not value.
-			add { _myEvent += _myEvent.CreateHandlerEx(value); }
+			add { _myEvent += _myEvent.CreateHandlerEx(value, eh => _myEvent -= eh); }
 			// Removal subtracts the proxy found by DestroyHandlerEx, since value itself is not in
 			// the list.
 			remove { _myEvent -= _myEvent.DestroyHandlerEx(value); }

@@ -19,8 +19,8 @@ namespace Client.Account
         /// DestroyHandlerEx before combining. Removal therefore has to go through this accessor,
         /// not through the field.
         /// </summary>
-        public event EventType<AccountManager> OnAccountReLoginSucceed { add { _OnAccountReLoginSucceed = (EventType<AccountManager>)Delegate.Combine(_OnAccountReLoginSucceed, _OnAccountReLoginSucceed.CreateHandlerEx(value)); } remove { _OnAccountReLoginSucceed = (EventType<AccountManager>)Delegate.Remove(_OnAccountReLoginSucceed, _OnAccountReLoginSucceed.DestroyHandlerEx(value)); } }
-        public event EventType<AccountManager> OnRoleReLoginSuccess { add { _OnRoleReLoginSuccess = (EventType<AccountManager>)Delegate.Combine(_OnRoleReLoginSuccess, _OnRoleReLoginSuccess.CreateHandlerEx(value)); } remove { _OnRoleReLoginSuccess = (EventType<AccountManager>)Delegate.Remove(_OnRoleReLoginSuccess, _OnRoleReLoginSuccess.DestroyHandlerEx(value)); } }
+        public event EventType<AccountManager> OnAccountReLoginSucceed { add { _OnAccountReLoginSucceed = (EventType<AccountManager>)Delegate.Combine(_OnAccountReLoginSucceed, _OnAccountReLoginSucceed.CreateHandlerEx(value, eh => _OnAccountReLoginSucceed -= eh)); } remove { _OnAccountReLoginSucceed = (EventType<AccountManager>)Delegate.Remove(_OnAccountReLoginSucceed, _OnAccountReLoginSucceed.DestroyHandlerEx(value)); } }
+        public event EventType<AccountManager> OnRoleReLoginSuccess { add { _OnRoleReLoginSuccess = (EventType<AccountManager>)Delegate.Combine(_OnRoleReLoginSuccess, _OnRoleReLoginSuccess.CreateHandlerEx(value, eh => _OnRoleReLoginSuccess -= eh)); } remove { _OnRoleReLoginSuccess = (EventType<AccountManager>)Delegate.Remove(_OnRoleReLoginSuccess, _OnRoleReLoginSuccess.DestroyHandlerEx(value)); } }
 
 		private EventType<AccountManager> _OnAccountReLoginSucceed;
         private EventType<AccountManager> _OnRoleReLoginSuccess;
