@@ -13,17 +13,18 @@ namespace Unique
 	///		_eventHandle += OnZZZEvent;	// 监听,可能循环引用而无法释放
     /// 
     ///     使用后
-    ///     _eventHandle += _eventHandle.CreateHandlerEx(OnZZZEvent);	// 带分析特性的监听, 编辑器下可方便之.
+    ///     _eventHandle += _eventHandle.CreateHandlerEx(OnZZZEvent, eh => _eventHandle -= eh);	// 带分析特性的监听, 编辑器下可方便之.
     ///     real build 和 finale build 不会受到任何影响,参与编译, 是纯编辑器行为.
 	/// </summary>
 	public static class ExtendedEventHandler2
 	{
-		public static EventType<S, E> CreateHandlerEx<S, E>(this EventType<S, E> srcEvent, EventType<S, E> eventHandler)
+		public static EventType<S, E> CreateHandlerEx<S, E>(this EventType<S, E> srcEvent, EventType<S, E> eventHandler, UnregisterCallback<S, E> unregister)
 		{
-			// In the editor, wraps eventHandler in a WeakEventHandler given a callback that
-			// subtracts a handler from srcEvent; elsewhere eventHandler is returned unchanged.
+			// In the editor, wraps eventHandler in a WeakEventHandler given unregister, which
+			// subtracts a handler from the owner's event field; elsewhere eventHandler is returned
+			// unchanged.
 			if (os.isEditorMode)
-				return _MakeWeak(eventHandler, eh => srcEvent -= eh);
+				return _MakeWeak(eventHandler, unregister);
 			return eventHandler;
 		}
 
