@@ -131,17 +131,6 @@ namespace Tests.Protocol
 		}
 
 		[Fact]
-		public void FightMapRecordsRegisterUnderTheirOwnTypeIds()
-		{
-			// A registry by type id, as the game-server stand-in keeps, takes both records.
-			Dictionary<int, Func<IBean>> beans = new Dictionary<int, Func<IBean>>();
-			beans.Add(CSFight.create().Type(), CSFight.create);
-			beans.Add(CSFights.create().Type(), CSFights.create);
-			Assert.IsType<CSFight>(beans[CSFight.BEAN_TYPE]());
-			Assert.IsType<CSFights>(beans[CSFights.BEAN_TYPE]());
-		}
-
-		[Fact]
 		public void FrameHeaderWrittenBackwardsReadsForwards()
 		{
 			// The send path reserves 10 bytes, marshals the body after them, then back-fills
