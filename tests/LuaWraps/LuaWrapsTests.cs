@@ -49,5 +49,18 @@ namespace Tests.LuaWraps
             Assert.Equal(1.0, (double)r[0], 3);
             state.Dispose();
         }
+
+        // None is the state with no marker; Remove is a marker of its own.
+        [Fact]
+        public void CampIndicatorNoneReadFromLuaIsTheNoneValue()
+        {
+            LuaState state = new LuaState();
+            CampIndicatorWrap.Register(state.L);
+
+            object[] r = state.DoString("return CampIndicator.None, CampIndicator.Hide");
+
+            Assert.Equal(new object[] { (double)Client.CampIndicator.None, (double)Client.CampIndicator.Hide }, r);
+            state.Dispose();
+        }
     }
 }

@@ -21,7 +21,7 @@ namespace Lua.AutoWrap
             LuaEnum[] enums = new LuaEnum[]
             {
 
-				new LuaEnum("None", (int)CampIndicator.Remove),
+				new LuaEnum("None", (int)CampIndicator.None),
 
 				new LuaEnum("Hide", (int)CampIndicator.Hide),
 
