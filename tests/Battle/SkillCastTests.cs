@@ -148,6 +148,36 @@ namespace Tests.Battle
             }
         }
 
+        /// <summary>
+        /// A sub-caster on an auto-search trail starts with no receiver, facing away from the
+        /// monster 2 units to its side: it turns to the monster, flies to it and locks on.
+        /// </summary>
+        [Theory]
+        [InlineData(FlyTrailType.FollowReceiverAndAutoSearch2D)]
+        [InlineData(FlyTrailType.FollowReceiverAndAutoSearch3D)]
+        public void AutoSearchSubCasterFindsTheMonsterAndLocksOn(FlyTrailType trail)
+        {
+            using (PlayerLoop.Isolate())
+            {
+                World world = Build(0f, 10f);
+                SubCasterEffectData data = new SubCasterEffectData(EffectType.SubCaster)
+                {
+                    TrailType = trail, FlySpeed = 5f, FlyRadius = 10f, EffectiveTime = 10f,
+                    DetectScene = false, DetectCollisions = false, TargetType = (int)EffectTargetType.Enemy,
+                };
+                var sub = new Client.SkillSubCaster.SkillSubCaster(data, world.Host);
+                sub.Camp = world.Host.GetSkillParticipantCampType();
+                sub.FixRelativeTransform(world.Host.GetPosition(), Quaternion.identity);
+                Vector3 start = sub.GetPosition();
+                sub.InputFSMEvent(new Client.SkillSubCaster.FSMEvent(Client.SkillSubCaster.FSMEventType.BornComplete));
+
+                for (int i = 0; i < 10 && sub.Receiver == null; i++) sub.Tick(0.1f);
+
+                Assert.Same(world.Target, sub.Receiver);
+                Assert.True((sub.GetPosition() - start).x > 1f);
+            }
+        }
+
         [Fact]
         public void KillingCastRaisesMonsterDeadForTheCaster()
         {

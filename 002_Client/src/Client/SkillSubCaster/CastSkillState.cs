@@ -571,12 +571,13 @@ namespace Client.SkillSubCaster
 
 			Vector3 ret = Content.GetPosition();
 
-			// Uses the selector result from the previous tracking call, so the first frame after
-			// losing a receiver sees the last candidate or none.
+			// The tracking call fills the selector with this frame's candidate; its move is only
+			// taken when there is one, so with none in FlyRadius the effect stays.
+			Vector3 tracked = _TickTracking2D(deltaTime);
 			ISkillReceiver tracking = _selector.GetSelectedReceiver();
 			if (tracking != null)
 			{
-				ret = _TickTracking2D(deltaTime);
+				ret = tracked;
 
 				// The receiver locks on when it comes within two frames of travel. For speed 10 at
 				// 0.05s that is 1 unit, compared as squared distance.
@@ -613,10 +614,11 @@ namespace Client.SkillSubCaster
 
 			Vector3 ret = Content.GetPosition();
 
+			Vector3 tracked = _TickTracking3D(deltaTime);
 			ISkillReceiver tracking = _selector.GetSelectedReceiver();
 			if (tracking != null)
 			{
-				ret = _TickTracking3D(deltaTime);
+				ret = tracked;
 
 				float d = Content.FlySpeed * deltaTime * 2;
 				float distance = d * d;
