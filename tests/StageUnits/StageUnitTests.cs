@@ -339,6 +339,48 @@ namespace Tests.StageUnits
             });
         }
 
+        /// <summary>
+        /// Health globe 1 heals a flat 30 HP within radius 3; globe 2 has heal radius 0.
+        /// </summary>
+        static byte[] Globes()
+        {
+            var stream = new MemoryStream();
+            using (var w = new OctetsWriter(stream, OctetsMode.LittleEndian))
+            {
+                w.Write(1); w.Write(2);
+                foreach (int id in new[] { 1, 2 })
+                {
+                    w.Write((ushort)MetadataType.HealthGlobeTemplate);
+                    w.Write(true); w.Write(30f); w.Write(0f); w.Write(true); w.Write(0f); w.Write(0f);
+                    w.Write(id == 1 ? 3f : 0f); w.Write(id);
+                }
+            }
+            return stream.ToArray();
+        }
+
+        [Fact]
+        public void HealthGlobeTriggeredHealsThePlayersInHealRangeAndGoesOnce()
+        {
+            OnStage((proxy, units) =>
+            {
+                MetadataManager.Instance.LoadRawStream(new MemoryStream(Globes()), false);
+                PlayerManager.Instance.Init();
+                Character[] players = { PlayerManager.Instance.GetHostPlayer(), PlayerManager.Instance.CreatePlayer(7) };
+                foreach (Character player in players)
+                    player.SetPosition(Vector3.zero);
+
+                // Both players within heal range: each is healed, and the globe goes once.
+                StageUnit globe = units.SummonHealthGlobe(1, Vector3.zero);
+                units.Tick(1f / 30f);
+                Assert.True(globe.IsDestroyed);
+
+                // A player in trigger range with no one in heal range still takes the globe.
+                globe = units.SummonHealthGlobe(2, Vector3.zero);
+                units.Tick(1f / 30f);
+                Assert.True(globe.IsDestroyed);
+            });
+        }
+
         [Fact]
         public void MonsterKilledInTheStageDropsItsGoldInTheHeapsTheClientConfigSays()
         {

@@ -97,10 +97,10 @@ namespace Client.StageUnits
                     //回复
                     Character.Character player = _tempList[i];
                     _DoHeal(player);
-
-                    //销毁单位
-                    ClientStageUnitManager.Instance.DestroyStageUnit(this);
                 }
+
+                //销毁单位
+                ClientStageUnitManager.Instance.DestroyStageUnit(this);
             }
             // The static list is shared by all globes, so it must be cleared before the next globe
             // ticks.
