@@ -367,12 +367,17 @@ namespace Tests.StageUnits
                 PlayerManager.Instance.Init();
                 Character[] players = { PlayerManager.Instance.GetHostPlayer(), PlayerManager.Instance.CreatePlayer(7) };
                 foreach (Character player in players)
+                {
                     player.SetPosition(Vector3.zero);
+                    player.GetCharacterData().HealthPoint.Value = 10f;
+                }
 
                 // Both players within heal range: each is healed, and the globe goes once.
                 StageUnit globe = units.SummonHealthGlobe(1, Vector3.zero);
                 units.Tick(1f / 30f);
                 Assert.True(globe.IsDestroyed);
+                foreach (Character player in players)
+                    Assert.Equal(40f, player.GetCharacterData().HealthPoint.Value);
 
                 // A player in trigger range with no one in heal range still takes the globe.
                 globe = units.SummonHealthGlobe(2, Vector3.zero);

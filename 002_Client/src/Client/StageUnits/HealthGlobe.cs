@@ -123,7 +123,7 @@ namespace Client.StageUnits
             float hp = data.HealthPoint.Value;
             // Heal is the max HP times a random relative amount plus a random flat amount. With
             // max 1000, relative 0.1 and flat 50, 150 HP is added; the result is not capped here.
-            hp = hp + data.HealthPoint.Max * _template.relativeHP.randomValue + _template.absoluteHP.randomValue;
+            hp = hp + data.HealthPoint.Max * _template.relativeHP.GetValue() + _template.absoluteHP.GetValue();
             data.HealthPoint.Value = hp;
         }
 
