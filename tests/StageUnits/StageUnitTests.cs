@@ -387,6 +387,24 @@ namespace Tests.StageUnits
         }
 
         [Fact]
+        public void SummonPortalGateActionOpensTheGateAndCompletes()
+        {
+            OnStage((proxy, units) =>
+            {
+                var descriptor = new SummonPortalGateActionDescriptor { targetStageID = StageID, position = new Vector3(4f, 0f, 0f) };
+                ActionBase action = ActionFactory.Instance.Create(descriptor);
+                action.SetBehaviourData(new BehaviourContext(), proxy.behaviourManager);
+                action.Start();
+
+                var gates = units.GetStageUnits(StageUnitType.PortalGate);
+                Assert.True(gates.MoveNext());
+                Assert.Equal(4f, ((PortalGate)gates.Current).GetPosition().x);
+                // A one-shot action completes in Start, so the behaviour manager drops it.
+                Assert.True(action.IsCompleted);
+            });
+        }
+
+        [Fact]
         public void MonsterKilledInTheStageDropsItsGoldInTheHeapsTheClientConfigSays()
         {
             // The loot manager clears the scene texts of the game's UI as it resets.

@@ -39,6 +39,8 @@ namespace Client.StageUnits
             }
 
             gsp.SummonPortalGate( portalGateTemplateID, stageID, diff, level, pos, rot);
+
+            _Complete();
         }
 
         protected override void _PrepareRecycle()
