@@ -492,7 +492,8 @@ namespace Client.StageUnits
             _actionTypes.Add(128, typeof(WormholeEnableChangeDescriptor));
             _actionTypes.Add(88, typeof(SummonPortalGateActionDescriptor));
             _actionTypes.Add(96, typeof(ShowUISequenceTextDescriptor));
-            // The cutscene play and stop codes are 21 and 22, with no entry for 23 in this table.
+            // The cutscene play and stop codes are 21 and 22; 23, encounter disappear, is added by
+            // ActionFactory's own table.
             // A level-data code that has no key here has no descriptor type to look up.
             _actionTypes.Add(21, typeof(PlayCutSceneAnimDescriptor));
             _actionTypes.Add(22, typeof(StopCutSceneAnimDescriptor));
