@@ -1,3 +1,5 @@
+using Client;
+using Lua;
 using Lua.AutoWrap;
 using LuaInterface;
 using Xunit;
@@ -60,6 +62,27 @@ namespace Tests.LuaWraps
             object[] r = state.DoString("return CampIndicator.None, CampIndicator.Hide");
 
             Assert.Equal(new object[] { (double)Client.CampIndicator.None, (double)Client.CampIndicator.Hide }, r);
+            state.Dispose();
+        }
+
+        // A script tells pet replies apart by BeanEnum: a spirit upgrade reads as PetUpSpiritRe (16),
+        // a bless upgrade as PetUpBlessRe (15).
+        [Fact]
+        public void SpiritAndBlessUpgradeRepliesReachLuaWithTheirOwnBeanEnum()
+        {
+            LuaState state = new LuaState();
+            PetLuaBeanBaseWrap.Register(state.L);
+            PetLuaBean_PetUpBlessReWrap.Register(state.L);
+            PetLuaBean_PetUpSpiritReWrap.Register(state.L);
+            LuaManager.Push(state.L, new PetLuaBean_PetUpSpiritRe(new LanraRel.Bean.PetUpSpiritRe(1, "", false, 3, 2, 1, 2)));
+            LuaDLL.lua_setglobal(state.L, "spirit");
+            LuaManager.Push(state.L, new PetLuaBean_PetUpBlessRe(new LanraRel.Bean.PetUpBlessRe()));
+            LuaDLL.lua_setglobal(state.L, "bless");
+
+            // PetLuaBeanBase's wrapper registers BeanEnum under the name '#577242'.
+            object[] r = state.DoString("return spirit['#577242'], spirit.spiritLevel, bless['#577242']");
+
+            Assert.Equal(new object[] { 16.0, 3.0, 15.0 }, r);
             state.Dispose();
         }
     }

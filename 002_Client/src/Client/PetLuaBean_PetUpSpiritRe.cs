@@ -2,8 +2,8 @@ using LanraRel.Bean;
 namespace Client
 {
     /// <summary>
-    /// Wraps the spirit upgrade reply. It carries the PetUpBlessRe enum value, so Lua cannot tell
-    /// it apart from a bless upgrade by BeanEnum alone.
+    /// Wraps the spirit upgrade reply, including ret, the crit flag and the old and new spirit
+    /// levels of one spirit type.
     /// </summary>
     [Lua.Wrappable]
     public class PetLuaBean_PetUpSpiritRe : PetLuaBeanBase
@@ -17,7 +17,7 @@ namespace Client
         public int oldSpiritLevel;
         public PetLuaBean_PetUpSpiritRe(PetUpSpiritRe bean)
         {
-            BeanEnum = PetLuaBeanEnum.PetUpBlessRe;
+            BeanEnum = PetLuaBeanEnum.PetUpSpiritRe;
             ret = bean.ret;
             errorMsg = bean.errorMsg;
             crit = bean.crit;
