@@ -134,8 +134,8 @@ namespace Client.UI.Window
 
         /// <summary>
         /// Returns the minor-star levels with the entry at _viceStarPosition raised by one. For
-        /// example, levels [2, 3, 1] with position 1 give [2, 4, 1]. When the position is zero,
-        /// negative or not below the count, the levels are returned as read.
+        /// example, levels [2, 3, 1] with position 1 give [2, 4, 1]. When the position is negative
+        /// or not below the count, the levels are returned as read.
         /// </summary>
         private List<int> _GetNextViceStarLevels()
         {
@@ -143,7 +143,7 @@ namespace Client.UI.Window
             ConstellationInfo constellationInfo = hostPetsInfo.GetConstellationInfo(_mainStarPetCareer);
 
             List<int> result = constellationInfo.GetViceStarLevels();
-            if (result.Count > _viceStarPosition && _viceStarPosition > 0)
+            if (result.Count > _viceStarPosition && _viceStarPosition >= 0)
             {
                 ++result[_viceStarPosition];
             }
