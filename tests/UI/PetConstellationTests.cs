@@ -27,6 +27,19 @@ namespace Tests.UI
 			});
 		}
 
+		// The preview works on a copy: the host's own levels stay as the server set them, and a
+		// second opening shows the same.
+		[Fact]
+		public void MinorStarPreviewLeavesTheHostLevelsAsTheyAre()
+		{
+			_WithHostWild((wild) =>
+			{
+				Assert.Equal(new[] { 2, 4, 0, 0, 0, 0 }, _Preview(PetCareerEnum.Wild, 1));
+				Assert.Equal(new[] { 2, 4, 0, 0, 0, 0 }, _Preview(PetCareerEnum.Wild, 1));
+				Assert.Equal(3, wild.GetViceStarLevel(1));
+			});
+		}
+
 		/// <summary>A host player whose Wild constellation has minor stars at levels 2 and 3.</summary>
 		static void _WithHostWild(Action<ConstellationInfo> body)
 		{

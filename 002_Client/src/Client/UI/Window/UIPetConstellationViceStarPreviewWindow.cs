@@ -142,7 +142,7 @@ namespace Client.UI.Window
             HostPlayerPetsInfo hostPetsInfo = PlayerPetsInfoManager.Instance.GetHostPetsInfo();
             ConstellationInfo constellationInfo = hostPetsInfo.GetConstellationInfo(_mainStarPetCareer);
 
-            List<int> result = constellationInfo.GetViceStarLevels();
+            List<int> result = new List<int>(constellationInfo.GetViceStarLevels());
             if (result.Count > _viceStarPosition && _viceStarPosition >= 0)
             {
                 ++result[_viceStarPosition];
