@@ -163,7 +163,8 @@ namespace Client.UI.Window
 
         /// <summary>
         /// Runs one deferred step when the pause ends. _resultCounterEnding makes sure the result
-        /// popup and the pending refresh fire only once per upgrade, not on every later frame.
+        /// popup fires only once per upgrade, not on every later frame; a pending refresh runs on
+        /// the first frame outside the pause.
         /// </summary>
         public void Tick(Single deltaTime)
         {
@@ -178,13 +179,13 @@ namespace Client.UI.Window
                 {
                     _resultCounterEnding = false;
                     UIPetConstellationLua.CouldOpenUpgradeViceStarResult();
-                    // Server replies only set _refresh. The view is redrawn here, after the pause,
-                    // so the result can play before the stars change.
-                    if (_refresh)
-                    {
-                        _Refresh();
-                        _refresh = false;
-                    }
+                }
+                // Server replies only set _refresh. The view is redrawn here, after the pause,
+                // so the result can play before the stars change.
+                if (_refresh)
+                {
+                    _Refresh();
+                    _refresh = false;
                 }
             }
         }
