@@ -94,7 +94,8 @@ namespace Client.UI.Window
         }
 
         /// <summary>
-        /// When the result pause ends, lets the result window open and runs a pending redraw once.
+        /// When the result pause ends, lets the result window open; a pending redraw runs once on
+        /// the first frame outside the pause.
         /// </summary>
         public void Tick(Single deltaTime)
         {
@@ -103,10 +104,13 @@ namespace Client.UI.Window
                 _resultCounter.Increase(deltaTime);
                 _resultCounterEnding = true;
             }
-            else if (_resultCounterEnding)
+            else
             {
-                _resultCounterEnding = false;
-                UIPetConstellationLua.CouldOpenUpgradeMainStarResult();
+                if (_resultCounterEnding)
+                {
+                    _resultCounterEnding = false;
+                    UIPetConstellationLua.CouldOpenUpgradeMainStarResult();
+                }
                 if (_refresh)
                 {
                     _Refresh();
