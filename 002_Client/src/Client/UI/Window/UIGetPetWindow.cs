@@ -154,8 +154,9 @@ namespace Client.UI.Window
             var petSystemConfig = Metadata.MetadataManager.Instance.GetConfig<Metadata.PetSystemConfig>(false);
             Metadata.PetTemplate.LabelGroup labelGroup = petinfo.Template.label_group;
 
-            // The markup wraps description2 in the configured orange color.
-            _contentLabel.SetTextEx(string.Format("[{0}!][!{1}]{2}", labelGroup.description1, petSystemConfig.orange, labelGroup.description2));
+            // As on the pet brief: description1 in the configured orange color, closed with [-],
+            // then description2 on a new line uncolored.
+            _contentLabel.SetTextEx(string.Format("[{1}]{0}[-]\n{2}", labelGroup.description1, petSystemConfig.orange, labelGroup.description2));
             if (petSystemConfig.quality_colors != null && petSystemConfig.quality_colors.Count >= petinfo.quality)
             {
                 _nameLabel.SetTextEx(string.Format("[{0}]{1}[-]", petSystemConfig.quality_colors[petinfo.quality - 1], petinfo.PetName));
