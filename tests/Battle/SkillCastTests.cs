@@ -208,5 +208,21 @@ namespace Tests.Battle
                 Assert.Equal(new[] { 12, world.Host.ID }, dead);
             }
         }
+
+        [Fact]
+        public void RevivedHostStandsAgainOnceTheReviveTimeEnds()
+        {
+            using (PlayerLoop.Isolate())
+            {
+                World world = Build(0f, 10f);
+                world.Host.Revive();
+                Assert.True(world.Host.IsRevive());
+
+                // No revive action is loaded here, so the character's revive time (3 s) applies.
+                for (int i = 0; i < 4; i++) world.Tick(1f);
+                Assert.Equal(FSMStateType.Stand, world.Host.GetFSMState());
+                Assert.True(world.Host.IsActive());
+            }
+        }
     }
 }

@@ -42,11 +42,11 @@ namespace Client.Character
 
         protected override Unique.FSM.FiniteStateMachine<Character>.State _DoTick(float deltaTime)
         {
-            // Once the timer ends, character data is rebuilt on every tick, since the state never
-            // returns another state.
+            // Once the timer ends, character data is rebuilt once and the character stands again.
             if (IsTimeOut())
             {
                 Content.RebuildCharacterData(false);
+                return FSM.Create(Content, FSMStateType.Stand);
             }
 
             return this;
