@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Client.UI;
 using Unique;
+using Unique.FSM;
 using Xunit;
 
 namespace Tests.Start
@@ -69,6 +70,68 @@ namespace Tests.Start
 				if (!player.HasExited) player.Kill(true);
 				player.Dispose();
 				if (Directory.Exists(folder)) Directory.Delete(folder, true);
+			}
+		}
+
+		/// <summary>The device's SDK answering that 1 KB of disk is free (and counting events).</summary>
+		public static class FullDiskSdk
+		{
+			public static long GetAvailableDiskMemory() { return 1024; }
+			public static void MobclickEvent(string eventid) { }
+		}
+
+		/// <summary>
+		/// A first launch whose package holds more than the free disk space (a 1000-byte resource in
+		/// the obb, unpacked with half again as reserve, 1 KB free): the unpack state shows the
+		/// memory box and stays, unpacking nothing, until the box's OK quits; it closes its window
+		/// when it is left.
+		/// </summary>
+		[Fact]
+		public void FirstLaunchWithTooLittleDiskShowsTheMemoryBoxAndStaysInUnpack()
+		{
+			string root = Path.Combine(Path.GetTempPath(), "first-launch-" + Guid.NewGuid().ToString("N"));
+			string folder = Path.Combine(root, "Android", "data", "game", "files");
+			Directory.CreateDirectory(folder);
+			string persistent = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH");
+			Type sdk = UnityEngine.AndroidJavaObject.Classes["com.unisdk.unityplugin.GameSDK"];
+			Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", folder);
+			UnityEngine.AndroidJavaObject.Classes["com.unisdk.unityplugin.GameSDK"] = typeof(FullDiskSdk);
+			try
+			{
+				using (UnityEngine.PlayerLoop.Isolate())
+				{
+					Client.Game game = Tests.DataSide.ServerEnd.StartGame();
+					string obb;
+					using (var package = new Unique.Web.PackToolsSZL()) obb = package.GetObbPath();
+					Directory.CreateDirectory(Path.GetDirectoryName(obb));
+					using (ZipArchive zip = ZipFile.Open(obb, ZipArchiveMode.Create))
+					using (Stream entry = zip.CreateEntry("assets/aaassets/gui/background/background_3.u3d").Open())
+					{
+						entry.Write(new byte[1000], 0, 1000);
+					}
+					Client.UserConfig.GameUserConfigManager.Instance.SaveValue("ClientVersion", string.Empty);
+					var machine = new FiniteStateMachine<Client.Game>(game) { EnterStateConstructor = () => new Client.GameFSM.UnpackState(game) };
+					machine.Tick(0.1f);
+					machine.Tick(0.1f);
+
+					Assert.IsType<Client.GameFSM.UnpackState>(machine.CurrentState);
+					Assert.False(File.Exists(Path.Combine(folder, "gui/background/background_3.u3d")));
+					var box = UnityEngine.Object.FindObjectOfType<Client.UI.Window.UIMessageWindow>();
+					Assert.True(box.gameObject.activeSelf);
+					Assert.Contains(box.GetComponentsInChildren<UILabel>(true), l => l.text == string.Format(LocalFileTools.Instance.LocalFile.MessageBoxMemoryLack, 1));
+					Assert.True(UnityEngine.Object.FindObjectOfType<Client.UI.Window.UIUnpackWindow>().gameObject.activeSelf);
+
+					machine.Stop();
+					UnityEngine.PlayerLoop.Step(0.1f);
+					Assert.Null(UnityEngine.Object.FindObjectOfType<Client.UI.Window.UIUnpackWindow>());
+					Client.UI.Controller.UIMessageController.Instance.DisposeWindow();
+				}
+			}
+			finally
+			{
+				UnityEngine.AndroidJavaObject.Classes["com.unisdk.unityplugin.GameSDK"] = sdk;
+				Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", persistent);
+				Directory.Delete(root, true);
 			}
 		}
 	}

@@ -53,10 +53,9 @@ namespace Client.GameFSM
                 UIUnpackController.Instance.ShowWindow();
                 UIUnpackController.Instance.SetTextLabel(localfile.ResUnpacking);
             
-                // _needUnpack is reused here. It ends up true only when the unpack is needed and
-                // the resources also fit on the disk.
-                _needUnpack = packtools.ResUnpackSize <= packtools.AavilableDiskMemory;
-                if (_needUnpack)
+                // _needUnpack stays true, so a lack of disk space keeps the state here behind its
+                // box (whose OK quits) and the window is still closed on exit.
+                if (packtools.ResUnpackSize <= packtools.AavilableDiskMemory)
                 {
                     Console.WriteLine("==剩餘空間满足需求可以解压縮");
                     // At least 1, so the progress division never divides by zero.
