@@ -3,7 +3,7 @@ namespace Client
 {
     public class DownloaderSettings : Downloader
     {
-		protected static readonly string _appName;
+		protected static readonly string _appName = "update.apk";
         public DownloaderSettings()
         {
         }
