@@ -155,6 +155,52 @@ namespace Tests.EngineCore
 			}
 		}
 
+		/// <summary>
+		/// The server's product version is older than the configured one and the in-app apk update
+		/// is on: the update box's OK downloads the apk into the local folder and installs it, and
+		/// the game does not quit before (UpdateAppState quits once the downloader is done).
+		/// </summary>
+		[Fact]
+		public void ConfirmedAppUpdateDownloadsTheApkAndInstallsItBeforeQuitting()
+		{
+			var folder = Path.Combine(Path.GetTempPath(), "engine-web-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			var config = ConfigFileTools.Instance.ConfigFile;
+			var updatePath = config.ProUpdatePath;
+			var localPath = Client.DownloadUtility.LocalPath;
+			using (var server = new FileServer(new Dictionary<string, string> { { "product/game.apk", "apk bytes" } }))
+			using (UnityEngine.PlayerLoop.Isolate())
+			{
+				try
+				{
+					UniqueMain.Instance.Init();
+					config.ProUpdatePath = server.BaseUrl + "product/game.apk";
+					Client.DownloadUtility.LocalPath = folder;
+					Assert.True(config.GmUpdateApkInner);
+					var downloader = new Client.DownloaderApp();
+					downloader.Tick(0.02f);
+
+					var box = UnityEngine.Object.FindObjectOfType<Client.UI.Window.UIMessageWindow>();
+					box.transform.Find(Client.UI.LanguageKey.UI_MESSAGE_MESSAGEBOX_CENTER_GO).gameObject.SendMessage("OnClick");
+					Assert.False(UnityEngine.PlayerLoop.QuitRequested);
+
+					_RunFrames(() => { downloader.Tick(0.02f); return downloader.Done; });
+					Assert.False(downloader.Error);
+					Assert.True(downloader.NeedUpdateApp);
+					Assert.Equal("apk bytes", File.ReadAllText(Assert.Single(Directory.GetFiles(folder))));
+					UniqueMain.Instance.Dispose();
+				}
+				finally
+				{
+					config.ProUpdatePath = updatePath;
+					Client.DownloadUtility.LocalPath = localPath;
+					Client.UI.Controller.UIMessageController.Instance.DisposeWindow();
+					Client.UI.Controller.UIUnpackController.Instance.DisposeWindow();
+					Directory.Delete(folder, true);
+				}
+			}
+		}
+
 		static void _LoadTextAndPrefab(string baseUrl)
 		{
 			using (UnityEngine.PlayerLoop.Isolate())

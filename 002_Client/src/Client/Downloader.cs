@@ -157,6 +157,8 @@ using Unique.Web;
 				UIUnpackController.Instance.SetTextLabel(localFile.MessageApkDownloading);
 				_appFileClient = Unique.HttpClient.TryDownload(param, _OnAppFileDownload);
 				Console.WriteLine(Unique.Localization.Instance.GetValue(28794) + configFile.ProUpdatePath);
+				// The game keeps running so Tick can finish the download and install it.
+				return;
 			} else {
 				Application.OpenURL(configFile.ProUpdatePath);
 				Console.WriteLine(Unique.Localization.Instance.GetValue(28862) + configFile.ProUpdatePath);
