@@ -477,8 +477,8 @@ namespace Client
         }
 
         /// <summary>
-        /// An unfed slot fails when its ItemNum is negative or when the pet is below the item's
-        /// level requirement. Zero ItemNum still passes.
+        /// An unfed slot fails when the bag holds fewer than its FeedCount or when the pet is below
+        /// the item's level requirement.
         /// </summary>
         private static bool _AllGradationFishCanEatOrEaten(PetDetail detail)
         {
@@ -486,7 +486,7 @@ namespace Client
 					for (int i = 0; i < gradeFishStates.Count; i++) {
 						var state = gradeFishStates[i];
 						if (state.Feeded == false) {
-							if (state.ItemNum < 0) {
+							if (state.ItemNum < state.FeedCount) {
 								return false;
 							}
 							StockItem stockItem = state.StockItem;
