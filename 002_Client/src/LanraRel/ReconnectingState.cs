@@ -68,8 +68,8 @@ namespace LanraRel
         }
 
         /// <summary>
-        /// A failed attempt either schedules the next one or, once the deadline passed, asks the
-        /// player.
+        /// StopReconnect ends the retries before the deadline: SetReconnectable then asks the player
+        /// at once. A failed attempt reaches SetReconnectable from NetManager instead.
         /// </summary>
         public override void Input(NetStateEvent ev)
         {
