@@ -169,7 +169,7 @@ namespace Tests.Battle
                 sub.Camp = world.Host.GetSkillParticipantCampType();
                 sub.FixRelativeTransform(world.Host.GetPosition(), Quaternion.identity);
                 Vector3 start = sub.GetPosition();
-                sub.InputFSMEvent(new Client.SkillSubCaster.FSMEvent(Client.SkillSubCaster.FSMEventType.BornComplete));
+                sub.CastSkill();
 
                 for (int i = 0; i < 10 && sub.Receiver == null; i++) sub.Tick(0.1f);
 

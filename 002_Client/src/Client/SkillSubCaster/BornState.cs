@@ -5,7 +5,7 @@ using Unique.Skill;
 namespace Client.SkillSubCaster
 {
     /// <summary>
-    /// Born state of a sub-caster: it waits idle until BornComplete moves it to casting.
+    /// Born state of a sub-caster: it waits idle until CastSkill or BornComplete moves it to casting.
     /// </summary>
     public class BornState : FSMState
     {
@@ -31,6 +31,7 @@ namespace Client.SkillSubCaster
             FSMEventType eventType = (FSMEventType)e.ID;
             switch (eventType)
             {
+                case FSMEventType.CastSkill:
                 case FSMEventType.BornComplete:
                     // A new CastSkillState is made on each transition and is not reused.
                     return new CastSkillState(Content);
