@@ -66,6 +66,8 @@ namespace Client
 				_FireEvent (eventdata, DoReceivePassiveSkillEffecting);
 			} else if (eventdata is OnStatusStartedEvent) {
 				_FireEvent (eventdata, OnStatusStarted);
+			} else if (eventdata is DoStatusEffectingEvent) {
+				_FireEvent (eventdata, DoStatusEffecting);
 			} else if (eventdata is OnStatusFinishedEvent) {
 				_FireEvent (eventdata, OnStatusFinished);
 			}
