@@ -32,5 +32,23 @@ namespace Tests.UI
 				Assert.Equal("[ff0000]Hi[-]", label.GetComponent<UILabel>().text);
 			}
 		}
+
+		// Lines added in later frames join the ones shown before, and the label grows with them.
+		[Fact]
+		public void FatLabelKeepsLinesAddedAcrossFrames()
+		{
+			using (PlayerLoop.Isolate())
+			{
+				var label = new GameObject("Label").AddComponent<UILabel>();
+				var type = typeof(Client.TypeWriter).Assembly.GetType("Unique.UIEngine.UIFatLabel");
+				object fat = System.Activator.CreateInstance(type, label, System.Enum.ToObject(type.GetNestedType("TextAlign"), 1));
+				type.GetMethod("AddLine").Invoke(fat, new object[] { "one" });
+				PlayerLoop.Step(0.02f);
+				type.GetMethod("AddLine").Invoke(fat, new object[] { "two" });
+				PlayerLoop.Step(0.02f);
+				Assert.Equal("one[-]two", label.text);
+				Assert.Equal(2 * (label.fontSize + label.spacingY), label.height);
+			}
+		}
 	}
 }

@@ -58,10 +58,6 @@ namespace Unique.UIEngine
                     UILabel label = GetLabel();
                     string text = _sbText.ToString();
                     label.text = text;
-                    // The line count and buffer reset after each redraw, so the text shown is only
-                    // what was added since the previous frame.
-                    _totalLines = 0;
-                    _sbText.Length = 0;
                 }
 
                 yield return null;
@@ -130,6 +126,7 @@ namespace Unique.UIEngine
             if (null != _label)
             {
                 _label.gameObject.SetActive(false);
+                _totalLines = 0;
                 _sbText.Length = 0;
             }
         }
