@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Metadata;
 using Unique.IO;
@@ -32,6 +33,14 @@ namespace Tests.ClientMetadata
 			Assert.Equal(400, loot.GetStageExp(12));
 			Assert.Equal(0, loot.GetStageExp(13));
 			Assert.Equal(101, loot.lootItem[0].stageID);
+		}
+
+		[Fact]
+		public void SpawnRowTitlesNameTheColumnsToStringWrites()
+		{
+			string[] titles = SpawnMonsterInfo.GetTitles().Split(',');
+			string[] row = new SpawnMonsterInfo { name = "Wolf", difficultyMask = 6 }.ToString().Split(',');
+			Assert.Equal(("Wolf", "6"), (row[Array.IndexOf(titles, "名称")], row[Array.IndexOf(titles, "禁用/解禁难度")]));
 		}
 	}
 }

@@ -55,9 +55,9 @@ namespace Metadata
             builder.Append(",");
             builder.Append("资源名");
             builder.Append(",");
-            builder.Append("禁用/解禁难度");
-            builder.Append(",");
             builder.Append("名称");
+            builder.Append(",");
+            builder.Append("禁用/解禁难度");
             builder.Append(",");
             builder.Append("组ID");
             builder.Append(",");
