@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests.Plugins
 {
-	/// <summary>A movie through RalneRiaMovieTexture on this build's Android player, with no Java movie player on the device.</summary>
+	/// <summary>A movie through RalneRiaMovieTexture on this build's Android player, without and with a Java movie player on the device.</summary>
 	public class MovieTextureTests
 	{
 		[Fact]
@@ -32,6 +32,47 @@ namespace Tests.Plugins
 				Assert.False(movie.IsPlaying());
 				Assert.Equal(0, movie.GetDuration());
 				Object.DestroyImmediate(go);
+			}
+		}
+
+		/// <summary>The movie plug-in's Java player: takes each command and plays nothing by itself.</summary>
+		public class JavaMoviePlayer
+		{
+			public static int Plays;
+			public JavaMoviePlayer(string answerTo) { }
+			public void 剉gxdru(int id) { }
+			public void 共takyvcd(int id, string path) { }
+			public void co6(int id) { Plays++; }
+			public void 議g0(int id) { }
+			public bool 匬bgvnmpx(int id) { return false; }
+			public bool 匬hbnsnilo(int id) { return false; }
+		}
+
+		[Fact]
+		public void A_play_completed_callback_that_plays_again_starts_the_replay()
+		{
+			AndroidJavaObject.Classes["共melpmgfl"] = typeof(JavaMoviePlayer);
+			JavaMoviePlayer.Plays = 0;
+			try
+			{
+				using (PlayerLoop.Isolate())
+				{
+					GameObject go = new GameObject("movie");
+					RalneRiaMovieTexture movie = go.AddComponent<RalneRiaMovieTexture>();
+					go.GetComponent<Renderer>().sharedMaterial = new Material((Shader)null);
+					movie.LoadAsync("Movie/title.mp4", (result, description) => { });
+					PlayerLoop.Invoke(movie, "OnRenderObject", null);
+					movie.Play(completed => movie.Play(again => { }));
+					// What Java sends when the movie has played to its end.
+					RalneRiaMovieTextureJavaProxy.Instance().gameObject.SendMessage("_HandleOnResponse", "{\"MethodIndex\":1,\"NativeTextureID\":0,\"PlayCompletedType\":0}");
+
+					Object.DestroyImmediate(go);
+					Assert.Equal(2, JavaMoviePlayer.Plays);
+				}
+			}
+			finally
+			{
+				AndroidJavaObject.Classes.Remove("共melpmgfl");
 			}
 		}
 	}

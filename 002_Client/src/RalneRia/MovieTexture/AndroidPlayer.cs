@@ -346,8 +346,8 @@ namespace RalneRia.MovieTexture
 
                                 if (_playCompletedDelegateDic.TryGetValue(nativeTextureID, out delegatePlayCompleted))
                                 {
-                                    delegatePlayCompleted.Invoke(nativeTextureID, playCompletedType);
                                     _playCompletedDelegateDic.Remove(nativeTextureID);
+                                    delegatePlayCompleted.Invoke(nativeTextureID, playCompletedType);
                                 }
                             }
                             break;
