@@ -327,11 +327,10 @@ namespace RalneRia.MovieTexture
 
                                 if (_loadCompletedDelegateDic.TryGetValue(nativeTextureID, out delegateResult))
                                 {
-                                    // The callback is invoked before its entry is removed. If the
-                                    // callback starts a new load for the same ID, Add throws and
-                                    // the exception is caught below.
-                                    delegateResult.Invoke(nativeTextureID, _AndroidResultToMovieTextureResult(result), description);
+                                    // The entry is removed before the callback runs, so the
+                                    // callback can start a new load for the same ID.
                                     _loadCompletedDelegateDic.Remove(nativeTextureID);
+                                    delegateResult.Invoke(nativeTextureID, _AndroidResultToMovieTextureResult(result), description);
                                 }
                             }
                             break;
