@@ -58,16 +58,16 @@ namespace RalneRia.MovieTexture
         }
 
         /// <summary>
-        /// Shared completion path. The callback is invoked, then its entry is removed. A completion
-        /// with no pending entry is ignored.
+        /// Shared completion path. The entry is removed, then its callback is invoked, so the
+        /// callback can load the same ID again. A completion with no pending entry is ignored.
         /// </summary>
         private void _HandleOnLoadCompleted(int nativeTextureID_, AbstractMovieTextureComponent.ResultType resultType_, string description_)
         {
             DelegateOnLoadCompleted delegateResult = null;
             if (_loadCompletedDelegateDic.TryGetValue(nativeTextureID_, out delegateResult))
             {
-                delegateResult.Invoke(nativeTextureID_, resultType_, description_);
                 _loadCompletedDelegateDic.Remove(nativeTextureID_);
+                delegateResult.Invoke(nativeTextureID_, resultType_, description_);
             }
         }
 
@@ -92,8 +92,8 @@ namespace RalneRia.MovieTexture
             {
                 // The completion enum is passed on as an int, matching the Android delegate
                 // signature.
-                delegatePlayCompleted.Invoke(nativeTexutreID_, (int)playCompletedType_);
                 _playCompletedDelegateDic.Remove(nativeTexutreID_);
+                delegatePlayCompleted.Invoke(nativeTexutreID_, (int)playCompletedType_);
             }
 
         }
