@@ -85,5 +85,29 @@ namespace Tests.LuaWraps
             Assert.Equal(new object[] { 16.0, 3.0, 15.0 }, r);
             state.Dispose();
         }
+
+        // A script tells the battle events apart by ID, in BattleEventType's codes: a monster's
+        // death reads as monsterDead (3), the stage's exit as exitStageServerRe (8).
+        [Fact]
+        public void BattleEventsReachLuaWithTheirBattleEventTypeCodes()
+        {
+            LuaState state = new LuaState();
+            EventWrap.Register(state.L);
+            BattleFSMEventWrap.Register(state.L);
+            LuaMonsterDeadEventWrap.Register(state.L);
+            LuaExitStageServerReEventWrap.Register(state.L);
+            using (Client.BattleFSM.LuaMonsterDeadEvent dead = Client.BattleFSM.LuaMonsterDeadEvent.Create(1, 2))
+            {
+                LuaManager.Push(state.L, dead);
+                LuaDLL.lua_setglobal(state.L, "dead");
+                LuaManager.Push(state.L, new Client.BattleFSM.LuaExitStageServerReEvent(false));
+                LuaDLL.lua_setglobal(state.L, "exit");
+
+                object[] r = state.DoString("return dead.ID, exit.ID");
+
+                Assert.Equal(new object[] { (double)Client.BattleFSM.BattleEventType.monsterDead, (double)Client.BattleFSM.BattleEventType.exitStageServerRe }, r);
+            }
+            state.Dispose();
+        }
     }
 }

@@ -8,8 +8,7 @@ namespace Client.BattleFSM
         // base
         hostPlayerFallen = 0, // 玩家倒下
         /// <summary>
-        /// Codes 0 to 9 are shared by every battle mode; 10 to 14 name the Lua events, 15 stays free
-        /// until customEventType.
+        /// Codes 0 to 9 are shared by every battle mode; 10 to 15 stay free until customEventType.
         /// </summary>
         playerInstantiated = 1, // 玩家加载完毕
         hpChanged = 2, // 血量变化
@@ -20,13 +19,6 @@ namespace Client.BattleFSM
         stageStateChanged = 7, // 关卡状态变化
         exitStageServerRe = 8, // 退出关卡触发server重进
         playCompleteAnim = 9, //播放结束动画
-
-        // the names the Lua events use, in the free codes 10 to 14
-        battle_stage_state_changed = 10,
-        battle_stage_play_complete_animation = 11,
-        battle_stage_exit_server_response = 12,
-        battle_monster_dead = 13,
-        battle_monster_hp_changed = 14,
 
         // custom
         customEventType = 16,

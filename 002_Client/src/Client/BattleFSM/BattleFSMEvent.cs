@@ -25,7 +25,7 @@ namespace Client.BattleFSM
 		/// Raised from script when the stage state changes; IsCompleted tells the listener whether
 		/// the stage finished.
 		/// </summary>
-		public LuaStageStateChangedEvent( bool completed ) : base( (int)BattleEventType.battle_stage_state_changed )
+		public LuaStageStateChangedEvent( bool completed ) : base( (int)BattleEventType.stageStateChanged )
 		{
 			IsCompleted = completed;
 		}
@@ -35,7 +35,7 @@ namespace Client.BattleFSM
 	[Lua.WrappableAttribute]
 	public class LuaStagePlayCompleteAnimEvent : BattleFSMEvent
 	{
-		public LuaStagePlayCompleteAnimEvent() : base( (int)BattleEventType.battle_stage_play_complete_animation )
+		public LuaStagePlayCompleteAnimEvent() : base( (int)BattleEventType.playCompleteAnim )
 		{
 		}
 	}
@@ -49,7 +49,7 @@ namespace Client.BattleFSM
 		/// True means the stage ended because of a server error; false means it ended because the
 		/// player died.
 		/// </summary>
-		public LuaExitStageServerReEvent( bool serverError ) : base( (int)BattleEventType.battle_stage_exit_server_response )
+		public LuaExitStageServerReEvent( bool serverError ) : base( (int)BattleEventType.exitStageServerRe )
 		{
 			IsServerError = serverError;
 		}
@@ -67,7 +67,7 @@ namespace Client.BattleFSM
         /// with 8 instances.
         /// </summary>
         static private Pool<LuaMonsterDeadEvent> _pool = new Pool<LuaMonsterDeadEvent>( () => { return new LuaMonsterDeadEvent(); }, 8, false );
-        private LuaMonsterDeadEvent() : base((int)BattleEventType.battle_monster_dead) {}
+        private LuaMonsterDeadEvent() : base((int)BattleEventType.monsterDead) {}
 
         /// <summary>
         /// Reuses a pooled instance, so both fields are always overwritten here and a caller must
@@ -102,7 +102,7 @@ namespace Client.BattleFSM
 		/// Pooled like the monster-dead event because HP changes fire on every hit.
 		/// </summary>
 		static private Pool<LuaBattleHpChangedEvent> _pool = new Pool<LuaBattleHpChangedEvent>( () => { return new LuaBattleHpChangedEvent(); }, 8, false );
-		private LuaBattleHpChangedEvent() : base( (int)BattleEventType.battle_monster_hp_changed ) {}
+		private LuaBattleHpChangedEvent() : base( (int)BattleEventType.hpChanged ) {}
 
 		/// <summary>
 		/// Every field is reassigned because pooled instances still hold the values from their last
