@@ -110,7 +110,7 @@ namespace Lua.AutoWrap
             {
                 Client.StageUnits.PlayerUnit arg0 = (Client.StageUnits.PlayerUnit)LuaManager.GetNetObject(L, 1);
                 // The values read here are overwritten by the out parameters, so only their
-                // presence and type matter.
+                // presence matters.
                 int arg1 = (int)LuaManager.GetNumber(L, 2);
                 int arg2 = (int)LuaManager.GetNumber(L, 3);
                 bool o = Client.PetSwitchTools.AutoSwitch(arg0, out arg1, out arg2);
